@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-using Hand.Fendevio.MahoujinCommon2;
+using Hand.Fendevio.FendevioCommon2;
 
 namespace Hand.Fendevio.Lambda
 {
