@@ -2,7 +2,6 @@ using System;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
 using System.Drawing.Printing;
-using Hand.Fendevio.FunctionLibrary;
 using Hand.Fendevio.FendevioCipher;
 
 namespace Hand.Fendevio.Hotei30

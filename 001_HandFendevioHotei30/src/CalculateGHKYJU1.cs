@@ -3,8 +3,6 @@
 using System;
 
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Common;
-using Hand.Fendevio.Popup;
 
 #endregion
 

@@ -2,9 +2,7 @@ using System;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinGrid;
 using Hand.Fendevio.Lambda;
-using DenshiMaster2;
 
-using JPNZEIMU.BLT;
 
 namespace Hand.Fendevio.Hotei30
 {

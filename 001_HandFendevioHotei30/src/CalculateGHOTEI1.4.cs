@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using Hand.Fendevio.Lambda;
-using DB = Hand.Fendevio.Hotei30.SQLSERVER.Designer;
+using DB = Hand.Fendevio.Hotei30.DB;
 
 namespace Hand.Fendevio.Hotei30
 {

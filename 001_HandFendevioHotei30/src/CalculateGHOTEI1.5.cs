@@ -12,8 +12,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Hand.Fendevio;
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Dhac.DenshiMaster2;
-using DB = Hand.Fendevio.Dhac.DenshiMaster2.DataSetMaster;
+using DB = Hand.Fendevio.Hotei30.DB;
 
 namespace Hand.Fendevio.Hotei30
 {

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using Hand.Fendevio.Lambda;
-using DB = DNWA.Denshi1.DB;
+using DB = Hand.Fendevio.Hotei30.DB;
 
 namespace Hand.Fendevio.Hotei30
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Hand.Fendevio.Lambda;
-using DB = DenshiMaster.DenshiMasterDataSet;
-using DB2 = DenshiMaster.DenshiMasterDataSet1;
 
 namespace Hand.Fendevio.Hotei30
 {

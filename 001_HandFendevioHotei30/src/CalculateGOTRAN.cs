@@ -1,8 +1,7 @@
 using System;
 using System.Data;
 using Hand.Fendevio.Lambda;
-using DB = DenshiMaster.DenshiMasterDataSet;
-using DB2 = DenshiMaster.DenshiMasterDataSet1;
+using DB = Hand.Fendevio.Hotei30.DB;
 
 namespace Hand.Fendevio.Hotei30
 {

@@ -1,7 +1,6 @@
 using System;
 
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Hotei30.DB;
 
 namespace Hand.Fendevio.Hotei30
 {

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Hotei30.DB;
+using static Hand.Fendevio.Hotei30.DB;
 
 namespace Hand.Fendevio.Hotei30
 {

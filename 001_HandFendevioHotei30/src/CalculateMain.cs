@@ -17,7 +17,6 @@ using Infragistics.Win.UltraWinListView;
 
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.FendevioCommon2;
-using Hand.Fendevio.Cipher;
 using Hand.Fendevio.SchemaCheck;
 using Hand.Fendevio.Athena.DenshiMaster2;
 

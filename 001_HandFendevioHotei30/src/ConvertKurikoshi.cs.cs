@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Common;
 
 namespace Hand.Fendevio.Hotei30
 {

@@ -2,7 +2,7 @@ using System;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.Lambda.Utilities;
-using Hand.Fendevio.MahoujinCipher;
+using Hand.Fendevio.FendevioCipher;
 using System.Drawing;
 using System.Data;
 using System.Collections.Generic;

@@ -417,7 +417,7 @@ namespace Hand.Fendevio.Hotei30
                     this.DesktopLocation = new Point( point.X, point.Y );
 
                 }
-                Hand.Fendevio.MahoujinCommon2.CommonUtility.FormLocationAdjust( this );
+                Hand.Fendevio.FendevioCommon2.CommonUtility.FormLocationAdjust( this );
 
                 int outIndex;
                 // The index is set before the text because setting it raises SelectedIndexChanged.

@@ -5,12 +5,11 @@ using Hand.Fendevio.Athena.DenshiMaster2;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
 using System.Management;
-using Hand.Fendevio.MahoujinCommon2;
+using Hand.Fendevio.FendevioCommon2;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinToolbars;
 using Hand.Fendevio.Lambda.data;
-using Hand.Fendevio.MahoujinShared30;
 
 namespace Hand.Fendevio.Hotei30
 {

@@ -2,9 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using Hand.Fendevio.Lambda;
-using FendevioCommon2;
-using FendevioCommon2.UI;
-using FendevioShared30;
 
 
 namespace Hand.Fendevio.Hotei30

@@ -241,7 +241,7 @@ namespace Hand.Fendevio.Hotei30
             try
             {
                 //参照情報を取得する
-                MahoujinCommon2.HoteiSetting s_ = Lambda.ConfigManager.GetInstance().Setting.HoteiSetting;
+                FendevioCommon2.HoteiSetting s_ = Lambda.ConfigManager.GetInstance().Setting.HoteiSetting;
 
                 //通常ハード参照情報を格納
                 if (D[PRINT1].I != s_.PrintOption.GaitouUmu) { D[PRINT1].I = s_.PrintOption.GaitouUmu; modified = true; }

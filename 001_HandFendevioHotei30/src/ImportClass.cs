@@ -1,7 +1,7 @@
 using Hand.Fendevio.Hotei30;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.MahoujinCommon2;
+using Hand.Fendevio.FendevioCommon2;
 using Microsoft.VisualBasic.FileIO;
 using System;
 using System.Collections.Generic;

@@ -16,7 +16,7 @@ namespace Hand.Fendevio.Hotei30 {
 
 	using Hand.Fendevio.Lambda;
 	using Hand.Fendevio.Lambda.MyNumberInput;
-	using Hand.Fendevio.MahoujinCommon2;
+	using Hand.Fendevio.FendevioCommon2;
 
 	public partial class MyNumberInputDialogHotei2 : FormMyNumberBase {
 

@@ -14,15 +14,7 @@ using System.Data;
 
 using System.Security.Principal;
 
-using Hand.Base;
-using Hand.Data;
-using Hand.Command;
-using Hand.Data.Print;
-using Hand.Dialog.List;
-using Hand.Fendevio.Cipher;
 using Hand.Fendevio;
-using Hand.Masters;
-using Hand.Fendevio.LambdaApi;
 
 namespace Hand.Fendevio.Hotei30
 

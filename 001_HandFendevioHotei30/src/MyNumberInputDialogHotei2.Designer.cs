@@ -7,7 +7,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Hand.Fendevio.Lambda.MyNumberInput;
-using Hand.Fendevio.MahoujinCipher;
+using Hand.Fendevio.FendevioCipher;
 
 namespace Hand.Fendevio.Hotei30
 {
@@ -411,7 +411,7 @@ namespace Hand.Fendevio.Hotei30
             }
             catch (Exception ex)
             {
-                throw new MahoujinCommon2.LambdaException("一覧データ作成中エラー", ex);
+                throw new FendevioCommon2.LambdaException("一覧データ作成中エラー", ex);
             }
         }
 
@@ -444,7 +444,7 @@ namespace Hand.Fendevio.Hotei30
             }
             catch (Exception ex)
             {
-                throw new MahoujinCommon2.LambdaException("一覧表プレビューエラー", ex);
+                throw new FendevioCommon2.LambdaException("一覧表プレビューエラー", ex);
             }
         }
         private string GetTableName(string gridName_)

@@ -8,7 +8,6 @@ using System.Drawing.Printing;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Security;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Fendevio.Lambda.Print.EPrint;
 using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.Lambda.Function;
 

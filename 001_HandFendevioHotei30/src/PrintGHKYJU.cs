@@ -4,8 +4,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 
-using Hand.Fendevio.Utility;
-using Hand.Fendevio.Reseputoshon;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Forms;
 using Hand.Fendevio.Lambda.Print;

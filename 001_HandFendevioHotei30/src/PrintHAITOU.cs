@@ -9,7 +9,7 @@ using Infragistics.Win.Misc;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.Lambda.Controls;
-using DB = Hand.Fendevio.Hotei30.HoteiDs;
+using DB = Hand.Fendevio.Hotei30.DB;
 
 namespace Hand.Fendevio.Hotei30
 {
@@ -164,7 +164,7 @@ namespace Hand.Fendevio.Hotei30
                     {
                         // Needs at least one HAITOU1 row with this VIEWIDX, or datarow[0] throws.
                         // The corrected rows replace the plain ones for this slot only.
-                        datarow = TeiseiControlClass.SET_HAITOU1((Hand.Fendevio.Hotei30.HoteiDs.HAITOU1Row)datarow[0],viewIndex);
+                        datarow = TeiseiControlClass.SET_HAITOU1((Hand.Fendevio.Hotei30.DB.HAITOU1Row)datarow[0],viewIndex);
                     }
                     this.DataRows[i] = datarow;
 

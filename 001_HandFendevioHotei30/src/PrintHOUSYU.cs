@@ -8,7 +8,7 @@ using System.Text.RegularExpressions;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.Lambda.Controls;
-using DB = Hand.Fendevio.Hotei30.HoteiDs;
+using DB = Hand.Fendevio.Hotei30.DB;
 
 namespace Hand.Fendevio.Hotei30
 {
@@ -207,7 +207,7 @@ namespace Hand.Fendevio.Hotei30
                     {
                         // Needs at least one matching HOUSYU1 row, or datarow[0] throws. The
                         // corrected rows replace the plain ones for this slot only.
-                        datarow = TeiseiControlClass.SET_HOUSYU1((Hand.Fendevio.Hotei30.HoteiDs.HOUSYU1Row)datarow[0],viewIndex);
+                        datarow = TeiseiControlClass.SET_HOUSYU1((Hand.Fendevio.Hotei30.DB.HOUSYU1Row)datarow[0],viewIndex);
                     }
 
                     this.DataRows[i] = datarow;

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Fendevio.Shared;
 using Hand.Fendevio.SchemaCheck;
-using Hand.Fendevio.Cipher;
 
 namespace Hand.Fendevio.Hotei30 {
 	// *****************************************************************************

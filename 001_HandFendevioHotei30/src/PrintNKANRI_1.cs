@@ -4,7 +4,7 @@ using System.Drawing;
 using Infragistics.Win;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Edit;
-using DB=Hand.Fendevio.Hotei30.Properties.Settings;
+using DB=Hand.Fendevio.Hotei30.DB;
 
 namespace Hand.Fendevio.Hotei30
 {

@@ -5,9 +5,6 @@ using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.DataSourceEx;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.SchemaCheck;
-using Hand.Fendevio.Shared;
-using Hand.Fendevio.Cipher;
-using Hand.Fendevio.DenshiMaster;
 
 namespace Hand.Fendevio.Hotei30 {
 	// *****************************************************************************

@@ -4,13 +4,11 @@ using System.Text.RegularExpressions;
 using System.Data;
 using System.Drawing;
 using Infragistics.Win.UltraWinGrid;
-using Hand.Infragistics;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Hand;
 
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Cipher;
 using Hand.Fendevio.Lambda.Shared;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.Lambda.Controls;

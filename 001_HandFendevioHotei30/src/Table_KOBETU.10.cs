@@ -4,10 +4,7 @@ namespace Hand.Fendevio.Hotei30
     using System.Drawing.Printing;
     using System.Management;
     using System.Windows.Forms;
-    using DenshiMaster2;
-    using Hand.MyNumber.API;
     using Hand.Fendevio;
-    using Hand.Fendevio.Shared30;
     using Infragistics.Shared;
     using Infragistics.Win;
     using Infragistics.Win.Misc;
@@ -19,9 +16,7 @@ namespace Hand.Fendevio.Hotei30
     using Infragistics.Win.UltraWinTabControl;
     using Infragistics.Win.UltraWinToolbars;
     using Infragistics.Win.UltraWinTree;
-    using Lambda2;
     using Microsoft.VisualBasic;
-    using MahoujinCipher;
 
     public partial class Table_KOBETU : FormMDIBaseHotei, IHoteiGamen2
     {

@@ -7,9 +7,6 @@ using Hand.Fendevio.Hotei30;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.Lambda.General;
-using Hand.Fendevio.Krystal.Controls;
-using Hand.Fendevio.Saiga.Controls;
-using Hand.Fendevio.Saiga.DispInfo.AccountCondition;
 
 #endregion
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Hotei;
 
 namespace Hand.Fendevio.Hotei30 {
     public partial class Table_KOBETU : FormMDIBaseHotei, IHoteiGamen2 {

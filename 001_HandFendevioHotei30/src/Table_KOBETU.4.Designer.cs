@@ -2,7 +2,6 @@ namespace Hand.Fendevio.Hotei30
 {
     using global::Hand.Fendevio.Lambda.Controls;
     using global::Hand.Fendevio.Lambda;
-    using global::Hand.Fendevio.CustomControl.Controls;
     
     
     partial class Table_KOBETU

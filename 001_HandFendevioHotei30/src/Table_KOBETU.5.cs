@@ -1,20 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Answer.AccountEntry;
-using Hand.Fendevio.BaseFrame;
-using Hand.Fendevio.Cipher;
-using Hand.Fendevio.Common;
-using Hand.Fendevio.DataAccess;
-using Hand.Fendevio.IO.DenshiMaster;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Message;
-using Hand.Fendevio.MyNumber;
-using Hand.Fendevio.Shared;
-using Hand.Fendevio.Shared.Forms;
-using Hand.Fendevio.Shared.Win32;
-using Hand.Fendevio.ShushuxTeishutu.Utilities;
-using static Hand.Fendevio.DataAccess.HotCommon;
 
 namespace Hand.Fendevio.Hotei30
 {

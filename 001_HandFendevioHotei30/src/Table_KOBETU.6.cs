@@ -7,16 +7,7 @@ using Hand.Fendevio.Lambda.Data;
 using Hand.Fendevio.Lambda.SpecialEvent;
 using Hand.Fendevio.Lambda.Controls;
 
-using Hand.Fendevio.Shared30.Client.Control;
 
-using Hand.Fendevio.Hotei30.Business.Common;
-using Hand.Fendevio.Hotei30.Business.Common.ComboBox; 
-using Hand.Fendevio.Hotei30.Business.Common.TextBox;
-using Hand.Fendevio.Hotei30.Business.Common.Validation;
-using Hand.Fendevio.Hotei30.Business.Common.Utility;
-using Hand.Fendevio.Hotei30.Business.Common.DataModel;
-using Hand.Fendevio.Hotei30.Business.Common.Utility.Function;
-using Hand.Fendevio.Hotei30.Business.Common.Utility.General;
 
 namespace Hand.Fendevio.Hotei30
 {

@@ -1,11 +1,8 @@
 using System.Drawing;
 using System.Management;
 using System.Windows.Forms;
-using Hand.Fendevio.Common2;
-using Hand.Fendevio.DenshiMaster2;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Shared30;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinTabControl;

@@ -1,13 +1,7 @@
 namespace Hand.Fendevio.Hotei30
 {
-    using Hand.Fendevio.Card;
-    using Hand.Fendevio.DataMain;
-    using Hand.Fendevio.DataSelectorMain;
-    using Hand.Fendevio.DataTaxMain;
     using Hand.Fendevio.Lambda;
     using Hand.Fendevio.Lambda.Controls;
-    using Hand.Fendevio.Shared;
-    using Hand.Fendevio.Support;
     using System.ComponentModel;
     using System.Drawing;
     using System.Resources;

@@ -5,8 +5,6 @@ using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.DataSetExtensions;
 using Hand.Fendevio.Lambda.Data;
 using Hand.Fendevio.Lambda.Data.SqlClient;
-using Hand.Utility;
-using Hand.Common;
 using Hand.Fendevio.Lambda.Controls;
 
 namespace Hand.Fendevio.Hotei30

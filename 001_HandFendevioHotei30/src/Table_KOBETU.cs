@@ -16,9 +16,7 @@ namespace Hand.Fendevio.Hotei30
 	using Infragistics.Win.UltraWinListView;
 	using Infragistics.Win.UltraWinTree;
 	using Hand.Fendevio.Lambda.Controls;
-	using Hand.Fendevio.Cipher;
 	using Hand.Fendevio.Lambda;
-	using DenshiMaster2;
 
 	/// <summary>
 	/// 個人別作成コントロールを操作する画面クラスです

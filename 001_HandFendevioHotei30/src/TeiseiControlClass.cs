@@ -6,9 +6,9 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinTabControl;
 using Hand.Fendevio.Lambda;
 using System.Data;
-using Hand.Fendevio.Hotei30.Data;
 using System.Data.OleDb;
 using System.Collections.Generic;
+using Print = Hand.Fendevio.Hotei30; // Print.DB: the print copies are rows of the typed DataSet DB
 
 namespace Hand.Fendevio.Hotei30
 {

@@ -11,7 +11,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinListView;
 
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.ComCommon;
 using Hand.Fendevio.FendevioCommon2;
 
 namespace Hand.Fendevio.Hotei30

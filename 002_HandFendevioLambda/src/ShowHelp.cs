@@ -3,7 +3,7 @@ using System.IO;
 using System.Diagnostics;
 using System.Windows.Forms;
 
-using Hand.Fendevio.MahoujinCommon2;
+using Hand.Fendevio.FendevioCommon2;
 using Microsoft.Win32;
 
 namespace Hand.Fendevio.Lambda
