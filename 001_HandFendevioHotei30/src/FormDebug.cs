@@ -566,7 +566,7 @@ namespace Hand.Fendevio.Hotei30
             Assembly asm = Assembly.GetExecutingAssembly();
             // The resource name must match the assembly's default namespace plus the file name, or
             // GetManifestResourceStream returns null and the reader constructor throws.
-            Stream stream = asm.GetManifestResourceStream("Hand.Mahoujin.Hotei30.MenuData.xml");
+            Stream stream = asm.GetManifestResourceStream("Hand.Fendevio.Hotei30.MenuData.xml");
             System.IO.StreamReader sr = new System.IO.StreamReader(stream, System.Text.Encoding.GetEncoding("UTF-8"));
             MS.ReadXml(sr);
             // Remove comes before Add because a DataSet cannot hold two tables named "MainMenu";

@@ -41,7 +41,10 @@ namespace Hand.Fendevio.Hotei30
             源泉徴収票_訂正,
             源泉徴収票_訂正_eLTax,
             前回提出分,
-            前回提出分_eLTax
+            前回提出分_eLTax,
+            基本情報,
+            住宅ローン,
+            付表
         }
     }
 }

@@ -37,7 +37,7 @@ namespace Hand.Fendevio.Lambda
 		/// <summary>保存先ディレクトリの確認方法</summary>
 		public CurrentDirecotryConfirmType IsSaveSameDirectory { get; set; }
 
-		/// <summary>保存ファイル書き出し対象のDBリスト（新規作成でもクリアしないテーブル）</summary>
+		/// <summary>保存ファイル書き出し対象のDBリスト</summary>
 		public List<string> CheckSaveFileDBList { get; set; }
 
 		/// <summary>保存ファイル書き出し対象のTreeノードコード</summary>
@@ -48,7 +48,7 @@ namespace Hand.Fendevio.Lambda
 		#region パブリックメソッド
 
 		/// <summary>
-		/// データを新規作成する（テーブルと単一項目をクリアし、年度・版・バージョンと状態 NEW を記録する）
+		/// データを新規作成する（データのテーブルと単一項目をクリアし、年度・版・バージョンと状態 NEW を記録する。マイナンバーは空で始める）
 		/// </summary>
 		public void NewData()
 		{
@@ -56,12 +56,9 @@ namespace Hand.Fendevio.Lambda
 			_invokeEvent = false;
 			try
 			{
-				foreach (DataTable table in _dataSet.Tables)
+				foreach (DataTable table in _eventTables)
 				{
-					if (CheckSaveFileDBList == null || !CheckSaveFileDBList.Contains(table.TableName))
-					{
-						table.Clear();
-					}
+					table.Clear();
 				}
 				_oldDataSet.Tables.Clear();
 				_values.Clear();
@@ -78,6 +75,11 @@ namespace Hand.Fendevio.Lambda
 				this["X_Ban"].SS = Ban;
 				this["X_Version"].SS = Version;
 				this["X_STATUS"].SS = DataStatusType.NEW.ToString();
+
+				if (CipherD != null)
+				{
+					CipherD.Open(string.Empty);
+				}
 			}
 			finally
 			{
@@ -91,12 +93,16 @@ namespace Hand.Fendevio.Lambda
 		}
 
 		/// <summary>
-		/// データを保存する
+		/// データを保存する（マイナンバーはデータファイルの隣の暗号化ファイルへ）
 		/// </summary>
 		/// <param name="filePath_">保存先</param>
 		public void Save(string filePath_)
 		{
 			(StorageForSave ?? new LambdaStorage()).Save(this, filePath_, SaveDBType);
+			if (CipherD != null)
+			{
+				CipherD.Save(filePath_);
+			}
 			FilePath = filePath_;
 			DataFile = new FileInfo(filePath_);
 			FileEdition = Edition.ToString();
@@ -105,7 +111,7 @@ namespace Hand.Fendevio.Lambda
 		}
 
 		/// <summary>
-		/// データを読み込む（読込前処理 → 読込 → 読込後処理）
+		/// データを読み込む（読込前処理 → 読込・マイナンバーの読込 → 読込後処理）
 		/// </summary>
 		/// <param name="filePath_">データファイル</param>
 		public void Load(string filePath_)
@@ -122,6 +128,10 @@ namespace Hand.Fendevio.Lambda
 				FilePath = filePath_;
 				DataFile = new FileInfo(filePath_);
 				IsReadOnly = DataFile.IsReadOnly;
+				if (CipherD != null)
+				{
+					CipherD.Open(filePath_);
+				}
 				if (afterLoadProc != null)
 				{
 					afterLoadProc(this);

@@ -67,6 +67,7 @@ namespace Hand.Fendevio.Lambda
 		private Dictionary<string, object> _values = new Dictionary<string, object>();
 		private Dictionary<string, byte> _attributes = new Dictionary<string, byte>();
 		private Dictionary<string, Dictionary<DataRow, string[,]>> _lists = new Dictionary<string, Dictionary<DataRow, string[,]>>();
+		private List<DataTable> _eventTables = new List<DataTable>();
 		private bool _invokeEvent = true;
 		private bool _isCalculating;
 		private bool _modified;
@@ -107,12 +108,15 @@ namespace Hand.Fendevio.Lambda
 		}
 
 		/// <summary>
-		/// データセットの変更イベントを登録する（スキーマ読込後に必ず行う）
+		/// データセットの変更イベントを登録する（スキーマ読込後に必ず行う）。
+		/// 登録したテーブルがデータのテーブルで、後から加えたテーブル（MainMenu）は新規作成でもクリアしない
 		/// </summary>
 		public void DBChangeEventEntry()
 		{
+			_eventTables.Clear();
 			foreach (DataTable table in _dataSet.Tables)
 			{
+				_eventTables.Add(table);
 				table.ColumnChanged -= new DataColumnChangeEventHandler(Table_ColumnChanged);
 				table.ColumnChanged += new DataColumnChangeEventHandler(Table_ColumnChanged);
 				table.RowChanged -= new DataRowChangeEventHandler(Table_RowChanged);

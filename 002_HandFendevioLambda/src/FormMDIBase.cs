@@ -25,8 +25,6 @@ namespace Hand.Fendevio.Lambda
 		private List<Rows> _rowList = new List<Rows>();
 		/// <summary>現在のセルがある行</summary>
 		private Rows _activeRows = null;
-		/// <summary>現在のセルのレコード番号</summary>
-		private int _activeRecordNum = 0;
 		/// <summary>入力中のコンポーネントを持つ行（画面上の行がないときに使う）</summary>
 		private Row _row = new Row();
 		/// <summary>スクロール範囲を決めるダミーのコントロール</summary>
@@ -176,16 +174,18 @@ namespace Hand.Fendevio.Lambda
 			// 集め直したときに二重に登録しない
 			rows_.ChangeFixedCell -= new ChangeFixedCellEventHandler(FormMDIBase_ChangeFixedCell);
 			rows_.ChangeFixedCell += new ChangeFixedCellEventHandler(FormMDIBase_ChangeFixedCell);
-			rows_.Enter -= new EventHandler(Rows_Enter);
-			rows_.Enter += new EventHandler(Rows_Enter);
-		}
-
-		/// <summary>
-		/// 行に入ったとき
-		/// </summary>
-		private void Rows_Enter(object sender, EventArgs e)
-		{
-			FormMDIBase_EnterCell(sender);
+			rows_.EnterCell -= new EventHandler(Rows_EnterCell);
+			rows_.EnterCell += new EventHandler(Rows_EnterCell);
+			rows_.InputAreaSizeChange -= new EventHandler<SizeChangeEventArgs>(Rows_InputAreaSizeChange);
+			rows_.InputAreaSizeChange += new EventHandler<SizeChangeEventArgs>(Rows_InputAreaSizeChange);
+			rows_.ComboBoxLoadCell -= new EventHandler(Rows_ComboBoxLoadCell);
+			rows_.ComboBoxLoadCell += new EventHandler(Rows_ComboBoxLoadCell);
+			rows_.BeforeCalculate -= new EventHandler<CalcEventArgs>(Rows_BeforeCalculate);
+			rows_.BeforeCalculate += new EventHandler<CalcEventArgs>(Rows_BeforeCalculate);
+			rows_.CalculatedCell -= new EventHandler<CalcEventArgs>(Rows_CalculatedCell);
+			rows_.CalculatedCell += new EventHandler<CalcEventArgs>(Rows_CalculatedCell);
+			rows_.MovingCell -= new EventHandler<MoveEventArgs>(Rows_MovingCell);
+			rows_.MovingCell += new EventHandler<MoveEventArgs>(Rows_MovingCell);
 		}
 
 		/// <summary>
@@ -275,7 +275,7 @@ namespace Hand.Fendevio.Lambda
 		public int GetActiveRowIndex()
 		{
 			if (_activeRows == null || _activeRows.ActiveCell == null) return -1;
-			return _activeRecordNum;
+			return _activeRows.ActiveRecordNum;
 		}
 
 		/// <summary>
@@ -310,9 +310,8 @@ namespace Hand.Fendevio.Lambda
 				if (rows.GetCell(fno_) == null) continue;
 
 				_activeRows = rows;
-				_activeRecordNum = rowNum_;
-				rows.MoveFieldNo(fno_);
 				rows.Focus();
+				rows.MoveFieldNo(fno_, rowNum_);
 				return;
 			}
 		}
@@ -327,9 +326,8 @@ namespace Hand.Fendevio.Lambda
 		{
 			Rows rows = isFooter_ ? (Rows)rowList_.footer : rowList_.meisai;
 			_activeRows = rows;
-			_activeRecordNum = isFooter_ ? 0 : Math.Max(0, rowList_.CurrentRowNum);
-			rows.MoveFieldNo(fno_);
 			rows.Focus();
+			rows.MoveFieldNo(fno_, isFooter_ ? 0 : Math.Max(0, rowList_.CurrentRowNum));
 		}
 
 		/// <summary>
@@ -351,6 +349,36 @@ namespace Hand.Fendevio.Lambda
 		#endregion
 
 		#region 入力・計算のイベント
+
+		private void Rows_EnterCell(object sender, EventArgs e)
+		{
+			FormMDIBase_EnterCell(sender);
+		}
+
+		private void Rows_InputAreaSizeChange(object sender, SizeChangeEventArgs e)
+		{
+			FormMDIBase_InputAreaSizeChange(e);
+		}
+
+		private void Rows_ComboBoxLoadCell(object sender, EventArgs e)
+		{
+			AfterComboBoxLoadCell();
+		}
+
+		private void Rows_BeforeCalculate(object sender, CalcEventArgs e)
+		{
+			FormMDIBase_BeforeCalculate(e);
+		}
+
+		private void Rows_CalculatedCell(object sender, CalcEventArgs e)
+		{
+			FormMDIBase_CalculatedCell(e.FNo);
+		}
+
+		private void Rows_MovingCell(object sender, MoveEventArgs e)
+		{
+			FormMDIBase_MovingCell(e);
+		}
 
 		/// <summary>
 		/// セルに入ったとき
@@ -396,12 +424,15 @@ namespace Hand.Fendevio.Lambda
 		}
 
 		/// <summary>
-		/// 入力した値で計算した後：画面を再描画する
+		/// 入力した値で計算した後：計算結果を表示し直す
 		/// </summary>
 		/// <param name="fno_">入力したフィールド番号</param>
 		public virtual void FormMDIBase_CalculatedCell(string fno_)
 		{
-			ReDraw();
+			foreach (Rows rows in _rowList)
+			{
+				rows.Invalidate();
+			}
 		}
 
 		/// <summary>

@@ -105,7 +105,7 @@ namespace Hand.Fendevio.Lambda
 		/// <summary>メニューデータ（MainMenu）</summary>
 		protected DataSet mainMenuDataSet;
 		/// <summary>製品個別のメッセージ</summary>
-		protected MessageManager messageManagerKobetu;
+		public MessageManager messageManagerKobetu;
 		/// <summary>Lambdaのメッセージ</summary>
 		protected MessageManager messageManagerLambda;
 
@@ -447,8 +447,7 @@ namespace Hand.Fendevio.Lambda
 				{ "上書き保存", "データの上書き保存(&S)", "データの上書き保存.png" },
 				{ "名前を付けて保存", "名前を付けて保存(&A)...", "" },
 				{ "閉じる", "データを閉じる(&C)", "" },
-				{ "-データ繰越", "データ繰越(&K)", "" },
-				{ "データ変換", "前年度データ読込(&Y)...", "" },
+				{ "-データ変換", "前年度データ読込(&Y)...", "" },
 				{ "修正申告データ作成", "訂正データ作成(&T)...", "" },
 				{ "-バックアップ", "データのバックアップ(&B)...", "データのバックアップ.png" },
 				{ "リストア", "データのリストア(&R)...", "データのリストア.png" },

@@ -68,15 +68,27 @@ namespace Hand.Fendevio.Lambda
 								names.Add(name);
 							}
 						}
-						foreach (string name in names)
+						using (SqliteCommand command = CreateInsertCommand(connection, TREE_TABLE, new string[] { "NAME", "TYPE", "VALUE", "ATTR" }))
 						{
-							object value = D.GetValue(name);
-							string type = value == null ? string.Empty : value is decimal ? "C" : "S";
-							Insert(connection, TREE_TABLE, new string[] { "NAME", "TYPE", "VALUE", "ATTR" },
-								new object[] { name, type, value == null ? null : DataItem.ToText(value), (int)D.GetAttribute(name) });
+							foreach (string name in names)
+							{
+								object value = D.GetValue(name);
+								SetValues(command, name, value == null ? string.Empty : value is decimal ? "C" : "S",
+									value == null ? null : DataItem.ToText(value), (int)D.GetAttribute(name));
+							}
 						}
 
 						Execute(connection, "CREATE TABLE " + COLUMNS_TABLE + " (TABLENAME TEXT, COLUMNNAME TEXT, TYPENAME TEXT, ORDINAL INTEGER)");
+						using (SqliteCommand command = CreateInsertCommand(connection, COLUMNS_TABLE, new string[] { "TABLENAME", "COLUMNNAME", "TYPENAME", "ORDINAL" }))
+						{
+							foreach (DataTable table in D.T.Tables)
+							{
+								for (int i = 0; i < table.Columns.Count; i++)
+								{
+									SetValues(command, table.TableName, table.Columns[i].ColumnName, table.Columns[i].DataType.FullName, i);
+								}
+							}
+						}
 						foreach (DataTable table in D.T.Tables)
 						{
 							SaveTable(connection, table);
@@ -107,8 +119,6 @@ namespace Hand.Fendevio.Lambda
 			{
 				columns[i] = table_.Columns[i].ColumnName;
 				definitions.Add(Quote(columns[i]) + " TEXT");
-				Insert(connection_, COLUMNS_TABLE, new string[] { "TABLENAME", "COLUMNNAME", "TYPENAME", "ORDINAL" },
-					new object[] { table_.TableName, columns[i], table_.Columns[i].DataType.FullName, i });
 			}
 			if (columns.Length == 0)
 			{
@@ -123,11 +133,12 @@ namespace Hand.Fendevio.Lambda
 					{
 						continue;
 					}
+					object[] values = new object[columns.Length];
 					for (int i = 0; i < columns.Length; i++)
 					{
-						command.Parameters[i].Value = (object)ToText(row[i]) ?? DBNull.Value;
+						values[i] = ToText(row[i]);
 					}
-					command.ExecuteNonQuery();
+					SetValues(command, values);
 				}
 			}
 		}
@@ -308,12 +319,20 @@ namespace Hand.Fendevio.Lambda
 		{
 			using (SqliteCommand command = CreateInsertCommand(connection_, table_, columns_))
 			{
-				for (int i = 0; i < columns_.Length; i++)
-				{
-					command.Parameters[i].Value = values_[i] ?? DBNull.Value;
-				}
-				command.ExecuteNonQuery();
+				SetValues(command, values_);
 			}
+		}
+
+		/// <summary>
+		/// INSERT のコマンドに値を入れて実行する
+		/// </summary>
+		private static void SetValues(SqliteCommand command_, params object[] values_)
+		{
+			for (int i = 0; i < values_.Length; i++)
+			{
+				command_.Parameters[i].Value = values_[i] ?? DBNull.Value;
+			}
+			command_.ExecuteNonQuery();
 		}
 
 		/// <summary>

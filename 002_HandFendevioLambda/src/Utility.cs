@@ -299,7 +299,7 @@ namespace Hand.Fendevio.Lambda
 		/// </summary>
 		/// <param name="form">フォーム</param>
 		/// <param name="size">96 DPI でのサイズ</param>
-		public static void FormSizeChange(Form form, Size size)
+		public static void FormSizeChange(this Form form, Size size)
 		{
 			form.Size = AdjustDPI(form, size);
 		}
@@ -309,7 +309,7 @@ namespace Hand.Fendevio.Lambda
 		/// </summary>
 		/// <param name="form">フォーム</param>
 		/// <param name="size">96 DPI でのサイズ</param>
-		public static void FormMinimumSizeChange(Form form, Size size)
+		public static void FormMinimumSizeChange(this Form form, Size size)
 		{
 			form.MinimumSize = AdjustDPI(form, size);
 		}
@@ -319,7 +319,7 @@ namespace Hand.Fendevio.Lambda
 		/// </summary>
 		/// <param name="form">フォーム</param>
 		/// <param name="size">96 DPI でのサイズ</param>
-		public static void FormMaximumSizeChange(Form form, Size size)
+		public static void FormMaximumSizeChange(this Form form, Size size)
 		{
 			form.MaximumSize = AdjustDPI(form, size);
 		}

@@ -193,6 +193,7 @@ namespace Infragistics.Win.UltraWinTabControl
 				if (!tab.Visible) continue;
 				Font f = tab == _selectedTab && _activeTabAppearance != null ? _activeTabAppearance.GetFont(Font) : Font;
 				int w = TextRenderer.MeasureText(g, tab.Text ?? "", f).Width + 2 * _tabPadding.Width + 4;
+				if (f != Font) f.Dispose();
 				list.Add(new KeyValuePair<UltraTab, Rectangle>(tab, new Rectangle(x, 2, w, HeaderHeight - 2)));
 				x += w;
 			}

@@ -33,7 +33,6 @@ namespace Hand.Fendevio.Hotei30.Tests
 			t.Columns.Add("C11", typeof(decimal)).DefaultValue = 0m;
 			t.Columns.Add("A_C11", typeof(byte)).DefaultValue = (byte)0;
 			if (withC12) t.Columns.Add("C12", typeof(string)).DefaultValue = "";
-			ds.Tables.Add("MainMenu").Columns.Add("ID", typeof(string));
 			return ds;
 		}
 
@@ -42,6 +41,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 			DataManager dm = new DataManager();
 			dm.DataSet = MakeDataSet(withC12);
 			dm.DBChangeEventEntry();
+			dm.T.Tables.Add("MainMenu").Columns.Add("ID", typeof(string));
 			dm.Edition = 2018;
 			dm.Version = "2.0";
 			dm.Ban = "30";
@@ -56,9 +56,13 @@ namespace Hand.Fendevio.Hotei30.Tests
 			try
 			{
 				DataManager dm = MakeManager(true);
-				dm.CheckSaveFileDBList = new List<string> { "MainMenu" };
+				dm.CipherD = new FendevioCipher.CipherDataManager();
 				dm.T.Tables["MainMenu"].Rows.Add("KIHON");
 				dm.NewData();
+				DataRow number = dm.CipherD.T.Tables["NUMBER1"].NewRow();
+				number["mynumber_id"] = "id1";
+				number["mynumber"] = "111111111111";
+				dm.CipherD.T.Tables["NUMBER1"].Rows.Add(number);
 				dm.CreateInitDBRows("KSYAIN1", 2);
 				dm.T.Tables["KSYAIN1"].Rows[1]["C11"] = 1234.5m;
 				dm.T.Tables["KSYAIN1"].Rows[1]["C12"] = "山田";
@@ -73,6 +77,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.NotEqual("SQLite", System.Text.Encoding.ASCII.GetString(head));
 
 				DataManager loaded = MakeManager(true);
+				loaded.CipherD = new FendevioCipher.CipherDataManager();
 				bool afterLoad = false;
 				loaded.afterLoadProc = d => afterLoad = d.T.Tables["KSYAIN1"].Rows.Count == 2 && d.FileEdition == "2018";
 				loaded.Load(path);
@@ -92,10 +97,12 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal("NEW", loaded["X_STATUS"].S);
 				Assert.Equal(30, loaded["X_Ban"].I);
 				Assert.False(loaded.Modified);
+				Assert.Equal("111111111111", loaded.CipherD.T.Tables["NUMBER1"].Rows[0]["mynumber"]);
 			}
 			finally
 			{
 				File.Delete(path);
+				File.Delete(path + ".mynumber");
 			}
 		}
 

@@ -78,6 +78,24 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		[Fact]
+		public void CalculateMainsRelationsJoinKeysOfOneType()
+		{
+			// CalculateMain.CreateRelation: parent table/column, child table/column
+			string[,] relations = {
+				{ "KSITYO1", "C1", "KSYAIN1", "C2" }, { "KMESAI1", "VIEWIDX", "KSYAIN1", "C1" },
+				{ "KOBETU1", "VIEWIDX", "KSYAIN1", "C1" }, { "KOBETU1", "VIEWIDX", "KOBETU6", "VIEWIDX" },
+				{ "KOBETU2", "VIEWIDX", "KOBETU1", "VIEWIDX" }, { "KOBETU2", "VIEWIDX", "KOBETU6", "VIEWIDX" },
+				{ "KOBETU6", "VIEWIDX", "KSYAIN1", "C1" }, { "KOBETU7", "VIEWIDX", "KSYAIN1", "C1" },
+				{ "HOUSYU1", "VIEWIDX", "KJUKYU1", "C1" } };
+			DB T = new DB();
+			for (int i = 0; i < relations.GetLength(0); i++)
+			{
+				T.Relations.Add("R" + i, T.Tables[relations[i, 0]].Columns[relations[i, 1]], T.Tables[relations[i, 2]].Columns[relations[i, 3]], false);
+			}
+			Assert.Equal(relations.GetLength(0), T.Relations.Count);
+		}
+
+		[Fact]
 		public void MenuDataGivesEveryTopGroupItsScreens()
 		{
 			MainMenuDataSet menu;

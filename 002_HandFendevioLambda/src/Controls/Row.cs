@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.Text;
 
 namespace Hand.Fendevio.Lambda.Controls
 {
@@ -51,45 +50,6 @@ namespace Hand.Fendevio.Lambda.Controls
 				return false;
 			}
 			return true;
-		}
-
-		/// <summary>
-		/// 文字列をセルの最大文字数（MaxInt、半角単位）までに切り詰めます。
-		/// </summary>
-		/// <param name="cell_">セル</param>
-		/// <param name="str_">文字列</param>
-		/// <returns>収まる文字列。MaxInt が0以下なら元のまま</returns>
-		public string LimitInputCheckStr(Cell cell_, string str_)
-		{
-			if (cell_.MaxInt <= 0 || str_ == null) return str_;
-			int len = 0;
-			for (int i = 0; i < str_.Length; i++)
-			{
-				len += IsHalfWidth(str_[i].ToString()) ? 1 : 2;
-				if (len > cell_.MaxInt) return str_.Substring(0, i);
-			}
-			return str_;
-		}
-
-		/// <summary>
-		/// 複数行の文字列を、行ごとにセルの最大文字数までに切り詰めます。
-		/// 行数はセルの高さ（Size.Height が2以上のとき）までです。
-		/// </summary>
-		/// <param name="cell_">セル</param>
-		/// <param name="str_">文字列</param>
-		/// <returns>収まる文字列（改行は Environment.NewLine）</returns>
-		public string MultiInputCheckStr(Cell cell_, string str_)
-		{
-			if (str_ == null) return str_;
-			string[] lines = str_.Replace("\r\n", "\n").Split('\n');
-			int count = cell_.Size.Height > 1 ? Math.Min(lines.Length, cell_.Size.Height) : lines.Length;
-			var sb = new StringBuilder();
-			for (int i = 0; i < count; i++)
-			{
-				if (i > 0) sb.Append(Environment.NewLine);
-				sb.Append(LimitInputCheckStr(cell_, lines[i]));
-			}
-			return sb.ToString();
 		}
 
 		/// <summary>

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
+using System.Text;
 using System.Windows.Forms;
 
 namespace Hand.Fendevio.Lambda.Controls
@@ -28,7 +30,7 @@ namespace Hand.Fendevio.Lambda.Controls
 		private const int BASE_LINE_HEIGHT = 18;
 
 		/// <summary>入力中のコンポーネント（画面に一つ）</summary>
-		protected static Control _editor;
+		private static Control _editor;
 
 		/// <summary>データセル</summary>
 		protected List<Cell> _cells = new List<Cell>();
@@ -37,6 +39,9 @@ namespace Hand.Fendevio.Lambda.Controls
 		protected List<FixedCell> _fixedCells = new List<FixedCell>();
 
 		private DataRow[] _dataRows;
+
+		/// <summary>入力を確定してフォーカスを行に戻す間は入力を始めない</summary>
+		private bool _isParking;
 		#endregion
 
 		/// <summary>
@@ -102,6 +107,36 @@ namespace Hand.Fendevio.Lambda.Controls
 		/// 固定セルを表示する前に発生します。
 		/// </summary>
 		public event ChangeFixedCellEventHandler ChangeFixedCell;
+
+		/// <summary>
+		/// セルに入ったときに発生します。
+		/// </summary>
+		public event EventHandler EnterCell;
+
+		/// <summary>
+		/// 入力コンポーネントを表示する前に発生します（e.Handled が true なら e.Width の幅にします）。
+		/// </summary>
+		public event EventHandler<SizeChangeEventArgs> InputAreaSizeChange;
+
+		/// <summary>
+		/// コンボボックスに項目を読み込んだ後に発生します。
+		/// </summary>
+		public event EventHandler ComboBoxLoadCell;
+
+		/// <summary>
+		/// 入力した値を書き込む前に発生します（e.Handled が true なら書き込みません）。
+		/// </summary>
+		public event EventHandler<CalcEventArgs> BeforeCalculate;
+
+		/// <summary>
+		/// 入力した値を書き込んで計算した後に発生します。
+		/// </summary>
+		public event EventHandler<CalcEventArgs> CalculatedCell;
+
+		/// <summary>
+		/// キーでセルを移動する前に発生します（e.Handled が true なら Cell.Move* の移動をしません）。
+		/// </summary>
+		public event EventHandler<MoveEventArgs> MovingCell;
 		#endregion
 
 		#region データ
@@ -121,6 +156,26 @@ namespace Hand.Fendevio.Lambda.Controls
 			}
 			if (this.DataManager == null) return "";
 			return this.DataManager[fieldName_].S;
+		}
+
+		/// <summary>
+		/// フィールドに値を書き込みます（_D_ は DataRows の列の型に変換、それ以外は DataManager の項目）。
+		/// </summary>
+		/// <param name="fieldName_">フィールド番号</param>
+		/// <param name="recordNum_">レコード番号（_D_ のフィールドのとき）</param>
+		/// <param name="value_">値</param>
+		internal void SetData(string fieldName_, int recordNum_, string value_)
+		{
+			string[] s = fieldName_.Split('_');
+			if (s.Length >= 4 && s[1] == "D")
+			{
+				if (_dataRows == null || recordNum_ < 0 || recordNum_ >= _dataRows.Length) return;
+				DataColumn col = _dataRows[recordNum_].Table.Columns[s[3]];
+				_dataRows[recordNum_][col] = col.DataType == typeof(string) ? (object)value_
+					: Convert.ChangeType(value_ == "" ? "0" : value_, col.DataType, CultureInfo.InvariantCulture);
+				return;
+			}
+			if (this.DataManager != null) this.DataManager[fieldName_].SS = value_;
 		}
 
 		/// <summary>
@@ -160,19 +215,253 @@ namespace Hand.Fendevio.Lambda.Controls
 			this.ActiveCell = c;
 			this.ActiveRecordNum = recordNum_;
 			Invalidate();
+			if (this.ContainsFocus) BeginInput();
 			return true;
+		}
+		#endregion
+
+		#region 文字数
+		/// <summary>
+		/// 文字列をセルの最大文字数（MaxInt、半角単位）までに切り詰めます。
+		/// </summary>
+		/// <param name="cell_">セル</param>
+		/// <param name="str_">文字列</param>
+		/// <returns>収まる文字列。MaxInt が0以下なら元のまま</returns>
+		public string LimitInputCheckStr(Cell cell_, string str_)
+		{
+			if (cell_.MaxInt <= 0 || str_ == null) return str_;
+			int len = 0;
+			for (int i = 0; i < str_.Length; i++)
+			{
+				len += Row.IsHalfWidth(str_[i].ToString()) ? 1 : 2;
+				if (len > cell_.MaxInt) return str_.Substring(0, i);
+			}
+			return str_;
+		}
+
+		/// <summary>
+		/// 複数行の文字列を、行ごとにセルの最大文字数までに切り詰めます。
+		/// 行数はセルの高さ（Size.Height が2以上のとき）までです。
+		/// </summary>
+		/// <param name="cell_">セル</param>
+		/// <param name="str_">文字列</param>
+		/// <returns>収まる文字列（改行は Environment.NewLine）</returns>
+		public string MultiInputCheckStr(Cell cell_, string str_)
+		{
+			if (str_ == null) return str_;
+			string[] lines = str_.Replace("\r\n", "\n").Split('\n');
+			int count = cell_.Size.Height > 1 ? Math.Min(lines.Length, cell_.Size.Height) : lines.Length;
+			var sb = new StringBuilder();
+			for (int i = 0; i < count; i++)
+			{
+				if (i > 0) sb.Append(Environment.NewLine);
+				sb.Append(LimitInputCheckStr(cell_, lines[i]));
+			}
+			return sb.ToString();
+		}
+		#endregion
+
+		#region 入力
+		/// <summary>
+		/// フォーカスを受けたら現在のセルの入力を始めます。
+		/// </summary>
+		protected override void OnGotFocus(EventArgs e)
+		{
+			base.OnGotFocus(e);
+			if (!_isParking) BeginInput();
+		}
+
+		/// <summary>
+		/// 現在のセルに入力コンポーネント（同じコンテナの laComboBox / laTextBox）を重ねて入力を始めます。
+		/// 表示だけのセル（Read）は入力しません。
+		/// </summary>
+		internal void BeginInput()
+		{
+			Cell c = this.ActiveCell;
+			if (_editor != null) ((IInputCompo)_editor).LeaveCell();
+			if (c == null || c.Attribute == FieldAttribute.Read) return;
+
+			string[] list = GetList(c.FieldName, this.ActiveRecordNum);
+			Control editor = FindEditor(list.Length > 0 ? typeof(laComboBox) : typeof(laTextBox));
+			if (editor == null) return;
+
+			Size rs = RecordSize();
+			Rectangle rect = CellRectangle(c.Location, c.Size, 0f, this.ActiveRecordNum * rs.Height * LineHeight);
+			var e = new SizeChangeEventArgs(c.FieldName, rect.Width);
+			if (InputAreaSizeChange != null) InputAreaSizeChange(this, e);
+			if (e.Handled) rect.Width = e.Width;
+
+			_editor = editor;
+			editor.Parent = this;
+			editor.Bounds = rect;
+			if (editor is laComboBox)
+			{
+				((laComboBox)editor).BeginInput(this, c, this.ActiveRecordNum, list);
+				if (ComboBoxLoadCell != null) ComboBoxLoadCell(this, EventArgs.Empty);
+			}
+			else
+			{
+				((laTextBox)editor).BeginInput(this, c, this.ActiveRecordNum);
+			}
+		}
+
+		/// <summary>
+		/// 入力コンポーネントの値を確定します（入力コンポーネントの LeaveCell から呼びます）。
+		/// </summary>
+		/// <param name="editor_">入力コンポーネント</param>
+		/// <param name="cell_">セル</param>
+		/// <param name="recordNum_">レコード番号</param>
+		/// <param name="text_">入力した文字列</param>
+		internal void EndInput(Control editor_, Cell cell_, int recordNum_, string text_)
+		{
+			if (_editor == editor_) _editor = null;
+			if (editor_.ContainsFocus)
+			{
+				_isParking = true;
+				this.Focus();
+				_isParking = false;
+			}
+			editor_.Visible = false;
+
+			string value = text_;
+			if (cell_.ValueType == ValueType.文字列)
+			{
+				value = cell_.MultiLine ? MultiInputCheckStr(cell_, value) : LimitInputCheckStr(cell_, value);
+			}
+			else
+			{
+				value = value.Replace(",", "").Trim();
+				decimal d;
+				if (value != "" && !decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out d)) value = GetInputText(cell_, recordNum_);
+				if (value == "" && !cell_.StringNum) value = "0";
+			}
+			bool isNoChangeBeforeCalc = !(editor_ is laComboBox) || ((laComboBox)editor_).IsNoChangeBeforeCalc;
+			if (isNoChangeBeforeCalc && value == GetInputText(cell_, recordNum_)) return;
+
+			var e = new CalcEventArgs(cell_.FieldName, value);
+			if (BeforeCalculate != null) BeforeCalculate(this, e);
+			if (e.Handled) return;
+			SetData(cell_.FieldName, recordNum_, e.Value);
+			if (CalculatedCell != null) CalculatedCell(this, new CalcEventArgs(cell_.FieldName, e.Value));
+			Invalidate();
+		}
+
+		/// <summary>
+		/// キーでセルを移動します（入力コンポーネントの KeyDown から呼びます）。
+		/// Enter・Tab は MoveNext、Shift+Tab は MovePrev、↑↓ は MoveUp / MoveDown（空なら前後のレコード）へ移ります。
+		/// </summary>
+		/// <param name="k_">キー</param>
+		/// <returns>移動のキーなら true</returns>
+		internal bool MoveByKey(KeyEventArgs k_)
+		{
+			Cell c = this.ActiveCell;
+			if (c == null) return false;
+			string target;
+			int record = this.ActiveRecordNum;
+			switch (k_.KeyCode)
+			{
+				case Keys.Return: target = c.MoveNext; break;
+				case Keys.Tab: target = k_.Shift ? c.MovePrev : c.MoveNext; break;
+				case Keys.Up: target = c.MoveUp; if (target == "") { target = c.FieldName; record--; } break;
+				case Keys.Down: target = c.MoveDown; if (target == "") { target = c.FieldName; record++; } break;
+				default: return false;
+			}
+			var e = new MoveEventArgs(c.FieldName, k_);
+			if (MovingCell != null) MovingCell(this, e);
+			if (e.Handled) return true;
+
+			if (_editor != null) ((IInputCompo)_editor).LeaveCell();
+			if (record < 0 || record >= Math.Max(1, RecordCount())) return true;
+			Rows rows = FindRows(this.FindForm() ?? (Control)this, target);
+			if (rows == null) return true;
+			rows.MoveFieldNo(target, rows == this ? record : 0);
+			if (!rows.ContainsFocus) rows.Focus();
+			if (rows.EnterCell != null) rows.EnterCell(rows, EventArgs.Empty);
+			return true;
+		}
+
+		/// <summary>
+		/// 入力コンポーネントに表示する値（数値は桁区切りなしの表示形式）
+		/// </summary>
+		internal string GetInputText(Cell cell_, int recordNum_)
+		{
+			string value = GetData(cell_.FieldName, recordNum_);
+			if (cell_.ValueType == ValueType.文字列 || cell_.StringNum) return value;
+			return Row.GetDisplayValue(cell_, value).Replace(",", "");
+		}
+
+		/// <summary>
+		/// 入力に使う項目（_T_ / X_ のとき）
+		/// </summary>
+		internal DataItem GetDataItem(string fieldName_)
+		{
+			if (fieldName_.Contains("_D_") || this.DataManager == null) return null;
+			return this.DataManager[fieldName_];
+		}
+
+		/// <summary>
+		/// フィールドの選択肢（リストがなければ空）。先頭は空の選択肢です。
+		/// </summary>
+		private string[] GetList(string fieldName_, int recordNum_)
+		{
+			if (this.DataManager == null) return new string[0];
+			DataRow row = fieldName_.Contains("_D_") && _dataRows != null && recordNum_ >= 0 && recordNum_ < _dataRows.Length ? _dataRows[recordNum_] : Utility.GetDummyDataRow();
+			string[,] list = this.DataManager[fieldName_].L[row];
+			if (list == null || list.GetLength(0) <= 2) return new string[0];
+			// 先頭2行は空行：1行を空の選択肢にします。
+			string[] items = new string[list.GetLength(0) - 1];
+			for (int i = 1; i < list.GetLength(0); i++) items[i - 1] = list[i, 0];
+			return items;
+		}
+
+		/// <summary>
+		/// 行と同じコンテナ（RowList のときはその親）にある入力コンポーネントを探します。
+		/// 入力中は行の子になっているので、コンテナの中を順にたどります。
+		/// </summary>
+		private Control FindEditor(Type type_)
+		{
+			Control container = this.Parent;
+			while (container != null && !(container is RowList)) container = container.Parent;
+			container = container != null ? container.Parent : this.Parent;
+			return container == null ? null : FindControl(container, type_);
+		}
+
+		private static Control FindControl(Control control_, Type type_)
+		{
+			foreach (Control ctrl in control_.Controls)
+			{
+				if (ctrl.GetType() == type_) return ctrl;
+				Control found = FindControl(ctrl, type_);
+				if (found != null) return found;
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// フィールド番号のセルを持つ行を探します。
+		/// </summary>
+		private static Rows FindRows(Control control_, string fno_)
+		{
+			foreach (Control ctrl in control_.Controls)
+			{
+				Rows rows = ctrl as Rows;
+				if (rows != null && rows.GetCell(fno_) != null) return rows;
+				rows = FindRows(ctrl, fno_);
+				if (rows != null) return rows;
+			}
+			return null;
 		}
 		#endregion
 
 		#region 表示
 		/// <summary>升目の幅（ピクセル）</summary>
-		protected static float UnitWidth
+		private static float UnitWidth
 		{
 			get { return (float)ControlsManager.GetInstance().AdjustmentWidth; }
 		}
 
 		/// <summary>1行の高さ（ピクセル）</summary>
-		protected static float LineHeight
+		private static float LineHeight
 		{
 			get { return BASE_LINE_HEIGHT * ControlsManager.GetInstance().DPI / 96f; }
 		}
@@ -211,7 +500,7 @@ namespace Hand.Fendevio.Lambda.Controls
 		/// <summary>
 		/// 全レコードが入る大きさにします。
 		/// </summary>
-		protected internal void AdjustSize()
+		internal void AdjustSize()
 		{
 			Size rs = RecordSize();
 			int n = Math.Max(1, RecordCount());
@@ -229,7 +518,7 @@ namespace Hand.Fendevio.Lambda.Controls
 			Graphics g = e.Graphics;
 			float lh = LineHeight;
 			Size rs = RecordSize();
-			int n = RecordCount();
+			int n = Math.Max(1, RecordCount());
 			for (int r = 0; r < n; r++)
 			{
 				float ox = 0f;
@@ -274,9 +563,10 @@ namespace Hand.Fendevio.Lambda.Controls
 			{
 				if (!CellRectangle(c.Location, c.Size, 0f, oy).Contains(e.Location)) continue;
 				MoveFieldNo(c.FieldName, r);
+				if (!this.ContainsFocus) this.Focus();
+				if (EnterCell != null) EnterCell(this, EventArgs.Empty);
 				break;
 			}
-			this.Focus();
 			base.OnMouseDown(e);
 		}
 

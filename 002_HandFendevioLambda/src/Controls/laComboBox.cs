@@ -5,10 +5,18 @@ using System.Windows.Forms;
 namespace Hand.Fendevio.Lambda.Controls
 {
 	/// <summary>
-	/// セルのリスト入力コンポーネントです。入力するセルの上に置いて使います。
+	/// セルのリスト入力コンポーネントです。選択肢のあるセルの上に重ねて使い、入力していないときは表示しません。
 	/// </summary>
 	public class laComboBox : ComboBox, IInputCompo
 	{
+		/// <summary>
+		/// コンストラクタ
+		/// </summary>
+		public laComboBox()
+		{
+			this.Visible = false;
+		}
+
 		#region プロパティ
 		/// <summary>
 		/// 入力するセル
@@ -33,7 +41,7 @@ namespace Hand.Fendevio.Lambda.Controls
 		public bool IsInput { get; set; }
 
 		/// <summary>
-		/// true のとき、計算前の処理（BeforeCalculate）で値を変更しません。
+		/// true のとき、値を変えずに離れたら確定の処理（BeforeCalculate・書き込み）を行いません。
 		/// </summary>
 		public bool IsNoChangeBeforeCalc { get; set; }
 		#endregion
@@ -47,14 +55,76 @@ namespace Hand.Fendevio.Lambda.Controls
 			return this.Cell == null ? "" : this.Cell.FieldName;
 		}
 
+		#region 入力
+		/// <summary>
+		/// 選択肢を読み込み、セルの値を表示して入力を始めます（行の BeginInput から呼びます）。
+		/// </summary>
+		internal void BeginInput(Rows rows_, Cell cell_, int recordNum_, string[] items_)
+		{
+			this.Cell = cell_;
+			this.CurrentRecordNum = recordNum_;
+			this.DataItem = rows_.GetDataItem(cell_.FieldName);
+			this.Items.Clear();
+			this.Items.AddRange(items_);
+			this.Text = rows_.GetInputText(cell_, recordNum_);
+			this.IsInput = true;
+			this.Visible = true;
+			this.BringToFront();
+			this.Focus();
+		}
+
+		/// <summary>
+		/// Tab も移動のキーとして受け取ります。
+		/// </summary>
+		protected override bool IsInputKey(Keys keyData)
+		{
+			if ((keyData & Keys.KeyCode) == Keys.Tab && this.IsInput) return true;
+			return base.IsInputKey(keyData);
+		}
+
+		/// <summary>
+		/// 移動のキー（リストを開いていないときの ↑↓ を含む）でセルを移動し、Esc で入力を取り消します。
+		/// </summary>
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			Rows rows = this.Parent as Rows;
+			if (this.IsInput && rows != null)
+			{
+				if (e.KeyCode == Keys.Escape && !this.DroppedDown)
+				{
+					RefreshCell();
+					e.Handled = e.SuppressKeyPress = true;
+					return;
+				}
+				if (!this.DroppedDown && rows.MoveByKey(e))
+				{
+					e.Handled = e.SuppressKeyPress = true;
+					return;
+				}
+			}
+			base.OnKeyDown(e);
+		}
+
+		/// <summary>
+		/// フォーカスが離れたら入力を確定します。
+		/// </summary>
+		protected override void OnLeave(EventArgs e)
+		{
+			base.OnLeave(e);
+			LeaveCell();
+		}
+		#endregion
+
 		#region IInputCompo
 		/// <summary>
 		/// 入力中の値を確定し、セルから離れます。
 		/// </summary>
 		public void LeaveCell()
 		{
-			if (this.Cell == null && this.DataItem == null) return;
-			throw new NotImplementedException("Data-entry screens and their controls");
+			if (!this.IsInput) return;
+			this.IsInput = false;
+			Rows rows = this.Parent as Rows;
+			if (rows != null) rows.EndInput(this, this.Cell, this.CurrentRecordNum, this.Text);
 		}
 
 		/// <summary>
@@ -62,8 +132,11 @@ namespace Hand.Fendevio.Lambda.Controls
 		/// </summary>
 		public void RefreshCell()
 		{
-			if (this.Cell == null && this.DataItem == null) return;
-			throw new NotImplementedException("Data-entry screens and their controls");
+			Rows rows = this.Parent as Rows;
+			if (!this.IsInput || rows == null) return;
+			this.IsInput = false;
+			this.Text = rows.GetInputText(this.Cell, this.CurrentRecordNum);
+			this.IsInput = true;
 		}
 		#endregion
 	}

@@ -5,10 +5,18 @@ using System.Windows.Forms;
 namespace Hand.Fendevio.Lambda.Controls
 {
 	/// <summary>
-	/// セルのテキスト入力コンポーネントです。入力するセルの上に置いて使います。
+	/// セルのテキスト入力コンポーネントです。入力するセルの上に重ねて使い、入力していないときは表示しません。
 	/// </summary>
 	public class laTextBox : TextBox, IInputCompo
 	{
+		/// <summary>
+		/// コンストラクタ
+		/// </summary>
+		public laTextBox()
+		{
+			this.Visible = false;
+		}
+
 		#region プロパティ
 		/// <summary>
 		/// 入力するセル
@@ -42,14 +50,76 @@ namespace Hand.Fendevio.Lambda.Controls
 			return this.Cell == null ? "" : this.Cell.FieldName;
 		}
 
+		#region 入力
+		/// <summary>
+		/// セルの値を表示して入力を始めます（行の BeginInput から呼びます）。
+		/// </summary>
+		internal void BeginInput(Rows rows_, Cell cell_, int recordNum_)
+		{
+			this.Cell = cell_;
+			this.CurrentRecordNum = recordNum_;
+			this.DataItem = rows_.GetDataItem(cell_.FieldName);
+			this.Multiline = cell_.MultiLine;
+			this.Text = rows_.GetInputText(cell_, recordNum_);
+			this.IsInput = true;
+			this.Visible = true;
+			this.BringToFront();
+			this.Focus();
+			this.SelectAll();
+		}
+
+		/// <summary>
+		/// Tab も移動のキーとして受け取ります。
+		/// </summary>
+		protected override bool IsInputKey(Keys keyData)
+		{
+			if ((keyData & Keys.KeyCode) == Keys.Tab && this.IsInput) return true;
+			return base.IsInputKey(keyData);
+		}
+
+		/// <summary>
+		/// 移動のキーでセルを移動し、Esc で入力を取り消します。
+		/// </summary>
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			Rows rows = this.Parent as Rows;
+			if (this.IsInput && rows != null)
+			{
+				if (e.KeyCode == Keys.Escape)
+				{
+					RefreshCell();
+					e.Handled = e.SuppressKeyPress = true;
+					return;
+				}
+				if (!(this.Multiline && e.KeyCode != Keys.Tab) && rows.MoveByKey(e))
+				{
+					e.Handled = e.SuppressKeyPress = true;
+					return;
+				}
+			}
+			base.OnKeyDown(e);
+		}
+
+		/// <summary>
+		/// フォーカスが離れたら入力を確定します。
+		/// </summary>
+		protected override void OnLeave(EventArgs e)
+		{
+			base.OnLeave(e);
+			LeaveCell();
+		}
+		#endregion
+
 		#region IInputCompo
 		/// <summary>
 		/// 入力中の値を確定し、セルから離れます。
 		/// </summary>
 		public void LeaveCell()
 		{
-			if (this.Cell == null && this.DataItem == null) return;
-			throw new NotImplementedException("Data-entry screens and their controls");
+			if (!this.IsInput) return;
+			this.IsInput = false;
+			Rows rows = this.Parent as Rows;
+			if (rows != null) rows.EndInput(this, this.Cell, this.CurrentRecordNum, this.Text);
 		}
 
 		/// <summary>
@@ -57,8 +127,12 @@ namespace Hand.Fendevio.Lambda.Controls
 		/// </summary>
 		public void RefreshCell()
 		{
-			if (this.Cell == null && this.DataItem == null) return;
-			throw new NotImplementedException("Data-entry screens and their controls");
+			Rows rows = this.Parent as Rows;
+			if (!this.IsInput || rows == null) return;
+			this.IsInput = false;
+			this.Text = rows.GetInputText(this.Cell, this.CurrentRecordNum);
+			this.IsInput = true;
+			this.SelectAll();
 		}
 		#endregion
 	}

@@ -34,7 +34,11 @@
 //   ITEM／LINE／BOX 共通
 //     Color     色名または #RRGGBB（Black）。見出し・罫線・枠はカラー印刷（IsColor）のときだけこの色
 //     Target    印字対象区分のビット（0：常に印字。1 提出用、2 控用、4 白黒・合計表等、8 OCR）
-//     Tag       個別判定要素。"税務署用" は IsZeimu のとき印字しない
+//     Tag       個別判定要素。描画クラス側で見るタグ：
+//               "固定"      明細のデータがない行でも判定に回す
+//               "税務署用"  IsZeimu のとき印字しない
+//               "ガイド"    PRINT_T_0_GUID が 0 のときだけ印字（ShiharaiTyosyoDrawClass.JyokenGuid）
+//               "２枚目"～"４枚目"  支払調書の空きの枚目（IsPreview2～4）は印字しない
 // =====================================================================================================
 using System;
 using System.Collections.Generic;

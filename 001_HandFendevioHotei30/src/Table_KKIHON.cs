@@ -1,0 +1,194 @@
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hotei30
+{
+    /// <summary>
+    /// 基本情報
+    /// </summary>
+    public class Table_KKIHON : FormMDIBase
+    {
+        /// <summary>必要なデザイナ変数</summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public Table_KKIHON()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="dataManager_">データマネージャ</param>
+        public Table_KKIHON(DataManager dataManager_)
+        {
+            InitializeComponent();
+
+            this.D = dataManager_;
+        }
+
+        #region 基本情報の参照
+
+        /// <summary>
+        /// 年末調整の方法（過不足をどの支給で精算するか）
+        /// </summary>
+        public enum KihonNentyoHoho
+        {
+            /// <summary>12月の給与で調整</summary>
+            給与12月で調整 = 0,
+            /// <summary>現金支給で調整</summary>
+            現金支給で調整 = 1,
+            /// <summary>賞与１回目で調整</summary>
+            賞与１回目で調整 = 2,
+            /// <summary>賞与２回目で調整</summary>
+            賞与２回目で調整 = 3,
+            /// <summary>賞与３回目で調整</summary>
+            賞与３回目で調整 = 4,
+            /// <summary>賞与４回目で調整</summary>
+            賞与４回目で調整 = 5,
+            /// <summary>賞与５回目で調整</summary>
+            賞与５回目で調整 = 6,
+        }
+
+        /// <summary>
+        /// 電子提出区分（KKIHON_T_1_1_7：0 新規分、1 訂正分）
+        /// </summary>
+        public enum DenshiTeisyutuKubun
+        {
+            /// <summary>新規分</summary>
+            新規分 = 0,
+            /// <summary>新規分</summary>
+            新規 = 新規分,
+            /// <summary>新規分（源泉徴収票の当初提出の様式 014-007-001）</summary>
+            o_014_007_001 = 新規分,
+            /// <summary>訂正分</summary>
+            訂正分 = 1,
+        }
+
+        /// <summary>
+        /// 年分（平成の年、X_NENBUN）
+        /// </summary>
+        /// <param name="D">データマネージャ</param>
+        /// <returns>年分</returns>
+        public static int GetNenbun(DataManager D)
+        {
+            return D["X_NENBUN"].I;
+        }
+
+        /// <summary>
+        /// 年末調整の方法（KKIHON_T_2_5_2）
+        /// </summary>
+        /// <param name="D">データマネージャ</param>
+        /// <returns>年末調整の方法</returns>
+        public static KihonNentyoHoho GetNentyoHoho(DataManager D)
+        {
+            return (KihonNentyoHoho)D["KKIHON_T_2_5_2"].I;
+        }
+
+        /// <summary>
+        /// 電子提出区分（KKIHON_T_1_1_7）
+        /// </summary>
+        /// <param name="D">データマネージャ</param>
+        /// <returns>新規分か訂正分か</returns>
+        public static DenshiTeisyutuKubun GetDenshiTeisyutuKubun(DataManager D)
+        {
+            return D["KKIHON_T_1_1_7"].I == 1 ? DenshiTeisyutuKubun.訂正分 : DenshiTeisyutuKubun.新規分;
+        }
+
+        /// <summary>
+        /// eLTax を利用するか（KKIHON_T_1_1_8：0 利用する、1 利用しない）
+        /// </summary>
+        /// <param name="D">データマネージャ</param>
+        /// <returns>利用するとき true</returns>
+        public static bool IsUseELTax(DataManager D)
+        {
+            return D["KKIHON_T_1_1_8"].I != 1;
+        }
+
+        /// <summary>
+        /// 配偶者控除等申告書を作成するか（KKIHON_T_1_1_19：1 は使用しない）
+        /// </summary>
+        /// <param name="D">データマネージャ</param>
+        /// <returns>作成するとき true</returns>
+        public static bool IsHaigushakojoSinkokusyo(DataManager D)
+        {
+            return D["KKIHON_T_1_1_19"].I != 1;
+        }
+
+        /// <summary>
+        /// 保険料控除申告書を作成するか（KKIHON_T_1_1_4：1 は使用しない）
+        /// </summary>
+        /// <param name="D">データマネージャ</param>
+        /// <returns>作成するとき true</returns>
+        public static bool IsHokenryokojoSinkokusyo(DataManager D)
+        {
+            return D["KKIHON_T_1_1_4"].I != 1;
+        }
+
+        #endregion
+
+        /// <summary>
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージ リソースを破棄する場合は true</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region デザイナで生成されたコード
+
+        /// <summary>
+        /// デザイナ サポートに必要なメソッドです。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.tabControl1 = new TabControl();
+            this.tabPage1 = new TabPage();
+            this.tabControl1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.tabPage1);
+            this.tabControl1.Dock = DockStyle.Fill;
+            this.tabControl1.Location = new System.Drawing.Point(0, 0);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(800, 500);
+            this.tabControl1.TabIndex = 0;
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Size = new System.Drawing.Size(792, 474);
+            this.tabPage1.TabIndex = 0;
+            this.tabPage1.Text = "基本情報";
+            // 
+            // Table_KKIHON
+            // 
+            this.Controls.Add(this.tabControl1);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
+            this.ClientSize = new System.Drawing.Size(800, 561);
+            this.Name = "Table_KKIHON";
+            this.Text = "基本情報";
+            this.tabControl1.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        /// <summary>タブ</summary>
+        public TabControl tabControl1;
+        private TabPage tabPage1;
+    }
+}
