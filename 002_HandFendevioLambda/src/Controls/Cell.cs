@@ -10,7 +10,8 @@ namespace Hand.Fendevio.Lambda.Controls
 	/// RowList のデータセル（入力・表示する項目）の定義です。
 	/// </summary>
 	/// <remarks>
-	/// デザイナではリソースから読み込みます（<see cref="CellConverter"/> の書式）。
+	/// デザイナではリソースから読み込みます。書式は「キー=値」を「;」で区切って並べたもので、キーはプロパティ名です。
+	/// 例: <c>FieldName=KSYAIN_D_1_C2;Location=10,0;Size=20,1;Attribute=Input;ValueType=文字列;MaxInt=20;MoveNext=KSYAIN_D_1_C3</c>
 	/// </remarks>
 	[Serializable]
 	[TypeConverter(typeof(CellConverter))]
@@ -61,6 +62,9 @@ namespace Hand.Fendevio.Lambda.Controls
 
 		/// <summary>↓ で移る先のフィールド番号</summary>
 		public string MoveDown { get; set; } = "";
+
+		/// <summary>入力に使うコントロールの名前（laCheckBox・laRadioGroup など。空なら laTextBox / laComboBox）</summary>
+		public string Editor { get; set; } = "";
 		#endregion
 
 		/// <summary>
@@ -84,6 +88,7 @@ namespace Hand.Fendevio.Lambda.Controls
 			CellTextFormat.Append(sb, "MoveRight", MoveRight);
 			CellTextFormat.Append(sb, "MoveUp", MoveUp);
 			CellTextFormat.Append(sb, "MoveDown", MoveDown);
+			if (Editor != "") CellTextFormat.Append(sb, "Editor", Editor);
 			return sb.ToString();
 		}
 
@@ -114,6 +119,7 @@ namespace Hand.Fendevio.Lambda.Controls
 					case "MoveRight": cell.MoveRight = v.Trim(); break;
 					case "MoveUp": cell.MoveUp = v.Trim(); break;
 					case "MoveDown": cell.MoveDown = v.Trim(); break;
+					case "Editor": cell.Editor = v.Trim(); break;
 					default: throw new FormatException("Cell にないキーです: " + kv.Key);
 				}
 			}

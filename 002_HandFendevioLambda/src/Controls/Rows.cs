@@ -281,8 +281,22 @@ namespace Hand.Fendevio.Lambda.Controls
 			if (_editor != null) ((IInputCompo)_editor).LeaveCell();
 			if (c == null || c.Attribute == FieldAttribute.Read) return;
 
+			if (c.Editor != "")
+			{
+				// セル専用のコントロール（チェックボックス・ラジオボタン）は、画面上の位置のまま行の子にします。
+				Control own = FindEditor(c.Editor);
+				if (own == null) return;
+				Point p = this.PointToClient(own.Parent.PointToScreen(own.Location));
+				_editor = own;
+				own.Parent = this;
+				own.Location = p;
+				if (own is laCheckBox) ((laCheckBox)own).BeginInput(this, c, this.ActiveRecordNum);
+				else if (own is laRadioGroup) ((laRadioGroup)own).BeginInput(this, c, this.ActiveRecordNum);
+				return;
+			}
+
 			string[] list = GetList(c.FieldName, this.ActiveRecordNum);
-			Control editor = FindEditor(list.Length > 0 ? typeof(laComboBox) : typeof(laTextBox));
+			Control editor = FindEditor(list.Length > 0 ? typeof(laComboBox).Name : typeof(laTextBox).Name);
 			if (editor == null) return;
 
 			Size rs = RecordSize();
@@ -321,7 +335,7 @@ namespace Hand.Fendevio.Lambda.Controls
 				this.Focus();
 				_isParking = false;
 			}
-			editor_.Visible = false;
+			if (editor_ is laTextBox || editor_ is laComboBox) editor_.Visible = false;
 
 			string value = text_;
 			if (cell_.ValueType == ValueType.文字列)
@@ -415,23 +429,23 @@ namespace Hand.Fendevio.Lambda.Controls
 		}
 
 		/// <summary>
-		/// 行と同じコンテナ（RowList のときはその親）にある入力コンポーネントを探します。
+		/// 行と同じコンテナ（RowList のときはその親）にある入力コンポーネントを、型名またはコントロール名で探します。
 		/// 入力中は行の子になっているので、コンテナの中を順にたどります。
 		/// </summary>
-		private Control FindEditor(Type type_)
+		private Control FindEditor(string name_)
 		{
 			Control container = this.Parent;
 			while (container != null && !(container is RowList)) container = container.Parent;
 			container = container != null ? container.Parent : this.Parent;
-			return container == null ? null : FindControl(container, type_);
+			return container == null ? null : FindControl(container, name_);
 		}
 
-		private static Control FindControl(Control control_, Type type_)
+		private static Control FindControl(Control control_, string name_)
 		{
 			foreach (Control ctrl in control_.Controls)
 			{
-				if (ctrl.GetType() == type_) return ctrl;
-				Control found = FindControl(ctrl, type_);
+				if (ctrl.GetType().Name == name_ || ctrl.Name == name_) return ctrl;
+				Control found = FindControl(ctrl, name_);
 				if (found != null) return found;
 			}
 			return null;
