@@ -272,7 +272,8 @@ namespace Hand.Fendevio.Lambda.Controls
 		}
 
 		/// <summary>
-		/// 現在のセルに入力コンポーネント（同じコンテナの laComboBox / laTextBox）を重ねて入力を始めます。
+		/// 現在のセルの入力を始めます。入力コンポーネントは同じコンテナにある、Cell.Editor の名前のコントロール、
+		/// なければ選択肢のあるセルは laComboBox、それ以外は laTextBox で、セルに重ねて表示します。
 		/// 表示だけのセル（Read）は入力しません。
 		/// </summary>
 		internal void BeginInput()

@@ -5,10 +5,13 @@ using System.Windows.Forms;
 namespace Hand.Fendevio.Lambda.Controls
 {
 	/// <summary>
-	/// セルのチェック入力コンポーネントです。入力するセルの上に置いて使います。
+	/// セル専用のチェック入力コンポーネントです（値は 0 / 1）。Cell.Editor にこのコントロールの名前を書いたセルを入力します。
 	/// </summary>
 	public class laCheckBox : CheckBox, IInputCompo
 	{
+		/// <summary>入力中か</summary>
+		private bool _isInput;
+
 		#region プロパティ
 		/// <summary>
 		/// 入力するセル
@@ -28,14 +31,64 @@ namespace Hand.Fendevio.Lambda.Controls
 		public DataItem DataItem { get; set; }
 		#endregion
 
+		#region 入力
+		/// <summary>
+		/// セルの値を表示して入力を始めます（行の BeginInput から呼びます）。
+		/// </summary>
+		internal void BeginInput(Rows rows_, Cell cell_, int recordNum_)
+		{
+			this.Cell = cell_;
+			this.CurrentRecordNum = recordNum_;
+			this.DataItem = rows_.GetDataItem(cell_.FieldName);
+			this.Checked = rows_.GetInputText(cell_, recordNum_) == "1";
+			_isInput = true;
+			this.Visible = true;
+			this.Focus();
+		}
+
+		/// <summary>
+		/// Tab も移動のキーとして受け取ります。
+		/// </summary>
+		protected override bool IsInputKey(Keys keyData)
+		{
+			if ((keyData & Keys.KeyCode) == Keys.Tab && _isInput) return true;
+			return base.IsInputKey(keyData);
+		}
+
+		/// <summary>
+		/// 移動のキーでセルを移動します。
+		/// </summary>
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			Rows rows = this.Parent as Rows;
+			if (_isInput && rows != null && rows.MoveByKey(e))
+			{
+				e.Handled = e.SuppressKeyPress = true;
+				return;
+			}
+			base.OnKeyDown(e);
+		}
+
+		/// <summary>
+		/// フォーカスが離れたら入力を確定します。
+		/// </summary>
+		protected override void OnLeave(EventArgs e)
+		{
+			base.OnLeave(e);
+			LeaveCell();
+		}
+		#endregion
+
 		#region IInputCompo
 		/// <summary>
 		/// 入力中の値を確定し、セルから離れます。
 		/// </summary>
 		public void LeaveCell()
 		{
-			if (this.Cell == null && this.DataItem == null) return;
-			throw new NotImplementedException("Data-entry screens and their controls");
+			if (!_isInput) return;
+			_isInput = false;
+			Rows rows = this.Parent as Rows;
+			if (rows != null) rows.EndInput(this, this.Cell, this.CurrentRecordNum, this.Checked ? "1" : "0");
 		}
 
 		/// <summary>
@@ -43,8 +96,9 @@ namespace Hand.Fendevio.Lambda.Controls
 		/// </summary>
 		public void RefreshCell()
 		{
-			if (this.Cell == null && this.DataItem == null) return;
-			throw new NotImplementedException("Data-entry screens and their controls");
+			Rows rows = this.Parent as Rows;
+			if (!_isInput || rows == null) return;
+			this.Checked = rows.GetInputText(this.Cell, this.CurrentRecordNum) == "1";
 		}
 		#endregion
 	}

@@ -6,11 +6,15 @@ using System.Windows.Forms;
 namespace Hand.Fendevio.Lambda.Controls
 {
 	/// <summary>
-	/// セルの値（選択肢の番号）を選択肢で入力するコンポーネントです。
+	/// セル専用の選択肢入力コンポーネントです（値は選んだ選択肢の番号 0, 1, 2 …）。
+	/// Cell.Editor にこのコントロールの名前を書いたセルを入力します。
 	/// </summary>
 	public class laRadioGroup : Panel, IInputCompo
 	{
 		private readonly ArrayList _radioButton = new ArrayList();
+
+		/// <summary>入力中か</summary>
+		private bool _isInput;
 
 		#region プロパティ
 		/// <summary>
@@ -40,9 +44,79 @@ namespace Hand.Fendevio.Lambda.Controls
 		public DataItem DataItem { get; set; }
 
 		/// <summary>
-		/// 表示するときにデータの値で選択肢を選ぶか
+		/// 入力を始めるときにデータの値で選択肢を選ぶか
 		/// </summary>
 		public bool IsDBFirstSetting { get; set; }
+		#endregion
+
+		#region 入力
+		/// <summary>
+		/// セルの値の選択肢を選んで入力を始めます（行の BeginInput から呼びます）。
+		/// </summary>
+		internal void BeginInput(Rows rows_, Cell cell_, int recordNum_)
+		{
+			this.Cell = cell_;
+			this.CurrentRecordNum = recordNum_;
+			this.DataItem = rows_.GetDataItem(cell_.FieldName);
+			if (this.IsDBFirstSetting) RefreshChecked(rows_);
+			_isInput = true;
+			this.Visible = true;
+			System.Windows.Forms.RadioButton rb = Selected();
+			if (rb != null) rb.Focus();
+			else this.Focus();
+		}
+
+		/// <summary>
+		/// 選んでいる選択肢（なければ null）
+		/// </summary>
+		private System.Windows.Forms.RadioButton Selected()
+		{
+			foreach (System.Windows.Forms.RadioButton rb in _radioButton)
+			{
+				if (rb.Checked) return rb;
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// データの値（番号）の選択肢を選びます。
+		/// </summary>
+		private void RefreshChecked(Rows rows_)
+		{
+			int idx;
+			if (!int.TryParse(rows_.GetInputText(this.Cell, this.CurrentRecordNum), out idx)) return;
+			for (int i = 0; i < _radioButton.Count; i++)
+			{
+				((System.Windows.Forms.RadioButton)_radioButton[i]).Checked = (i == idx);
+			}
+		}
+
+		/// <summary>
+		/// 選択肢の Enter・Tab でセルを移動します。
+		/// </summary>
+		protected override void OnControlAdded(ControlEventArgs e)
+		{
+			base.OnControlAdded(e);
+			e.Control.PreviewKeyDown += delegate(object sender, PreviewKeyDownEventArgs k)
+			{
+				if (k.KeyCode == Keys.Tab && _isInput) k.IsInputKey = true;
+			};
+			e.Control.KeyDown += delegate(object sender, KeyEventArgs k)
+			{
+				Rows rows = this.Parent as Rows;
+				if (!_isInput || rows == null || (k.KeyCode != Keys.Return && k.KeyCode != Keys.Tab)) return;
+				if (rows.MoveByKey(k)) k.Handled = k.SuppressKeyPress = true;
+			};
+		}
+
+		/// <summary>
+		/// フォーカスが離れたら入力を確定します。
+		/// </summary>
+		protected override void OnLeave(EventArgs e)
+		{
+			base.OnLeave(e);
+			LeaveCell();
+		}
 		#endregion
 
 		#region IInputCompo
@@ -51,8 +125,11 @@ namespace Hand.Fendevio.Lambda.Controls
 		/// </summary>
 		public void LeaveCell()
 		{
-			if (this.Cell == null && this.DataItem == null) return;
-			throw new NotImplementedException("Data-entry screens and their controls");
+			if (!_isInput) return;
+			_isInput = false;
+			Rows rows = this.Parent as Rows;
+			System.Windows.Forms.RadioButton rb = Selected();
+			if (rows != null) rows.EndInput(this, this.Cell, this.CurrentRecordNum, rb != null ? _radioButton.IndexOf(rb).ToString() : rows.GetInputText(this.Cell, this.CurrentRecordNum));
 		}
 
 		/// <summary>
@@ -60,8 +137,9 @@ namespace Hand.Fendevio.Lambda.Controls
 		/// </summary>
 		public void RefreshCell()
 		{
-			if (this.Cell == null && this.DataItem == null) return;
-			throw new NotImplementedException("Data-entry screens and their controls");
+			Rows rows = this.Parent as Rows;
+			if (!_isInput || rows == null) return;
+			RefreshChecked(rows);
 		}
 		#endregion
 	}
