@@ -11,8 +11,6 @@ using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTree;
 
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Lambda.BackColorGrid;
-using Hand.Fendevio.Lambda.TreeViewWithChecked;
 
 namespace Hand.Fendevio.Hotei30
 {

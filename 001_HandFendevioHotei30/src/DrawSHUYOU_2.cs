@@ -1,7 +1,6 @@
 using System;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Fendevio.Lambda.Utilities;
 using Hand.Fendevio.FendevioCipher;
 using System.Drawing;
 using System.Data;

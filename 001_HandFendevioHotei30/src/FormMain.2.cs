@@ -9,7 +9,6 @@ using Hand.Fendevio.FendevioCommon2;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinToolbars;
-using Hand.Fendevio.Lambda.data;
 
 namespace Hand.Fendevio.Hotei30
 {
@@ -585,7 +584,7 @@ namespace Hand.Fendevio.Hotei30
                         break;
 
                     case "目次":
-                        HoteiHelp.HelpMain("Mokuji");
+                        HoteiHelp.HelpMain("Mokuji", 0);
                         break;
                 }
             }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 
 namespace Hand.Fendevio.Hotei30
@@ -34,10 +33,12 @@ namespace Hand.Fendevio.Hotei30
         private void FormMain_MdiChildActivate(object sender, EventArgs e)
         {
             // 氏名一覧の表示は開いた画面にも設定に合わせて反映する
-            Form child = this.ActiveMdiChild;
-            if (child != null && IsSimeiItiranSettei(child.Name))
+            // （設定と同じときは分割位置をそのままにする）
+            FormMDIBaseHotei child = this.ActiveMdiChild as FormMDIBaseHotei;
+            bool isSimeiItiran = configManager.Setting.HoteiSetting.IsSimeiItiran;
+            if (child != null && IsSimeiItiranSettei(child.Name) && child.IsSelectDataVisible != isSimeiItiran)
             {
-                (child as FormMDIBaseHotei).IsSelectDataVisible = configManager.Setting.HoteiSetting.IsSimeiItiran;
+                child.IsSelectDataVisible = isSimeiItiran;
             }
 
             // 印刷プレビュー・印字設定はアクティブな子フォームで使用可否が変わる

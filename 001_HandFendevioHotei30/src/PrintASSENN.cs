@@ -6,8 +6,6 @@ using System.Text.RegularExpressions;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Fendevio.Lambda.Scheme;
-using Hand.Fendevio.Lambda.Scheme.Elements;
 
 namespace Hand.Fendevio.Hotei30
 {

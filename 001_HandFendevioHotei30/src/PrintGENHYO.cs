@@ -6,10 +6,8 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Lambda.Security;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Lambda.Function;
 
 namespace Hand.Fendevio.Hotei30
 {

@@ -5,7 +5,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Lambda.Forms;
 using Hand.Fendevio.Lambda.Print;
 
 namespace Hand.Fendevio.Hotei30

@@ -10,7 +10,6 @@ using Microsoft.VisualBasic;
 using Hand;
 
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Lambda.Shared;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.Hotei30;

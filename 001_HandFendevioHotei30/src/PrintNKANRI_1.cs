@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using Infragistics.Win;
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Lambda.Edit;
 using DB=Hand.Fendevio.Hotei30.DB;
 
 namespace Hand.Fendevio.Hotei30

@@ -11,9 +11,7 @@ using Hand.Fendevio.SchemaCheck;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Fendevio.Lambda.Steps;
 
-using Hand.Fendevio.Lambda.EKan;
 
 using Hand.Fendevio.MyNumberAPI;
 

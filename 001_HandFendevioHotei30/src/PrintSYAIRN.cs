@@ -4,9 +4,6 @@ using System.Data;
 
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Fendevio.Lambda.DataUtility;
-using Hand.Fendevio.Lambda.MyNumber;
-using Hand.Fendevio.Lambda.Lang;
 
 namespace Hand.Fendevio.Hotei30
 {

@@ -9,9 +9,7 @@ using System.Security.Cryptography.X509Certificates;
 using Hand.Fendevio.SchemaCheck;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Fendevio.Lambda.Steps;
 
-using Hand.Fendevio.Lambda.EKan;
 
 using Hand.Fendevio.MyNumberAPI;
 

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Lambda.Util;
 
 namespace Hand.Fendevio.Hotei30
 {

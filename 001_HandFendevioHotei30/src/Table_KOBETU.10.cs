@@ -44,7 +44,9 @@ namespace Hand.Fendevio.Hotei30
             前回提出分_eLTax,
             基本情報,
             住宅ローン,
-            付表
+            付表,
+            人的控除差,
+            平成26年度源泉所得税徴収高計算書
         }
     }
 }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Hand.Fendevio.Hotei30;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Lambda.General;
 
 #endregion
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Lambda.Shared;
 using Hand.Fendevio.SchemaCheck;
 using Infragistics.Shared;
 using Infragistics.Win;

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Lambda.Data;
-using Hand.Fendevio.Lambda.SpecialEvent;
 using Hand.Fendevio.Lambda.Controls;
 
 

@@ -2,9 +2,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Lambda.DataSetExtensions;
-using Hand.Fendevio.Lambda.Data;
-using Hand.Fendevio.Lambda.Data.SqlClient;
 using Hand.Fendevio.Lambda.Controls;
 
 namespace Hand.Fendevio.Hotei30

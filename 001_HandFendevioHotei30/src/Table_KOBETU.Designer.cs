@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Hand.Fendevio.Lambda.Ctrl;
 using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.Lambda;
 

@@ -68,6 +68,11 @@ namespace Infragistics.Win.UltraWinDock
 	/// <summary>Holder of auto-hidden panes (none here; it keeps no size).</summary>
 	public class AutoHideControl : Control
 	{
+		/// <summary>It shows only while an unpinned pane flies out (none here), so it starts hidden.</summary>
+		public AutoHideControl()
+		{
+			Visible = false;
+		}
 	}
 
 	/// <summary>Tab area of unpinned panes at one edge (none here; it keeps no size).</summary>

@@ -149,6 +149,24 @@ namespace Hand.Fendevio.Hotei30.Tests
 			Assert.Equal(0m, D["GHOTEI_T_4_1_10"].C);	// うち：C103=1（新しい受給者の既定）の行は数えない
 		}
 
+		[Fact]
+		public void AChange_RecalculatesItsFormAndTheFormsAfterIt_AndAForcedCalculationStartsAtTheNamedForm()
+		{
+			DataManager D = _program.NewData();
+			DB db = (DB)D.T;
+			HoteiUtility.CreateNewData(D, 1, "KSYAIN1");
+			D.InvokeEvent = false;
+			db.KOBETU1[0].C141 = 300000m;
+			D.InvokeEvent = true;
+
+			AddLine(db, 1, "１ 原稿料・作曲料等", "原稿料", 10000m, 1021m, "");
+			Assert.Equal(10000m, D["GOTRAN_T_1_1_1"].C);	// GOTRAN の変更で GOTRAN は計算する
+			Assert.Equal(0m, db.KOBETU5[0].C1005);	// 計算順で GOTRAN より前の KOBETU1 は計算しない
+
+			D.ForcedInvokeCalculate("KOBETU");	// 画面からの強制計算（KOBETU_T_0_0_CALC → KOBETU1 から後）
+			Assert.Equal(300000m, db.KOBETU5[0].C1005);	// 給与 300,000 の 1 か月分
+		}
+
 		private static void AddLine(DB db_, int viewIdx_, string kubun_, string saimoku_, decimal shiharai_, decimal zei_, string mibarai_)
 		{
 			DB.GOTRAN1Row row = db_.GOTRAN1.NewGOTRAN1Row();

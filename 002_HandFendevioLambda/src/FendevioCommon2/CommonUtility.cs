@@ -12,7 +12,7 @@ namespace Hand.Fendevio.FendevioCommon2
 		/// フォームが画面の作業領域からはみ出さないよう位置を調整する
 		/// </summary>
 		/// <param name="form">フォーム</param>
-		public static void FormLocationAdjust(Form form)
+		public static void FormLocationAdjust(this Form form)
 		{
 			Rectangle area = Screen.GetWorkingArea(form.DesktopBounds);
 			int x = form.DesktopLocation.X;

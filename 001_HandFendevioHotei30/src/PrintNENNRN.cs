@@ -1,0 +1,18 @@
+using System;
+using Hand.Fendevio.Lambda.Print;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hotei30
+{
+	/// <summary>
+	/// 年末調整一覧表
+	/// </summary>
+	class PrintNENNRN : PrintClass
+	{
+		public PrintNENNRN(string id_, DataManager dm_) : base(id_, dm_)
+		{
+			// 描画クラス（帳票の様式）の作成
+			throw new NotImplementedException("Printing: layouts, print dialogs and print jobs");
+		}
+	}
+}
