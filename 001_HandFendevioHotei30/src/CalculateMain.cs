@@ -194,6 +194,8 @@ namespace Hand.Fendevio.Hotei30 {
         public CalculateMain(DataManager dataManager_)
             : base(dataManager_) {
             try {
+                calculateOrder.Clear();
+                calculateOrderZeirishi.Clear();
                 calculateOrder.Add(new CalculateKKIHON());
                 calculateOrder.Add(new CalculateKSITYO());
                 calculateOrder.Add(new CalculateKSYAIN());
