@@ -44,7 +44,7 @@ namespace Hand.Fendevio.Lambda
 		/// <summary>
 		/// 未実装の後続処理の名前（マイナンバー）
 		/// </summary>
-		internal const string MYNUMBER_ISSUE = "My Number";
+		internal const string MYNUMBER_ISSUE = "My Number input and store";
 
 		#endregion
 
@@ -1131,7 +1131,7 @@ namespace Hand.Fendevio.Lambda
 		/// <summary>
 		/// 未実装の後続処理の名前（印刷）
 		/// </summary>
-		internal const string PRINT_ISSUE = "Printing";
+		internal const string PRINT_ISSUE = "Printing: layouts, print dialogs and print jobs";
 
 		/// <summary>
 		/// 印刷前にマイナンバーの確認をするか
