@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
-using System.IO.Compression;
-using System.Security.Cryptography;
 using System.Text;
 
 using Mono.Data.Sqlite;
+
+using Hand.Fendevio.FendevioCipher;
 
 namespace Hand.Fendevio.Lambda
 {
@@ -30,9 +30,6 @@ namespace Hand.Fendevio.Lambda
 
 		/// <summary>SQLite ファイルの先頭</summary>
 		private static readonly byte[] SQLITE_HEADER = Encoding.ASCII.GetBytes("SQLite format 3\0");
-
-		/// <summary>暗号化キー</summary>
-		private static readonly byte[] CIPHER_KEY = SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes("Hand.Fendevio.Lambda.LambdaStorage"));
 
 		#endregion
 
@@ -101,7 +98,7 @@ namespace Hand.Fendevio.Lambda
 				byte[] bytes = File.ReadAllBytes(tempPath);
 				if (dbType_ == DBType.SQLiteEncrypt)
 				{
-					bytes = Encrypt(Compress(bytes));
+					bytes = CipherUtility.Encrypt(bytes);
 				}
 				File.WriteAllBytes(filePath_, bytes);
 			}
@@ -157,7 +154,7 @@ namespace Hand.Fendevio.Lambda
 			byte[] bytes = File.ReadAllBytes(filePath_);
 			if (!IsSQLite(bytes))
 			{
-				bytes = Decompress(Decrypt(bytes));
+				bytes = CipherUtility.Decrypt(bytes);
 			}
 
 			string tempPath = Path.GetTempFileName();
@@ -386,7 +383,7 @@ namespace Hand.Fendevio.Lambda
 
 		#endregion
 
-		#region 圧縮・暗号化
+		#region ファイルの判定
 
 		private static bool IsSQLite(byte[] bytes_)
 		{
@@ -402,61 +399,6 @@ namespace Hand.Fendevio.Lambda
 				}
 			}
 			return true;
-		}
-
-		private static byte[] Compress(byte[] bytes_)
-		{
-			using (MemoryStream output = new MemoryStream())
-			{
-				using (GZipStream gzip = new GZipStream(output, CompressionMode.Compress))
-				{
-					gzip.Write(bytes_, 0, bytes_.Length);
-				}
-				return output.ToArray();
-			}
-		}
-
-		private static byte[] Decompress(byte[] bytes_)
-		{
-			using (GZipStream gzip = new GZipStream(new MemoryStream(bytes_), CompressionMode.Decompress))
-			using (MemoryStream output = new MemoryStream())
-			{
-				gzip.CopyTo(output);
-				return output.ToArray();
-			}
-		}
-
-		private static byte[] Encrypt(byte[] bytes_)
-		{
-			using (Aes aes = Aes.Create())
-			{
-				aes.Key = CIPHER_KEY;
-				aes.GenerateIV();
-				using (MemoryStream output = new MemoryStream())
-				{
-					output.Write(aes.IV, 0, aes.IV.Length);
-					using (CryptoStream crypto = new CryptoStream(output, aes.CreateEncryptor(), CryptoStreamMode.Write))
-					{
-						crypto.Write(bytes_, 0, bytes_.Length);
-					}
-					return output.ToArray();
-				}
-			}
-		}
-
-		private static byte[] Decrypt(byte[] bytes_)
-		{
-			using (Aes aes = Aes.Create())
-			{
-				aes.Key = CIPHER_KEY;
-				byte[] iv = new byte[aes.BlockSize / 8];
-				Array.Copy(bytes_, iv, iv.Length);
-				aes.IV = iv;
-				using (ICryptoTransform decryptor = aes.CreateDecryptor())
-				{
-					return decryptor.TransformFinalBlock(bytes_, iv.Length, bytes_.Length - iv.Length);
-				}
-			}
 		}
 
 		#endregion
