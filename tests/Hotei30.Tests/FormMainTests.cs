@@ -19,7 +19,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 	public class FormMainTests
 	{
 		/// <summary>Presses the button with the given text on the next dialog that shows it.</summary>
-		private static void ClickWhenShown(string buttonText)
+		internal static void ClickWhenShown(string buttonText)
 		{
 			Timer timer = new Timer { Interval = 50 };
 			timer.Tick += (s, e) =>
@@ -38,7 +38,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 			timer.Start();
 		}
 
-		private static IEnumerable<Control> All(Control parent)
+		internal static IEnumerable<Control> All(Control parent)
 		{
 			foreach (Control c in parent.Controls)
 			{
@@ -51,7 +51,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		/// <summary>Clicks the menu or toolbar tool with the given key, as the user does.</summary>
-		private static void ClickTool(Form form, string key)
+		internal static void ClickTool(Form form, string key)
 		{
 			All(form).OfType<ToolStrip>().SelectMany(s => Items(s.Items)).First(i => i.Name == key).PerformClick();
 			Application.DoEvents();
