@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
+using Xunit;
+using static Hand.Fendevio.Hotei30.Tests.FormMainTests;
+
+namespace Hand.Fendevio.Hotei30.Tests
+{
+	/// <summary>
+	/// The data-entry screens with the cells of their .resx: a bad entry fails only when the screen is built,
+	/// so each screen is opened from FormMain, and each bound cell must name a column of its table.
+	/// </summary>
+	[Collection("CalculateMain")]
+	public class ScreenResourceTests
+	{
+		/// <summary>
+		/// Starts FormMain as the trial version with new data holding one employee, payee, real-estate payee and
+		/// municipality, runs the test and closes everything.
+		/// </summary>
+		private static void WithNewData(Action<FormMain, DataManager> test_)
+		{
+			ConfigSetting setting = ConfigManager.GetInstance().Setting;
+			string oldDirectory = setting.SelectDirectory;
+			string folder = Path.Combine(Path.GetTempPath(), "Hotei30Tests-" + Guid.NewGuid().ToString("N"));
+			setting.SelectDirectory = folder;
+			try
+			{
+				ClickWhenShown("体験版で起動(&O)");
+				using (FormMain main = new FormMain())
+				{
+					main.Show();
+					ClickTool(main, "新規作成");
+					DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
+					foreach (string table in new[] { "KSITYO1", "KSYAIN1", "KJUKYU1", "KFUDOU1" })
+					{
+						D.CreateInitDBRows(table, 1);
+					}
+					test_(main, D);
+					D.Modified = false;
+					main.Close();
+				}
+			}
+			finally
+			{
+				setting.SelectDirectory = oldDirectory;
+				if (Directory.Exists(folder)) Directory.Delete(folder, true);
+			}
+		}
+
+		/// <summary>Every cell of the screen; each _D_ cell names a column of its table.</summary>
+		private static List<Cell> CheckedCells(FormMDIBase form_)
+		{
+			List<Cell> cells = All(form_).OfType<RowList>().SelectMany(r => r.MeisaiCells.Concat(r.FooterCells)).ToList();
+			Assert.NotEmpty(cells);
+			foreach (Cell cell in cells)
+			{
+				string[] part = cell.FieldName.Split('_');
+				if (part[1] != "D") continue;
+				DataTable table = form_.D.T.Tables[(part[0] == "KBOETU" ? "KOBETU" : part[0]) + part[2]];
+				Assert.True(table != null && table.Columns.Contains(part[3]), cell.FieldName);
+			}
+			return cells;
+		}
+
+		private static FormMDIBase Open(FormMain main_, string id_, string kubun_, string title_)
+		{
+			main_.MDIFormShow(id_, kubun_, title_);
+			Application.DoEvents();
+			FormMDIBase form = (FormMDIBase)main_.ActiveMdiChild;
+			Assert.Equal(id_ + "_" + kubun_, form.Name);
+			return form;
+		}
+
+		/// <summary>Shows a screen that FormMain builds only for the other layout, as a child of the main window.</summary>
+		private static FormMDIBase Show(FormMain main_, FormMDIBase form_)
+		{
+			form_.MdiParent = main_;
+			form_.Show();
+			Application.DoEvents();
+			return form_;
+		}
+
+		/// <summary>The record shown by the row that holds the field's cell.</summary>
+		private static DataRow Record(FormMDIBase form_, string fieldName_)
+		{
+			return form_.RowList.First(r => r.GetCell(fieldName_) != null).DataRows[0];
+		}
+
+		/// <summary>The value the screen shows for a field (the first record of the row holding its cell).</summary>
+		private static string Shown(FormMDIBase form_, string fieldName_)
+		{
+			Rows rows = form_.RowList.First(r => r.GetCell(fieldName_) != null);
+			return rows.GetData(fieldName_, 0);
+		}
+
+		[Fact]
+		public void KSYAIN_OpensWithItsCells_AndTheCollectionMethodClearsTheSwitchReason()
+		{
+			WithNewData((main, D) =>
+			{
+				FormMDIBase form = Open(main, "KSYAIN", "KIHON", "社員情報");
+				Assert.IsType<Table_KSYAIN>(form);
+				CheckedCells(form);
+				Assert.Equal(Lambda.Controls.ValueType.文字列, form.GetCell("KSYAIN_D_1_C14").ValueType);
+
+				// 普通徴収の切替理由 is kept only for 普通徴収 (C23 = 1); 特別徴収 empties it (CalculateKSYAIN).
+				DataRow row = Record(form, "KSYAIN_D_1_C39");
+				row["C23"] = 1;
+				row["C39"] = "A";
+				Assert.Equal("A", Shown(form, "KSYAIN_D_1_C39"));
+				row["C23"] = 0;
+				Assert.Equal("", Shown(form, "KSYAIN_D_1_C39"));
+			});
+		}
+	}
+}
