@@ -104,6 +104,7 @@ namespace Hand.Fendevio.Hotei30
 				// that already has that many rows is left unchanged.
 				if (this.D.T.Tables[this.TableName].Rows.Count >= count_)
 				{
+					this.D.InvokeEvent = true;
 					return;
 				}
 

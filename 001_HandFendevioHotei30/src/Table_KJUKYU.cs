@@ -183,6 +183,7 @@ namespace Hand.Fendevio.Hotei30
                 //行数があるか
                 if (D.T.Tables[TableName].Rows.Count >= count_)
                 {
+                    D.InvokeEvent = true;
                     return;
                 }
 

@@ -117,5 +117,64 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal("", Shown(form, "KSYAIN_D_1_C39"));
 			});
 		}
+			[Fact]
+		public void KJUKYU_OpensWithItsCells_AndTheLawyerCategoryClearsThePaymentCode()
+		{
+			WithNewData((main, D) =>
+			{
+				FormMDIBase form = Open(main, "KJUKYU", "KIHON", "受給者(報酬料金等)情報");
+				CheckedCells(form);
+				DataRow row = Record(form, "KJUKYU_D_1_C18");
+				row["C18"] = "X";
+				row["C16"] = "２ 弁護士・税理士等";
+				Assert.Equal("", Shown(form, "KJUKYU_D_1_C18"));
+			});
+		}
+
+		[Fact]
+		public void KMESAI_OpensWithItsCells_AndShowsTheComputedAmountAndTheTotal()
+		{
+			WithNewData((main, D) =>
+			{
+				D.CreateInitDBRows("KMESAI1", 1);
+				FormMDIBase form = Open(main, "KMESAI", "NENTYO", "給与・賞与入力");
+				CheckedCells(form);
+				DataRow row = Record(form, "KMESAI_D_1_C1301");
+				// 差引 = 総支給金額 - 非課税分: 300,000 - 20,000 = 280,000; the footer totals it over all employees (one here).
+				row["C1301"] = 300000m;
+				row["C1302"] = 20000m;
+				form.ReDraw();
+				Assert.Equal("280000", Shown(form, "KMESAI_D_1_C1303").Split('.')[0]);
+				RowList list = All(form).OfType<RowList>().First();
+				Assert.Equal("280000", list.footer.GetData("KMESAI_T_1_1_3", 0).Split('.')[0]);
+			});
+		}
+
+		[Fact]
+		public void KSITYO_BothLayoutsOpenWithTheirCells_AndTheELTaxNameBecomesTheMunicipalityName()
+		{
+			WithNewData((main, D) =>
+			{
+				FormMDIBase form = Open(main, "KSITYO", "KIHON", "市町村情報");
+				Assert.IsType<Table_KSITYO_0>(form);
+				CheckedCells(form);
+				// While the paper layout is chosen (KKIHON_T_1_1_8 = 0), the name of the eLTax municipality (C19) is the name (CalculateKSITYO).
+				DataRow row = Record(form, "KSITYO_D_1_C11");
+				row["C17"] = "011002";
+				row["C19"] = "札幌市";
+				Assert.Equal("札幌市", Shown(form, "KSITYO_D_1_C11"));
+
+				CheckedCells(Show(main, new Table_KSITYO_2(D)));
+				CheckedCells(Show(main, new Table_KSITYO_3(D)));
+			});
+		}
+
+		[Theory]
+		[InlineData("KFUDOU", "KIHON", "受給者(不動産)情報")]
+		[InlineData("SOKATU", "NENTYO", "給与支払報告書(総括表)")]
+		public void ScreenWithoutCalculatedFields_OpensWithItsCells(string id_, string kubun_, string title_)
+		{
+			WithNewData((main, D) => CheckedCells(Open(main, id_, kubun_, title_)));
+		}
 	}
 }
