@@ -112,7 +112,7 @@ namespace Hand.Fendevio.Hotei30
             this.ultraTabControl1.SharedControlsPage = this.ultraTabSharedControlsPage1;
             this.ultraTabControl1.Size = new System.Drawing.Size(762, 520);
             this.ultraTabControl1.TabIndex = 0;
-            ultraTab1.Key = "給料・手当等";
+            ultraTab1.Key = "付表";
             ultraTab1.TabPage = this.ultraTabPageControl1;
             ultraTab1.Text = "給料・手当等";
             ultraTab2.Key = "扶養控除等";

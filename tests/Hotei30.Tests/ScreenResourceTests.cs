@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
+using Infragistics.Win.UltraWinTabControl;
 using Xunit;
 using static Hand.Fendevio.Hotei30.Tests.FormMainTests;
 
@@ -36,10 +37,12 @@ namespace Hand.Fendevio.Hotei30.Tests
 					main.Show();
 					ClickTool(main, "新規作成");
 					DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
-					foreach (string table in new[] { "KSITYO1", "KSYAIN1", "KJUKYU1", "KFUDOU1" })
+					foreach (string table in new[] { "KSITYO1", "KJUKYU1", "KFUDOU1" })
 					{
 						D.CreateInitDBRows(table, 1);
 					}
+					// An employee is made as 社員情報's 新規 makes one: with the KOBETU1-8 and KMESAI1 rows keyed by C1.
+					HoteiUtility.CreateNewData(D, 1, "KSYAIN1");
 					test_(main, D);
 					D.Modified = false;
 					main.Close();
@@ -136,7 +139,6 @@ namespace Hand.Fendevio.Hotei30.Tests
 		{
 			WithNewData((main, D) =>
 			{
-				D.CreateInitDBRows("KMESAI1", 1);
 				FormMDIBase form = Open(main, "KMESAI", "NENTYO", "給与・賞与入力");
 				CheckedCells(form);
 				DataRow row = Record(form, "KMESAI_D_1_C1301");
@@ -175,6 +177,62 @@ namespace Hand.Fendevio.Hotei30.Tests
 		public void ScreenWithoutCalculatedFields_OpensWithItsCells(string id_, string kubun_, string title_)
 		{
 			WithNewData((main, D) => CheckedCells(Open(main, id_, kubun_, title_)));
+		}
+			[Fact]
+		public void KOBETU_OpensWithTheCellsOfEveryTab_AndEachTabShowsItsPage()
+		{
+			WithNewData((main, D) =>
+			{
+				FormMDIBase form = Open(main, "KOBETU", "NENTYO", "個別入力");
+				Assert.IsType<Table_KOBETU>(form);
+				CheckedCells(form);
+				UltraTabControl tabs = All(form).OfType<UltraTabControl>().First();
+				Assert.Contains(tabs.Tabs.Cast<UltraTab>(), t => t.Key == Table_KOBETU.KobetuTabKey.年末調整.ToString());
+				foreach (UltraTab tab in tabs.Tabs.Cast<UltraTab>().Where(t => t.Visible).ToList())
+				{
+					tab.Selected = true;
+					Application.DoEvents();
+					Assert.True(tab.TabPage.Visible, tab.Key);
+					RowList list = All(tab.TabPage).OfType<RowList>().First();
+					Assert.True(list.Visible && list.MeisaiCells.Count > 0, tab.Key);
+				}
+			});
+		}
+
+		[Fact]
+		public void KOBETU_YearEndEntryReachesTheAdjustedTaxOnTheYearEndTab()
+		{
+			WithNewData((main, D) =>
+			{
+				D["X_NENBUN"].I = 31;
+				FormMDIBase form = Open(main, "KOBETU", "NENTYO", "個別入力");
+				// 給料・手当等: 250,000 a month and 40,000 of social insurance, January to December.
+				DataRow pay = Record(form, "KOBETU_D_1_C141");
+				for (int i = 0; i < 12; i++)
+				{
+					pay["C" + (141 + i)] = 250000m;
+					pay["C" + (161 + i)] = 40000m;
+				}
+				// 家族情報: one dependant born 平成1 (30 years old in 平成31), no income: 一般, 380,000.
+				DataRow family = Record(form, "KOBETU_D_2_C441");
+				family["C441"] = "山田　一郎";
+				family["C443"] = "平";
+				family["C444"] = 1;
+				family["C445"] = 5;
+				family["C446"] = 10;
+				form.ReDraw();
+
+				// Worked by hand:
+				//   給与所得控除後   3,000,000 × 0.7 − 180,000                      = 1,920,000
+				//   所得控除の合計   社会保険料 480,000 + 扶養 380,000 + 基礎 380,000 = 1,240,000
+				//   課税給与所得     1,920,000 − 1,240,000 (1,000 円未満切捨て)     =   680,000
+				//   算出所得税額     680,000 × 5%                                  =    34,000
+				//   年調年税額       34,000 × 102.1% = 34,714 (100 円未満切捨て)    =    34,700
+				Assert.Equal("1920000", Shown(form, "KOBETU_D_5_C1007").Split('.')[0]);
+				Assert.Equal("1240000", Shown(form, "KOBETU_D_5_C1016").Split('.')[0]);
+				Assert.Equal("34000", Shown(form, "KOBETU_D_5_C1018").Split('.')[0]);
+				Assert.Equal("34700", Shown(form, "KOBETU_D_5_C1023").Split('.')[0]);
+			});
 		}
 	}
 }
