@@ -121,14 +121,15 @@ namespace Hand.Fendevio.Lambda
 		/// </summary>
 		protected override void OnLoad(EventArgs e)
 		{
+			base.OnLoad(e);
+
+			// 画面の Load（一覧の作成など）の後に、行を集めて表示する
 			if (_d != null)
 			{
 				_rowList.Clear();
 				RowSetting(this.Controls);
 				ReDraw();
 			}
-
-			base.OnLoad(e);
 
 			if (_d != null && _defaultFieldNo != "")
 			{

@@ -234,5 +234,24 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal("34700", Shown(form, "KOBETU_D_5_C1023").Split('.')[0]);
 			});
 		}
+			[Fact]
+		public void KOBETU_EmployeeComboListsTheEmployees_AndChoosingOneShowsTheirRecords()
+		{
+			WithNewData((main, D) =>
+			{
+				HoteiUtility.CreateNewData(D, 2, "KSYAIN1");
+				D.T.Tables["KSYAIN1"].Rows[0]["C14"] = "山田　太郎";
+				D.T.Tables["KSYAIN1"].Rows[1]["C14"] = "鈴木　花子";
+				D.T.Tables["KOBETU1"].Select("VIEWIDX = " + D.T.Tables["KSYAIN1"].Rows[1]["C1"])[0]["C141"] = 123000m;
+				Table_KOBETU form = (Table_KOBETU)Open(main, "KOBETU", "NENTYO", "個別入力");
+				ComboBox combo = form.ToolBarDataSelect.comboBoxKobetu;
+
+				Assert.Equal(new[] { "山田　太郎", "鈴木　花子" }, combo.Items.Cast<string>().ToArray());
+				Assert.Equal("0", Shown(form, "KOBETU_D_1_C141").Split('.')[0]);
+				combo.SelectedIndex = 1;
+				Application.DoEvents();
+				Assert.Equal("123000", Shown(form, "KOBETU_D_1_C141").Split('.')[0]);
+			});
+		}
 	}
 }
