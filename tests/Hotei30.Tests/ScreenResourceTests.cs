@@ -178,23 +178,36 @@ namespace Hand.Fendevio.Hotei30.Tests
 		{
 			WithNewData((main, D) => CheckedCells(Open(main, id_, kubun_, title_)));
 		}
-			[Fact]
-		public void KOBETU_OpensWithTheCellsOfEveryTab_AndEachTabShowsItsPage()
+			/// <summary>
+		/// InitTab keeps the tabs the basic information asks for: KKIHON_T_1_1_7 new (0) or correction (1),
+		/// KKIHON_T_1_1_8 eLTax (0) or paper (1), KKIHON_T_1_1_4 / _19 without (1) the 保険料控除申告書 and 配偶者控除等申告書.
+		/// The four settings below show every tab once.
+		/// </summary>
+		[Theory]
+		[InlineData(0, 0, 0, "付表,扶養控除等,配偶者控除等申告書,保険料控除申告書,年末調整,源泉徴収票_新規_eLTax")]
+		[InlineData(0, 1, 1, "付表,扶養控除等,保険料控除等,年末調整,源泉徴収票_新規")]
+		[InlineData(1, 1, 0, "付表,扶養控除等,配偶者控除等申告書,保険料控除申告書,年末調整,源泉徴収票_訂正,前回提出分")]
+		[InlineData(1, 0, 0, "付表,扶養控除等,配偶者控除等申告書,保険料控除申告書,年末調整,源泉徴収票_訂正_eLTax,前回提出分_eLTax")]
+		public void KOBETU_OpensWithTheCellsOfEveryTab_AndShowsThePagesTheSettingsAskFor(int correction_, int paper_, int withoutDeclarations_, string keys_)
 		{
 			WithNewData((main, D) =>
 			{
+				D["KKIHON_T_1_1_7"].I = correction_;
+				D["KKIHON_T_1_1_8"].I = paper_;
+				D["KKIHON_T_1_1_4"].I = withoutDeclarations_;
+				D["KKIHON_T_1_1_19"].I = withoutDeclarations_;
 				FormMDIBase form = Open(main, "KOBETU", "NENTYO", "個別入力");
 				Assert.IsType<Table_KOBETU>(form);
 				CheckedCells(form);
 				UltraTabControl tabs = All(form).OfType<UltraTabControl>().First();
-				Assert.Contains(tabs.Tabs.Cast<UltraTab>(), t => t.Key == Table_KOBETU.KobetuTabKey.年末調整.ToString());
+				Assert.Equal(keys_, string.Join(",", tabs.Tabs.Cast<UltraTab>().Where(t => t.Visible).Select(t => t.Key)));
 				foreach (UltraTab tab in tabs.Tabs.Cast<UltraTab>().Where(t => t.Visible).ToList())
 				{
 					tab.Selected = true;
 					Application.DoEvents();
 					Assert.True(tab.TabPage.Visible, tab.Key);
 					RowList list = All(tab.TabPage).OfType<RowList>().First();
-					Assert.True(list.Visible && list.MeisaiCells.Count > 0, tab.Key);
+					Assert.True(list.Visible && list.MeisaiCells.Count > 0 && list.DataRows.Length == 1, tab.Key);
 				}
 			});
 		}
