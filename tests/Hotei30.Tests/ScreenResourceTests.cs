@@ -266,5 +266,47 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal("123000", Shown(form, "KOBETU_D_1_C141").Split('.')[0]);
 			});
 		}
+			[Fact]
+		public void KOBETU_AboveTheIncomeLimitsTheWidowAndStudentChecksAreCleared_WithTheirMessages()
+		{
+			WithNewData((main, D) =>
+			{
+				D["X_NENBUN"].I = 31;
+				FormMDIBase form = Open(main, "KOBETU", "NENTYO", "個別入力");
+				// 700,000 a month: 8,400,000 × 0.9 − 1,200,000 = 6,360,000 after the employment deduction,
+				// above both the 5,000,000 of 特別の寡婦 (HOTEI008) and the 650,000 of 勤労学生 (HOTEI030).
+				DataRow pay = Record(form, "KOBETU_D_1_C141");
+				for (int i = 0; i < 12; i++)
+				{
+					pay["C" + (141 + i)] = 700000m;
+				}
+				DataRow self = Record(form, "KOBETU_D_2_C413");
+				self["C413"] = (byte)1;
+				self["C416"] = (byte)1;
+
+				List<string> messages = new List<string>();
+				Timer ok = new Timer { Interval = 50 };
+				ok.Tick += (s, e) =>
+				{
+					foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+					{
+						Button button = All(dialog).OfType<Button>().FirstOrDefault(b => b.Text == "&OK" && b.Visible);
+						if (button == null) continue;
+						messages.Add(string.Join(" ", All(dialog).OfType<Label>().Select(l => l.Text)));
+						button.PerformClick();
+					}
+				};
+				ok.Start();
+				// As after an edit on the tab: CalculatedCell runs the income checks.
+				form.FormMDIBase_CalculatedCell("KOBETU_D_2_C413");
+				ok.Stop();
+
+				Assert.Equal("0", Shown(form, "KOBETU_D_2_C413"));
+				Assert.Equal("1", Shown(form, "KOBETU_D_2_C412"));
+				Assert.Equal("0", Shown(form, "KOBETU_D_2_C416"));
+				Assert.Equal(2, messages.Count);
+				Assert.Contains("特別の寡婦", messages[0]);
+			});
+		}
 	}
 }
