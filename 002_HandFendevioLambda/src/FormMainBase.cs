@@ -41,11 +41,6 @@ namespace Hand.Fendevio.Lambda
 		/// </summary>
 		internal const string FILE_DIALOGS_ISSUE = "Main window: file management, settings and information dialogs";
 
-		/// <summary>
-		/// 未実装の後続処理の名前（マイナンバー）
-		/// </summary>
-		internal const string MYNUMBER_ISSUE = "My Number input and store";
-
 		#endregion
 
 		#region 列挙型
@@ -651,7 +646,8 @@ namespace Hand.Fendevio.Lambda
 					break;
 
 				case "マイナンバー":
-					throw new NotImplementedException(MYNUMBER_ISSUE);
+					MyNumberInputShow(0);
+					break;
 
 				case "ウィンドウを閉じる":
 					if (this.ActiveMdiChild != null) this.ActiveMdiChild.Close();
@@ -749,6 +745,12 @@ namespace Hand.Fendevio.Lambda
 			string[] item = e.Node.Tag as string[];
 			if (item == null || e.Button != MouseButtons.Left) return;
 
+			// 「マイナンバー」の帳票は、マイナンバー入力画面のその順のタブを開く
+			if (e.Node.Parent.Name == "MYNUM")
+			{
+				MyNumberInputShow(e.Node.Index);
+				return;
+			}
 			MDIFormShow(item[0], item[1], item[2]);
 		}
 
@@ -1156,6 +1158,8 @@ namespace Hand.Fendevio.Lambda
 		/// <returns>押されたボタン（メッセージID＋ボタンID。表示しないときは空文字）</returns>
 		public string MessageShowCautionPrint(string id_, string title_, bool[] rows_, string[] eLTax_)
 		{
+			string cloud = MessageShowCautionCloud(id_, title_, rows_, -1, eLTax_);
+			if (cloud != "") return cloud;
 			throw new NotImplementedException(PRINT_ISSUE);
 		}
 
@@ -1165,12 +1169,71 @@ namespace Hand.Fendevio.Lambda
 		/// <returns>プレビューを続けるときは true</returns>
 		public bool MessageShowCautionPrintPreview(string id_, string documentName_, int rowIndex_, bool isPreview_, bool isMynumber_)
 		{
+			if (MessageShowCautionCloud(id_, documentName_, null, rowIndex_, null) == "M187Cancel") return false;
 			throw new NotImplementedException(PRINT_ISSUE);
 		}
 
 		#endregion
 
 		#region マイナンバー
+
+		/// <summary>
+		/// マイナンバー入力画面（派生フォームのアセンブリの FormMyNumberBase の派生クラス）を表示する
+		/// クラウドで管理するデータ（X_Cloud = 1）は、サインインしていれば帳票のデータをマイナンバーのデータへ反映してから表示する
+		/// </summary>
+		/// <param name="tabIndex_">開くタブ</param>
+		private void MyNumberInputShow(int tabIndex_)
+		{
+			if (_dataManager["X_Cloud"].I == 1)
+			{
+				if (!_dataManager.LinkD.IsLogin)
+				{
+					MessageManager.SimpleMessageShow("マイナンバー", "マイナンバー管理にサインインしていません。", "クラウドでマイナンバーを管理するデータは、サインインしてから入力してください。", "", MessageIconType.Information);
+					return;
+				}
+				SetDataFromLambdaToMyNumberData();
+			}
+
+			Type type = Array.Find(this.GetType().Assembly.GetTypes(), t => t.IsSubclassOf(typeof(MyNumberInput.FormMyNumberBase)));
+			using (Form form = (Form)Activator.CreateInstance(type, _dataManager))
+			{
+				foreach (Control control in form.Controls)
+				{
+					if (control is TabControl) ((TabControl)control).SelectedIndex = tabIndex_;
+				}
+				form.ShowDialog(this);
+			}
+			RedrawMDIChildren();
+		}
+
+		/// <summary>
+		/// 印刷前のマイナンバー管理（クラウド、X_Cloud = 1）の確認
+		/// 派生フォームの MakeXMLDataSub_Download で帳票が必要とする者のマイナンバーIDを集め、
+		/// サインインしていなければマイナンバーを印字しないことを知らせる（M187：続行・中止）
+		/// </summary>
+		/// <returns>押されたボタン（メッセージID＋ボタンID。クラウドでないとき、サインインしているときは空文字）</returns>
+		private string MessageShowCautionCloud(string id_, string title_, bool[] rows_, int rowIndex_, string[] rowsTeisei_)
+		{
+			if (_dataManager["X_Cloud"].I != 1) return "";
+
+			MethodInfo download = this.GetType().GetMethod("MakeXMLDataSub_Download", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			if (download != null) download.Invoke(this, new object[] { id_, title_, rows_, rowIndex_, rowsTeisei_ });
+			if (_dataManager.LinkD.IsLogin) return "";
+
+			MessageSetting setting = new MessageSetting();
+			setting.ID = "M187";
+			setting.Title = title_;
+			setting.MessageMain = "マイナンバー管理にサインインしていないため、マイナンバーは印字されません。\n印刷を続けますか？";
+			setting.IconType = MessageIconType.Warning;
+			setting.Button.AddRange(new string[] { "OK", "Cancel" });
+			setting.AcceptButton = "OK";
+			setting.CancelButton = "Cancel";
+			MessageManager cloud = new MessageManager();
+			cloud.MessageSettings.Add(setting);
+			cloud.MessageButtons.Add(NewMessageButton("OK", "続行(&O)"));
+			cloud.MessageButtons.Add(NewMessageButton("Cancel", "中止"));
+			return setting.ID + cloud.MessageShow(setting.ID, this);
+		}
 
 		/// <summary>
 		/// 保存前に帳票のデータをマイナンバーのデータへ反映する

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Text;
+using System.Windows.Forms;
 using Hand.Fendevio.FendevioCommon2;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
@@ -31,12 +33,62 @@ namespace Hand.Fendevio.Lambda.MyNumberInput
 		private readonly UltraDataSource _uds = new UltraDataSource();
 
 		/// <summary>
+		/// 行の列（キー、表示名。表示名が空の列は表示しない）
+		/// </summary>
+		private static readonly string[,] COLUMNS = new string[,]
+		{
+			{ "Kubun", "区分" }, { "shimei", "氏名" }, { "zokugara", "続柄" }, { "Number", "個人番号" },
+			{ "DeleteDay", "削除予定日" }, { "IsCorrected", "訂正" }, { "Bikou", "備考" },
+			{ "Key", "" }, { "SubKey", "" }, { "No", "" }, { "shimei2", "" }, { "furigana", "" }, { "yakushoku", "" },
+			{ "gengo", "" }, { "year", "" }, { "month", "" }, { "day", "" }, { "mynumColumn", "" }, { "mynumFno", "" },
+			{ "srcVIEWIDX", "" }, { "teiseiKey", "" }, { "teiseiSrcKey", "" }, { "teiseiNumber", "" },
+			{ "filter", "" }, { "ViewIndex", "" }, { "oldFuyou", "" },
+		};
+
+		/// <summary>個人番号（12桁）だけを受け付けるか（false のときは法人番号（13桁）も受け付ける）</summary>
+		private bool _isKojinOnly = false;
+
+		/// <summary>
 		/// コンストラクタ
 		/// </summary>
 		public MynumberGrid()
 		{
 			this.IsDoubleCheck = true;
+			for (int i = 0; i < COLUMNS.GetLength(0); i++)
+			{
+				// 削除予定日は日付、ほかは文字列（未設定は空文字）
+				if (COLUMNS[i, 0] == "DeleteDay")
+				{
+					_uds.Band.Columns.Add(COLUMNS[i, 0], typeof(DateTime));
+				}
+				else
+				{
+					_uds.Band.Columns.Add(COLUMNS[i, 0]).DefaultValue = "";
+				}
+			}
 			this.DataSource = _uds;
+
+			ColumnsCollection columns = this.DisplayLayout.Bands[0].Columns;
+			for (int i = 0; i < COLUMNS.GetLength(0); i++)
+			{
+				UltraGridColumn column = columns[COLUMNS[i, 0]];
+				column.Header.Caption = COLUMNS[i, 1];
+				column.Hidden = COLUMNS[i, 1] == "" || COLUMNS[i, 0] == "Kubun";
+				// 入力できるのは番号と削除予定日だけ
+				if (COLUMNS[i, 0] != "Number" && COLUMNS[i, 0] != "DeleteDay")
+				{
+					column.CellActivation = Activation.NoEdit;
+				}
+			}
+			columns["shimei"].Width = 160;
+			columns["Number"].Width = 120;
+			columns["Number"].MaxLength = 13;
+			columns["DeleteDay"].Width = 100;
+			columns["IsCorrected"].Width = 40;
+			columns["Bikou"].Width = 80;
+
+			this.BeforeExitEditMode += new BeforeExitEditModeEventHandler(MynumberGrid_BeforeExitEditMode);
+			this.AfterExitEditMode += new EventHandler(MynumberGrid_AfterExitEditMode);
 		}
 
 		#region プロパティ
@@ -81,7 +133,12 @@ namespace Hand.Fendevio.Lambda.MyNumberInput
 		/// <returns>書き出したら true</returns>
 		public bool OutPutExecute(string[] outPutItem_, ref StringBuilder text_, DialogProgress1 progress_)
 		{
-			throw new NotImplementedException("My Number input and store");
+			for (int i = 0; i < _uds.Rows.Count; i++)
+			{
+				AppendLine(outPutItem_, _uds.Rows[i], text_);
+				progress_.SetPosition((i + 1) * 100 / _uds.Rows.Count);
+			}
+			return true;
 		}
 
 		/// <summary>
@@ -93,11 +150,19 @@ namespace Hand.Fendevio.Lambda.MyNumberInput
 		/// <returns>書き出したら true</returns>
 		public bool OutPutExecute(string[] outPutItem_, ref StringBuilder text_, bool isEmptyNumber_)
 		{
-			throw new NotImplementedException("My Number input and store");
+			foreach (UltraDataRow row in _uds.Rows)
+			{
+				if (isEmptyNumber_ || row.GetCellValue("Number").ToString() != "")
+				{
+					AppendLine(outPutItem_, row, text_);
+				}
+			}
+			return true;
 		}
 
 		/// <summary>
 		/// 読み込んだファイルの内容をグリッドの行に反映します。
+		/// 誤りのない行（errType が 0）の番号を、氏名（空白を除く）が同じ行に設定します。
 		/// </summary>
 		/// <param name="table_">読み込んだ内容</param>
 		/// <param name="progress_">進捗ダイアログ</param>
@@ -107,7 +172,52 @@ namespace Hand.Fendevio.Lambda.MyNumberInput
 		/// <returns>反映したら true</returns>
 		public bool InPutExecute(DataTable table_, DialogProgress1 progress_, int count_, string tabName_, string fileName_)
 		{
-			throw new NotImplementedException("My Number input and store");
+			// 読込は進捗ダイアログの別スレッドで行うので、グリッドの変更は画面のスレッドで行う
+			MethodInvoker input = delegate
+			{
+				for (int i = 0; i < table_.Rows.Count; i++)
+				{
+					if (table_.Rows[i]["errType"].ToString() != "0") continue;
+
+					string shimei = table_.Rows[i]["adjust_shimei"].ToString();
+					foreach (UltraDataRow row in _uds.Rows)
+					{
+						if (row.GetCellValue("shimei").ToString().Replace(" ", "").Replace("　", "") == shimei)
+						{
+							row["Number"] = table_.Rows[i]["myNumber"].ToString();
+						}
+					}
+					progress_.SetPosition((i + 1) * 100 / Math.Max(count_, 1));
+				}
+			};
+			if (this.InvokeRequired)
+			{
+				this.Invoke(input);
+			}
+			else
+			{
+				input();
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// 1行を区切り文字（CSV はカンマ、それ以外はタブ）でつないで書き出します。
+		/// </summary>
+		private void AppendLine(string[] outPutItem_, UltraDataRow row_, StringBuilder text_)
+		{
+			string delimiter = IsCSV ? "," : "\t";
+			for (int i = 0; i < outPutItem_.Length; i++)
+			{
+				string value = row_.GetCellValue(outPutItem_[i]).ToString();
+				// 区切り文字や引用符を含む値は引用符で囲む
+				if (value.Contains(delimiter) || value.Contains("\""))
+				{
+					value = "\"" + value.Replace("\"", "\"\"") + "\"";
+				}
+				text_.Append(i == 0 ? value : delimiter + value);
+			}
+			text_.Append(Environment.NewLine);
 		}
 		#endregion
 
@@ -128,27 +238,84 @@ namespace Hand.Fendevio.Lambda.MyNumberInput
 		}
 
 		/// <summary>
+		/// 番号の桁数とチェックデジットが正しいか判定します。
+		/// 個人番号（12桁）は末尾、法人番号（13桁）は先頭がチェックデジットです。
+		/// </summary>
+		/// <param name="number_">番号</param>
+		/// <param name="isKojinOnly_">個人番号だけを受け付けるか</param>
+		/// <returns>正しければ true</returns>
+		private static bool IsCorrectNumber(string number_, bool isKojinOnly_)
+		{
+			if (!IsNumeric(number_)) return false;
+
+			int sum = 0;
+			if (number_.Length == 12)
+			{
+				// 個人番号：下から n 桁目（チェックデジットを除く）に n+1（n≦6）または n-5（n≧7）を掛けた和を 11 で割った余り
+				for (int n = 1; n <= 11; n++)
+				{
+					sum += (number_[11 - n] - '0') * (n <= 6 ? n + 1 : n - 5);
+				}
+				int check = sum % 11 <= 1 ? 0 : 11 - sum % 11;
+				return number_[11] - '0' == check;
+			}
+			if (number_.Length == 13 && !isKojinOnly_)
+			{
+				// 法人番号：下から n 桁目に 1（n が奇数）または 2（n が偶数）を掛けた和を 9 で割った余り
+				for (int n = 1; n <= 12; n++)
+				{
+					sum += (number_[13 - n] - '0') * (n % 2 == 1 ? 1 : 2);
+				}
+				return number_[0] - '0' == 9 - sum % 9;
+			}
+			return false;
+		}
+
+		/// <summary>
 		/// 番号の重複をチェックし、備考に表示します。
+		/// 同じ番号が複数の行にあれば「重複」とします（「番号誤り」の行はそのまま）。
 		/// </summary>
 		public virtual void SetDoubleCheck()
 		{
-			throw new NotImplementedException("My Number input and store");
+			if (!IsDoubleCheck) return;
+
+			Dictionary<string, int> count = new Dictionary<string, int>();
+			foreach (UltraDataRow row in _uds.Rows)
+			{
+				string number = row.GetCellValue("Number").ToString();
+				if (number == "" || row.GetCellValue("Bikou").ToString() == "番号誤り") continue;
+				count[number] = count.ContainsKey(number) ? count[number] + 1 : 1;
+			}
+			foreach (UltraDataRow row in _uds.Rows)
+			{
+				string number = row.GetCellValue("Number").ToString();
+				if (number == "" || row.GetCellValue("Bikou").ToString() == "番号誤り") continue;
+				row["Bikou"] = count[number] > 1 ? "重複" : "";
+			}
+			IsShowMessageDoubleCheck = this.ActiveCell != null && count.ContainsKey(this.ActiveCell.Text) && count[this.ActiveCell.Text] > 1;
 		}
 
 		/// <summary>
-		/// 番号の桁数をチェックし、備考に表示します。
+		/// 個人番号（12桁）だけを受け付けるようにし、番号の桁数とチェックデジットをチェックして備考に表示します。
 		/// </summary>
 		public void SetDigitOverCheck()
 		{
-			throw new NotImplementedException("My Number input and store");
+			_isKojinOnly = true;
+			this.DisplayLayout.Bands[0].Columns["Number"].MaxLength = 12;
+			foreach (UltraDataRow row in _uds.Rows)
+			{
+				SetNumberErr(row);
+			}
 		}
 
 		/// <summary>
-		/// 区分を設定します。
+		/// 区分（個人・法人）の列を表示し、区分と備考を設定します。
 		/// </summary>
 		public void SetKubun()
 		{
-			throw new NotImplementedException("My Number input and store");
+			this.DisplayLayout.Bands[0].Columns["Kubun"].Hidden = false;
+			this.DisplayLayout.Bands[0].Columns["zokugara"].Hidden = true;
+			RefreshKubunBikou();
 		}
 
 		/// <summary>
@@ -156,7 +323,54 @@ namespace Hand.Fendevio.Lambda.MyNumberInput
 		/// </summary>
 		public void RefreshKubunBikou()
 		{
-			throw new NotImplementedException("My Number input and store");
+			foreach (UltraDataRow row in _uds.Rows)
+			{
+				string number = row.GetCellValue("Number").ToString();
+				row["Kubun"] = number.Length == 13 ? "法人" : (number == "" ? "" : "個人");
+				SetNumberErr(row);
+			}
+			SetDoubleCheck();
+		}
+
+		/// <summary>
+		/// 番号が誤っている行の備考を「番号誤り」にし、正しくなった行の「番号誤り」を消します。
+		/// </summary>
+		private void SetNumberErr(UltraDataRow row_)
+		{
+			string number = row_.GetCellValue("Number").ToString();
+			if (number != "" && !IsCorrectNumber(number, _isKojinOnly))
+			{
+				row_["Bikou"] = "番号誤り";
+			}
+			else if (row_.GetCellValue("Bikou").ToString() == "番号誤り")
+			{
+				row_["Bikou"] = "";
+			}
+		}
+
+		/// <summary>
+		/// 番号の入力の確定前：数字以外が入力されていれば確定しない。
+		/// </summary>
+		private void MynumberGrid_BeforeExitEditMode(object sender, BeforeExitEditModeEventArgs e)
+		{
+			if (this.ActiveCell == null || this.ActiveCell.Column.Key != "Number") return;
+
+			string text = this.ActiveCell.Text;
+			IsErr = text != "" && !IsNumeric(text);
+			e.Cancel = IsErr;
+		}
+
+		/// <summary>
+		/// 入力の確定後：区分と備考を表示し直し、マイナンバーのデータを変更ありにする。
+		/// </summary>
+		private void MynumberGrid_AfterExitEditMode(object sender, EventArgs e)
+		{
+			RefreshKubunBikou();
+			FormMyNumberBase owner = this.FindForm() as FormMyNumberBase;
+			if (owner != null && owner.D != null)
+			{
+				owner.D.CipherD.Modified = true;
+			}
 		}
 		#endregion
 
@@ -167,15 +381,46 @@ namespace Hand.Fendevio.Lambda.MyNumberInput
 		/// <param name="moveType_">移動先</param>
 		public void MoveRow(MoveType moveType_)
 		{
-			throw new NotImplementedException("My Number input and store");
+			switch (moveType_)
+			{
+				case MoveType.First:
+					this.PerformAction(UltraGridAction.FirstRowInGrid);
+					break;
+				case MoveType.Previous:
+					this.PerformAction(UltraGridAction.PrevRow);
+					break;
+				case MoveType.Next:
+					this.PerformAction(UltraGridAction.NextRow);
+					break;
+				case MoveType.Last:
+					this.PerformAction(UltraGridAction.LastRowInGrid);
+					break;
+			}
+			SetFocus();
 		}
 
 		/// <summary>
-		/// 番号の列にフォーカスを移します。
+		/// 番号の列にフォーカスを移します（行がなければ最初に表示している行）。
 		/// </summary>
 		public void SetFocus()
 		{
-			throw new NotImplementedException("My Number input and store");
+			this.Focus();
+			UltraGridRow row = this.ActiveRow;
+			if (row == null)
+			{
+				foreach (UltraGridRow r in this.Rows)
+				{
+					if (!r.Hidden)
+					{
+						row = r;
+						break;
+					}
+				}
+			}
+			if (row != null && row.Cells["Number"].Activate())
+			{
+				this.PerformAction(UltraGridAction.EnterEditMode);
+			}
 		}
 		#endregion
 	}
