@@ -38,7 +38,7 @@ namespace Hand.Fendevio.Lambda.MyNumberInput
 		private static readonly string[,] COLUMNS = new string[,]
 		{
 			{ "Kubun", "区分" }, { "shimei", "氏名" }, { "zokugara", "続柄" }, { "Number", "個人番号" },
-			{ "DeleteDay", "削除予定日" }, { "IsCorrected", "訂正" }, { "Bikou", "備考" },
+			{ "DeleteDay", "削除予定日" }, { "IsCorrected", "変更" }, { "Bikou", "備考" },
 			{ "Key", "" }, { "SubKey", "" }, { "No", "" }, { "shimei2", "" }, { "furigana", "" }, { "yakushoku", "" },
 			{ "gengo", "" }, { "year", "" }, { "month", "" }, { "day", "" }, { "mynumColumn", "" }, { "mynumFno", "" },
 			{ "srcVIEWIDX", "" }, { "teiseiKey", "" }, { "teiseiSrcKey", "" }, { "teiseiNumber", "" },
@@ -80,12 +80,14 @@ namespace Hand.Fendevio.Lambda.MyNumberInput
 					column.CellActivation = Activation.NoEdit;
 				}
 			}
-			columns["shimei"].Width = 160;
-			columns["Number"].Width = 120;
+			columns["Kubun"].Width = 50;
+			columns["shimei"].Width = 110;
+			columns["zokugara"].Width = 50;
+			columns["Number"].Width = 110;
 			columns["Number"].MaxLength = 13;
-			columns["DeleteDay"].Width = 100;
+			columns["DeleteDay"].Width = 90;
 			columns["IsCorrected"].Width = 40;
-			columns["Bikou"].Width = 80;
+			columns["Bikou"].Width = 70;
 
 			this.BeforeExitEditMode += new BeforeExitEditModeEventHandler(MynumberGrid_BeforeExitEditMode);
 			this.AfterExitEditMode += new EventHandler(MynumberGrid_AfterExitEditMode);
