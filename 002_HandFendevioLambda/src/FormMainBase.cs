@@ -1149,6 +1149,8 @@ namespace Hand.Fendevio.Lambda
 		/// <returns>押されたボタン（メッセージID＋ボタンID。表示しないときは空文字）</returns>
 		public string MessageShowCautionPrint(string id_, string title_)
 		{
+			string cloud = MessageShowCautionCloud(id_, title_, null, -1, null);
+			if (cloud != "") return cloud;
 			throw new NotImplementedException(PRINT_ISSUE);
 		}
 
