@@ -170,6 +170,8 @@ namespace Hand.Fendevio.Hotei30
                 // 社員情報は左に従業員一覧（dataGridView1）を置き、その右に詳細とグリッド
                 int left = (pageTitles[i] == "社員情報" ? 256 : 8);
                 int top = 8;
+                // 右・下に固定するコントロールの位置は、タブの中の大きさ（tabControl1 の大きさから見たもの）で決める
+                pages[i].Size = new System.Drawing.Size(776, 474);
                 pages[i].Text = pageTitles[i];
                 for (int j = 0; j < captions[i].Length; j++)
                 {

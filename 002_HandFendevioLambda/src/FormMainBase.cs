@@ -1199,10 +1199,14 @@ namespace Hand.Fendevio.Lambda
 			Type type = Array.Find(this.GetType().Assembly.GetTypes(), t => t.IsSubclassOf(typeof(MyNumberInput.FormMyNumberBase)));
 			using (Form form = (Form)Activator.CreateInstance(type, _dataManager))
 			{
-				foreach (Control control in form.Controls)
+				// タブの切替で操作中のグリッドが変わるように、画面ができてから選ぶ
+				form.Load += delegate
 				{
-					if (control is TabControl) ((TabControl)control).SelectedIndex = tabIndex_;
-				}
+					foreach (Control control in form.Controls)
+					{
+						if (control is TabControl) ((TabControl)control).SelectedIndex = tabIndex_;
+					}
+				};
 				form.ShowDialog(this);
 			}
 			RedrawMDIChildren();
