@@ -137,7 +137,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 
 		private static void ClickButton(Form dialog, string text)
 		{
-			All(dialog).OfType<Button>().First(b => b.Text == text).PerformClick();
+			All(dialog).OfType<Button>().First(b => b.Text == text && b.Visible).PerformClick();
 		}
 
 		[Fact]
@@ -223,6 +223,46 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.True(Type(housyu, 0, "9700110005901"));
 				Assert.Equal("番号誤り", Cell(housyu, 0, "Bikou"));
 			});
+		}
+
+		[Fact]
+		public void Invalidation_KeepsTheFiledNumberAsAnInvalidRowBesideTheCorrectOne()
+		{
+			// Correction data: the employee's number was filed under the key that is still its own.
+			DB db = (DB)D.T;
+			db.KSYAIN1[0].C34 = "K1";
+			db.KSYAIN1[0].C38 = "K1";
+			db.KSYAIN1[0].C36 = "K1";
+			DataRow filed = D.CipherD.T.Tables["NUMBER1"].NewRow();
+			filed["mynumber_id"] = "K1";
+			filed["mynumber"] = KOJIN1;
+			filed["tablename"] = "社員情報";
+			D.CipherD.T.Tables["NUMBER1"].Rows.Add(filed);
+
+			WithDialog(dialog =>
+			{
+				Grid(dialog, "社員情報");
+				Timer timer = new Timer { Interval = 50 };
+				timer.Tick += (s, e) =>
+				{
+					DialogMynumberInvalid invalid = Application.OpenForms.OfType<DialogMynumberInvalid>().FirstOrDefault(f => f.Visible);
+					if (invalid == null) return;
+					timer.Stop();
+					All(invalid).OfType<TextBox>().First().Text = KOJIN2;
+					ClickButton(invalid, "OK");
+				};
+				timer.Start();
+				ClickButton(dialog, "番号訂正");
+				timer.Dispose();
+				ClickButton(dialog, "OK");
+			});
+
+			DataTable number1 = D.CipherD.T.Tables["NUMBER1"];
+			Assert.Equal(KOJIN2, number1.Select("mynumber_id = 'K1'").Single()["mynumber"]);
+			DataRow invalidRow = number1.Select("parent_id_invalid = 'K1'").Single();
+			Assert.Equal(KOJIN1, invalidRow["mynumber"]);
+			Assert.StartsWith("無効分", invalidRow["memo"].ToString());
+			Assert.Equal(invalidRow["mynumber_id"], db.KSYAIN1[0].C36);
 		}
 
 		[Fact]
