@@ -73,6 +73,7 @@ namespace Hand.Fendevio.Lambda.MyNumberInput
 				using (OpenFileDialog dialog = new OpenFileDialog())
 				{
 					dialog.Filter = filter;
+					dialog.InitialDirectory = FormOpen.GetDataDirectory();
 					if (dialog.ShowDialog(this) != DialogResult.OK) return;
 					CallOwner("InPutExecute", isCSV, dialog.FileName, tyohyo);
 				}
@@ -81,6 +82,7 @@ namespace Hand.Fendevio.Lambda.MyNumberInput
 			{
 				using (FolderBrowserDialog dialog = new FolderBrowserDialog())
 				{
+					dialog.SelectedPath = FormOpen.GetDataDirectory();
 					if (dialog.ShowDialog(this) != DialogResult.OK) return;
 					Dictionary<string, CSVTyohyo> files = new Dictionary<string, CSVTyohyo>();
 					foreach (CSVTyohyo item in Enum.GetValues(typeof(CSVTyohyo)))
@@ -100,6 +102,7 @@ namespace Hand.Fendevio.Lambda.MyNumberInput
 				using (SaveFileDialog dialog = new SaveFileDialog())
 				{
 					dialog.Filter = filter;
+					dialog.InitialDirectory = FormOpen.GetDataDirectory();
 					dialog.FileName = tyohyo.ToString() + "." + ext;
 					dialog.OverwritePrompt = false;
 					if (dialog.ShowDialog(this) != DialogResult.OK) return;

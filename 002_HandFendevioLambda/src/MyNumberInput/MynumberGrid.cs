@@ -311,12 +311,13 @@ namespace Hand.Fendevio.Lambda.MyNumberInput
 		}
 
 		/// <summary>
-		/// 区分（個人・法人）の列を表示し、区分と備考を設定します。
+		/// 区分（個人・法人）の列を表示し、区分と備考を設定します（法人番号も受け付けるグリッドは番号の列名を「法人(個人)番号」にします）。
 		/// </summary>
 		public void SetKubun()
 		{
 			this.DisplayLayout.Bands[0].Columns["Kubun"].Hidden = false;
 			this.DisplayLayout.Bands[0].Columns["zokugara"].Hidden = true;
+			if (!_isKojinOnly) this.DisplayLayout.Bands[0].Columns["Number"].Header.Caption = "法人(個人)番号";
 			RefreshKubunBikou();
 		}
 
