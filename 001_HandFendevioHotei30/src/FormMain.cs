@@ -586,7 +586,7 @@ namespace Hand.Fendevio.Hotei30
             base.ToolBarVersionUp();
 
             //データ繰越メニュー
-            UtilityToolbar.MakeNewToolButton(this.Toolbars, "データ繰越B", "データ繰越(&W)", "", "ファイル", "データ繰越", true);
+            UtilityToolbar.MakeNewToolButton(this.Toolbars, "データ繰越B", "データ繰越(&W)", "", "ファイル", "閉じる", true);
 
             UtilityToolbar.MakeNewToolButton(this.Toolbars, "報酬等の源泉所得税納付管理表", "報酬等の源泉所得税納付管理表", "", "一覧", "源泉所得税納付管理表", true);
 

@@ -37,11 +37,6 @@ namespace Hand.Fendevio.Lambda
 		#region 定数
 
 		/// <summary>
-		/// 未実装の後続処理の名前
-		/// </summary>
-		internal const string FILE_DIALOGS_ISSUE = "Main window: file management, settings and information dialogs";
-
-		/// <summary>
 		/// 未実装の後続処理の名前（マイナンバー）
 		/// </summary>
 		internal const string MYNUMBER_ISSUE = "My Number input and store";
@@ -447,7 +442,7 @@ namespace Hand.Fendevio.Lambda
 				{ "上書き保存", "データの上書き保存(&S)", "データの上書き保存.png" },
 				{ "名前を付けて保存", "名前を付けて保存(&A)...", "" },
 				{ "閉じる", "データを閉じる(&C)", "" },
-				{ "-データ変換", "前年度データ読込(&Y)...", "" },
+				{ "データ変換", "前年度データ読込(&Y)...", "" },
 				{ "修正申告データ作成", "訂正データ作成(&T)...", "" },
 				{ "-バックアップ", "データのバックアップ(&B)...", "データのバックアップ.png" },
 				{ "リストア", "データのリストア(&R)...", "データのリストア.png" },
@@ -567,7 +562,7 @@ namespace Hand.Fendevio.Lambda
 			string childName = this.ActiveMdiChild != null ? this.ActiveMdiChild.Name : "";
 
 			foreach (string key in new string[] {
-				"上書き保存", "名前を付けて保存", "閉じる", "データ繰越B", "修正申告データ作成",
+				"上書き保存", "名前を付けて保存", "閉じる",
 				"社員情報", "市町村情報", "給与データ", "賞与データ", "受給者(報酬料金等)情報", "受給者(不動産)情報", "出力",
 				"白紙印刷", "白紙A5印刷", "合計表等", "OCR印刷", "あて名印刷", "印刷プレビュー", "印字設定",
 				"ＤＢデータ作成", "メモ", "マイナンバー" })
@@ -1065,6 +1060,7 @@ namespace Hand.Fendevio.Lambda
 
 			form_.Text = title_;
 			form_.HelpNo = helpNo_;
+			provider_.DataManager = CreateWorkDataManager();
 			form_.PropertyEdit = provider_;
 			if (form_.ShowDialog(this) != DialogResult.OK) return false;
 
@@ -1074,17 +1070,35 @@ namespace Hand.Fendevio.Lambda
 		/// <summary>
 		/// バックアップ・リストアのダイアログを表示する
 		/// </summary>
+		/// <param name="form_">バックアップ・リストアのダイアログ</param>
+		/// <param name="title_">タイトル</param>
 		protected void FormBackUpShowProc(FormBackup form_, string title_)
 		{
-			throw new NotImplementedException(FILE_DIALOGS_ISSUE);
+			form_.Text = title_;
+			form_.ShowDialog(this);
+			if (this.UCDataListRecentOpen.Visible) ShowRecentOpen(true);
 		}
 
 		/// <summary>
-		/// 削除・ステータス変更のダイアログを表示する
+		/// 削除・ステータス変更のダイアログを表示する（開いているデータは一覧に出さない）
 		/// </summary>
+		/// <param name="form_">削除・ステータス変更のダイアログ</param>
+		/// <param name="provider_">データのプロパティ編集</param>
 		protected void DeleteStatusFormShowProc(Form form_, DialogPropertyEdit provider_)
 		{
-			throw new NotImplementedException(FILE_DIALOGS_ISSUE);
+			FormDataFileListBase listForm = (FormDataFileListBase)form_;
+			listForm.DataManager = CreateWorkDataManager();
+			provider_.DataManager = listForm.DataManager;
+			listForm.PropertyEdit = provider_;
+			listForm.ExcludeFilePath = _dataManager.FilePath;
+			if (form_.ShowDialog(this) != DialogResult.OK) return;
+
+			FormDelete deleteForm = form_ as FormDelete;
+			if (deleteForm != null)
+			{
+				foreach (string path in deleteForm.DeletedFilePaths) this.UCDataListRecentOpen.RemoveRecent(path);
+			}
+			if (this.UCDataListRecentOpen.Visible) ShowRecentOpen(true);
 		}
 
 		/// <summary>
@@ -1093,35 +1107,181 @@ namespace Hand.Fendevio.Lambda
 		protected delegate void DataListColumnSetProc(UserControlDataList list_);
 
 		/// <summary>
-		/// 税理士基本情報を一括変更する
+		/// 税理士基本情報を一括変更する（開いているデータの税理士基本情報を、選んだデータへ書き込む）
 		/// </summary>
+		/// <param name="searchForm_">データの検索ダイアログ</param>
+		/// <param name="columnSet_">一覧の列の設定</param>
 		protected void ZeirishiIkkatuProc(FormSearch searchForm_, DataListColumnSetProc columnSet_)
 		{
-			throw new NotImplementedException(FILE_DIALOGS_ISSUE);
+			using (FormZeirishiIkkatu form = new FormZeirishiIkkatu(_dataManager, CreateWorkDataManager(), searchForm_))
+			{
+				columnSet_(form.DataList);
+				form.ShowDialog(this);
+			}
 		}
 
 		/// <summary>
 		/// データ繰越・訂正データ作成のダイアログを表示する
+		/// 説明のダイアログの後に元のデータを選び、変換したデータを名前の無い新しいデータとして開く
 		/// </summary>
+		/// <param name="form_">説明のダイアログ</param>
+		/// <param name="convert_">データの変換</param>
+		/// <param name="title_">タイトル</param>
+		/// <param name="helpNo_">ヘルプ番号</param>
+		/// <param name="provider_">データのプロパティ編集</param>
 		protected void FormKurikoshiShowProc(Form form_, DataManager.ConvertProc convert_, string title_, string helpNo_, DialogPropertyEdit provider_)
 		{
-			throw new NotImplementedException(FILE_DIALOGS_ISSUE);
+			string source = SelectConvertSource(form_, title_, helpNo_, provider_);
+			if (source == null) return;
+
+			ConvertData(source, convert_, title_, null);
 		}
 
 		/// <summary>
-		/// 前年度データ読込のダイアログを表示する
+		/// 前年度データ読込のダイアログを表示する（前年度版のデータだけを変換する）
 		/// </summary>
+		/// <param name="form_">説明のダイアログ</param>
+		/// <param name="convert_">データの変換</param>
+		/// <param name="title_">タイトル</param>
+		/// <param name="helpNo_">ヘルプ番号</param>
+		/// <param name="provider_">データのプロパティ編集</param>
+		/// <param name="messageManager_">変換中のメッセージ</param>
+		/// <param name="messageFormType_">前年度版ではないデータを選んだときのメッセージの種類</param>
 		protected void FormHenkanShowProc(Form form_, DataManager.ConvertProc convert_, string title_, string helpNo_, DialogPropertyEdit provider_, MessageManager messageManager_, MessageFormType messageFormType_)
 		{
-			throw new NotImplementedException(FILE_DIALOGS_ISSUE);
+			string source = SelectConvertSource(form_, title_, helpNo_, provider_);
+			if (source == null) return;
+
+			_dataManager.MessageManKobetu = messageManager_;
+			string caution = null;
+			switch (messageFormType_)
+			{
+				case MessageFormType.前年度登録未読込:
+					caution = "前年度版で登録したデータではありません。前年度版のデータを選んでください。";
+					break;
+			}
+			ConvertData(source, convert_, title_, caution);
 		}
 
 		/// <summary>
-		/// 各種設定のダイアログを表示する
+		/// 説明のダイアログを表示してから、変換する元のデータを選ぶ
 		/// </summary>
+		/// <returns>元のデータファイル（やめたときは null）</returns>
+		private string SelectConvertSource(Form form_, string title_, string helpNo_, DialogPropertyEdit provider_)
+		{
+			if (!CheckSave()) return null;
+
+			form_.Text = title_;
+			if (form_.ShowDialog(this) != DialogResult.OK) return null;
+
+			using (FormOpen openForm = new FormOpen())
+			{
+				openForm.Text = title_ + "（元のデータを選択）";
+				openForm.HelpNo = helpNo_;
+				provider_.DataManager = CreateWorkDataManager();
+				openForm.PropertyEdit = provider_;
+				if (openForm.ShowDialog(this) != DialogResult.OK) return null;
+
+				return openForm.FilePath;
+			}
+		}
+
+		/// <summary>
+		/// 元のデータを読み込んで変換し、名前の無い新しいデータとして開く（保存は名前を付けて保存で行う）
+		/// </summary>
+		/// <param name="source_">元のデータファイル</param>
+		/// <param name="convert_">データの変換（進捗ダイアログのスレッドで行う）</param>
+		/// <param name="title_">タイトル</param>
+		/// <param name="oldEditionCaution_">前年度版のデータだけを変換するときの、ほかの版のデータのメッセージ（null はどの版も変換する）</param>
+		private void ConvertData(string source_, DataManager.ConvertProc convert_, string title_, string oldEditionCaution_)
+		{
+			if (!OpenData(source_)) return;
+			if (oldEditionCaution_ != null && _dataManager.FileEdition == _dataManager.Edition.ToString())
+			{
+				MessageManager.SimpleMessageShow(title_, oldEditionCaution_, source_, "", MessageIconType.Information);
+				CloseData();
+				return;
+			}
+
+			Exception error = null;
+			using (DialogProgress1 progress = new DialogProgress1())
+			{
+				progress.Text = title_;
+				progress.SetFileName(Path.GetFileName(source_));
+				progress.SetCopySize("");
+				progress.SetCancelButtonVisible(false);
+				progress.Worker = delegate(object param_)
+				{
+					bool invokeEvent = _dataManager.InvokeEvent;
+					_dataManager.InvokeEvent = false;
+					try
+					{
+						convert_(_dataManager);
+					}
+					catch (Exception ex)
+					{
+						error = ex;
+					}
+					finally
+					{
+						_dataManager.InvokeEvent = invokeEvent;
+					}
+					progress.DialogResult = DialogResult.OK;
+				};
+				_dataManager.ProgressDialog2 = progress;
+				progress.ShowDialog(this);
+				_dataManager.ProgressDialog2 = null;
+			}
+			if (error != null)
+			{
+				MessageManager.SimpleMessageShow(title_, title_ + "できませんでした。", error.Message, "");
+				CloseData();
+				return;
+			}
+
+			// 変換したデータは元のデータとは別の新しいデータ
+			_dataManager.ForcedInvokeCalculate();
+			_dataManager.FilePath = string.Empty;
+			_dataManager.DataFile = null;
+			TopMenuInit(TopMenuInitType.SetMenuList, true);
+			SetTitle();
+			MenuEnableSet();
+		}
+
+		/// <summary>
+		/// 各種設定のダイアログを表示する（OK のときは設定を保存する）
+		/// </summary>
+		/// <param name="form_">各種設定のダイアログ</param>
 		protected void OptionFormShowProc(FormOptionSetting form_)
 		{
-			throw new NotImplementedException(FILE_DIALOGS_ISSUE);
+			if (form_.ShowDialog(this) != DialogResult.OK) return;
+
+			this.configManager.Save();
+		}
+
+		/// <summary>
+		/// ほかのデータファイルを読み書きする作業用のデータマネージャ（開いているデータと同じデータセット・版・読込後処理。計算マネージャ・マイナンバーは持たない）
+		/// </summary>
+		/// <returns>作業用のデータマネージャ</returns>
+		protected DataManager CreateWorkDataManager()
+		{
+			DataManager work = new DataManager();
+			work.DataSet = _dataManager.T.Clone();
+			work.DBChangeEventEntry();
+			work.Product = _dataManager.Product;
+			work.ProductID = _dataManager.ProductID;
+			work.Edition = _dataManager.Edition;
+			work.Version = _dataManager.Version;
+			work.Ban = _dataManager.Ban;
+			work.SaveDBType = _dataManager.SaveDBType;
+			work.StorageForSave = _dataManager.StorageForSave;
+			work.StorageForLoad = _dataManager.StorageForLoad;
+			work.MessageMan = _dataManager.MessageMan;
+			work.MessageManKobetu = _dataManager.MessageManKobetu;
+			work.beforeLoadProc = _dataManager.beforeLoadProc;
+			work.afterLoadProc = _dataManager.afterLoadProc;
+			work.calculatePartExecute = _dataManager.calculatePartExecute;
+			return work;
 		}
 
 		#endregion

@@ -27,6 +27,7 @@ namespace Hand.Fendevio.Lambda
 		private Button buttonOK;
 		private Button buttonCancel;
 		private Button buttonBrowse;
+		private Button buttonProperty;
 
 		#endregion
 
@@ -60,6 +61,7 @@ namespace Hand.Fendevio.Lambda
 			this.buttonOK = new Button();
 			this.buttonCancel = new Button();
 			this.buttonBrowse = new Button();
+			this.buttonProperty = new Button();
 			this.SuspendLayout();
 			// 
 			// labelFolder
@@ -93,6 +95,14 @@ namespace Hand.Fendevio.Lambda
 			this.buttonBrowse.Text = "参照(&R)...";
 			this.buttonBrowse.Click += new EventHandler(this.buttonBrowse_Click);
 			// 
+			// buttonProperty
+			// 
+			this.buttonProperty.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+			this.buttonProperty.Location = new Point(118, 290);
+			this.buttonProperty.Size = new Size(110, 26);
+			this.buttonProperty.Text = "プロパティ(&P)...";
+			this.buttonProperty.Click += new EventHandler(this.buttonProperty_Click);
+			// 
 			// buttonOK
 			// 
 			this.buttonOK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
@@ -117,6 +127,7 @@ namespace Hand.Fendevio.Lambda
 			this.Controls.Add(this.labelFolder);
 			this.Controls.Add(this.listViewData);
 			this.Controls.Add(this.buttonBrowse);
+			this.Controls.Add(this.buttonProperty);
 			this.Controls.Add(this.buttonOK);
 			this.Controls.Add(this.buttonCancel);
 			this.Name = "FormOpen";
@@ -172,6 +183,17 @@ namespace Hand.Fendevio.Lambda
 			{
 				this.listViewData.Items[0].Selected = true;
 			}
+			this.buttonProperty.Visible = this.PropertyEdit != null;
+		}
+
+		/// <summary>
+		/// プロパティ：選んだデータのプロパティ（メモなど）を表示する
+		/// </summary>
+		private void buttonProperty_Click(object sender, EventArgs e)
+		{
+			if (this.listViewData.SelectedItems.Count == 0) return;
+
+			this.PropertyEdit.ShowDialog(this, (string)this.listViewData.SelectedItems[0].Tag);
 		}
 
 		/// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -72,6 +73,8 @@ namespace Hand.Fendevio.Lambda
 		private const string COL_PATH = "PATH";
 		/// <summary>更新日時の列</summary>
 		private const string COL_DATE = "DATE";
+		/// <summary>選択（チェック）の列</summary>
+		private const string COL_CHECK = "CHECK";
 
 		#endregion
 
@@ -134,6 +137,23 @@ namespace Hand.Fendevio.Lambda
 		}
 
 		/// <summary>
+		/// チェックしたデータのファイル
+		/// </summary>
+		public List<string> CheckedFilePaths
+		{
+			get
+			{
+				List<string> paths = new List<string>();
+				this.dataGridView1.EndEdit();
+				foreach (DataRow row in _list.Rows)
+				{
+					if (row[COL_CHECK] is bool && (bool)row[COL_CHECK]) paths.Add((string)row[COL_PATH]);
+				}
+				return paths;
+			}
+		}
+
+		/// <summary>
 		/// 一覧を保存するファイル
 		/// </summary>
 		private static string ListFilePath
@@ -168,7 +188,7 @@ namespace Hand.Fendevio.Lambda
 			this.SinkokuKubun = new DataListColumn("申告区分", "", 6, false);
 			this.SinkokuKind = new DataListColumn("種類", "", 6, false);
 			this.JigyoNendo = new DataListColumn("年度", "", 4, true);
-			this.Memo = new DataListColumn("メモ", "", 20, false);
+			this.Memo = new DataListColumn("メモ", "<" + DialogPropertyEdit.MEMO_FIELD + ">", 20, false);
 			this.Status = new DataListColumn("ステータス", "<X_STATUS>", 8, true);
 			_columns = new DataListColumn[] { this.Check, this.HojinName, this.SinkokuKubun, this.SinkokuKind, this.JigyoNendo, this.Memo, this.Status };
 
@@ -180,10 +200,12 @@ namespace Hand.Fendevio.Lambda
 			this.panelButton.Height = 26;
 			this.panelButton.Visible = false;
 			this.panelButton.Controls.Add(this.labelShinkokuKubun);
+			AddCheckAllButton("すべて選択", true, 120);
+			AddCheckAllButton("すべて解除", false, 210);
 
 			this.dataGridView1 = new DataGridView();
 			this.dataGridView1.Dock = DockStyle.Fill;
-			this.dataGridView1.ReadOnly = true;
+			this.dataGridView1.EditMode = DataGridViewEditMode.EditOnEnter;
 			this.dataGridView1.AllowUserToAddRows = false;
 			this.dataGridView1.AllowUserToDeleteRows = false;
 			this.dataGridView1.RowHeadersVisible = false;
@@ -197,6 +219,7 @@ namespace Hand.Fendevio.Lambda
 
 			_list.Columns.Add(COL_PATH, typeof(string));
 			_list.Columns.Add(COL_DATE, typeof(string));
+			_list.Columns.Add(COL_CHECK, typeof(bool));
 			for (int i = 0; i < _columns.Length; i++)
 			{
 				_list.Columns.Add("C" + i.ToString(), typeof(string));
@@ -225,8 +248,39 @@ namespace Hand.Fendevio.Lambda
 					_list.Clear();
 				}
 			}
+			SetGridColumns();
+		}
 
+		/// <summary>
+		/// データファイルを読み込んで一覧にする（チェックで選ぶ一覧。保存はしない）
+		/// </summary>
+		/// <param name="paths_">データファイル</param>
+		/// <param name="workDataManager_">読み込みに使う作業用のデータマネージャ</param>
+		public void SetDataFiles(List<string> paths_, DataManager workDataManager_)
+		{
+			_list.Clear();
+			foreach (string path in paths_)
+			{
+				if (FormDataFileListBase.LoadData(workDataManager_, path)) _list.Rows.Add(NewListRow(path, workDataManager_));
+			}
+			SetGridColumns();
+		}
+
+		/// <summary>
+		/// 一覧の列を列の設定から作る
+		/// </summary>
+		private void SetGridColumns()
+		{
 			this.dataGridView1.Columns.Clear();
+			if (this.Check.IsUse)
+			{
+				DataGridViewCheckBoxColumn check = new DataGridViewCheckBoxColumn();
+				check.Name = COL_CHECK;
+				check.DataPropertyName = COL_CHECK;
+				check.HeaderText = this.Check.Caption;
+				check.Width = 40;
+				this.dataGridView1.Columns.Add(check);
+			}
 			AddGridColumn(COL_PATH, "ファイル", 30, true);
 			for (int i = 0; i < _columns.Length; i++)
 			{
@@ -249,6 +303,7 @@ namespace Hand.Fendevio.Lambda
 			column.HeaderText = caption_;
 			column.Width = Math.Max(4, strCount_) * this.Font.Height / 2 + 8;
 			column.Visible = isVisible_;
+			column.ReadOnly = true;
 			this.dataGridView1.Columns.Add(column);
 		}
 
@@ -264,16 +319,7 @@ namespace Hand.Fendevio.Lambda
 				_list.Rows.Remove(old);
 			}
 
-			DataRow row = _list.NewRow();
-			row[COL_PATH] = filePath_;
-			row[COL_DATE] = File.GetLastWriteTime(filePath_).ToString("yyyy/MM/dd HH:mm");
-			for (int i = 0; i < _columns.Length; i++)
-			{
-				row["C" + i.ToString()] = _columns[i].Format == "" && _columns[i] == this.HojinName
-					? Path.GetFileNameWithoutExtension(filePath_)
-					: _columns[i].GetText(this.DataManager);
-			}
-			_list.Rows.InsertAt(row, 0);
+			_list.Rows.InsertAt(NewListRow(filePath_, this.DataManager), 0);
 			while (_list.Rows.Count > MAX_COUNT)
 			{
 				_list.Rows.RemoveAt(_list.Rows.Count - 1);
@@ -282,6 +328,57 @@ namespace Hand.Fendevio.Lambda
 			Directory.CreateDirectory(Path.GetDirectoryName(ListFilePath));
 			_list.WriteXml(ListFilePath, XmlWriteMode.WriteSchema);
 			RefreshList();
+		}
+
+		/// <summary>
+		/// 一覧から除いて保存する（削除したデータ）
+		/// </summary>
+		/// <param name="filePath_">データファイル</param>
+		public void RemoveRecent(string filePath_)
+		{
+			RefreshList();
+			foreach (DataRow old in _list.Select(COL_PATH + " = '" + filePath_.Replace("'", "''") + "'"))
+			{
+				_list.Rows.Remove(old);
+			}
+			Directory.CreateDirectory(Path.GetDirectoryName(ListFilePath));
+			_list.WriteXml(ListFilePath, XmlWriteMode.WriteSchema);
+			RefreshList();
+		}
+
+		/// <summary>
+		/// 一覧の行を作る（データマネージャの今の値を記録する）
+		/// </summary>
+		private DataRow NewListRow(string filePath_, DataManager D)
+		{
+			DataRow row = _list.NewRow();
+			row[COL_PATH] = filePath_;
+			row[COL_DATE] = File.GetLastWriteTime(filePath_).ToString("yyyy/MM/dd HH:mm");
+			row[COL_CHECK] = false;
+			for (int i = 0; i < _columns.Length; i++)
+			{
+				row["C" + i.ToString()] = _columns[i].Format == "" && _columns[i] == this.HojinName
+					? Path.GetFileNameWithoutExtension(filePath_)
+					: _columns[i].GetText(D);
+			}
+			return row;
+		}
+
+		/// <summary>
+		/// ボタンの欄に、すべてのチェックを付ける・外すボタンを加える
+		/// </summary>
+		private void AddCheckAllButton(string text_, bool isChecked_, int x_)
+		{
+			Button button = new Button();
+			button.Location = new Point(x_, 1);
+			button.Size = new Size(86, 24);
+			button.Text = text_;
+			button.Click += delegate
+			{
+				this.dataGridView1.EndEdit();
+				foreach (DataRow row in _list.Rows) row[COL_CHECK] = isChecked_;
+			};
+			this.panelButton.Controls.Add(button);
 		}
 
 		/// <summary>

@@ -18,7 +18,7 @@ namespace Hand.Fendevio.FendevioCipher
 		/// <summary>
 		/// マイナンバーファイルの拡張子（データファイル名の後ろに付ける）
 		/// </summary>
-		private const string FILE_EXT = ".mynumber";
+		internal const string FILE_EXT = ".mynumber";
 
 		/// <summary>
 		/// マイナンバーのテーブル名
