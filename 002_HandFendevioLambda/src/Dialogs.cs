@@ -297,8 +297,8 @@ namespace Hand.Fendevio.Lambda
 			box.Size = new Size(parent_.ClientSize.Width - 230, 22);
 			Button browse = new Button();
 			browse.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-			browse.Location = new Point(parent_.ClientSize.Width - 98, y_ - 1);
-			browse.Size = new Size(86, 24);
+			browse.Location = new Point(parent_.ClientSize.Width - 98, y_ - 2);
+			browse.Size = new Size(86, 26);
 			browse.Text = "参照...";
 			browse.Click += delegate
 			{

@@ -197,7 +197,7 @@ namespace Hand.Fendevio.Lambda
 			this.labelShinkokuKubun.Location = new Point(4, 6);
 			this.panelButton = new Panel();
 			this.panelButton.Dock = DockStyle.Top;
-			this.panelButton.Height = 26;
+			this.panelButton.Height = 28;
 			this.panelButton.Visible = false;
 			this.panelButton.Controls.Add(this.labelShinkokuKubun);
 			AddCheckAllButton("すべて選択", true, 120);
@@ -371,7 +371,7 @@ namespace Hand.Fendevio.Lambda
 		{
 			Button button = new Button();
 			button.Location = new Point(x_, 1);
-			button.Size = new Size(86, 24);
+			button.Size = new Size(90, 26);
 			button.Text = text_;
 			button.Click += delegate
 			{

@@ -68,6 +68,18 @@ namespace Hand.Fendevio.Hotei30.Tests
 			timer.Start();
 		}
 
+		/// <summary>Closes every message that says a job failed, until stopped, so a failing job ends the test instead of waiting.</summary>
+		private static Timer CloseFailures()
+		{
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && All(f).OfType<Label>().Any(l => l.Text.EndsWith("できませんでした。"))).ToList()) form.Close();
+			};
+			timer.Start();
+			return timer;
+		}
+
 		private static void Click(Form form, string text)
 		{
 			All(form).OfType<Button>().First(b => b.Text == text).PerformClick();
@@ -282,6 +294,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 			using (FormMain main = Start())
 			{
 				DataManager D = New(main);
+				((DB)D.T).TAISYK1.AddTAISYK1Row(((DB)D.T).TAISYK1.NewTAISYK1Row());	// 退職者の番号（文字列）も前回提出分へ写す
 				string thisYear = SaveAndClose(main, D, "今年度版");
 				New(main);
 				D["X_Ban"].SS = "29";
@@ -310,7 +323,10 @@ namespace Hand.Fendevio.Hotei30.Tests
 				ClickTool(main, "閉じる");
 
 				WhenShown("訂正データ作成", convert => { Open(main, "訂正データ作成（元のデータを選択）", "今年度版"); Click(convert, "&OK"); });
-				ClickTool(main, "修正申告データ作成");
+				using (CloseFailures())
+				{
+					ClickTool(main, "修正申告データ作成");
+				}
 				Assert.Equal(1, D["KKIHON_T_1_1_7"].I);	// 訂正分
 				Assert.Equal("", D.FilePath);
 				Assert.True(File.Exists(thisYear));
