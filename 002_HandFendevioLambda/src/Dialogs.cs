@@ -893,7 +893,7 @@ namespace Hand.Fendevio.Lambda
 			Label label = new Label();
 			label.Location = new Point(12, 76);
 			label.Size = new Size(110, 18);
-			label.Text = "テキストの文字コード";
+			label.Text = "文字コード";
 			this.comboBoxEncoding = new ComboBox();
 			this.comboBoxEncoding.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.comboBoxEncoding.Location = new Point(124, 72);
