@@ -1,22 +1,37 @@
+using System;
+using System.Data;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
 
 namespace Hand.Fendevio.Hotei30
 {
     /// <summary>
     /// 不動産等のあっせん手数料の支払調書（訂正分）
     /// </summary>
-    public class Table_ASSENN_1 : FormMDIBaseHotei
+    /// <remarks>
+    /// ASSENN1 の1行が支払調書1枚。支払を受ける者などは受給者(不動産)情報（KFUDOU1）の番号（C1 など）でつなぐ。
+    /// 訂正分（KKIHON_T_1_1_7 が 0 以外）の画面。今回提出分と前回提出分（無効とする支払調書）のタブを持つ。
+    /// </remarks>
+    public partial class Table_ASSENN_1 : FormMDIBaseHotei, IHoteiGamen1
     {
-        /// <summary>必要なデザイナ変数</summary>
-        private System.ComponentModel.IContainer components = null;
+        /// <summary>検索画面（開いている間だけ保持する）</summary>
+        private FormKFUDOUSearch _formKFUDOUSearch;
+
+        /// <summary>
+        /// データ操作用ツールバー
+        /// </summary>
+        public ToolBarDataSelect1 ToolBarDataSelect
+        {
+            get { return this.toolBarDataSelect11; }
+        }
 
         /// <summary>
         /// コンストラクタ
         /// </summary>
         public Table_ASSENN_1()
         {
-            InitializeComponent();
+            this.InitializeComponent();
         }
 
         /// <summary>
@@ -25,85 +40,122 @@ namespace Hand.Fendevio.Hotei30
         /// <param name="dataManager_">データマネージャ</param>
         public Table_ASSENN_1(DataManager dataManager_)
         {
-            InitializeComponent();
+            this.InitializeComponent();
 
             this.D = dataManager_;
+            this.InitializeHoteiGrid("ASSENN1", "VIEWIDX", true, MDIType.Normal);
+
+            this.toolBarDataSelect11.Initialize(this);
+            this.toolBarDataSelect11.buttonAcceptance.Visible = false;
         }
 
         /// <summary>
-        /// 使用中のリソースをすべてクリーンアップします。
+        /// 再描画
         /// </summary>
-        /// <param name="disposing">マネージ リソースを破棄する場合は true</param>
-        protected override void Dispose(bool disposing)
+        public override void DBReDraw()
         {
-            if (disposing && (this.components != null))
+            this.GridRedraw(false);
+            this.SelectDataReDraw();
+        }
+
+        /// <summary>
+        /// 選択データ再描画
+        /// </summary>
+        public override void SelectDataReDraw()
+        {
+            DataRow[] rows = this.D.T.Tables[this.TableName].Select(this.Column1.ColumnName + " = " + this.Index, this.SortColumn);
+            this.rowList1.meisai.DataRows = rows;
+            this.rowList2.meisai.DataRows = rows;
+        }
+
+        /// <summary>
+        /// 列幅設定（受給者No.と氏名）
+        /// </summary>
+        protected override void SettingColumn()
+        {
+            base.SettingColumn();
+
+            this.Column1.IsVisible = false;
+            this.Column2.ColumnName = "C11";
+            this.Column3.ColumnName = "C15";
+            this.Column3.Width = HoteiUtility.JYUKYUSYA_SIMEI_SIZE;
+        }
+
+        /// <summary>
+        /// 氏名の入力で、受給者(不動産)情報の番号（C1 など）をつなぐ
+        /// </summary>
+        /// <param name="e">入力した値</param>
+        public override void FormMDIBase_BeforeCalculate(CalcEventArgs e)
+        {
+            base.FormMDIBase_BeforeCalculate(e);
+
+            string column = null;
+            switch (e.FNo)
             {
-                this.components.Dispose();
+                case "ASSENN_D_1_C15":
+                    column = "C1";
+                    break;
+                case "ASSENN_D_1_C115":
+                    column = "C2";
+                    break;
             }
-            base.Dispose(disposing);
-        }
+            if (column == null) return;
 
-        #region デザイナで生成されたコード
+            // 受給者(不動産)情報の氏名（C16）が一致する先頭の行の番号。ないときは 0
+            int no = 0;
+            foreach (DataRow master in this.D.T.Tables["KFUDOU1"].Select("", "VIEWIDX"))
+            {
+                if (master["C16"].ToString() == e.Value)
+                {
+                    no = (int)master["C1"];
+                    break;
+                }
+            }
+
+            this.D.InvokeEvent = false;
+            this.GetActiveRow()[column] = no;
+            this.D.InvokeEvent = true;
+        }
 
         /// <summary>
-        /// デザイナ サポートに必要なメソッドです。
+        /// 削除
         /// </summary>
-        private void InitializeComponent()
+        private void button1_Click(object sender, EventArgs e)
         {
-            this.tabControl1 = new TabControl();
-            this.tabPage1 = new TabPage();
-            this.tabPage2 = new TabPage();
-            this.splitContainer1.Panel2.SuspendLayout();
-            this.splitContainer1.SuspendLayout();
-            this.tabControl1.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // tabControl1
-            // 
-            this.tabControl1.Controls.Add(this.tabPage1);
-            this.tabControl1.Controls.Add(this.tabPage2);
-            this.tabControl1.Dock = DockStyle.Fill;
-            this.tabControl1.Location = new System.Drawing.Point(0, 0);
-            this.tabControl1.Name = "tabControl1";
-            this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(800, 500);
-            this.tabControl1.TabIndex = 0;
-            // 
-            // tabPage1
-            // 
-            this.tabPage1.Location = new System.Drawing.Point(4, 22);
-            this.tabPage1.Name = "tabPage1";
-            this.tabPage1.Size = new System.Drawing.Size(792, 474);
-            this.tabPage1.TabIndex = 0;
-            this.tabPage1.Text = "今回提出分";
-            // 
-            // tabPage2
-            // 
-            this.tabPage2.Location = new System.Drawing.Point(4, 22);
-            this.tabPage2.Name = "tabPage2";
-            this.tabPage2.Size = new System.Drawing.Size(792, 474);
-            this.tabPage2.TabIndex = 1;
-            this.tabPage2.Text = "前回提出分";
-            // 
-            // Table_ASSENN_1
-            // 
-            this.splitContainer1.Panel2.Controls.Add(this.tabControl1);
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
-            this.ClientSize = new System.Drawing.Size(1004, 561);
-            this.Name = "Table_ASSENN_1";
-            this.Text = "不動産等のあっせん手数料の支払調書（訂正分）";
-            this.tabControl1.ResumeLayout(false);
-            this.splitContainer1.Panel2.ResumeLayout(false);
-            this.splitContainer1.ResumeLayout(false);
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            try
+            {
+                HoteiUtility.StartButtonClick(sender as Button);
+                this.ToolBarExecuteDelete(sender, e);
+            }
+            catch
+            {
+            }
+            HoteiUtility.EndButtonClick(sender as Button);
         }
 
-        #endregion
-
-        /// <summary>タブ</summary>
-        public TabControl tabControl1;
-        private TabPage tabPage1;
-        private TabPage tabPage2;
+        /// <summary>
+        /// 検索
+        /// </summary>
+        private void button2_Click(object sender, EventArgs e)
+        {
+            if (this.Row.Editor != null)
+            {
+                (this.Row.Editor as IInputCompo).LeaveCell();
+            }
+            // 検索画面は一つだけ開く
+            if (this._formKFUDOUSearch == null)
+            {
+                FormKFUDOUSearch newForm = new FormKFUDOUSearch(this);
+                newForm.FormClosed += delegate { this._formKFUDOUSearch = null; };
+                newForm.TopMost = false;
+                this.AddOwnedForm(newForm);
+                this._formKFUDOUSearch = newForm;
+                newForm.Show();
+            }
+            else
+            {
+                this._formKFUDOUSearch.Activate();
+            }
+        }
     }
 }

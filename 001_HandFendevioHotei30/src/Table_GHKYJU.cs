@@ -1,3 +1,4 @@
+using System;
 using Hand.Fendevio.Lambda;
 
 namespace Hand.Fendevio.Hotei30
@@ -5,62 +6,27 @@ namespace Hand.Fendevio.Hotei30
     /// <summary>
     /// 非居住者等に支払われる給与、報酬、年金及び賞金の支払調書合計表
     /// </summary>
-    public class Table_GHKYJU : FormMDIBase
+    /// <remarks>
+    /// 単一項目 GHKYJU_T_1/2 の画面。金額は CalculateGHKYJU が HIKYJU1 から集計する。
+    /// 新規分（KKIHON_T_1_1_7 が 0）の画面。
+    /// </remarks>
+    public partial class Table_GHKYJU : FormMDIBase
     {
-        /// <summary>必要なデザイナ変数</summary>
-        private System.ComponentModel.IContainer components = null;
-
         /// <summary>
         /// コンストラクタ
         /// </summary>
         public Table_GHKYJU()
         {
-            InitializeComponent();
+            this.InitializeComponent();
         }
 
         /// <summary>
         /// コンストラクタ
         /// </summary>
         /// <param name="dataManager_">データマネージャ</param>
-        public Table_GHKYJU(DataManager dataManager_)
+        public Table_GHKYJU(DataManager dataManager_) : this()
         {
-            InitializeComponent();
-
             this.D = dataManager_;
         }
-
-        /// <summary>
-        /// 使用中のリソースをすべてクリーンアップします。
-        /// </summary>
-        /// <param name="disposing">マネージ リソースを破棄する場合は true</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (this.components != null))
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        #region デザイナで生成されたコード
-
-        /// <summary>
-        /// デザイナ サポートに必要なメソッドです。
-        /// </summary>
-        private void InitializeComponent()
-        {
-            this.SuspendLayout();
-            // 
-            // Table_GHKYJU
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
-            this.ClientSize = new System.Drawing.Size(800, 561);
-            this.Name = "Table_GHKYJU";
-            this.Text = "非居住者等に支払われる給与、報酬、年金及び賞金の支払調書合計表";
-            this.ResumeLayout(false);
-            this.PerformLayout();
-        }
-
-        #endregion
     }
 }

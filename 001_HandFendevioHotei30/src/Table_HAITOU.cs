@@ -1,21 +1,34 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
 
 namespace Hand.Fendevio.Hotei30
 {
     /// <summary>
     /// 配当、剰余金の分配及び基金利息の支払調書
     /// </summary>
-    public class Table_HAITOU : FormMDIBaseHotei
+    /// <remarks>
+    /// HAITOU1 の1行が支払調書1枚。
+    /// 新規分（KKIHON_T_1_1_7 が 0）の画面。
+    /// </remarks>
+    public partial class Table_HAITOU : FormMDIBaseHotei, IHoteiGamen1
     {
-        /// <summary>必要なデザイナ変数</summary>
-        private System.ComponentModel.IContainer components = null;
+        /// <summary>
+        /// データ操作用ツールバー
+        /// </summary>
+        public ToolBarDataSelect1 ToolBarDataSelect
+        {
+            get { return this.toolBarDataSelect11; }
+        }
 
         /// <summary>
         /// コンストラクタ
         /// </summary>
         public Table_HAITOU()
         {
-            InitializeComponent();
+            this.InitializeComponent();
         }
 
         /// <summary>
@@ -24,47 +37,60 @@ namespace Hand.Fendevio.Hotei30
         /// <param name="dataManager_">データマネージャ</param>
         public Table_HAITOU(DataManager dataManager_)
         {
-            InitializeComponent();
+            this.InitializeComponent();
 
             this.D = dataManager_;
+            this.InitializeHoteiGrid("HAITOU1", "VIEWIDX", true, MDIType.Normal);
+
+            this.toolBarDataSelect11.Initialize(this);
+            this.toolBarDataSelect11.buttonAcceptance.Visible = false;
         }
 
         /// <summary>
-        /// 使用中のリソースをすべてクリーンアップします。
+        /// 再描画
         /// </summary>
-        /// <param name="disposing">マネージ リソースを破棄する場合は true</param>
-        protected override void Dispose(bool disposing)
+        public override void DBReDraw()
         {
-            if (disposing && (this.components != null))
+            this.GridRedraw(false);
+            this.SelectDataReDraw();
+        }
+
+        /// <summary>
+        /// 選択データ再描画
+        /// </summary>
+        public override void SelectDataReDraw()
+        {
+            DataRow[] rows = this.D.T.Tables[this.TableName].Select(this.Column1.ColumnName + " = " + this.Index, this.SortColumn);
+            this.rowList1.meisai.DataRows = rows;
+        }
+
+        /// <summary>
+        /// 列幅設定（受給者No.と氏名）
+        /// </summary>
+        protected override void SettingColumn()
+        {
+            base.SettingColumn();
+
+            this.Column1.IsVisible = false;
+            this.Column2.ColumnName = "C11";
+            this.Column3.ColumnName = "C15";
+            this.Column3.Width = HoteiUtility.JYUKYUSYA_SIMEI_SIZE;
+        }
+
+        /// <summary>
+        /// 削除
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            try
             {
-                this.components.Dispose();
+                HoteiUtility.StartButtonClick(sender as Button);
+                this.ToolBarExecuteDelete(sender, e);
             }
-            base.Dispose(disposing);
+            catch
+            {
+            }
+            HoteiUtility.EndButtonClick(sender as Button);
         }
-
-        #region デザイナで生成されたコード
-
-        /// <summary>
-        /// デザイナ サポートに必要なメソッドです。
-        /// </summary>
-        private void InitializeComponent()
-        {
-            this.splitContainer1.Panel2.SuspendLayout();
-            this.splitContainer1.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // Table_HAITOU
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
-            this.ClientSize = new System.Drawing.Size(1004, 561);
-            this.Name = "Table_HAITOU";
-            this.Text = "配当、剰余金の分配及び基金利息の支払調書";
-            this.splitContainer1.Panel2.ResumeLayout(false);
-            this.splitContainer1.ResumeLayout(false);
-            this.ResumeLayout(false);
-            this.PerformLayout();
-        }
-
-        #endregion
     }
 }

@@ -1,22 +1,34 @@
+using System;
+using System.Data;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
 
 namespace Hand.Fendevio.Hotei30
 {
     /// <summary>
     /// 非居住者等に支払われる給与、報酬、年金及び賞金の支払調書（訂正分）
     /// </summary>
-    public class Table_HIKYJU_1 : FormMDIBaseHotei
+    /// <remarks>
+    /// HIKYJU1 の1行が支払調書1枚。
+    /// 訂正分（KKIHON_T_1_1_7 が 0 以外）の画面。今回提出分と前回提出分（無効とする支払調書）のタブを持つ。
+    /// </remarks>
+    public partial class Table_HIKYJU_1 : FormMDIBaseHotei, IHoteiGamen1
     {
-        /// <summary>必要なデザイナ変数</summary>
-        private System.ComponentModel.IContainer components = null;
+        /// <summary>
+        /// データ操作用ツールバー
+        /// </summary>
+        public ToolBarDataSelect1 ToolBarDataSelect
+        {
+            get { return this.toolBarDataSelect11; }
+        }
 
         /// <summary>
         /// コンストラクタ
         /// </summary>
         public Table_HIKYJU_1()
         {
-            InitializeComponent();
+            this.InitializeComponent();
         }
 
         /// <summary>
@@ -25,85 +37,61 @@ namespace Hand.Fendevio.Hotei30
         /// <param name="dataManager_">データマネージャ</param>
         public Table_HIKYJU_1(DataManager dataManager_)
         {
-            InitializeComponent();
+            this.InitializeComponent();
 
             this.D = dataManager_;
+            this.InitializeHoteiGrid("HIKYJU1", "VIEWIDX", true, MDIType.Normal);
+
+            this.toolBarDataSelect11.Initialize(this);
+            this.toolBarDataSelect11.buttonAcceptance.Visible = false;
         }
 
         /// <summary>
-        /// 使用中のリソースをすべてクリーンアップします。
+        /// 再描画
         /// </summary>
-        /// <param name="disposing">マネージ リソースを破棄する場合は true</param>
-        protected override void Dispose(bool disposing)
+        public override void DBReDraw()
         {
-            if (disposing && (this.components != null))
+            this.GridRedraw(false);
+            this.SelectDataReDraw();
+        }
+
+        /// <summary>
+        /// 選択データ再描画
+        /// </summary>
+        public override void SelectDataReDraw()
+        {
+            DataRow[] rows = this.D.T.Tables[this.TableName].Select(this.Column1.ColumnName + " = " + this.Index, this.SortColumn);
+            this.rowList1.meisai.DataRows = rows;
+            this.rowList2.meisai.DataRows = rows;
+        }
+
+        /// <summary>
+        /// 列幅設定（受給者No.と氏名）
+        /// </summary>
+        protected override void SettingColumn()
+        {
+            base.SettingColumn();
+
+            this.Column1.IsVisible = false;
+            this.Column2.ColumnName = "C11";
+            this.Column3.ColumnName = "C15";
+            this.Column3.Width = HoteiUtility.JYUKYUSYA_SIMEI_SIZE;
+        }
+
+        /// <summary>
+        /// 削除
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            try
             {
-                this.components.Dispose();
+                HoteiUtility.StartButtonClick(sender as Button);
+                this.ToolBarExecuteDelete(sender, e);
             }
-            base.Dispose(disposing);
+            catch
+            {
+            }
+            HoteiUtility.EndButtonClick(sender as Button);
         }
-
-        #region デザイナで生成されたコード
-
-        /// <summary>
-        /// デザイナ サポートに必要なメソッドです。
-        /// </summary>
-        private void InitializeComponent()
-        {
-            this.tabControl1 = new TabControl();
-            this.tabPage1 = new TabPage();
-            this.tabPage2 = new TabPage();
-            this.splitContainer1.Panel2.SuspendLayout();
-            this.splitContainer1.SuspendLayout();
-            this.tabControl1.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // tabControl1
-            // 
-            this.tabControl1.Controls.Add(this.tabPage1);
-            this.tabControl1.Controls.Add(this.tabPage2);
-            this.tabControl1.Dock = DockStyle.Fill;
-            this.tabControl1.Location = new System.Drawing.Point(0, 0);
-            this.tabControl1.Name = "tabControl1";
-            this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(800, 500);
-            this.tabControl1.TabIndex = 0;
-            // 
-            // tabPage1
-            // 
-            this.tabPage1.Location = new System.Drawing.Point(4, 22);
-            this.tabPage1.Name = "tabPage1";
-            this.tabPage1.Size = new System.Drawing.Size(792, 474);
-            this.tabPage1.TabIndex = 0;
-            this.tabPage1.Text = "今回提出分";
-            // 
-            // tabPage2
-            // 
-            this.tabPage2.Location = new System.Drawing.Point(4, 22);
-            this.tabPage2.Name = "tabPage2";
-            this.tabPage2.Size = new System.Drawing.Size(792, 474);
-            this.tabPage2.TabIndex = 1;
-            this.tabPage2.Text = "前回提出分";
-            // 
-            // Table_HIKYJU_1
-            // 
-            this.splitContainer1.Panel2.Controls.Add(this.tabControl1);
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
-            this.ClientSize = new System.Drawing.Size(1004, 561);
-            this.Name = "Table_HIKYJU_1";
-            this.Text = "非居住者等に支払われる給与、報酬、年金及び賞金の支払調書（訂正分）";
-            this.tabControl1.ResumeLayout(false);
-            this.splitContainer1.Panel2.ResumeLayout(false);
-            this.splitContainer1.ResumeLayout(false);
-            this.ResumeLayout(false);
-            this.PerformLayout();
-        }
-
-        #endregion
-
-        /// <summary>タブ</summary>
-        public TabControl tabControl1;
-        private TabPage tabPage1;
-        private TabPage tabPage2;
     }
 }

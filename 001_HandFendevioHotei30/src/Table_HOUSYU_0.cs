@@ -1,21 +1,35 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
 
 namespace Hand.Fendevio.Hotei30
 {
     /// <summary>
     /// 報酬、料金、契約金及び賞金の支払調書
     /// </summary>
-    public class Table_HOUSYU_0 : FormMDIBaseHotei
+    /// <remarks>
+    /// HOUSYU1 の1行が受給者(報酬料金等)情報（KJUKYU1）の1人（VIEWIDX = KJUKYU1.C1）。行は受給者情報の画面が作る。
+    /// 支払の内容は支払毎入力（GOTRAN1）から CalculateHOUSYU が集計する。
+    /// 新規分（KKIHON_T_1_1_7 が 0）の画面。
+    /// </remarks>
+    public partial class Table_HOUSYU_0 : FormMDIBaseHotei, IHoteiGamen1
     {
-        /// <summary>必要なデザイナ変数</summary>
-        private System.ComponentModel.IContainer components = null;
+        /// <summary>
+        /// データ操作用ツールバー
+        /// </summary>
+        public ToolBarDataSelect1 ToolBarDataSelect
+        {
+            get { return this.toolBarDataSelect11; }
+        }
 
         /// <summary>
         /// コンストラクタ
         /// </summary>
         public Table_HOUSYU_0()
         {
-            InitializeComponent();
+            this.InitializeComponent();
         }
 
         /// <summary>
@@ -24,47 +38,45 @@ namespace Hand.Fendevio.Hotei30
         /// <param name="dataManager_">データマネージャ</param>
         public Table_HOUSYU_0(DataManager dataManager_)
         {
-            InitializeComponent();
+            this.InitializeComponent();
 
             this.D = dataManager_;
+            this.InitializeHoteiGrid("HOUSYU1", "VIEWIDX", false, MDIType.Normal);
+
+            this.toolBarDataSelect11.Initialize(this);
+            this.toolBarDataSelect11.buttonNew.Visible = false;
+            this.toolBarDataSelect11.buttonAcceptance.Visible = false;
         }
 
         /// <summary>
-        /// 使用中のリソースをすべてクリーンアップします。
+        /// 再描画
         /// </summary>
-        /// <param name="disposing">マネージ リソースを破棄する場合は true</param>
-        protected override void Dispose(bool disposing)
+        public override void DBReDraw()
         {
-            if (disposing && (this.components != null))
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
+            this.GridRedraw(false);
+            this.SelectDataReDraw();
         }
-
-        #region デザイナで生成されたコード
 
         /// <summary>
-        /// デザイナ サポートに必要なメソッドです。
+        /// 選択データ再描画
         /// </summary>
-        private void InitializeComponent()
+        public override void SelectDataReDraw()
         {
-            this.splitContainer1.Panel2.SuspendLayout();
-            this.splitContainer1.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // Table_HOUSYU_0
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
-            this.ClientSize = new System.Drawing.Size(1004, 561);
-            this.Name = "Table_HOUSYU_0";
-            this.Text = "報酬、料金、契約金及び賞金の支払調書";
-            this.splitContainer1.Panel2.ResumeLayout(false);
-            this.splitContainer1.ResumeLayout(false);
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            DataRow[] rows = this.D.T.Tables[this.TableName].Select(this.Column1.ColumnName + " = " + this.Index, this.SortColumn);
+            this.rowList1.meisai.DataRows = rows;
         }
 
-        #endregion
+        /// <summary>
+        /// 列幅設定（受給者No.と氏名）
+        /// </summary>
+        protected override void SettingColumn()
+        {
+            base.SettingColumn();
+
+            this.Column1.IsVisible = false;
+            this.Column2.ColumnName = "C11";
+            this.Column3.ColumnName = "C15";
+            this.Column3.Width = HoteiUtility.JYUKYUSYA_SIMEI_SIZE;
+        }
     }
 }

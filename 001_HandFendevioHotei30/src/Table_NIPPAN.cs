@@ -1,21 +1,33 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
 
 namespace Hand.Fendevio.Hotei30
 {
     /// <summary>
     /// 所得税徴収高計算書(一般)
     /// </summary>
-    public class Table_NIPPAN : FormMDIBaseHotei
+    /// <remarks>
+    /// NIPPAN1 の12行が1月～12月分。税額などは CalculateNSYKEI・CalculateNIPPAN が源泉徴収簿から集計する。
+    /// </remarks>
+    public partial class Table_NIPPAN : FormMDIBaseHotei, IHoteiGamen1
     {
-        /// <summary>必要なデザイナ変数</summary>
-        private System.ComponentModel.IContainer components = null;
+        /// <summary>
+        /// データ操作用ツールバー
+        /// </summary>
+        public ToolBarDataSelect1 ToolBarDataSelect
+        {
+            get { return this.toolBarDataSelect11; }
+        }
 
         /// <summary>
         /// コンストラクタ
         /// </summary>
         public Table_NIPPAN()
         {
-            InitializeComponent();
+            this.InitializeComponent();
         }
 
         /// <summary>
@@ -24,47 +36,34 @@ namespace Hand.Fendevio.Hotei30
         /// <param name="dataManager_">データマネージャ</param>
         public Table_NIPPAN(DataManager dataManager_)
         {
-            InitializeComponent();
+            this.InitializeComponent();
 
             this.D = dataManager_;
+            this.InitializeHoteiGrid("NIPPAN1", "VIEWIDX", false, MDIType.Monthly);
+
+            this.toolBarDataSelect11.Initialize(this);
+            this.toolBarDataSelect11.buttonNew.Visible = false;
+            this.toolBarDataSelect11.buttonList.Visible = false;
+            this.toolBarDataSelect11.buttonTeisyutu.Visible = false;
+            this.toolBarDataSelect11.buttonAcceptance.Visible = false;
         }
 
         /// <summary>
-        /// 使用中のリソースをすべてクリーンアップします。
+        /// 再描画
         /// </summary>
-        /// <param name="disposing">マネージ リソースを破棄する場合は true</param>
-        protected override void Dispose(bool disposing)
+        public override void DBReDraw()
         {
-            if (disposing && (this.components != null))
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
+            this.GridRedraw(false);
+            this.SelectDataReDraw();
         }
-
-        #region デザイナで生成されたコード
 
         /// <summary>
-        /// デザイナ サポートに必要なメソッドです。
+        /// 選択データ再描画
         /// </summary>
-        private void InitializeComponent()
+        public override void SelectDataReDraw()
         {
-            this.splitContainer1.Panel2.SuspendLayout();
-            this.splitContainer1.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // Table_NIPPAN
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
-            this.ClientSize = new System.Drawing.Size(1004, 561);
-            this.Name = "Table_NIPPAN";
-            this.Text = "所得税徴収高計算書(一般)";
-            this.splitContainer1.Panel2.ResumeLayout(false);
-            this.splitContainer1.ResumeLayout(false);
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            DataRow[] rows = this.D.T.Tables[this.TableName].Select(this.Column1.ColumnName + " = " + this.Index, this.SortColumn);
+            this.rowList1.meisai.DataRows = rows;
         }
-
-        #endregion
     }
 }

@@ -1,21 +1,37 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
 
 namespace Hand.Fendevio.Hotei30
 {
     /// <summary>
     /// 不動産等の譲受けの対価の支払調書
     /// </summary>
-    public class Table_YZRIUK_0 : FormMDIBaseHotei
+    /// <remarks>
+    /// YZRIUK1 の1行が支払調書1枚。支払を受ける者などは受給者(不動産)情報（KFUDOU1）の番号（C1 など）でつなぐ。
+    /// 新規分（KKIHON_T_1_1_7 が 0）の画面。
+    /// </remarks>
+    public partial class Table_YZRIUK_0 : FormMDIBaseHotei, IHoteiGamen1
     {
-        /// <summary>必要なデザイナ変数</summary>
-        private System.ComponentModel.IContainer components = null;
+        /// <summary>検索画面（開いている間だけ保持する）</summary>
+        private FormKFUDOUSearch _formKFUDOUSearch;
+
+        /// <summary>
+        /// データ操作用ツールバー
+        /// </summary>
+        public ToolBarDataSelect1 ToolBarDataSelect
+        {
+            get { return this.toolBarDataSelect11; }
+        }
 
         /// <summary>
         /// コンストラクタ
         /// </summary>
         public Table_YZRIUK_0()
         {
-            InitializeComponent();
+            this.InitializeComponent();
         }
 
         /// <summary>
@@ -24,47 +40,121 @@ namespace Hand.Fendevio.Hotei30
         /// <param name="dataManager_">データマネージャ</param>
         public Table_YZRIUK_0(DataManager dataManager_)
         {
-            InitializeComponent();
+            this.InitializeComponent();
 
             this.D = dataManager_;
+            this.InitializeHoteiGrid("YZRIUK1", "VIEWIDX", true, MDIType.Normal);
+
+            this.toolBarDataSelect11.Initialize(this);
+            this.toolBarDataSelect11.buttonAcceptance.Visible = false;
         }
 
         /// <summary>
-        /// 使用中のリソースをすべてクリーンアップします。
+        /// 再描画
         /// </summary>
-        /// <param name="disposing">マネージ リソースを破棄する場合は true</param>
-        protected override void Dispose(bool disposing)
+        public override void DBReDraw()
         {
-            if (disposing && (this.components != null))
+            this.GridRedraw(false);
+            this.SelectDataReDraw();
+        }
+
+        /// <summary>
+        /// 選択データ再描画
+        /// </summary>
+        public override void SelectDataReDraw()
+        {
+            DataRow[] rows = this.D.T.Tables[this.TableName].Select(this.Column1.ColumnName + " = " + this.Index, this.SortColumn);
+            this.rowList1.meisai.DataRows = rows;
+        }
+
+        /// <summary>
+        /// 列幅設定（受給者No.と氏名）
+        /// </summary>
+        protected override void SettingColumn()
+        {
+            base.SettingColumn();
+
+            this.Column1.IsVisible = false;
+            this.Column2.ColumnName = "C11";
+            this.Column3.ColumnName = "C15";
+            this.Column3.Width = HoteiUtility.JYUKYUSYA_SIMEI_SIZE;
+        }
+
+        /// <summary>
+        /// 氏名の入力で、受給者(不動産)情報の番号（C1 など）をつなぐ
+        /// </summary>
+        /// <param name="e">入力した値</param>
+        public override void FormMDIBase_BeforeCalculate(CalcEventArgs e)
+        {
+            base.FormMDIBase_BeforeCalculate(e);
+
+            string column = null;
+            switch (e.FNo)
             {
-                this.components.Dispose();
+                case "YZRIUK_D_1_C15":
+                    column = "C1";
+                    break;
+                case "YZRIUK_D_1_C92":
+                    column = "C2";
+                    break;
             }
-            base.Dispose(disposing);
-        }
+            if (column == null) return;
 
-        #region デザイナで生成されたコード
+            // 受給者(不動産)情報の氏名（C16）が一致する先頭の行の番号。ないときは 0
+            int no = 0;
+            foreach (DataRow master in this.D.T.Tables["KFUDOU1"].Select("", "VIEWIDX"))
+            {
+                if (master["C16"].ToString() == e.Value)
+                {
+                    no = (int)master["C1"];
+                    break;
+                }
+            }
+
+            this.D.InvokeEvent = false;
+            this.GetActiveRow()[column] = no;
+            this.D.InvokeEvent = true;
+        }
 
         /// <summary>
-        /// デザイナ サポートに必要なメソッドです。
+        /// 削除
         /// </summary>
-        private void InitializeComponent()
+        private void button1_Click(object sender, EventArgs e)
         {
-            this.splitContainer1.Panel2.SuspendLayout();
-            this.splitContainer1.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // Table_YZRIUK_0
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
-            this.ClientSize = new System.Drawing.Size(1004, 561);
-            this.Name = "Table_YZRIUK_0";
-            this.Text = "不動産等の譲受けの対価の支払調書";
-            this.splitContainer1.Panel2.ResumeLayout(false);
-            this.splitContainer1.ResumeLayout(false);
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            try
+            {
+                HoteiUtility.StartButtonClick(sender as Button);
+                this.ToolBarExecuteDelete(sender, e);
+            }
+            catch
+            {
+            }
+            HoteiUtility.EndButtonClick(sender as Button);
         }
 
-        #endregion
+        /// <summary>
+        /// 検索
+        /// </summary>
+        private void button2_Click(object sender, EventArgs e)
+        {
+            if (this.Row.Editor != null)
+            {
+                (this.Row.Editor as IInputCompo).LeaveCell();
+            }
+            // 検索画面は一つだけ開く
+            if (this._formKFUDOUSearch == null)
+            {
+                FormKFUDOUSearch newForm = new FormKFUDOUSearch(this);
+                newForm.FormClosed += delegate { this._formKFUDOUSearch = null; };
+                newForm.TopMost = false;
+                this.AddOwnedForm(newForm);
+                this._formKFUDOUSearch = newForm;
+                newForm.Show();
+            }
+            else
+            {
+                this._formKFUDOUSearch.Activate();
+            }
+        }
     }
 }

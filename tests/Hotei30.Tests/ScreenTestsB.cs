@@ -1,0 +1,186 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
+using Xunit;
+
+namespace Hand.Fendevio.Hotei30.Tests
+{
+	/// <summary>
+	/// The statement, total and tax-payment screens (報酬・不動産・非居住者・配当の支払調書, their 合計表,
+	/// 所得税徴収高計算書): each opens from the menu through FormMain.GetForm in the layout KKIHON_T_1_1_7
+	/// picks, and a value entered on it reaches the figure it feeds.
+	/// </summary>
+	[Collection("CalculateMain")]
+	public class ScreenTestsB
+	{
+		/// <summary>Starts the program as the trial version with new data, as the user does.</summary>
+		private static FormMain StartWithNewData()
+		{
+			FormMainTests.ClickWhenShown("体験版で起動(&O)");
+			FormMain main = new FormMain();
+			main.Show();
+			FormMainTests.ClickTool(main, "新規作成");
+			return main;
+		}
+
+		/// <summary>Closes the program, answering no to saving the changed data.</summary>
+		private static void CloseWithoutSaving(FormMain main)
+		{
+			FormMainTests.ClickWhenShown("いいえ(&N)");
+			main.Close();
+		}
+
+		/// <summary>Opens a screen the way a menu-tree item does and returns it.</summary>
+		private static FormMDIBase Open(FormMain main, string id, string kubun)
+		{
+			main.MDIFormShow(id, kubun, id);
+			Application.DoEvents();
+			FormMDIBase form = main.MdiChildren.OfType<FormMDIBase>().FirstOrDefault(f => f.Name == id + "_" + kubun);
+			Assert.True(form != null, id + " did not open");
+			return form;
+		}
+
+		/// <summary>Types a value into a cell of the screen and leaves the cell.</summary>
+		private static void Enter(FormMDIBase form, string fno, string value)
+		{
+			form.MoveFieldNo(fno, 0);
+			Control editor = form.Row.Editor;
+			Assert.True(editor != null, fno + " is not an input cell of " + form.Name);
+			editor.Text = value;
+			((IInputCompo)editor).LeaveCell();
+			Application.DoEvents();
+		}
+
+		/// <summary>A payee for the 報酬 statements, with the HOUSYU1 row the payee screen makes with it.</summary>
+		private static void AddJukyusya(DataManager D)
+		{
+			DB db = (DB)D.T;
+			DB.HOUSYU1Row housyu = db.HOUSYU1.NewHOUSYU1Row();
+			housyu.VIEWIDX = 1;
+			housyu.C103 = 0;
+			db.HOUSYU1.AddHOUSYU1Row(housyu);
+			DB.KJUKYU1Row jukyu = db.KJUKYU1.NewKJUKYU1Row();
+			jukyu.VIEWIDX = 1;
+			jukyu.C1 = 1;
+			jukyu.C15 = "報酬　一郎";
+			db.KJUKYU1.AddKJUKYU1Row(jukyu);
+		}
+
+		[Fact]
+		public void EveryScreen_OpensFromTheMenuInTheLayoutOfKKIHON_T_1_1_7()
+		{
+			string[,] screens =
+			{
+				{ "HOUSYU", "TYOSYO", "Table_HOUSYU_0", "Table_HOUSYU_1" },
+				{ "SIYORY", "TYOSYO", "Table_SIYORY_0", "Table_SIYORY_1" },
+				{ "YZRIUK", "TYOSYO", "Table_YZRIUK_0", "Table_YZRIUK_1" },
+				{ "ASSENN", "TYOSYO", "Table_ASSENN_0", "Table_ASSENN_1" },
+				{ "HIKYJU", "TYOSYO", "Table_HIKYJU", "Table_HIKYJU_1" },
+				{ "GHKYJU", "GOKEI", "Table_GHKYJU", "Table_GHKYJU_1" },
+				{ "NIPPAN", "NOFU", "Table_NIPPAN", "Table_NIPPAN" },
+				{ "NNOTOK", "NOFU", "Table_NNOTOK", "Table_NNOTOK" },
+				{ "NHOSYU", "NOFU", "Table_NHOSYU", "Table_NHOSYU" },
+				{ "HAITOU", "HAITO", "Table_HAITOU", "Table_HAITOU_1" },
+				{ "GHAITO", "HAITO", "Table_GHAITO", "Table_GHAITO_1" },
+			};
+			using (FormMain main = StartWithNewData())
+			{
+				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
+				AddJukyusya(D);
+				foreach (int layout in new[] { 0, 1 })
+				{
+					D["KKIHON_T_1_1_7"].I = layout;
+					for (int i = 0; i < screens.GetLength(0); i++)
+					{
+						FormMDIBase form = Open(main, screens[i, 0], screens[i, 1]);
+						Assert.Equal(screens[i, 2 + layout], form.GetType().Name);
+						// Every RowList of the screen holds the cells its .resx lists, labels included.
+						RowList[] lists = FormMainTests.All(form).OfType<RowList>().ToArray();
+						Assert.NotEmpty(lists);
+						Assert.All(lists, l => Assert.NotEmpty(l.MeisaiCells));
+						Assert.All(lists, l => Assert.NotEmpty(l.MeisaiFixedCells));
+						form.Close();
+					}
+				}
+				CloseWithoutSaving(main);
+			}
+		}
+
+		[Fact]
+		public void StatementEntries_ReachTheirTotals()
+		{
+			using (FormMain main = StartWithNewData())
+			{
+				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
+				DB db = (DB)D.T;
+				AddJukyusya(D);
+				DB.KFUDOU1Row fudou = db.KFUDOU1.NewKFUDOU1Row();
+				fudou.VIEWIDX = 1;
+				fudou.C1 = 1;
+				fudou.C11 = 7;
+				fudou.C16 = "不動産　花子";
+				db.KFUDOU1.AddKFUDOU1Row(fudou);
+
+				// 報酬: a payment on the statement (not summed from 支払毎入力) → 法定調書合計表
+				FormMDIBase housyu = Open(main, "HOUSYU", "TYOSYO");
+				Enter(housyu, "HOUSYU_D_1_C105", "1");
+				Enter(housyu, "HOUSYU_D_1_C111", "２ 弁護士・税理士等");
+				Enter(housyu, "HOUSYU_D_1_C115", "300000");
+				Enter(housyu, "HOUSYU_D_1_C117", "30630");
+				Assert.Equal("２ 弁護士・税理士等", db.HOUSYU1[0].C111);
+				Assert.Equal(300000m, D["GHOTEI_T_4_3_9"].C);
+				Assert.Equal(30630m, D["GHOTEI_T_4_4_9"].C);
+
+				// 不動産の使用料: the payee chosen by name links the property payee, and the rent reaches the total
+				FormMDIBase siyory = Open(main, "SIYORY", "TYOSYO");
+				Enter(siyory, "SIYORY_D_1_C15", "不動産　花子");
+				Enter(siyory, "SIYORY_D_1_C25", "1200000");
+				Assert.Equal(1, (int)db.SIYORY1[0]["C1"]);
+				Assert.Equal(7m, db.SIYORY1[0].C11);
+				Assert.Equal(1m, D["GHOTEI_T_5_1_1"].C);
+				Assert.Equal(1200000m, D["GHOTEI_T_5_1_2"].C);
+
+				// 譲受けの対価 and あっせん手数料
+				Enter(Open(main, "YZRIUK", "TYOSYO"), "YZRIUK_D_1_C30", "5000000");
+				Assert.Equal(5000000m, D["GHOTEI_T_6_1_2"].C);
+				Enter(Open(main, "ASSENN", "TYOSYO"), "ASSENN_D_1_C26", "150000");
+				Assert.Equal(150000m, D["GHOTEI_T_7_1_2"].C);
+
+				// 非居住者等: a salary payment → 非居住者等の合計表
+				FormMDIBase hikyju = Open(main, "HIKYJU", "TYOSYO");
+				Enter(hikyju, "HIKYJU_D_1_C21", "給料賞与等");
+				Enter(hikyju, "HIKYJU_D_1_C25", "400000");
+				Enter(hikyju, "HIKYJU_D_1_C26", "81680");
+				Assert.Equal(400000m, db.HIKYJU1[0].C84);
+				Assert.Equal(400000m, D["GHKYJU_T_2_2_10"].C);
+				Assert.Equal(81680m, D["GHKYJU_T_2_3_10"].C);
+
+				// 配当: the dividend per share of the 合計表 × the shares of the statement → amount and
+				// withholding → back to the 合計表
+				Enter(Open(main, "GHAITO", "HAITO"), "GHAITO_T_3_1_1", "50");
+				Enter(Open(main, "HAITOU", "HAITO"), "HAITOU_D_1_C23", "100");
+				Assert.Equal(5000m, db.HAITOU1[0].C27);
+				Assert.Equal(1021m, db.HAITOU1[0].C28);
+				Assert.Equal(5000m, D["GHAITO_T_2_3_6"].C);
+				CloseWithoutSaving(main);
+			}
+		}
+
+		[Fact]
+		public void TaxPaymentEntry_ReachesTheMonthTotal()
+		{
+			using (FormMain main = StartWithNewData())
+			{
+				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
+				FormMDIBase nippan = Open(main, "NIPPAN", "NOFU");
+				// The screen shows January (the first of the twelve months) and its 合計額 follows the entry.
+				Enter(nippan, "NIPPAN_D_1_C73", "1500");
+				DB.NIPPAN1Row january = ((DB)D.T).NIPPAN1.Select("", "VIEWIDX").Cast<DB.NIPPAN1Row>().First();
+				Assert.Equal(1500m, january.C74);
+				CloseWithoutSaving(main);
+			}
+		}
+	}
+}
