@@ -334,7 +334,7 @@ namespace Hand.Fendevio.Hotei30
             this.button1.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.button1.Location = new System.Drawing.Point(4, 8);
             this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(89, 24);
+            this.button1.Size = new System.Drawing.Size(89, 30);
             this.button1.TabIndex = 10;
             this.button1.Text = "削除(&D)";
             this.button1.UseVisualStyleBackColor = true;

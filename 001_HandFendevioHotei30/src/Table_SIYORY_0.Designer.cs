@@ -197,7 +197,7 @@ namespace Hand.Fendevio.Hotei30
             this.button1.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.button1.Location = new System.Drawing.Point(4, 8);
             this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(89, 24);
+            this.button1.Size = new System.Drawing.Size(89, 30);
             this.button1.TabIndex = 10;
             this.button1.Text = "削除(&D)";
             this.button1.UseVisualStyleBackColor = true;
@@ -206,9 +206,9 @@ namespace Hand.Fendevio.Hotei30
             // button2
             // 
             this.button2.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.button2.Location = new System.Drawing.Point(4, 38);
+            this.button2.Location = new System.Drawing.Point(4, 44);
             this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(89, 24);
+            this.button2.Size = new System.Drawing.Size(89, 30);
             this.button2.TabIndex = 11;
             this.button2.Text = "検索(&R)";
             this.button2.UseVisualStyleBackColor = true;
