@@ -79,5 +79,13 @@ namespace Hand.Fendevio.Hotei30
             this.Column3.ColumnName = "C15";
             this.Column3.Width = HoteiUtility.JYUKYUSYA_SIMEI_SIZE;
         }
+
+        /// <summary>
+        /// 行の上下移動ができるか（内訳の行は HoteiUtility が知っている）
+        /// </summary>
+        protected override RowEditState ChangeRowEditStateEx()
+        {
+            return HoteiUtility.ChangeRowEditStateEx(this);
+        }
     }
 }

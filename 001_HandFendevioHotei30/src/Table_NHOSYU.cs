@@ -65,5 +65,13 @@ namespace Hand.Fendevio.Hotei30
             DataRow[] rows = this.D.T.Tables[this.TableName].Select(this.Column1.ColumnName + " = " + this.Index, this.SortColumn);
             this.rowList1.meisai.DataRows = rows;
         }
+
+        /// <summary>
+        /// 行の上下移動ができるか（内訳の行は HoteiUtility が知っている）
+        /// </summary>
+        protected override RowEditState ChangeRowEditStateEx()
+        {
+            return HoteiUtility.ChangeRowEditStateEx(this);
+        }
     }
 }
