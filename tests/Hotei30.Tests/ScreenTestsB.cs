@@ -169,6 +169,27 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		[Fact]
+		public void CorrectionLayout_AnAddedStatementReachesTheAddedTabOfItsTotal()
+		{
+			using (FormMain main = StartWithNewData())
+			{
+				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
+				D["KKIHON_T_1_1_7"].I = 1;
+				FormMDIBase hikyju = Open(main, "HIKYJU", "TYOSYO");
+				Enter(hikyju, "HIKYJU_D_1_C18", "2");
+				Enter(hikyju, "HIKYJU_D_1_C21", "給料賞与等");
+				Enter(hikyju, "HIKYJU_D_1_C25", "400000");
+				Assert.Equal("追　加", ((DB)D.T).HIKYJU1[0].C20);
+
+				Table_GHKYJU_1 gokei = (Table_GHKYJU_1)Open(main, "GHKYJU", "GOKEI");
+				Assert.Equal(3, gokei.tabControl1.TabCount);
+				Assert.Equal(400000m, D["GHKYJU_T_12_2_10"].C);
+				Assert.Equal(0m, D["GHKYJU_T_22_2_10"].C);
+				CloseWithoutSaving(main);
+			}
+		}
+
+		[Fact]
 		public void TaxPaymentEntry_ReachesTheMonthTotal()
 		{
 			using (FormMain main = StartWithNewData())
