@@ -37,9 +37,8 @@ namespace Hand.Fendevio.Hotei30
             this.rowList1.AlternatingRowColor = System.Drawing.Color.White;
             this.rowList1.BackColor = System.Drawing.SystemColors.HotTrack;
             this.rowList1.DesignRowCount = 1;
-            this.rowList1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rowList1.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.rowList1.Location = new System.Drawing.Point(0, 0);
+            this.rowList1.Location = new System.Drawing.Point(3, 3);
             this.rowList1.MeisaiCells.AddRange(new Hand.Fendevio.Lambda.Controls.Cell[] {
             ((Hand.Fendevio.Lambda.Controls.Cell)(resources.GetObject("rowList1.MeisaiCells"))),
             ((Hand.Fendevio.Lambda.Controls.Cell)(resources.GetObject("rowList1.MeisaiCells1"))),
@@ -132,7 +131,7 @@ namespace Hand.Fendevio.Hotei30
             ((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("rowList1.MeisaiFixedCells30"))),
             ((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("rowList1.MeisaiFixedCells31")))});
             this.rowList1.Name = "rowList1";
-            this.rowList1.Size = new System.Drawing.Size(800, 480);
+            this.rowList1.Size = new System.Drawing.Size(874, 344);
             this.rowList1.TabIndex = 0;
             // 
             // laTextBox1

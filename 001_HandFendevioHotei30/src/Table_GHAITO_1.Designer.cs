@@ -68,6 +68,7 @@ namespace Hand.Fendevio.Hotei30
             this.tabPage1.Size = new System.Drawing.Size(792, 474);
             this.tabPage1.TabIndex = 0;
             this.tabPage1.Text = "追加";
+            this.tabPage1.AutoScroll = true;
             this.tabPage1.UseVisualStyleBackColor = true;
             // 
             // tabPage2
@@ -80,6 +81,7 @@ namespace Hand.Fendevio.Hotei30
             this.tabPage2.Size = new System.Drawing.Size(792, 474);
             this.tabPage2.TabIndex = 1;
             this.tabPage2.Text = "訂正";
+            this.tabPage2.AutoScroll = true;
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
             // tabPage3
@@ -92,6 +94,7 @@ namespace Hand.Fendevio.Hotei30
             this.tabPage3.Size = new System.Drawing.Size(792, 474);
             this.tabPage3.TabIndex = 2;
             this.tabPage3.Text = "無効";
+            this.tabPage3.AutoScroll = true;
             this.tabPage3.UseVisualStyleBackColor = true;
             // 
             // rowList1
@@ -99,9 +102,8 @@ namespace Hand.Fendevio.Hotei30
             this.rowList1.AlternatingRowColor = System.Drawing.Color.White;
             this.rowList1.BackColor = System.Drawing.SystemColors.HotTrack;
             this.rowList1.DesignRowCount = 1;
-            this.rowList1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rowList1.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.rowList1.Location = new System.Drawing.Point(0, 0);
+            this.rowList1.Location = new System.Drawing.Point(3, 3);
             this.rowList1.MeisaiCells.AddRange(new Hand.Fendevio.Lambda.Controls.Cell[] {
             ((Hand.Fendevio.Lambda.Controls.Cell)(resources.GetObject("rowList1.MeisaiCells"))),
             ((Hand.Fendevio.Lambda.Controls.Cell)(resources.GetObject("rowList1.MeisaiCells1"))),
@@ -194,7 +196,7 @@ namespace Hand.Fendevio.Hotei30
             ((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("rowList1.MeisaiFixedCells30"))),
             ((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("rowList1.MeisaiFixedCells31")))});
             this.rowList1.Name = "rowList1";
-            this.rowList1.Size = new System.Drawing.Size(800, 480);
+            this.rowList1.Size = new System.Drawing.Size(874, 344);
             this.rowList1.TabIndex = 0;
             // 
             // laTextBox1
@@ -227,9 +229,8 @@ namespace Hand.Fendevio.Hotei30
             this.rowList2.AlternatingRowColor = System.Drawing.Color.White;
             this.rowList2.BackColor = System.Drawing.SystemColors.HotTrack;
             this.rowList2.DesignRowCount = 1;
-            this.rowList2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rowList2.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.rowList2.Location = new System.Drawing.Point(0, 0);
+            this.rowList2.Location = new System.Drawing.Point(3, 3);
             this.rowList2.MeisaiCells.AddRange(new Hand.Fendevio.Lambda.Controls.Cell[] {
             ((Hand.Fendevio.Lambda.Controls.Cell)(resources.GetObject("rowList2.MeisaiCells"))),
             ((Hand.Fendevio.Lambda.Controls.Cell)(resources.GetObject("rowList2.MeisaiCells1"))),
@@ -322,7 +323,7 @@ namespace Hand.Fendevio.Hotei30
             ((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("rowList2.MeisaiFixedCells30"))),
             ((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("rowList2.MeisaiFixedCells31")))});
             this.rowList2.Name = "rowList2";
-            this.rowList2.Size = new System.Drawing.Size(800, 480);
+            this.rowList2.Size = new System.Drawing.Size(874, 344);
             this.rowList2.TabIndex = 0;
             // 
             // laTextBox2
@@ -355,9 +356,8 @@ namespace Hand.Fendevio.Hotei30
             this.rowList3.AlternatingRowColor = System.Drawing.Color.White;
             this.rowList3.BackColor = System.Drawing.SystemColors.HotTrack;
             this.rowList3.DesignRowCount = 1;
-            this.rowList3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rowList3.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.rowList3.Location = new System.Drawing.Point(0, 0);
+            this.rowList3.Location = new System.Drawing.Point(3, 3);
             this.rowList3.MeisaiCells.AddRange(new Hand.Fendevio.Lambda.Controls.Cell[] {
             ((Hand.Fendevio.Lambda.Controls.Cell)(resources.GetObject("rowList3.MeisaiCells"))),
             ((Hand.Fendevio.Lambda.Controls.Cell)(resources.GetObject("rowList3.MeisaiCells1"))),
@@ -450,7 +450,7 @@ namespace Hand.Fendevio.Hotei30
             ((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("rowList3.MeisaiFixedCells30"))),
             ((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("rowList3.MeisaiFixedCells31")))});
             this.rowList3.Name = "rowList3";
-            this.rowList3.Size = new System.Drawing.Size(800, 480);
+            this.rowList3.Size = new System.Drawing.Size(874, 344);
             this.rowList3.TabIndex = 0;
             // 
             // laTextBox3

@@ -94,6 +94,7 @@ namespace Hand.Fendevio.Hotei30
             this.tabPage1.Size = new System.Drawing.Size(792, 474);
             this.tabPage1.TabIndex = 0;
             this.tabPage1.Text = "今回提出分";
+            this.tabPage1.AutoScroll = true;
             this.tabPage1.UseVisualStyleBackColor = true;
             // 
             // tabPage2
@@ -106,6 +107,7 @@ namespace Hand.Fendevio.Hotei30
             this.tabPage2.Size = new System.Drawing.Size(792, 474);
             this.tabPage2.TabIndex = 1;
             this.tabPage2.Text = "前回提出分";
+            this.tabPage2.AutoScroll = true;
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
             // rowList1
@@ -113,9 +115,8 @@ namespace Hand.Fendevio.Hotei30
             this.rowList1.AlternatingRowColor = System.Drawing.Color.White;
             this.rowList1.BackColor = System.Drawing.SystemColors.HotTrack;
             this.rowList1.DesignRowCount = 1;
-            this.rowList1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rowList1.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.rowList1.Location = new System.Drawing.Point(0, 0);
+            this.rowList1.Location = new System.Drawing.Point(3, 3);
             this.rowList1.MeisaiCells.AddRange(new Hand.Fendevio.Lambda.Controls.Cell[] {
             ((Hand.Fendevio.Lambda.Controls.Cell)(resources.GetObject("rowList1.MeisaiCells"))),
             ((Hand.Fendevio.Lambda.Controls.Cell)(resources.GetObject("rowList1.MeisaiCells1"))),
@@ -201,7 +202,7 @@ namespace Hand.Fendevio.Hotei30
             ((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("rowList1.MeisaiFixedCells32"))),
             ((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("rowList1.MeisaiFixedCells33")))});
             this.rowList1.Name = "rowList1";
-            this.rowList1.Size = new System.Drawing.Size(800, 480);
+            this.rowList1.Size = new System.Drawing.Size(958, 506);
             this.rowList1.TabIndex = 0;
             // 
             // laTextBox1
@@ -234,9 +235,8 @@ namespace Hand.Fendevio.Hotei30
             this.rowList2.AlternatingRowColor = System.Drawing.Color.White;
             this.rowList2.BackColor = System.Drawing.SystemColors.HotTrack;
             this.rowList2.DesignRowCount = 1;
-            this.rowList2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rowList2.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.rowList2.Location = new System.Drawing.Point(0, 0);
+            this.rowList2.Location = new System.Drawing.Point(3, 3);
             this.rowList2.MeisaiCells.AddRange(new Hand.Fendevio.Lambda.Controls.Cell[] {
             ((Hand.Fendevio.Lambda.Controls.Cell)(resources.GetObject("rowList2.MeisaiCells"))),
             ((Hand.Fendevio.Lambda.Controls.Cell)(resources.GetObject("rowList2.MeisaiCells1"))),
@@ -317,7 +317,7 @@ namespace Hand.Fendevio.Hotei30
             ((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("rowList2.MeisaiFixedCells30"))),
             ((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("rowList2.MeisaiFixedCells31")))});
             this.rowList2.Name = "rowList2";
-            this.rowList2.Size = new System.Drawing.Size(800, 480);
+            this.rowList2.Size = new System.Drawing.Size(958, 452);
             this.rowList2.TabIndex = 0;
             // 
             // laTextBox2
