@@ -7,6 +7,8 @@ if [ ! -f "$exe" ] || [ -n "$(find 001_HandFendevioHotei30 002_HandFendevioLambd
   dotnet build Hotei30.sln
 fi
 export MONO_IOMAP=all
+# the help viewer stand-in (for Adobe Reader) registers itself where ShowHelp looks for the viewer
+mono stubs/HelpViewer/bin/Debug/net48/AcroRd32.exe /register || true
 cd "$(dirname "$exe")"
 if [ -z "${DISPLAY:-}" ]; then
   exec xvfb-run -a mono Hotei30.exe "$@"

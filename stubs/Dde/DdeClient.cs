@@ -1,24 +1,26 @@
 // Stand-in for the DDE client (DDEML wrapper) of the framework's common library, which ShowHelp
 // uses to send [DocOpen("…")][DocGoTo(NULL, n)] to Adobe Reader/Acrobat ("Acroview…", topic
-// "Control"). There is no DDE here: Execute opens the PDF named in DocOpen with the system's
-// viewer (xdg-open) when one exists; otherwise Connect fails with an exception, which
-// ShowHelp.ConnectAdobeReader catches and reports.
+// "Control"). There is no DDE here: a stand-in server (the help viewer stand-in, stubs/HelpViewer)
+// names the loopback port it listens on in DdeServerFile; Connect fails with an exception when no
+// such server runs, which ShowHelp.ConnectAdobeReader catches (and retries), and Execute sends the
+// command there and fails with the server's answer when it is not "OK".
 using System;
-using System.Diagnostics;
 using System.IO;
-using System.Text.RegularExpressions;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 
 namespace Hand.Fendevio.FendevioCommon2
 {
 	/// <summary>
-	/// DDE クライアント（代替：システムのビューアで PDF を開く）
+	/// DDE クライアント（代替：DdeServerFile に登録されたサーバーへループバックで送る）
 	/// </summary>
 	public class DdeClient : IDisposable
 	{
 		/// <summary>
-		/// 接続中か否か
+		/// 接続先のポート（0 は未接続）
 		/// </summary>
-		private bool _isConnected;
+		private int _port;
 
 		/// <summary>
 		/// クライアントとして初期化する
@@ -29,37 +31,42 @@ namespace Hand.Fendevio.FendevioCommon2
 		}
 
 		/// <summary>
-		/// サーバーへ接続する（xdg-open が無ければ失敗）
+		/// サーバーへ接続する（サーバーが登録されていなければ失敗）
 		/// </summary>
 		/// <param name="service">サービス名</param>
 		/// <param name="topic">トピック名</param>
 		public void Connect(string service, string topic)
 		{
-			if (FindViewer() == null)
+			string file = DdeServerFile.GetPath(service, topic);
+			if (!File.Exists(file))
 			{
 				throw new InvalidOperationException("DDEサーバー " + service + "|" + topic + " に接続できません");
 			}
-			this._isConnected = true;
+			this._port = int.Parse(File.ReadAllText(file).Split(' ')[0]);
 		}
 
 		/// <summary>
-		/// コマンドを実行する（DocOpen のファイルを開く）
+		/// コマンドを実行する
 		/// </summary>
 		/// <param name="command">DDE コマンド</param>
 		public void Execute(string command)
 		{
-			if (!this._isConnected)
+			if (this._port == 0)
 			{
 				throw new InvalidOperationException("DDEサーバーに接続していません");
 			}
-			Match m = Regex.Match(command, @"\[DocOpen\(""(?<path>[^""]*)""\)\]");
-			if (!m.Success)
+			using (TcpClient client = new TcpClient())
 			{
-				throw new ArgumentException("実行できないコマンドです: " + command);
+				client.Connect(IPAddress.Loopback, this._port);
+				NetworkStream stream = client.GetStream();
+				StreamWriter writer = new StreamWriter(stream, new UTF8Encoding(false)) { AutoFlush = true };
+				writer.WriteLine(command);
+				string result = new StreamReader(stream, Encoding.UTF8).ReadLine();
+				if (result != "OK")
+				{
+					throw new InvalidOperationException(result ?? "DDEサーバーから応答がありません");
+				}
 			}
-			ProcessStartInfo info = new ProcessStartInfo(FindViewer(), "\"" + m.Groups["path"].Value + "\"");
-			info.UseShellExecute = false;
-			Process.Start(info);
 		}
 
 		/// <summary>
@@ -67,7 +74,7 @@ namespace Hand.Fendevio.FendevioCommon2
 		/// </summary>
 		public void Disconnect()
 		{
-			this._isConnected = false;
+			this._port = 0;
 		}
 
 		/// <summary>
@@ -82,24 +89,7 @@ namespace Hand.Fendevio.FendevioCommon2
 		/// </summary>
 		public void Dispose()
 		{
-			this._isConnected = false;
-		}
-
-		/// <summary>
-		/// PATH から xdg-open を探す
-		/// </summary>
-		private static string FindViewer()
-		{
-			string path = Environment.GetEnvironmentVariable("PATH") ?? "";
-			foreach (string dir in path.Split(Path.PathSeparator))
-			{
-				string file = Path.Combine(dir, "xdg-open");
-				if (dir.Length > 0 && File.Exists(file))
-				{
-					return file;
-				}
-			}
-			return null;
+			this._port = 0;
 		}
 	}
 }
