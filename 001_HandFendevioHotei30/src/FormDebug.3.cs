@@ -33,26 +33,151 @@ namespace Hand.Fendevio.Hotei30
 
         #region マイナンバー提出用の項目
 
-        // チェックリストの項目名（TYOHYO_*）と、その値を読む列名（TYOHYO_*_MN）は
-        // 「Help and debug tools」で決める。
-        private static string[] TYOHYO_KOBETU6 { get { throw new NotImplementedException("Help and debug tools"); } }
-        private static string[] TYOHYO_KOBETU6_MN { get { throw new NotImplementedException("Help and debug tools"); } }
-        private static string[] TYOHYO_KOBETU7 { get { throw new NotImplementedException("Help and debug tools"); } }
-        private static string[] TYOHYO_KOBETU7_MN { get { throw new NotImplementedException("Help and debug tools"); } }
-        private static string[] TYOHYO_TAISYK { get { throw new NotImplementedException("Help and debug tools"); } }
-        private static string[] TYOHYO_TAISYK_MN { get { throw new NotImplementedException("Help and debug tools"); } }
-        private static string[] TYOHYO_HOUSYU { get { throw new NotImplementedException("Help and debug tools"); } }
-        private static string[] TYOHYO_HOUSYU_MN { get { throw new NotImplementedException("Help and debug tools"); } }
-        private static string[] TYOHYO_SIYORY { get { throw new NotImplementedException("Help and debug tools"); } }
-        private static string[] TYOHYO_SIYORY_MN { get { throw new NotImplementedException("Help and debug tools"); } }
-        private static string[] TYOHYO_YZRIUK { get { throw new NotImplementedException("Help and debug tools"); } }
-        private static string[] TYOHYO_YZRIUK_MN { get { throw new NotImplementedException("Help and debug tools"); } }
-        private static string[] TYOHYO_ASSENN { get { throw new NotImplementedException("Help and debug tools"); } }
-        private static string[] TYOHYO_ASSENN_MN { get { throw new NotImplementedException("Help and debug tools"); } }
-        private static string[] TYOHYO_HIKYJU { get { throw new NotImplementedException("Help and debug tools"); } }
-        private static string[] TYOHYO_HIKYJU_MN { get { throw new NotImplementedException("Help and debug tools"); } }
-        private static string[] TYOHYO_HAITOU { get { throw new NotImplementedException("Help and debug tools"); } }
-        private static string[] TYOHYO_HAITOU_MN { get { throw new NotImplementedException("Help and debug tools"); } }
+        // チェックリストの項目名（TYOHYO_*）と、その値を読む列名（TYOHYO_*_MN）。
+        // 人ごとに氏名とマイナンバーIDの2項目で、FormMain の MakeXMLDataSub_* がマイナンバー履歴に載せる列と同じ。
+
+        /// <summary>源泉徴収票（KOBETU6）の項目名</summary>
+        private static readonly string[] TYOHYO_KOBETU6 = {
+            "控除対象配偶者 氏名", "控除対象配偶者 マイナンバーID",
+            "控除対象扶養親族1 氏名", "控除対象扶養親族1 マイナンバーID",
+            "控除対象扶養親族2 氏名", "控除対象扶養親族2 マイナンバーID",
+            "控除対象扶養親族3 氏名", "控除対象扶養親族3 マイナンバーID",
+            "控除対象扶養親族4 氏名", "控除対象扶養親族4 マイナンバーID",
+            "控除対象扶養親族5 氏名", "控除対象扶養親族5 マイナンバーID",
+            "控除対象扶養親族6 氏名", "控除対象扶養親族6 マイナンバーID",
+            "控除対象扶養親族7 氏名", "控除対象扶養親族7 マイナンバーID",
+            "控除対象扶養親族8 氏名", "控除対象扶養親族8 マイナンバーID",
+            "控除対象扶養親族9 氏名", "控除対象扶養親族9 マイナンバーID",
+            "控除対象扶養親族10 氏名", "控除対象扶養親族10 マイナンバーID",
+            "16歳未満の扶養親族1 氏名", "16歳未満の扶養親族1 マイナンバーID",
+            "16歳未満の扶養親族2 氏名", "16歳未満の扶養親族2 マイナンバーID",
+            "16歳未満の扶養親族3 氏名", "16歳未満の扶養親族3 マイナンバーID",
+            "16歳未満の扶養親族4 氏名", "16歳未満の扶養親族4 マイナンバーID",
+            "16歳未満の扶養親族5 氏名", "16歳未満の扶養親族5 マイナンバーID",
+            "16歳未満の扶養親族6 氏名", "16歳未満の扶養親族6 マイナンバーID",
+            "16歳未満の扶養親族7 氏名", "16歳未満の扶養親族7 マイナンバーID",
+            "16歳未満の扶養親族8 氏名", "16歳未満の扶養親族8 マイナンバーID",
+            "16歳未満の扶養親族9 氏名", "16歳未満の扶養親族9 マイナンバーID",
+            "16歳未満の扶養親族10 氏名", "16歳未満の扶養親族10 マイナンバーID",
+        };
+        /// <summary>源泉徴収票（KOBETU6）の列名</summary>
+        private static readonly string[] TYOHYO_KOBETU6_MN = {
+            "C1194", "C1269", "C1198", "C1270", "C1202", "C1271", "C1206", "C1272",
+            "C1210", "C1273", "C1291", "C1278", "C1292", "C1279", "C1293", "C1280",
+            "C1294", "C1281", "C1295", "C1282", "C1296", "C1283", "C1214", "C1274",
+            "C1218", "C1275", "C1222", "C1276", "C1226", "C1277", "C1297", "C1284",
+            "C1298", "C1285", "C1299", "C1286", "C1300", "C1287", "C1301", "C1288",
+            "C1302", "C1289",
+        };
+
+        /// <summary>源泉徴収票 訂正（KOBETU7）の項目名</summary>
+        private static readonly string[] TYOHYO_KOBETU7 = {
+            "受給者 氏名", "受給者 マイナンバーID",
+            "控除対象配偶者 氏名", "控除対象配偶者 マイナンバーID",
+            "控除対象扶養親族1 氏名", "控除対象扶養親族1 マイナンバーID",
+            "控除対象扶養親族2 氏名", "控除対象扶養親族2 マイナンバーID",
+            "控除対象扶養親族3 氏名", "控除対象扶養親族3 マイナンバーID",
+            "控除対象扶養親族4 氏名", "控除対象扶養親族4 マイナンバーID",
+            "控除対象扶養親族5 氏名", "控除対象扶養親族5 マイナンバーID",
+            "控除対象扶養親族6 氏名", "控除対象扶養親族6 マイナンバーID",
+            "控除対象扶養親族7 氏名", "控除対象扶養親族7 マイナンバーID",
+            "控除対象扶養親族8 氏名", "控除対象扶養親族8 マイナンバーID",
+            "控除対象扶養親族9 氏名", "控除対象扶養親族9 マイナンバーID",
+            "控除対象扶養親族10 氏名", "控除対象扶養親族10 マイナンバーID",
+            "16歳未満の扶養親族1 氏名", "16歳未満の扶養親族1 マイナンバーID",
+            "16歳未満の扶養親族2 氏名", "16歳未満の扶養親族2 マイナンバーID",
+            "16歳未満の扶養親族3 氏名", "16歳未満の扶養親族3 マイナンバーID",
+            "16歳未満の扶養親族4 氏名", "16歳未満の扶養親族4 マイナンバーID",
+            "16歳未満の扶養親族5 氏名", "16歳未満の扶養親族5 マイナンバーID",
+            "16歳未満の扶養親族6 氏名", "16歳未満の扶養親族6 マイナンバーID",
+            "16歳未満の扶養親族7 氏名", "16歳未満の扶養親族7 マイナンバーID",
+            "16歳未満の扶養親族8 氏名", "16歳未満の扶養親族8 マイナンバーID",
+            "16歳未満の扶養親族9 氏名", "16歳未満の扶養親族9 マイナンバーID",
+            "16歳未満の扶養親族10 氏名", "16歳未満の扶養親族10 マイナンバーID",
+        };
+        /// <summary>源泉徴収票 訂正（KOBETU7）の列名</summary>
+        private static readonly string[] TYOHYO_KOBETU7_MN = {
+            "C1297", "C1418", "C1344", "C1419", "C1348", "C1420", "C1352", "C1421",
+            "C1356", "C1422", "C1360", "C1423", "C1442", "C1428", "C1443", "C1429",
+            "C1444", "C1430", "C1445", "C1431", "C1446", "C1432", "C1447", "C1433",
+            "C1364", "C1424", "C1368", "C1425", "C1372", "C1426", "C1376", "C1427",
+            "C1448", "C1434", "C1449", "C1435", "C1450", "C1436", "C1451", "C1437",
+            "C1452", "C1438", "C1453", "C1439",
+        };
+
+        /// <summary>退職所得の源泉徴収票（TAISYK1）の項目名</summary>
+        private static readonly string[] TYOHYO_TAISYK = {
+            "退職手当等の支払を受ける者 氏名", "退職手当等の支払を受ける者 マイナンバーID",
+            "退職手当等の支払を受ける者（前回提出分） 氏名", "退職手当等の支払を受ける者（前回提出分） マイナンバーID",
+        };
+        /// <summary>退職所得の源泉徴収票（TAISYK1）の列名</summary>
+        private static readonly string[] TYOHYO_TAISYK_MN = {
+            "C19", "C103", "C119", "C182",
+        };
+
+        /// <summary>報酬等の支払調書（HOUSYU1）の項目名</summary>
+        private static readonly string[] TYOHYO_HOUSYU = {
+            "支払を受ける者 氏名", "支払を受ける者 マイナンバーID",
+            "支払を受ける者（訂正後） 氏名", "支払を受ける者（訂正後） マイナンバーID",
+        };
+        /// <summary>報酬等の支払調書（HOUSYU1）の列名</summary>
+        private static readonly string[] TYOHYO_HOUSYU_MN = {
+            "C15", "C175", "C205", "C274",
+        };
+
+        /// <summary>不動産の使用料等の支払調書（SIYORY1）の項目名</summary>
+        private static readonly string[] TYOHYO_SIYORY = {
+            "支払を受ける者 氏名", "支払を受ける者 マイナンバーID",
+            "あっせんをした者 氏名", "あっせんをした者 マイナンバーID",
+            "支払を受ける者（前回提出分） 氏名", "支払を受ける者（前回提出分） マイナンバーID",
+            "あっせんをした者（前回提出分） 氏名", "あっせんをした者（前回提出分） マイナンバーID",
+        };
+        /// <summary>不動産の使用料等の支払調書（SIYORY1）の列名</summary>
+        private static readonly string[] TYOHYO_SIYORY_MN = {
+            "C15", "C90", "C82", "C92", "C115", "C189", "C182", "C191",
+        };
+
+        /// <summary>不動産等の譲受けの対価の支払調書（YZRIUK1）の項目名</summary>
+        private static readonly string[] TYOHYO_YZRIUK = {
+            "支払を受ける者 氏名", "支払を受ける者 マイナンバーID",
+            "あっせんをした者 氏名", "あっせんをした者 マイナンバーID",
+            "支払を受ける者（前回提出分） 氏名", "支払を受ける者（前回提出分） マイナンバーID",
+            "あっせんをした者（前回提出分） 氏名", "あっせんをした者（前回提出分） マイナンバーID",
+        };
+        /// <summary>不動産等の譲受けの対価の支払調書（YZRIUK1）の列名</summary>
+        private static readonly string[] TYOHYO_YZRIUK_MN = {
+            "C15", "C100", "C92", "C102", "C115", "C199", "C192", "C201",
+        };
+
+        /// <summary>不動産等のあっせん手数料の支払調書（ASSENN1）の項目名</summary>
+        private static readonly string[] TYOHYO_ASSENN = {
+            "支払を受ける者 氏名", "支払を受ける者 マイナンバーID",
+            "支払を受ける者（前回提出分） 氏名", "支払を受ける者（前回提出分） マイナンバーID",
+        };
+        /// <summary>不動産等のあっせん手数料の支払調書（ASSENN1）の列名</summary>
+        private static readonly string[] TYOHYO_ASSENN_MN = {
+            "C15", "C63", "C115", "C162",
+        };
+
+        /// <summary>非居住者等の支払調書（HIKYJU1）の項目名</summary>
+        private static readonly string[] TYOHYO_HIKYJU = {
+            "支払を受ける者 氏名", "支払を受ける者 マイナンバーID",
+            "支払を受ける者（前回提出分） 氏名", "支払を受ける者（前回提出分） マイナンバーID",
+        };
+        /// <summary>非居住者等の支払調書（HIKYJU1）の列名</summary>
+        private static readonly string[] TYOHYO_HIKYJU_MN = {
+            "C15", "C86", "C115", "C186",
+        };
+
+        /// <summary>配当等の支払調書（HAITOU1）の項目名</summary>
+        private static readonly string[] TYOHYO_HAITOU = {
+            "支払を受ける者 氏名", "支払を受ける者 マイナンバーID",
+            "支払を受ける者（前回提出分） 氏名", "支払を受ける者（前回提出分） マイナンバーID",
+        };
+        /// <summary>配当等の支払調書（HAITOU1）の列名</summary>
+        private static readonly string[] TYOHYO_HAITOU_MN = {
+            "C15", "C48", "C115", "C150",
+        };
 
         #endregion
 

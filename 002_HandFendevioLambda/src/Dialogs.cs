@@ -77,34 +77,4 @@ namespace Hand.Fendevio.Lambda
 	public class FormOptionSetting : FormDialogBase
 	{
 	}
-
-	/// <summary>
-	/// 子フォームの行のデータを表示するデバッグ画面
-	/// </summary>
-	public class RowDebugForm : FormDialogBase
-	{
-		/// <summary>
-		/// コンストラクタ
-		/// </summary>
-		/// <param name="mdi_">対象の子フォーム</param>
-		public RowDebugForm(FormMDIBase mdi_)
-		{
-			throw new NotImplementedException("Help and debug tools");
-		}
-	}
-
-	/// <summary>
-	/// デバッグ用のデータを作成する画面
-	/// </summary>
-	public class DebugDataCreateForm : FormDialogBase
-	{
-		/// <summary>
-		/// コンストラクタ
-		/// </summary>
-		/// <param name="dataManager_">データマネージャ</param>
-		public DebugDataCreateForm(DataManager dataManager_)
-		{
-			throw new NotImplementedException("Help and debug tools");
-		}
-	}
 }
