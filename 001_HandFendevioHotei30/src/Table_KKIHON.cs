@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 
 namespace Hand.Fendevio.Hotei30
@@ -6,11 +5,8 @@ namespace Hand.Fendevio.Hotei30
     /// <summary>
     /// 基本情報
     /// </summary>
-    public class Table_KKIHON : FormMDIBase
+    public partial class Table_KKIHON : FormMDIBase
     {
-        /// <summary>必要なデザイナ変数</summary>
-        private System.ComponentModel.IContainer components = null;
-
         /// <summary>
         /// コンストラクタ
         /// </summary>
@@ -129,66 +125,5 @@ namespace Hand.Fendevio.Hotei30
         }
 
         #endregion
-
-        /// <summary>
-        /// 使用中のリソースをすべてクリーンアップします。
-        /// </summary>
-        /// <param name="disposing">マネージ リソースを破棄する場合は true</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (this.components != null))
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        #region デザイナで生成されたコード
-
-        /// <summary>
-        /// デザイナ サポートに必要なメソッドです。
-        /// </summary>
-        private void InitializeComponent()
-        {
-            this.tabControl1 = new TabControl();
-            this.tabPage1 = new TabPage();
-            this.tabControl1.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // tabControl1
-            // 
-            this.tabControl1.Controls.Add(this.tabPage1);
-            this.tabControl1.Dock = DockStyle.Fill;
-            this.tabControl1.Location = new System.Drawing.Point(0, 0);
-            this.tabControl1.Name = "tabControl1";
-            this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(800, 500);
-            this.tabControl1.TabIndex = 0;
-            // 
-            // tabPage1
-            // 
-            this.tabPage1.Location = new System.Drawing.Point(4, 22);
-            this.tabPage1.Name = "tabPage1";
-            this.tabPage1.Size = new System.Drawing.Size(792, 474);
-            this.tabPage1.TabIndex = 0;
-            this.tabPage1.Text = "基本情報";
-            // 
-            // Table_KKIHON
-            // 
-            this.Controls.Add(this.tabControl1);
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
-            this.ClientSize = new System.Drawing.Size(800, 561);
-            this.Name = "Table_KKIHON";
-            this.Text = "基本情報";
-            this.tabControl1.ResumeLayout(false);
-            this.ResumeLayout(false);
-            this.PerformLayout();
-        }
-
-        #endregion
-
-        /// <summary>タブ</summary>
-        public TabControl tabControl1;
-        private TabPage tabPage1;
     }
 }
