@@ -55,6 +55,10 @@ namespace Hand.Fendevio.Hotei30.Tests
 
 		[Theory]
 		[InlineData("KKIHON", "KIHON", typeof(Table_KKIHON), "KKIHON_T_1_1_7")]
+		[InlineData("KZKIHO", "KIHON", typeof(Table_KZKIHO), "X_ZEIRISHINM")]
+		[InlineData("KZDAIS", "KIHON", typeof(Table_KZDAIS), "KZDAIR_T_3_1_1")]
+		[InlineData("MEMO00", "KIHON", typeof(Table_MEMO), "MEMO00_T_1_1_1")]
+		[InlineData("DKIHON", "DENSHI", typeof(Table_DKIHON), "DKIHON_T_1_1_3")]
 		public void Open_ShowsTheScreenWithItsFields(string id_, string kubun_, Type type_, string field_)
 		{
 			using (FormMain main = NewMain())
