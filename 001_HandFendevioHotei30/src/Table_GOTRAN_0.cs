@@ -1,16 +1,22 @@
 using System;
 using System.Data;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
 
 namespace Hand.Fendevio.Hotei30
 {
     /// <summary>
     /// 支払毎入力
     /// </summary>
-    public class Table_GOTRAN_0 : FormMDIBaseHotei
+    public partial class Table_GOTRAN_0 : FormMDIBaseHotei, IHoteiGamen1
     {
-        /// <summary>必要なデザイナ変数</summary>
-        private System.ComponentModel.IContainer components = null;
+        /// <summary>
+        /// データ操作用ツールバー
+        /// </summary>
+        public ToolBarDataSelect1 ToolBarDataSelect
+        {
+            get { return this.toolBarDataSelect11; }
+        }
 
         /// <summary>
         /// コンストラクタ
@@ -29,6 +35,74 @@ namespace Hand.Fendevio.Hotei30
             InitializeComponent();
 
             this.D = dataManager_;
+
+            this.InitializeHoteiGrid("GOTRAN1", "VIEWIDX", true, MDIType.Normal);
+
+            this.toolBarDataSelect11.Initialize(this);
+            // 支払毎の行には受入・提出区分がない
+            this.toolBarDataSelect11.buttonAcceptance.Visible = false;
+            this.toolBarDataSelect11.buttonTeisyutu.Visible = false;
+        }
+
+        /// <summary>
+        /// 再表示
+        /// </summary>
+        public override void DBReDraw()
+        {
+            this.GridRedraw(false);
+            this.SelectDataReDraw();
+        }
+
+        /// <summary>
+        /// 選択データを再表示
+        /// </summary>
+        public override void SelectDataReDraw()
+        {
+            this.rowList1.meisai.DataRows = this.D.T.Tables[this.TableName].Select(this.Column1.ColumnName + " = " + this.Index, this.SortColumn);
+        }
+
+        /// <summary>
+        /// 列の設定
+        /// </summary>
+        protected override void SettingColumn()
+        {
+            base.SettingColumn();
+
+            this.Column1.IsVisible = false;
+            this.Column2.ColumnName = "VIEWIDX";
+            this.Column3.ColumnName = "C303";
+        }
+
+        /// <summary>
+        /// 受給者の氏名を選ぶと、その受給者の番号（KJUKYU1.C1）を支払毎の行の C1 にする
+        /// </summary>
+        /// <param name="e"></param>
+        public override void FormMDIBase_BeforeCalculate(CalcEventArgs e)
+        {
+            base.FormMDIBase_BeforeCalculate(e);
+            if (e.FNo != "GOTRAN_D_1_C303") return;
+
+            SetJukyusyaNo(this.D, this.GetActiveRow(), e.Value);
+        }
+
+        /// <summary>
+        /// 支払毎の行に、氏名（KJUKYU1.C15）の受給者の番号を設定する。見つからないときは 0
+        /// </summary>
+        /// <param name="D">データマネージャ</param>
+        /// <param name="row_">GOTRAN1 の行</param>
+        /// <param name="name_">受給者の氏名又は名称</param>
+        public static void SetJukyusyaNo(DataManager D, DataRow row_, string name_)
+        {
+            int no = 0;
+            foreach (DataRow jukyu in D.T.Tables["KJUKYU1"].Select("", "VIEWIDX"))
+            {
+                if (jukyu["C15"].ToString() == name_)
+                {
+                    no = (int)jukyu["C1"];
+                    break;
+                }
+            }
+            row_["C1"] = no;
         }
 
         #region 空行
@@ -80,44 +154,6 @@ namespace Hand.Fendevio.Hotei30
             {
                 D.InvokeEvent = invokeEvent;
             }
-        }
-
-        #endregion
-
-        /// <summary>
-        /// 使用中のリソースをすべてクリーンアップします。
-        /// </summary>
-        /// <param name="disposing">マネージ リソースを破棄する場合は true</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (this.components != null))
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        #region デザイナで生成されたコード
-
-        /// <summary>
-        /// デザイナ サポートに必要なメソッドです。
-        /// </summary>
-        private void InitializeComponent()
-        {
-            this.splitContainer1.Panel2.SuspendLayout();
-            this.splitContainer1.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // Table_GOTRAN_0
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
-            this.ClientSize = new System.Drawing.Size(1004, 561);
-            this.Name = "Table_GOTRAN_0";
-            this.Text = "支払毎入力";
-            this.splitContainer1.Panel2.ResumeLayout(false);
-            this.splitContainer1.ResumeLayout(false);
-            this.ResumeLayout(false);
-            this.PerformLayout();
         }
 
         #endregion

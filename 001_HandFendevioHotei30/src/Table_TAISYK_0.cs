@@ -7,10 +7,15 @@ namespace Hand.Fendevio.Hotei30
     /// <summary>
     /// 退職所得の源泉徴収票
     /// </summary>
-    public class Table_TAISYK_0 : FormMDIBaseHotei
+    public partial class Table_TAISYK_0 : FormMDIBaseHotei, IHoteiGamen1
     {
-        /// <summary>必要なデザイナ変数</summary>
-        private System.ComponentModel.IContainer components = null;
+        /// <summary>
+        /// データ操作用ツールバー
+        /// </summary>
+        public ToolBarDataSelect1 ToolBarDataSelect
+        {
+            get { return this.toolBarDataSelect11; }
+        }
 
         /// <summary>
         /// コンストラクタ
@@ -29,6 +34,39 @@ namespace Hand.Fendevio.Hotei30
             InitializeComponent();
 
             this.D = dataManager_;
+
+            this.InitializeHoteiGrid("TAISYK1", "VIEWIDX", true, MDIType.Normal);
+
+            this.toolBarDataSelect11.Initialize(this);
+        }
+
+        /// <summary>
+        /// 再表示
+        /// </summary>
+        public override void DBReDraw()
+        {
+            this.GridRedraw(false);
+            this.SelectDataReDraw();
+        }
+
+        /// <summary>
+        /// 選択データを再表示
+        /// </summary>
+        public override void SelectDataReDraw()
+        {
+            this.rowList1.meisai.DataRows = this.D.T.Tables[this.TableName].Select(this.Column1.ColumnName + " = " + this.Index, this.SortColumn);
+        }
+
+        /// <summary>
+        /// 列の設定
+        /// </summary>
+        protected override void SettingColumn()
+        {
+            base.SettingColumn();
+
+            this.Column1.IsVisible = false;
+            this.Column2.ColumnName = "VIEWIDX";
+            this.Column3.ColumnName = "C17";
         }
 
         #region 初期値
@@ -63,44 +101,6 @@ namespace Hand.Fendevio.Hotei30
             {
                 D.InvokeEvent = invokeEvent;
             }
-        }
-
-        #endregion
-
-        /// <summary>
-        /// 使用中のリソースをすべてクリーンアップします。
-        /// </summary>
-        /// <param name="disposing">マネージ リソースを破棄する場合は true</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (this.components != null))
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        #region デザイナで生成されたコード
-
-        /// <summary>
-        /// デザイナ サポートに必要なメソッドです。
-        /// </summary>
-        private void InitializeComponent()
-        {
-            this.splitContainer1.Panel2.SuspendLayout();
-            this.splitContainer1.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // Table_TAISYK_0
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
-            this.ClientSize = new System.Drawing.Size(1004, 561);
-            this.Name = "Table_TAISYK_0";
-            this.Text = "退職所得の源泉徴収票";
-            this.splitContainer1.Panel2.ResumeLayout(false);
-            this.splitContainer1.ResumeLayout(false);
-            this.ResumeLayout(false);
-            this.PerformLayout();
         }
 
         #endregion

@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 
 namespace Hand.Fendevio.Hotei30
@@ -6,10 +5,15 @@ namespace Hand.Fendevio.Hotei30
     /// <summary>
     /// 退職所得の源泉徴収票（訂正分）
     /// </summary>
-    public class Table_TAISYK_1 : FormMDIBaseHotei
+    public partial class Table_TAISYK_1 : FormMDIBaseHotei, IHoteiGamen1
     {
-        /// <summary>必要なデザイナ変数</summary>
-        private System.ComponentModel.IContainer components = null;
+        /// <summary>
+        /// データ操作用ツールバー
+        /// </summary>
+        public ToolBarDataSelect1 ToolBarDataSelect
+        {
+            get { return this.toolBarDataSelect11; }
+        }
 
         /// <summary>
         /// コンストラクタ
@@ -28,82 +32,49 @@ namespace Hand.Fendevio.Hotei30
             InitializeComponent();
 
             this.D = dataManager_;
+
+            this.InitializeHoteiGrid("TAISYK1", "VIEWIDX", true, MDIType.Normal);
+
+            this.toolBarDataSelect11.Initialize(this);
         }
 
         /// <summary>
-        /// 使用中のリソースをすべてクリーンアップします。
+        /// 再表示
         /// </summary>
-        /// <param name="disposing">マネージ リソースを破棄する場合は true</param>
-        protected override void Dispose(bool disposing)
+        public override void DBReDraw()
         {
-            if (disposing && (this.components != null))
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
+            this.GridRedraw(false);
+            this.SelectDataReDraw();
         }
-
-        #region デザイナで生成されたコード
 
         /// <summary>
-        /// デザイナ サポートに必要なメソッドです。
+        /// 選択データを再表示
         /// </summary>
-        private void InitializeComponent()
+        public override void SelectDataReDraw()
         {
-            this.tabControl1 = new TabControl();
-            this.tabPage1 = new TabPage();
-            this.tabPage2 = new TabPage();
-            this.splitContainer1.Panel2.SuspendLayout();
-            this.splitContainer1.SuspendLayout();
-            this.tabControl1.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // tabControl1
-            // 
-            this.tabControl1.Controls.Add(this.tabPage1);
-            this.tabControl1.Controls.Add(this.tabPage2);
-            this.tabControl1.Dock = DockStyle.Fill;
-            this.tabControl1.Location = new System.Drawing.Point(0, 0);
-            this.tabControl1.Name = "tabControl1";
-            this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(800, 500);
-            this.tabControl1.TabIndex = 0;
-            // 
-            // tabPage1
-            // 
-            this.tabPage1.Location = new System.Drawing.Point(4, 22);
-            this.tabPage1.Name = "tabPage1";
-            this.tabPage1.Size = new System.Drawing.Size(792, 474);
-            this.tabPage1.TabIndex = 0;
-            this.tabPage1.Text = "今回提出分";
-            // 
-            // tabPage2
-            // 
-            this.tabPage2.Location = new System.Drawing.Point(4, 22);
-            this.tabPage2.Name = "tabPage2";
-            this.tabPage2.Size = new System.Drawing.Size(792, 474);
-            this.tabPage2.TabIndex = 1;
-            this.tabPage2.Text = "前回提出分";
-            // 
-            // Table_TAISYK_1
-            // 
-            this.splitContainer1.Panel2.Controls.Add(this.tabControl1);
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
-            this.ClientSize = new System.Drawing.Size(1004, 561);
-            this.Name = "Table_TAISYK_1";
-            this.Text = "退職所得の源泉徴収票（訂正分）";
-            this.tabControl1.ResumeLayout(false);
-            this.splitContainer1.Panel2.ResumeLayout(false);
-            this.splitContainer1.ResumeLayout(false);
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            this.rowList1.meisai.DataRows = this.D.T.Tables[this.TableName].Select(this.Column1.ColumnName + " = " + this.Index, this.SortColumn);
+            this.rowList2.meisai.DataRows = this.D.T.Tables[this.TableName].Select(this.Column1.ColumnName + " = " + this.Index, this.SortColumn);
         }
 
-        #endregion
+        /// <summary>
+        /// 列の設定
+        /// </summary>
+        protected override void SettingColumn()
+        {
+            base.SettingColumn();
 
-        /// <summary>タブ</summary>
-        public TabControl tabControl1;
-        private TabPage tabPage1;
-        private TabPage tabPage2;
+            this.Column1.IsVisible = false;
+            this.Column2.ColumnName = "VIEWIDX";
+            this.Column3.ColumnName = "C17";
+        }
+
+        /// <summary>
+        /// 新規追加時の初期値（新規分の画面と同じ）
+        /// </summary>
+        public override void SetDefaultValue()
+        {
+            base.SetDefaultValue();
+            Table_TAISYK_0.DefaultValueSetProc(this.D);
+        }
     }
 }

@@ -1,4 +1,4 @@
-using System.Windows.Forms;
+using System;
 using Hand.Fendevio.Lambda;
 
 namespace Hand.Fendevio.Hotei30
@@ -6,11 +6,8 @@ namespace Hand.Fendevio.Hotei30
     /// <summary>
     /// 月別集計
     /// </summary>
-    public class Table_TMESAI : FormMDIBase
+    public partial class Table_TMESAI : FormMDIBase
     {
-        /// <summary>必要なデザイナ変数</summary>
-        private System.ComponentModel.IContainer components = null;
-
         /// <summary>
         /// コンストラクタ
         /// </summary>
@@ -28,68 +25,21 @@ namespace Hand.Fendevio.Hotei30
             InitializeComponent();
 
             this.D = dataManager_;
+
+            // 前月コピー・源泉コピーは給与・賞与入力の処理なので、集計では使わない
+            this.toolBarDataSelect41.buttonZengetsuCopy.Visible = false;
+            this.toolBarDataSelect41.buttonGensenCopy.Visible = false;
+            this.toolBarDataSelect41.comboBoxSyoriTuki.SelectedIndexChanged += new EventHandler(comboBoxSyoriTuki_SelectedIndexChanged);
         }
 
         /// <summary>
-        /// 使用中のリソースをすべてクリーンアップします。
+        /// 処理月を選ぶと、その処理月の行に移動する（印刷プレビューはこの処理月を印刷する）
         /// </summary>
-        /// <param name="disposing">マネージ リソースを破棄する場合は true</param>
-        protected override void Dispose(bool disposing)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void comboBoxSyoriTuki_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (disposing && (this.components != null))
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
+            this.MoveFieldNo("TMESAI_T_1_" + (this.toolBarDataSelect41.comboBoxSyoriTuki.SelectedIndex + 1).ToString() + "_1");
         }
-
-        #region デザイナで生成されたコード
-
-        /// <summary>
-        /// デザイナ サポートに必要なメソッドです。
-        /// </summary>
-        private void InitializeComponent()
-        {
-            this.panel1 = new Panel();
-            this.toolBarDataSelect41 = new ToolBarDataSelect4();
-            this.panel1.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // panel1
-            // 
-            this.panel1.Controls.Add(this.toolBarDataSelect41);
-            this.panel1.Dock = DockStyle.Top;
-            this.panel1.Location = new System.Drawing.Point(0, 0);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(800, 57);
-            this.panel1.TabIndex = 1;
-            // 
-            // toolBarDataSelect41
-            // 
-            this.toolBarDataSelect41.Dock = DockStyle.Fill;
-            this.toolBarDataSelect41.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.toolBarDataSelect41.Location = new System.Drawing.Point(0, 0);
-            this.toolBarDataSelect41.Name = "toolBarDataSelect41";
-            this.toolBarDataSelect41.Size = new System.Drawing.Size(800, 57);
-            this.toolBarDataSelect41.TabIndex = 0;
-            // 
-            // Table_TMESAI
-            // 
-            this.Controls.Add(this.panel1);
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
-            this.ClientSize = new System.Drawing.Size(800, 561);
-            this.Name = "Table_TMESAI";
-            this.Text = "月別集計";
-            this.panel1.ResumeLayout(false);
-            this.ResumeLayout(false);
-            this.PerformLayout();
-        }
-
-        #endregion
-
-        private Panel panel1;
-
-        /// <summary>処理月選択用ツールバー</summary>
-        public ToolBarDataSelect4 toolBarDataSelect41;
     }
 }

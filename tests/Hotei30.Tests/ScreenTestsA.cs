@@ -59,6 +59,9 @@ namespace Hand.Fendevio.Hotei30.Tests
 		[InlineData("KZDAIS", "KIHON", typeof(Table_KZDAIS), "KZDAIR_T_3_1_1")]
 		[InlineData("MEMO00", "KIHON", typeof(Table_MEMO), "MEMO00_T_1_1_1")]
 		[InlineData("DKIHON", "DENSHI", typeof(Table_DKIHON), "DKIHON_T_1_1_3")]
+		[InlineData("TMESAI", "NENTYO", typeof(Table_TMESAI), "TMESAI_T_1_18_4")]
+		[InlineData("TAISYK", "TYOSYO", typeof(Table_TAISYK_0), "TAISYK_D_1_C31")]
+		[InlineData("GOTRAN", "TYOSYO", typeof(Table_GOTRAN_0), "GOTRAN_D_1_C309")]
 		public void Open_ShowsTheScreenWithItsFields(string id_, string kubun_, Type type_, string field_)
 		{
 			using (FormMain main = NewMain())
@@ -68,6 +71,48 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.IsType(type_, form);
 				Assert.Equal(id_ + "_" + kubun_, form.Name);
 				Assert.NotNull(CellOf(form, field_));
+				Close(main);
+			}
+		}
+	
+		[Fact]
+		public void TMESAI_ShowsTheMonthTotalOfThePayEntered()
+		{
+			using (FormMain main = NewMain())
+			{
+				DataManager D = main.ActiveMdiChild is FormMDIBase ? ((FormMDIBase)main.ActiveMdiChild).D : null;
+				D.CreateInitDBRows("KOBETU1", 1);
+				FormMDIBase form = Open(main, "TMESAI", "NENTYO");
+
+				// 給与１回目の総支給金額（源泉徴収簿 C141）
+				D.T.Tables["KOBETU1"].Rows[0]["C141"] = 250000m;
+
+				Assert.Equal(250000m, D["TMESAI_T_1_1_1"].C);
+				Rows rows = FormMainTests.All(form).OfType<Rows>().First(r => r.GetCell("TMESAI_T_1_1_1") != null);
+				Assert.Equal("250000", rows.GetData("TMESAI_T_1_1_1", 0));
+				Close(main);
+			}
+		}
+
+		[Fact]
+		public void TAISYK_PaymentEnteredOnTheScreenGivesTheTax()
+		{
+			using (FormMain main = NewMain())
+			{
+				Table_TAISYK_0 form = (Table_TAISYK_0)Open(main, "TAISYK", "TYOSYO");
+				// 新規：障害者は「該当しない」で始まる
+				form.ToolBarDataSelect.buttonNew.PerformClick();
+				Assert.Equal("2", form.Index);
+				Rows rows = FormMainTests.All(form).OfType<Rows>().First(r => r.GetCell("TAISYK_D_1_C31") != null);
+				System.Data.DataRow row = rows.DataRows[0];
+
+				row["C61"] = 10;
+				row["C31"] = 10000000m;
+
+				// 控除額 400万円（40万円×10年）、(1,000万円－400万円)×1/2 の税額に復興特別所得税
+				Assert.Equal(400m, (decimal)row["C60"]);
+				Assert.NotEqual(0m, (decimal)row["C32"]);
+				Assert.Equal(row["C32"].ToString(), rows.GetData("TAISYK_D_1_C32", 0));
 				Close(main);
 			}
 		}
