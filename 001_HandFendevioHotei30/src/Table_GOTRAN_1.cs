@@ -1,3 +1,5 @@
+using System;
+using System.Data;
 using Hand.Fendevio.Lambda;
 
 namespace Hand.Fendevio.Hotei30
@@ -5,11 +7,8 @@ namespace Hand.Fendevio.Hotei30
     /// <summary>
     /// 支払毎入力（一人別入力）
     /// </summary>
-    public class Table_GOTRAN_1 : FormMDIBase
+    public partial class Table_GOTRAN_1 : FormMDIBase
     {
-        /// <summary>必要なデザイナ変数</summary>
-        private System.ComponentModel.IContainer components = null;
-
         /// <summary>
         /// コンストラクタ
         /// </summary>
@@ -20,7 +19,15 @@ namespace Hand.Fendevio.Hotei30
             InitializeComponent();
 
             this.D = dataManager_;
+            this._list = list_;
+            for (int i = 0; i < list_.GetLength(0); i++)
+            {
+                this.comboBoxJukyusya.Items.Add(list_[i, 1]);
+            }
         }
+
+        /// <summary>受給者の一覧（[i, 0] 受給者No.、[i, 1] 氏名又は名称）</summary>
+        private string[,] _list;
 
         #region プロパティ
 
@@ -50,36 +57,79 @@ namespace Hand.Fendevio.Hotei30
 
         #endregion
 
+        #region 表示
+
         /// <summary>
-        /// 使用中のリソースをすべてクリーンアップします。
+        /// 表示の初めに、選んでいた受給者を表示する
         /// </summary>
-        /// <param name="disposing">マネージ リソースを破棄する場合は true</param>
-        protected override void Dispose(bool disposing)
+        /// <param name="e"></param>
+        protected override void OnLoad(EventArgs e)
         {
-            if (disposing && (this.components != null))
+            if (this._selectedIndex >= 0 && this._selectedIndex < this.comboBoxJukyusya.Items.Count)
             {
-                this.components.Dispose();
+                this.comboBoxJukyusya.SelectedIndex = this._selectedIndex;
             }
-            base.Dispose(disposing);
+            base.OnLoad(e);
         }
 
-        #region デザイナで生成されたコード
+        /// <summary>
+        /// 受給者を選び直すと、その受給者の支払毎の行を表示する
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void comboBoxJukyusya_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (this.Row.Editor != null)
+            {
+                (this.Row.Editor as Lambda.Controls.IInputCompo).LeaveCell();
+            }
+            this._selectedIndex = this.comboBoxJukyusya.SelectedIndex;
+            this.ReDraw();
+        }
 
         /// <summary>
-        /// デザイナ サポートに必要なメソッドです。
+        /// 選んでいる受給者の支払毎の行（C1 が受給者No.）に、入力用の空の行を一つ加えて表示する
         /// </summary>
-        private void InitializeComponent()
+        public override void DBReDraw()
         {
-            this.SuspendLayout();
-            // 
-            // Table_GOTRAN_1
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
-            this.ClientSize = new System.Drawing.Size(800, 561);
-            this.Name = "Table_GOTRAN_1";
-            this.Text = "支払毎入力（一人別入力）";
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            if (this._selectedIndex < 0 || this._selectedIndex >= this._list.GetLength(0)) return;
+
+            string no = this._list[this._selectedIndex, 0];
+            DataTable table = this.D.T.Tables["GOTRAN1"];
+            DataRow[] rows = table.Select("C1 = " + no, "VIEWIDX");
+            if (!this.D.IsReadOnly && (rows.Length == 0 || !Table_GOTRAN_0.IsGOTRANEmptyRow(rows[rows.Length - 1], this.D, false)))
+            {
+                bool invokeEvent = this.D.InvokeEvent;
+                this.D.InvokeEvent = false;
+                try
+                {
+                    this.D.CreateInitDBRows("GOTRAN1", table.Rows.Count + 1);
+                    DataRow[] all = table.Select("", "VIEWIDX");
+                    all[all.Length - 1]["C1"] = int.Parse(no);
+                    all[all.Length - 1]["C303"] = this._list[this._selectedIndex, 1];
+                }
+                finally
+                {
+                    this.D.InvokeEvent = invokeEvent;
+                }
+                rows = table.Select("C1 = " + no, "VIEWIDX");
+            }
+            this.rowList1.meisai.DataRows = rows;
+        }
+
+        /// <summary>
+        /// 空の行に入力したら、次の入力用の空の行を加える
+        /// </summary>
+        /// <param name="fno_">入力したフィールド番号</param>
+        public override void FormMDIBase_CalculatedCell(string fno_)
+        {
+            int count = this.rowList1.meisai.DataRows == null ? 0 : this.rowList1.meisai.DataRows.Length;
+            this.DBReDraw();
+            if (this.rowList1.meisai.DataRows.Length != count)
+            {
+                this.rowList1.Refresh();
+            }
+            base.FormMDIBase_CalculatedCell(fno_);
         }
 
         #endregion

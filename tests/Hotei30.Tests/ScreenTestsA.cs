@@ -116,5 +116,54 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Close(main);
 			}
 		}
+	
+		[Fact]
+		public void GOTRAN_OnePersonDialog_PaymentReachesTheTotals()
+		{
+			using (FormMain main = NewMain())
+			{
+				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
+				D.T.Tables["KJUKYU1"].Rows[0]["C1"] = 1;
+				D.T.Tables["KJUKYU1"].Rows[0]["C15"] = "税理士　一郎";
+				int shown = 0;
+				Timer timer = new Timer { Interval = 50 };
+				timer.Tick += (s, e) =>
+				{
+					Table_GOTRAN_1 dialog = Application.OpenForms.OfType<Table_GOTRAN_1>().FirstOrDefault(f => f.Visible);
+					if (dialog == null) return;
+					timer.Stop();
+					// The dialog shows the payee's rows and an empty row to enter into.
+					Rows rows = FormMainTests.All(dialog).OfType<Rows>().First(r => r.GetCell("GOTRAN_D_1_C309") != null);
+					shown = rows.DataRows.Length;
+					System.Data.DataRow row = rows.DataRows[rows.DataRows.Length - 1];
+					row["C301"] = 4;
+					row["C309"] = 100000m;
+					row["C310"] = 10210m;
+					FormMainTests.All(dialog).OfType<Button>().First(b => b.Text == "閉じる").PerformClick();
+				};
+				timer.Start();
+
+				// As Table_KJUKYU's 一人別入力 button opens it.
+				string[,] list = { { D.T.Tables["KJUKYU1"].Rows[0]["C1"].ToString(), "税理士　一郎" } };
+				using (Table_GOTRAN_1 t = new Table_GOTRAN_1(D, list))
+				{
+					main.SettingMdiDialog(t, "GOTRAN1", "TYOSYO", "報酬料金等・支払毎入力（一人別入力）");
+					t.MainForm = main;
+					t.SelectedIndex = 0;
+					t.ShowDialog();
+				}
+				Table_GOTRAN_0.AdjustDelRows(false, D);
+				D.ForcedInvokeCalculate("GOTRAN");
+
+				Assert.True(shown >= 1);
+				System.Data.DataRow[] payments = D.T.Tables["GOTRAN1"].Select("C1 = " + D.T.Tables["KJUKYU1"].Rows[0]["C1"] + " AND C309 = 100000");
+				Assert.Single(payments);
+				Assert.Equal("税理士　一郎", payments[0]["C303"]);
+				Assert.Equal(89790m, (decimal)payments[0]["C312"]);
+				Assert.Equal(100000m, D["GOTRAN_T_1_1_1"].C);
+				Assert.Equal(10210m, D["GOTRAN_T_1_1_2"].C);
+				Close(main);
+			}
+		}
 	}
 }
