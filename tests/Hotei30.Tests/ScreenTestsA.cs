@@ -62,6 +62,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 		[InlineData("TMESAI", "NENTYO", typeof(Table_TMESAI), "TMESAI_T_1_18_4")]
 		[InlineData("TAISYK", "TYOSYO", typeof(Table_TAISYK_0), "TAISYK_D_1_C31")]
 		[InlineData("GOTRAN", "TYOSYO", typeof(Table_GOTRAN_0), "GOTRAN_D_1_C309")]
+		[InlineData("GHOTEI", "GOKEI", typeof(Table_GHOTEI), "GHOTEI_T_4_3_9")]
 		public void Open_ShowsTheScreenWithItsFields(string id_, string kubun_, Type type_, string field_)
 		{
 			using (FormMain main = NewMain())
@@ -162,6 +163,51 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal(89790m, (decimal)payments[0]["C312"]);
 				Assert.Equal(100000m, D["GOTRAN_T_1_1_1"].C);
 				Assert.Equal(10210m, D["GOTRAN_T_1_1_2"].C);
+				Close(main);
+			}
+		}
+	
+		[Fact]
+		public void GHOTEI_TotalsTheRetirementPaymentOnTheScreen()
+		{
+			using (FormMain main = NewMain())
+			{
+				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
+				FormMDIBase form = Open(main, "GHOTEI", "GOKEI");
+
+				D.T.Tables["TAISYK1"].Rows[0]["C31"] = 5000000m;
+
+				Rows rows = FormMainTests.All(form).OfType<Rows>().First(r => r.GetCell("GHOTEI_T_3_1_2") != null);
+				Assert.Equal("5000000", rows.GetData("GHOTEI_T_3_1_2", 0));
+				Assert.Equal("1", rows.GetData("GHOTEI_T_3_1_1", 0));
+				Close(main);
+			}
+		}
+
+		[Fact]
+		public void KKIHON_CorrectionAndELTaxChoices_SwitchTheLayouts()
+		{
+			using (FormMain main = NewMain())
+			{
+				Table_KKIHON kihon = (Table_KKIHON)main.ActiveMdiChild;
+				DataManager D = kihon.D;
+				Assert.Equal(Table_KKIHON.DenshiTeisyutuKubun.新規分, Table_KKIHON.GetDenshiTeisyutuKubun(D));
+
+				// 提出区分 1 (訂正分) and eLTax 1 (利用しない), entered on the 基本情報 screen's cells.
+				D["KKIHON_T_1_1_7"].I = 1;
+				D["KKIHON_T_1_1_8"].I = 1;
+				Assert.NotNull(CellOf(kihon, "KKIHON_T_1_1_7"));
+				Assert.NotNull(CellOf(kihon, "KKIHON_T_1_1_8"));
+				Assert.Equal(1, D["X_SOSINKUBUN"].I);
+				Assert.False(Table_KKIHON.IsUseELTax(D));
+
+				Table_TAISYK_1 taisyk = (Table_TAISYK_1)Open(main, "TAISYK", "TYOSYO");
+				Assert.Equal(2, taisyk.tabControl1.TabCount);
+				Assert.NotNull(CellOf(taisyk, "TAISYK_D_1_C21"));
+				Assert.NotNull(CellOf(taisyk, "TAISYK_D_1_C131"));
+				Table_GHOTEI_1 ghotei = (Table_GHOTEI_1)Open(main, "GHOTEI", "GOKEI");
+				Assert.NotNull(CellOf(ghotei, "GHOTEI_T_21_1_18"));
+				Assert.IsType<Table_SOKATU_1>(Open(main, "SOKATU", "NENTYO"));
 				Close(main);
 			}
 		}

@@ -21,6 +21,14 @@ namespace Hand.Fendevio.Lambda.Controls
 		{
 			get { return _cells; }
 		}
+
+		/// <summary>
+		/// 固定セル（画面に直接置いた行の見出し）
+		/// </summary>
+		public List<FixedCell> FixedCells
+		{
+			get { return _fixedCells; }
+		}
 		#endregion
 
 		#region 内部
