@@ -207,7 +207,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.NotNull(CellOf(taisyk, "TAISYK_D_1_C131"));
 				Table_GHOTEI_1 ghotei = (Table_GHOTEI_1)Open(main, "GHOTEI", "GOKEI");
 				Assert.NotNull(CellOf(ghotei, "GHOTEI_T_21_1_18"));
-				Assert.IsType<Table_SOKATU_1>(Open(main, "SOKATU", "NENTYO"));
+				Assert.NotNull(CellOf((Table_SOKATU_1)Open(main, "SOKATU", "NENTYO"), "KSITYO_D_1_C32"));
 				Close(main);
 			}
 		}
