@@ -48,7 +48,7 @@ namespace Hand.Fendevio.Hotei30
             this.rowList1.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.rowList1.GridType = Hand.Fendevio.Lambda.Controls.MeisaiType.型１;
             this.rowList1.HeaderHeight = 0;
-            this.rowList1.HeaderWidth = 676;
+            this.rowList1.HeaderWidth = 725;
             this.rowList1.Location = new System.Drawing.Point(3, 3);
             this.rowList1.MeisaiCells.Add(((Hand.Fendevio.Lambda.Controls.Cell)(resources.GetObject("rowList1.MeisaiCells"))));
             this.rowList1.MeisaiCells.Add(((Hand.Fendevio.Lambda.Controls.Cell)(resources.GetObject("rowList1.MeisaiCells1"))));
@@ -188,7 +188,7 @@ namespace Hand.Fendevio.Hotei30
             this.rowList1.MeisaiFixedCells.Add(((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("rowList1.MeisaiFixedCells52"))));
             this.rowList1.MeisaiFixedCells.Add(((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("rowList1.MeisaiFixedCells53"))));
             this.rowList1.Name = "rowList1";
-            this.rowList1.Size = new System.Drawing.Size(676, 778);
+            this.rowList1.Size = new System.Drawing.Size(725, 778);
             this.rowList1.TabIndex = 0;
             this.rowList1.Text = "rowList1";
             // 

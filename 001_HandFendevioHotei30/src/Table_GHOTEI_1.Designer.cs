@@ -239,7 +239,7 @@ namespace Hand.Fendevio.Hotei30
 			this.row1.FixedCells.Add(((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("row1.FixedCells52"))));
 			this.row1.FixedCells.Add(((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("row1.FixedCells53"))));
 			this.row1.Name = "row1";
-			this.row1.Size = new System.Drawing.Size(680, 780);
+			this.row1.Size = new System.Drawing.Size(740, 780);
 			this.row1.TabIndex = 0;
 			// 
 			// laTextBox1
@@ -421,7 +421,7 @@ namespace Hand.Fendevio.Hotei30
 			this.row2.FixedCells.Add(((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("row2.FixedCells52"))));
 			this.row2.FixedCells.Add(((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("row2.FixedCells53"))));
 			this.row2.Name = "row2";
-			this.row2.Size = new System.Drawing.Size(680, 780);
+			this.row2.Size = new System.Drawing.Size(740, 780);
 			this.row2.TabIndex = 0;
 			// 
 			// laTextBox2
@@ -603,7 +603,7 @@ namespace Hand.Fendevio.Hotei30
 			this.row3.FixedCells.Add(((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("row3.FixedCells52"))));
 			this.row3.FixedCells.Add(((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("row3.FixedCells53"))));
 			this.row3.Name = "row3";
-			this.row3.Size = new System.Drawing.Size(680, 780);
+			this.row3.Size = new System.Drawing.Size(740, 780);
 			this.row3.TabIndex = 0;
 			// 
 			// laTextBox3
@@ -785,7 +785,7 @@ namespace Hand.Fendevio.Hotei30
 			this.row4.FixedCells.Add(((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("row4.FixedCells52"))));
 			this.row4.FixedCells.Add(((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("row4.FixedCells53"))));
 			this.row4.Name = "row4";
-			this.row4.Size = new System.Drawing.Size(680, 780);
+			this.row4.Size = new System.Drawing.Size(740, 780);
 			this.row4.TabIndex = 0;
 			// 
 			// laTextBox4

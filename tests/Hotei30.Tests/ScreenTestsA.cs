@@ -63,15 +63,29 @@ namespace Hand.Fendevio.Hotei30.Tests
 		[InlineData("TAISYK", "TYOSYO", typeof(Table_TAISYK_0), "TAISYK_D_1_C31")]
 		[InlineData("GOTRAN", "TYOSYO", typeof(Table_GOTRAN_0), "GOTRAN_D_1_C309")]
 		[InlineData("GHOTEI", "GOKEI", typeof(Table_GHOTEI), "GHOTEI_T_4_3_9")]
-		public void Open_ShowsTheScreenWithItsFields(string id_, string kubun_, Type type_, string field_)
+		[InlineData("TAISYK", "TYOSYO", typeof(Table_TAISYK_1), "TAISYK_D_1_C131", 1)]
+		[InlineData("GHOTEI", "GOKEI", typeof(Table_GHOTEI_1), "GHOTEI_T_34_3_9", 1)]
+		[InlineData("SOKATU", "NENTYO", typeof(Table_SOKATU_1), "KSITYO_D_1_C32", 0, 1)]
+		public void Open_ShowsTheScreenWithItsFields(string id_, string kubun_, Type type_, string field_, int teisei_ = 0, int eltax_ = 0)
 		{
 			using (FormMain main = NewMain())
 			{
+				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
+				D["KKIHON_T_1_1_7"].I = teisei_;
+				D["KKIHON_T_1_1_8"].I = eltax_;
 				FormMDIBase form = Open(main, id_, kubun_);
 
 				Assert.IsType(type_, form);
 				Assert.Equal(id_ + "_" + kubun_, form.Name);
 				Assert.NotNull(CellOf(form, field_));
+				// Every cell on every row and tab reads its field: a _D_ cell names a column of the table shown.
+				foreach (Row row in FormMainTests.All(form).OfType<Row>())
+				{
+					foreach (Cell cell in row.Cells)
+					{
+						Assert.NotNull(row.GetData(cell.FieldName, 0));
+					}
+				}
 				Close(main);
 			}
 		}
