@@ -136,6 +136,7 @@ namespace Hand.Fendevio.Hotei30
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
             this.ClientSize = new System.Drawing.Size(1004, 561);
+            this.DefaultFieldNo = "GOTRAN_D_1_C301";
             this.Name = "Table_GOTRAN_0";
             this.Text = "支払毎入力";
             this.splitContainer1.Panel2.ResumeLayout(false);

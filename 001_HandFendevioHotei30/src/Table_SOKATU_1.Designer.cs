@@ -159,6 +159,7 @@ namespace Hand.Fendevio.Hotei30
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
             this.ClientSize = new System.Drawing.Size(1004, 561);
+            this.DefaultFieldNo = "KSITYO_D_1_C45";
             this.Name = "Table_SOKATU_1";
             this.Text = "給与支払報告書(総括表)";
             this.splitContainer1.Panel2.ResumeLayout(false);

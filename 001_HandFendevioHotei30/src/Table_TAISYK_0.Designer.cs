@@ -204,6 +204,7 @@ namespace Hand.Fendevio.Hotei30
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
             this.ClientSize = new System.Drawing.Size(1004, 561);
+            this.DefaultFieldNo = "TAISYK_D_1_C20";
             this.Name = "Table_TAISYK_0";
             this.Text = "退職所得の源泉徴収票";
             this.splitContainer1.Panel2.ResumeLayout(false);

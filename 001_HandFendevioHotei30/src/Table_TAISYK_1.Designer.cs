@@ -338,6 +338,7 @@ namespace Hand.Fendevio.Hotei30
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
             this.ClientSize = new System.Drawing.Size(1004, 561);
+            this.DefaultFieldNo = "TAISYK_D_1_C21";
             this.Name = "Table_TAISYK_1";
             this.Text = "退職所得の源泉徴収票（訂正分）";
             this.tabControl1.ResumeLayout(false);

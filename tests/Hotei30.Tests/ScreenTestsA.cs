@@ -225,5 +225,58 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Close(main);
 			}
 		}
+	
+		[Fact]
+		public void KZKIHO_TaxAccountantReachesThePowerOfAttorney()
+		{
+			using (FormMain main = NewMain())
+			{
+				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
+				Assert.NotNull(CellOf(Open(main, "KZKIHO", "KIHON"), "X_ZEIRISHINM"));
+				D["X_ZEIRISHIKBN"].C = 0;
+				D["X_ZEIRISHINM"].S = "税理士　太郎";
+				D["X_ZEIMUSHOzeimushoNM"].S = "麹町";
+
+				FormMDIBase form = Open(main, "KZDAIS", "KIHON");
+				Rows rows = FormMainTests.All(form).OfType<Rows>().First(r => r.GetCell("KZDAIR_T_1_1_6") != null);
+				Assert.Equal("税理士　太郎", rows.GetData("KZDAIR_T_1_1_6", 0));
+				Assert.Equal("麹町税務署長", rows.GetData("KZDAIR_T_1_1_5", 0));
+				Close(main);
+			}
+		}
+
+		[Fact]
+		public void DKIHON_MailAddressCheckShowsOnTheScreen()
+		{
+			using (FormMain main = NewMain())
+			{
+				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
+				FormMDIBase form = Open(main, "DKIHON", "DENSHI");
+				D["DKIHON_T_1_1_3"].S = "kyuyo@example.jp";
+
+				Rows rows = FormMainTests.All(form).OfType<Rows>().First(r => r.GetCell("DKIHON_T_1_1_5") != null);
+				Assert.Equal("2", rows.GetData("DKIHON_T_1_1_5", 0));
+				Close(main);
+			}
+		}
+
+		[Fact]
+		public void GOTRAN_PayeeNameChosenOnTheScreenLinksThePaymentToThePayee()
+		{
+			using (FormMain main = NewMain())
+			{
+				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
+				D.T.Tables["KJUKYU1"].Rows[0]["C1"] = 7;
+				D.T.Tables["KJUKYU1"].Rows[0]["C15"] = "報酬　次郎";
+				Table_GOTRAN_0 form = (Table_GOTRAN_0)Open(main, "GOTRAN", "TYOSYO");
+				System.Data.DataRow row = FormMainTests.All(form).OfType<Rows>().First(r => r.GetCell("GOTRAN_D_1_C303") != null).DataRows[0];
+
+				// The name cell's value goes through the screen's BeforeCalculate, as an entry does.
+				form.FormMDIBase_BeforeCalculate(new CalcEventArgs("GOTRAN_D_1_C303", "報酬　次郎"));
+
+				Assert.Equal(7, (int)row["C1"]);
+				Close(main);
+			}
+		}
 	}
 }
