@@ -1,8 +1,3 @@
-using System;
-using System.Drawing;
-using System.Windows.Forms;
-using Hand.Fendevio.Lambda.Controls;
-
 namespace Hand.Fendevio.Hotei30
 {
     partial class Table_TMESAI
