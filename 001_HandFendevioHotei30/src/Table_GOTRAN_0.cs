@@ -74,7 +74,8 @@ namespace Hand.Fendevio.Hotei30
         }
 
         /// <summary>
-        /// 受給者の氏名を選ぶと、その受給者の番号（KJUKYU1.C1）を支払毎の行の C1 にする
+        /// 受給者の氏名（KJUKYU1.C15 のリスト）を選ぶと、その受給者の番号（KJUKYU1.C1）を支払毎の行の C1 にする。
+        /// 見つからないときは 0
         /// </summary>
         /// <param name="e"></param>
         public override void FormMDIBase_BeforeCalculate(CalcEventArgs e)
@@ -82,27 +83,16 @@ namespace Hand.Fendevio.Hotei30
             base.FormMDIBase_BeforeCalculate(e);
             if (e.FNo != "GOTRAN_D_1_C303") return;
 
-            SetJukyusyaNo(this.D, this.GetActiveRow(), e.Value);
-        }
-
-        /// <summary>
-        /// 支払毎の行に、氏名（KJUKYU1.C15）の受給者の番号を設定する。見つからないときは 0
-        /// </summary>
-        /// <param name="D">データマネージャ</param>
-        /// <param name="row_">GOTRAN1 の行</param>
-        /// <param name="name_">受給者の氏名又は名称</param>
-        public static void SetJukyusyaNo(DataManager D, DataRow row_, string name_)
-        {
             int no = 0;
-            foreach (DataRow jukyu in D.T.Tables["KJUKYU1"].Select("", "VIEWIDX"))
+            foreach (DataRow jukyu in this.D.T.Tables["KJUKYU1"].Select("", "VIEWIDX"))
             {
-                if (jukyu["C15"].ToString() == name_)
+                if (jukyu["C15"].ToString() == e.Value)
                 {
                     no = (int)jukyu["C1"];
                     break;
                 }
             }
-            row_["C1"] = no;
+            this.GetActiveRow()["C1"] = no;
         }
 
         #region 空行
