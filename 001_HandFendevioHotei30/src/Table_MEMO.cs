@@ -5,11 +5,8 @@ namespace Hand.Fendevio.Hotei30
     /// <summary>
     /// メモ
     /// </summary>
-    public class Table_MEMO : FormMDIBase
+    public partial class Table_MEMO : FormMDIBase
     {
-        /// <summary>必要なデザイナ変数</summary>
-        private System.ComponentModel.IContainer components = null;
-
         /// <summary>
         /// コンストラクタ
         /// </summary>
@@ -30,37 +27,11 @@ namespace Hand.Fendevio.Hotei30
         }
 
         /// <summary>
-        /// 使用中のリソースをすべてクリーンアップします。
+        /// 再表示（単一項目の行は明細のレコードがないので、セルに合わせた大きさにしてから描き直す）
         /// </summary>
-        /// <param name="disposing">マネージ リソースを破棄する場合は true</param>
-        protected override void Dispose(bool disposing)
+        public override void DBReDraw()
         {
-            if (disposing && (this.components != null))
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
+            this.rowList1.Refresh();
         }
-
-        #region デザイナで生成されたコード
-
-        /// <summary>
-        /// デザイナ サポートに必要なメソッドです。
-        /// </summary>
-        private void InitializeComponent()
-        {
-            this.SuspendLayout();
-            // 
-            // Table_MEMO
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
-            this.ClientSize = new System.Drawing.Size(800, 561);
-            this.Name = "Table_MEMO";
-            this.Text = "メモ";
-            this.ResumeLayout(false);
-            this.PerformLayout();
-        }
-
-        #endregion
     }
 }
