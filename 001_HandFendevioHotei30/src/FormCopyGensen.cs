@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 
 namespace Hand.Fendevio.Hotei30
@@ -14,15 +13,6 @@ namespace Hand.Fendevio.Hotei30
         public FormCopyGensen()
         {
             InitializeComponent();
-        }
-
-        /// <summary>
-        /// 表示前の設定
-        /// </summary>
-        protected override void BeforeLoadFormSetting()
-        {
-            base.BeforeLoadFormSetting();
-            throw new NotImplementedException("Data-entry screens and their controls");
         }
 
         #region Windows フォーム デザイナで生成されたコード
@@ -55,6 +45,7 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox2.AutoSize = true;
             this.checkBox2.Location = new System.Drawing.Point(16, 10);
             this.checkBox2.Name = "checkBox2";
+            this.checkBox2.Text = "給与１回目";
             this.checkBox2.TabIndex = 0;
             this.ultraGroupBox1.Controls.Add(this.checkBox2);
             // 
@@ -63,6 +54,7 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox3.AutoSize = true;
             this.checkBox3.Location = new System.Drawing.Point(16, 34);
             this.checkBox3.Name = "checkBox3";
+            this.checkBox3.Text = "給与２回目";
             this.checkBox3.TabIndex = 1;
             this.ultraGroupBox1.Controls.Add(this.checkBox3);
             // 
@@ -71,6 +63,7 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox4.AutoSize = true;
             this.checkBox4.Location = new System.Drawing.Point(16, 58);
             this.checkBox4.Name = "checkBox4";
+            this.checkBox4.Text = "給与３回目";
             this.checkBox4.TabIndex = 2;
             this.ultraGroupBox1.Controls.Add(this.checkBox4);
             // 
@@ -79,6 +72,7 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox5.AutoSize = true;
             this.checkBox5.Location = new System.Drawing.Point(16, 82);
             this.checkBox5.Name = "checkBox5";
+            this.checkBox5.Text = "給与４回目";
             this.checkBox5.TabIndex = 3;
             this.ultraGroupBox1.Controls.Add(this.checkBox5);
             // 
@@ -87,6 +81,7 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox6.AutoSize = true;
             this.checkBox6.Location = new System.Drawing.Point(16, 106);
             this.checkBox6.Name = "checkBox6";
+            this.checkBox6.Text = "給与５回目";
             this.checkBox6.TabIndex = 4;
             this.ultraGroupBox1.Controls.Add(this.checkBox6);
             // 
@@ -95,6 +90,7 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox7.AutoSize = true;
             this.checkBox7.Location = new System.Drawing.Point(16, 130);
             this.checkBox7.Name = "checkBox7";
+            this.checkBox7.Text = "給与６回目";
             this.checkBox7.TabIndex = 5;
             this.ultraGroupBox1.Controls.Add(this.checkBox7);
             // 
@@ -103,6 +99,7 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox8.AutoSize = true;
             this.checkBox8.Location = new System.Drawing.Point(136, 10);
             this.checkBox8.Name = "checkBox8";
+            this.checkBox8.Text = "給与７回目";
             this.checkBox8.TabIndex = 6;
             this.ultraGroupBox1.Controls.Add(this.checkBox8);
             // 
@@ -111,6 +108,7 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox9.AutoSize = true;
             this.checkBox9.Location = new System.Drawing.Point(136, 34);
             this.checkBox9.Name = "checkBox9";
+            this.checkBox9.Text = "給与８回目";
             this.checkBox9.TabIndex = 7;
             this.ultraGroupBox1.Controls.Add(this.checkBox9);
             // 
@@ -119,6 +117,7 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox10.AutoSize = true;
             this.checkBox10.Location = new System.Drawing.Point(136, 58);
             this.checkBox10.Name = "checkBox10";
+            this.checkBox10.Text = "給与９回目";
             this.checkBox10.TabIndex = 8;
             this.ultraGroupBox1.Controls.Add(this.checkBox10);
             // 
@@ -127,6 +126,7 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox11.AutoSize = true;
             this.checkBox11.Location = new System.Drawing.Point(136, 82);
             this.checkBox11.Name = "checkBox11";
+            this.checkBox11.Text = "給与１０回目";
             this.checkBox11.TabIndex = 9;
             this.ultraGroupBox1.Controls.Add(this.checkBox11);
             // 
@@ -135,6 +135,7 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox12.AutoSize = true;
             this.checkBox12.Location = new System.Drawing.Point(136, 106);
             this.checkBox12.Name = "checkBox12";
+            this.checkBox12.Text = "給与１１回目";
             this.checkBox12.TabIndex = 10;
             this.ultraGroupBox1.Controls.Add(this.checkBox12);
             // 
@@ -143,6 +144,7 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox13.AutoSize = true;
             this.checkBox13.Location = new System.Drawing.Point(136, 130);
             this.checkBox13.Name = "checkBox13";
+            this.checkBox13.Text = "給与１２回目";
             this.checkBox13.TabIndex = 11;
             this.ultraGroupBox1.Controls.Add(this.checkBox13);
             // 
@@ -151,6 +153,7 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox14.AutoSize = true;
             this.checkBox14.Location = new System.Drawing.Point(256, 10);
             this.checkBox14.Name = "checkBox14";
+            this.checkBox14.Text = "給与１３回目";
             this.checkBox14.TabIndex = 12;
             this.ultraGroupBox1.Controls.Add(this.checkBox14);
             // 
@@ -159,6 +162,7 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox15.AutoSize = true;
             this.checkBox15.Location = new System.Drawing.Point(256, 34);
             this.checkBox15.Name = "checkBox15";
+            this.checkBox15.Text = "賞与１回目";
             this.checkBox15.TabIndex = 13;
             this.ultraGroupBox1.Controls.Add(this.checkBox15);
             // 
@@ -167,6 +171,7 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox16.AutoSize = true;
             this.checkBox16.Location = new System.Drawing.Point(256, 58);
             this.checkBox16.Name = "checkBox16";
+            this.checkBox16.Text = "賞与２回目";
             this.checkBox16.TabIndex = 14;
             this.ultraGroupBox1.Controls.Add(this.checkBox16);
             // 
@@ -175,6 +180,7 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox17.AutoSize = true;
             this.checkBox17.Location = new System.Drawing.Point(256, 82);
             this.checkBox17.Name = "checkBox17";
+            this.checkBox17.Text = "賞与３回目";
             this.checkBox17.TabIndex = 15;
             this.ultraGroupBox1.Controls.Add(this.checkBox17);
             // 
@@ -183,6 +189,7 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox18.AutoSize = true;
             this.checkBox18.Location = new System.Drawing.Point(256, 106);
             this.checkBox18.Name = "checkBox18";
+            this.checkBox18.Text = "賞与４回目";
             this.checkBox18.TabIndex = 16;
             this.ultraGroupBox1.Controls.Add(this.checkBox18);
             // 
@@ -191,6 +198,7 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox19.AutoSize = true;
             this.checkBox19.Location = new System.Drawing.Point(256, 130);
             this.checkBox19.Name = "checkBox19";
+            this.checkBox19.Text = "賞与５回目";
             this.checkBox19.TabIndex = 17;
             this.ultraGroupBox1.Controls.Add(this.checkBox19);
             // 

@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 
 namespace Hand.Fendevio.Hotei30
@@ -14,15 +13,6 @@ namespace Hand.Fendevio.Hotei30
         public FormCopyLastMonth1()
         {
             InitializeComponent();
-        }
-
-        /// <summary>
-        /// 表示前の設定
-        /// </summary>
-        protected override void BeforeLoadFormSetting()
-        {
-            base.BeforeLoadFormSetting();
-            throw new NotImplementedException("Data-entry screens and their controls");
         }
 
         #region Windows フォーム デザイナで生成されたコード
@@ -47,6 +37,8 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox2.AutoSize = true;
             this.checkBox2.Location = new System.Drawing.Point(16, 10);
             this.checkBox2.Name = "checkBox2";
+            this.checkBox2.Text = "総支給金額";
+            this.checkBox2.Checked = true;
             this.checkBox2.TabIndex = 0;
             this.ultraGroupBox1.Controls.Add(this.checkBox2);
             // 
@@ -55,6 +47,8 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox3.AutoSize = true;
             this.checkBox3.Location = new System.Drawing.Point(16, 34);
             this.checkBox3.Name = "checkBox3";
+            this.checkBox3.Text = "非課税分";
+            this.checkBox3.Checked = true;
             this.checkBox3.TabIndex = 1;
             this.ultraGroupBox1.Controls.Add(this.checkBox3);
             // 
@@ -63,6 +57,8 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox4.AutoSize = true;
             this.checkBox4.Location = new System.Drawing.Point(16, 58);
             this.checkBox4.Name = "checkBox4";
+            this.checkBox4.Text = "健康保険";
+            this.checkBox4.Checked = true;
             this.checkBox4.TabIndex = 2;
             this.ultraGroupBox1.Controls.Add(this.checkBox4);
             // 
@@ -71,6 +67,8 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox5.AutoSize = true;
             this.checkBox5.Location = new System.Drawing.Point(16, 82);
             this.checkBox5.Name = "checkBox5";
+            this.checkBox5.Text = "厚生年金";
+            this.checkBox5.Checked = true;
             this.checkBox5.TabIndex = 3;
             this.ultraGroupBox1.Controls.Add(this.checkBox5);
             // 
@@ -79,6 +77,8 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox6.AutoSize = true;
             this.checkBox6.Location = new System.Drawing.Point(16, 106);
             this.checkBox6.Name = "checkBox6";
+            this.checkBox6.Text = "雇用保険";
+            this.checkBox6.Checked = true;
             this.checkBox6.TabIndex = 4;
             this.ultraGroupBox1.Controls.Add(this.checkBox6);
             // 
@@ -87,6 +87,8 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox7.AutoSize = true;
             this.checkBox7.Location = new System.Drawing.Point(16, 130);
             this.checkBox7.Name = "checkBox7";
+            this.checkBox7.Text = "その他保険料";
+            this.checkBox7.Checked = true;
             this.checkBox7.TabIndex = 5;
             this.ultraGroupBox1.Controls.Add(this.checkBox7);
             // 
@@ -95,6 +97,8 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox8.AutoSize = true;
             this.checkBox8.Location = new System.Drawing.Point(136, 10);
             this.checkBox8.Name = "checkBox8";
+            this.checkBox8.Text = "所得税";
+            this.checkBox8.Checked = true;
             this.checkBox8.TabIndex = 6;
             this.ultraGroupBox1.Controls.Add(this.checkBox8);
             // 
@@ -103,6 +107,8 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox9.AutoSize = true;
             this.checkBox9.Location = new System.Drawing.Point(136, 34);
             this.checkBox9.Name = "checkBox9";
+            this.checkBox9.Text = "住民税";
+            this.checkBox9.Checked = true;
             this.checkBox9.TabIndex = 7;
             this.ultraGroupBox1.Controls.Add(this.checkBox9);
             // 
@@ -111,6 +117,8 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox10.AutoSize = true;
             this.checkBox10.Location = new System.Drawing.Point(136, 58);
             this.checkBox10.Name = "checkBox10";
+            this.checkBox10.Text = "その他控除額";
+            this.checkBox10.Checked = true;
             this.checkBox10.TabIndex = 8;
             this.ultraGroupBox1.Controls.Add(this.checkBox10);
             // 
@@ -119,6 +127,8 @@ namespace Hand.Fendevio.Hotei30
             this.checkBox11.AutoSize = true;
             this.checkBox11.Location = new System.Drawing.Point(136, 82);
             this.checkBox11.Name = "checkBox11";
+            this.checkBox11.Text = "扶養者数";
+            this.checkBox11.Checked = true;
             this.checkBox11.TabIndex = 9;
             this.ultraGroupBox1.Controls.Add(this.checkBox11);
             // 

@@ -96,7 +96,7 @@ namespace Hand.Fendevio.Hotei30
 						if (_dataManager["KKIHON_T_1_1_8"].I == 0)
 							child = new Table_KSITYO_0(_dataManager);
 						else
-							child = new Table_KSITYO_1(_dataManager);
+							child = new Table_KSITYO_2(_dataManager);
 						break;
 					case "KSYAIN":
 						child = new Table_KSYAIN(_dataManager);
