@@ -19,25 +19,20 @@ namespace Hand.Fendevio.Hotei30
 			// 個人別はダミー
 			try
 			{
-				// Record-based reports open only once their first table holds at least one row. A
+				// Record-based reports open only once their first table holds at least one row (the
+				// master screens KSYAIN, KJUKYU and KFUDOU make their own first row). A
 				// missing table makes the lookup throw, which is swallowed and falls through to
 				// creating the form.
 				switch (id_)
 				{
-					case "KSYAIN":
 					case "KMESAI":
 					case "TMESAI":
 					case "KOBETU":
 						if (_dataManager.T.Tables["KSYAIN1"].Rows.Count == 0)
 							return child;
 						break;
-					case "KJUKYU":
 					case "HOUSYU":
 						if (_dataManager.T.Tables["KJUKYU1"].Rows.Count == 0)
-							return child;
-						break;
-					case "KFUDOU":
-						if (_dataManager.T.Tables["KFUDOU1"].Rows.Count == 0)
 							return child;
 						break;
 					case "GOTRAN":

@@ -289,6 +289,8 @@ namespace Hand.Fendevio.Lambda.Controls
 				if (own == null) return;
 				Point p = this.PointToClient(own.Parent.PointToScreen(own.Location));
 				_editor = own;
+				// 行の背景色（罫線の色）にならないよう、置いていた場所の背景色のままにします。
+				own.BackColor = own.BackColor;
 				own.Parent = this;
 				own.Location = p;
 				if (own is laCheckBox) ((laCheckBox)own).BeginInput(this, c, this.ActiveRecordNum);
@@ -317,6 +319,28 @@ namespace Hand.Fendevio.Lambda.Controls
 			else
 			{
 				((laTextBox)editor).BeginInput(this, c, this.ActiveRecordNum);
+			}
+		}
+
+		/// <summary>
+		/// セル専用のコントロールを直接クリックしたとき、そのコントロールを Cell.Editor に持つセルの入力を始めます
+		/// （入力コンポーネントの Enter から呼びます）。
+		/// </summary>
+		/// <param name="editor_">セル専用のコントロール</param>
+		internal static void EnterEditor(Control editor_)
+		{
+			if (_editor == editor_ || editor_.FindForm() == null) return;
+			Rows rows = FindRowsByEditor(editor_.FindForm(), editor_.Name);
+			if (rows == null) return;
+			foreach (Cell c in rows._cells)
+			{
+				if (c.Editor != editor_.Name) continue;
+				rows.ActiveCell = c;
+				rows.ActiveRecordNum = Math.Max(0, rows.ActiveRecordNum);
+				rows.Invalidate();
+				rows.BeginInput();
+				if (rows.EnterCell != null) rows.EnterCell(rows, EventArgs.Empty);
+				return;
 			}
 		}
 
@@ -448,6 +472,21 @@ namespace Hand.Fendevio.Lambda.Controls
 				if (ctrl.GetType().Name == name_ || ctrl.Name == name_) return ctrl;
 				Control found = FindControl(ctrl, name_);
 				if (found != null) return found;
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Cell.Editor にコントロール名を書いたセルを持つ行を探します。
+		/// </summary>
+		private static Rows FindRowsByEditor(Control control_, string name_)
+		{
+			foreach (Control ctrl in control_.Controls)
+			{
+				Rows rows = ctrl as Rows;
+				if (rows != null && rows._cells.Exists(c => c.Editor == name_)) return rows;
+				rows = FindRowsByEditor(ctrl, name_);
+				if (rows != null) return rows;
 			}
 			return null;
 		}

@@ -110,6 +110,15 @@ namespace Hand.Fendevio.Lambda.Controls
 		}
 
 		/// <summary>
+		/// 直接クリックしたときは、このコントロールのセルの入力を始めます。
+		/// </summary>
+		protected override void OnEnter(EventArgs e)
+		{
+			if (!_isInput) Rows.EnterEditor(this);
+			base.OnEnter(e);
+		}
+
+		/// <summary>
 		/// フォーカスが離れたら入力を確定します。
 		/// </summary>
 		protected override void OnLeave(EventArgs e)

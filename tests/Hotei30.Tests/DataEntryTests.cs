@@ -1,0 +1,179 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
+using Xunit;
+using static Hand.Fendevio.Hotei30.Tests.FormMainTests;
+
+namespace Hand.Fendevio.Hotei30.Tests
+{
+	/// <summary>
+	/// The data-entry screens as a user works them: cells and their editors, the record grid and its strip,
+	/// the side buttons and the dialogs they open.
+	/// </summary>
+	[Collection("CalculateMain")]
+	public class DataEntryTests
+	{
+		/// <summary>Starts FormMain as the trial version with new data, runs the test and closes everything.</summary>
+		private static void WithNewData(Action<FormMain> test_)
+		{
+			ConfigSetting setting = ConfigManager.GetInstance().Setting;
+			string oldDirectory = setting.SelectDirectory;
+			string folder = Path.Combine(Path.GetTempPath(), "Hotei30Tests-" + Guid.NewGuid().ToString("N"));
+			setting.SelectDirectory = folder;
+			try
+			{
+				ClickWhenShown("体験版で起動(&O)");
+				using (FormMain main = new FormMain())
+				{
+					main.Show();
+					ClickTool(main, "新規作成");
+					test_(main);
+					((FormMDIBase)main.MdiChildren[0]).D.Modified = false;
+					main.Close();
+				}
+			}
+			finally
+			{
+				setting.SelectDirectory = oldDirectory;
+				if (Directory.Exists(folder)) Directory.Delete(folder, true);
+			}
+		}
+
+		/// <summary>Opens a screen from the menu tree as the user does.</summary>
+		private static FormMDIBase Open(FormMain main_, string text_, string name_)
+		{
+			TreeView tree = All(main_).OfType<TreeView>().First();
+			TreeNode node = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == text_);
+			main_.MDIFormShow(((string[])node.Tag)[0], ((string[])node.Tag)[1], ((string[])node.Tag)[2]);
+			Application.DoEvents();
+			FormMDIBase form = (FormMDIBase)main_.ActiveMdiChild;
+			Assert.Equal(name_, form.Name);
+			return form;
+		}
+
+		/// <summary>Enters a value into a cell through its editor, as typing and leaving the cell does.</summary>
+		private static void Enter(FormMDIBase form_, string fno_, string text_)
+		{
+			form_.MoveFieldNo(fno_);
+			Application.DoEvents();
+			Control editor = form_.Row.Editor;
+			Assert.True(editor != null, fno_);
+			if (editor is laCheckBox) ((laCheckBox)editor).Checked = text_ == "1";
+			else if (editor is laRadioGroup) ((RadioButton)((laRadioGroup)editor).RadioButton[int.Parse(text_)]).Checked = true;
+			else editor.Text = text_;
+			((IInputCompo)editor).LeaveCell();
+			Application.DoEvents();
+		}
+
+		/// <summary>Presses the buttons with the given texts on the dialogs that show them, one after another.</summary>
+		private static void ClickInTurn(params string[] texts_)
+		{
+			int next = 0;
+			Button last = null;
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				Button button = Application.OpenForms.Cast<Form>().ToList().SelectMany(f => All(f)).OfType<Button>()
+					.FirstOrDefault(b => b.Text == texts_[next] && b.Visible && b != last);
+				if (button == null) return;
+				last = button;
+				if (++next == texts_.Length) timer.Stop();
+				// Clicked after this tick, so the next dialog's modal loop does not run inside it.
+				button.BeginInvoke(new Action(button.PerformClick));
+			};
+			timer.Start();
+		}
+
+		private static Button SideButton(Form form_, string text_)
+		{
+			return All(form_).OfType<Button>().First(b => b.Text == text_);
+		}
+
+		[Fact]
+		public void Employee_CellsCheckBoxAndRadioGroupWriteTheRecordAndInputIsChecked()
+		{
+			WithNewData(main =>
+			{
+				FormMDIBase form = Open(main, "社員情報", "KSYAIN_KIHON");
+				DB.KSYAIN1Row row = ((DB)form.D.T).KSYAIN1[0];
+
+				Enter(form, "KSYAIN_D_1_C11", "1,234");
+				Enter(form, "KSYAIN_D_1_C14", "山田　太郎");
+				Enter(form, "KSYAIN_D_1_C20", "1");
+				Enter(form, "KSYAIN_D_1_C23", "1");
+				Assert.Equal(1234m, row.C11);
+				Assert.Equal("山田　太郎", row.C14);
+				Assert.Equal(1, row.C20);
+				Assert.Equal(1, row.C23);
+
+				// A number cell keeps its value when the text is not a number; a text cell is cut at MaxInt.
+				Enter(form, "KSYAIN_D_1_C11", "abc");
+				Assert.Equal(1234m, row.C11);
+				Cell name = form.GetCell("KSYAIN_D_1_C14");
+				Enter(form, "KSYAIN_D_1_C14", new string('山', name.MaxInt));
+				Assert.Equal(new string('山', name.MaxInt / 2), row.C14);
+			});
+		}
+
+		[Fact]
+		public void Employees_AddedSortedSearchedAndDeletedWithTheirDetailRows()
+		{
+			WithNewData(main =>
+			{
+				FormMDIBaseHotei form = (FormMDIBaseHotei)Open(main, "社員情報", "KSYAIN_KIHON");
+				DB db = (DB)form.D.T;
+				foreach (string[] employee in new[] { new[] { "30", "佐藤" }, new[] { "10", "鈴木" }, new[] { "20", "高橋" } })
+				{
+					if (db.KSYAIN1[db.KSYAIN1.Count - 1].C14 != "") SideButton(form, "新規(&I)").PerformClick();
+					Application.DoEvents();
+					Enter(form, "KSYAIN_D_1_C11", employee[0]);
+					Enter(form, "KSYAIN_D_1_C14", employee[1]);
+				}
+				Assert.Equal(3, form.dataGridView1.Rows.Count);
+				Assert.Equal(3, db.KOBETU1.Count);
+				Assert.Equal(3, db.KMESAI1.Count);
+
+				// 並べ替え by 社員No.: the display order follows C11 and the grid shows it.
+				ClickInTurn("&OK", "&OK");
+				SideButton(form, "並べ替え(&L)").PerformClick();
+				Application.DoEvents();
+				Assert.Equal(new[] { "鈴木", "高橋", "佐藤" }, db.KSYAIN1.Select("", "VIEWIDX").Select(r => r["C14"].ToString()).ToArray());
+				Assert.Equal(new[] { "10", "20", "30" }, form.dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToArray());
+
+				// 検索 and 絞込: only the matching employee stays in the grid until the filter is cleared.
+				SideButton(form, "検索(&R)").PerformClick();
+				Application.DoEvents();
+				FormEmployeeSerch search = Application.OpenForms.OfType<FormEmployeeSerch>().Single();
+				ComboBox item = All(search).OfType<ComboBox>().First();
+				item.SelectedItem = "氏名";
+				All(search).OfType<DialogTextBox>().First().Text = "高橋";
+				All(search).OfType<Button>().First(b => b.Name == "buttonRefine").PerformClick();
+				Application.DoEvents();
+				Assert.Equal(new[] { false, true, false }, form.dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.Visible).ToArray());
+				Assert.Equal("高橋", All(form).OfType<RowList>().First().DataRows[0]["C14"]);
+				search.Close();
+				SideButton(form, "絞込解除(&C)").PerformClick();
+				Assert.True(form.dataGridView1.Rows.Cast<DataGridViewRow>().All(r => r.Visible));
+
+				// 削除 of the second employee takes the employee's KOBETU and KMESAI rows with it.
+				int key = db.KSYAIN1.Cast<DB.KSYAIN1Row>().First(r => r.C14 == "高橋").C1;
+				form.SelectReDraw(2);
+				Application.DoEvents();
+				ClickWhenShown("&OK");
+				SideButton(form, "削除(&D)").PerformClick();
+				Application.DoEvents();
+				Assert.Equal(new[] { "鈴木", "佐藤" }, db.KSYAIN1.Select("", "VIEWIDX").Select(r => r["C14"].ToString()).ToArray());
+				foreach (DataTable table in new DataTable[] { db.KOBETU1, db.KOBETU2, db.KOBETU3, db.KOBETU4, db.KOBETU5, db.KOBETU6, db.KOBETU7, db.KOBETU8, db.KMESAI1 })
+				{
+					Assert.Equal(2, table.Rows.Count);
+					Assert.Empty(table.Select("VIEWIDX = " + key));
+				}
+				Assert.Equal(2, form.dataGridView1.Rows.Count);
+			});
+		}
+	}
+}
