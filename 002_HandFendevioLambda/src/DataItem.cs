@@ -150,7 +150,8 @@ namespace Hand.Fendevio.Lambda
 		}
 
 		/// <summary>
-		/// 行のリスト。行に設定されていなければダミー行（項目全体）のリスト、それも無ければリスト定義（ListManager）の内容
+		/// 行のリスト。行に設定されていなければダミー行（項目全体）のリスト、それも無ければリスト定義（ListManager）の内容。
+		/// リスト定義の名前は getListNameProc が行の値から決め（空なら項目名）、電子申告のリストは getDenshiListProc が作ります
 		/// </summary>
 		/// <param name="row_">行（単一項目は Utility.GetDummyDataRow()）</param>
 		public string[,] this[DataRow row_]
@@ -164,7 +165,17 @@ namespace Hand.Fendevio.Lambda
 				{
 					return list;
 				}
-				return ListManager.GetListData(_fieldName, string.Empty);
+				string listName = string.Empty;
+				bool isDenshi = false;
+				if (_dataManager.getListNameProc != null)
+				{
+					listName = _dataManager.getListNameProc(_dataManager, _fieldName, row_ ?? Utility.GetDummyDataRow(), ref isDenshi);
+				}
+				if (isDenshi && _dataManager.getDenshiListProc != null)
+				{
+					return _dataManager.getDenshiListProc(_dataManager, _fieldName, row_);
+				}
+				return ListManager.GetListData(string.IsNullOrEmpty(listName) ? _fieldName : listName, string.Empty);
 			}
 			set
 			{

@@ -69,7 +69,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 			Application.DoEvents();
 		}
 
-		/// <summary>Presses the buttons with the given texts on the dialogs that show them, one after another.</summary>
+		/// <summary>Presses the buttons with the given texts, one after another, each on the newest window that shows it.</summary>
 		private static void ClickInTurn(params string[] texts_)
 		{
 			int next = 0;
@@ -77,13 +77,27 @@ namespace Hand.Fendevio.Hotei30.Tests
 			Timer timer = new Timer { Interval = 50 };
 			timer.Tick += (s, e) =>
 			{
-				Button button = Application.OpenForms.Cast<Form>().ToList().SelectMany(f => All(f)).OfType<Button>()
+				Button button = Application.OpenForms.Cast<Form>().Reverse().ToList().SelectMany(f => All(f)).OfType<Button>()
 					.FirstOrDefault(b => b.Text == texts_[next] && b.Visible && b != last);
 				if (button == null) return;
 				last = button;
 				if (++next == texts_.Length) timer.Stop();
 				// Clicked after this tick, so the next dialog's modal loop does not run inside it.
 				button.BeginInvoke(new Action(button.PerformClick));
+			};
+			timer.Start();
+		}
+
+		/// <summary>Works the next dialog of the given type when it shows (the action closes it).</summary>
+		private static void WhenShown<T>(Action<T> action_) where T : Form
+		{
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+				if (dialog == null) return;
+				timer.Stop();
+				dialog.BeginInvoke(new Action(() => action_(dialog)));
 			};
 			timer.Start();
 		}
@@ -173,6 +187,77 @@ namespace Hand.Fendevio.Hotei30.Tests
 					Assert.Empty(table.Select("VIEWIDX = " + key));
 				}
 				Assert.Equal(2, form.dataGridView1.Rows.Count);
+			});
+		}
+
+		[Fact]
+		public void Salaries_EnteredPerPeriodCalculateAndCopyToTheNextPeriodAndTheWithholdingBook()
+		{
+			WithNewData(main =>
+			{
+				Open(main, "社員情報", "KSYAIN_KIHON");
+				Table_KMESAI form = (Table_KMESAI)Open(main, "給与・賞与入力", "KMESAI_NENTYO");
+				DB db = (DB)form.D.T;
+
+				Enter(form, "KMESAI_D_1_C1301", "300000");
+				Enter(form, "KMESAI_D_1_C1302", "10000");
+				Assert.Equal(290000m, db.KMESAI1[0].C1303);
+				Assert.Equal("290,000", Row.GetDisplayValue(form.GetCell("KMESAI_D_1_C1303"), All(form).OfType<RowList>().First().meisai.GetData("KMESAI_D_1_C1303", 0)));
+
+				// 前月コピー into the second period, then 源泉コピー of that period into the withholding book (KOBETU1).
+				form.toolBarDataSelect41.comboBoxSyoriTuki.SelectedIndex = 1;
+				Application.DoEvents();
+				ClickWhenShown("&OK");
+				form.toolBarDataSelect41.buttonZengetsuCopy.PerformClick();
+				Application.DoEvents();
+				Assert.Equal(300000m, db.KMESAI1[0].C1401);
+				Assert.Equal(290000m, db.KMESAI1[0].C1403);
+
+				ClickWhenShown("&OK");
+				form.toolBarDataSelect41.buttonGensenCopy.PerformClick();
+				Application.DoEvents();
+				Assert.Equal(290000m, db.KOBETU1[0].C142);
+			});
+		}
+
+		[Fact]
+		public void DataListAndPresentationDivision_SelectTheRecordAndSetTheSubmission()
+		{
+			WithNewData(main =>
+			{
+				FormMDIBaseHotei form = (FormMDIBaseHotei)Open(main, "社員情報", "KSYAIN_KIHON");
+				DB db = (DB)form.D.T;
+				Enter(form, "KSYAIN_D_1_C14", "佐藤");
+				SideButton(form, "新規(&I)").PerformClick();
+				Application.DoEvents();
+				Enter(form, "KSYAIN_D_1_C14", "鈴木");
+				form.SelectReDraw(1);
+				Application.DoEvents();
+
+				// データ一覧: the chosen record is shown on the screen.
+				WhenShown<FormDataList>(dialog =>
+				{
+					DataGridView list = All(dialog).OfType<DataGridView>().First();
+					list.CurrentCell = list[1, 1];
+					All(dialog).OfType<Button>().First(b => b.Text == "&OK").PerformClick();
+				});
+				form.ToolBarExecuteList(null, EventArgs.Empty);
+				Application.DoEvents();
+				Assert.Equal("鈴木", All(form).OfType<RowList>().First().DataRows[0]["C14"]);
+
+				// 提出区分 自動設定 for the withholding slips: above 5,000,000 yen an adjusted employee is submitted.
+				form.D.InvokeEvent = false;
+				((DB.KOBETU6Row)db.KOBETU6.Select("VIEWIDX = " + db.KSYAIN1[0].C1)[0]).C1066 = 6000000;
+				((DB.KOBETU6Row)db.KOBETU6.Select("VIEWIDX = " + db.KSYAIN1[1].C1)[0]).C1066 = 1000000;
+				form.D.InvokeEvent = true;
+				TeisyutuKubunSettei settei = new TeisyutuKubunSettei { TeisyutuKubun = "C1062" };
+				using (FormPresentationDivisionSettei dialog = new FormPresentationDivisionSettei(form.D, settei, "KOBETU6", "VIEWIDX"))
+				{
+					ClickInTurn("自動設定(&A)", "&OK", "&OK");
+					Assert.Equal(DialogResult.OK, dialog.ShowDialog());
+				}
+				Assert.Equal(0, ((DB.KOBETU6Row)db.KOBETU6.Select("VIEWIDX = " + db.KSYAIN1[0].C1)[0]).C1062);
+				Assert.Equal(1, ((DB.KOBETU6Row)db.KOBETU6.Select("VIEWIDX = " + db.KSYAIN1[1].C1)[0]).C1062);
 			});
 		}
 	}
