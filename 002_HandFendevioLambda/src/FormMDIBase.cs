@@ -424,15 +424,12 @@ namespace Hand.Fendevio.Lambda
 		}
 
 		/// <summary>
-		/// 入力した値で計算した後：計算結果を表示し直す
+		/// 入力した値で計算した後：計算結果とデータ一覧を表示し直す
 		/// </summary>
 		/// <param name="fno_">入力したフィールド番号</param>
 		public virtual void FormMDIBase_CalculatedCell(string fno_)
 		{
-			foreach (Rows rows in _rowList)
-			{
-				rows.Invalidate();
-			}
+			ReDraw();
 		}
 
 		/// <summary>

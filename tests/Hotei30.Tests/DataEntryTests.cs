@@ -147,7 +147,8 @@ namespace Hand.Fendevio.Hotei30.Tests
 					Enter(form, "KSYAIN_D_1_C11", employee[0]);
 					Enter(form, "KSYAIN_D_1_C14", employee[1]);
 				}
-				Assert.Equal(3, form.dataGridView1.Rows.Count);
+				// The record grid follows each edit.
+				Assert.Equal(new[] { "佐藤", "鈴木", "高橋" }, form.dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()).ToArray());
 				Assert.Equal(3, db.KOBETU1.Count);
 				Assert.Equal(3, db.KMESAI1.Count);
 
