@@ -6,7 +6,7 @@ exe=001_HandFendevioHotei30/bin/Debug/net48/Hotei30.exe
 if [ ! -f "$exe" ] || [ -n "$(find 001_HandFendevioHotei30 002_HandFendevioLambda stubs -newer "$exe" \( -name '*.cs' -o -name '*.csproj' -o -name '*.xsd' -o -name '*.xml' -o -name '*.resx' \) -print -quit)" ]; then
   dotnet build Hotei30.sln
 fi
-export MONO_IOMAP=all
+export MONO_IOMAP=all FONTCONFIG_FILE="$PWD/fonts.conf"
 cd "$(dirname "$exe")"
 if [ -z "${DISPLAY:-}" ]; then
   exec xvfb-run -a mono Hotei30.exe "$@"
