@@ -561,6 +561,9 @@ namespace Hand.Fendevio.Hotei30
                 }
                 // Setting CurrentCell raises CellEnter. Outside GridRedraw, that is what redraws
                 // the detail side for the newly selected record.
+                // The row is selected first: Mono's grid, hidden at 1x1 with the list off, throws
+                // while scrolling to the cell and would leave the old row selected.
+                dataGridView1.Rows[no].Selected = true;
                 dataGridView1.CurrentCell = dataGridView1[num, no];
             }
         }

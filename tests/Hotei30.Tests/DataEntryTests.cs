@@ -159,6 +159,17 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal(new[] { "鈴木", "高橋", "佐藤" }, db.KSYAIN1.Select("", "VIEWIDX").Select(r => r["C14"].ToString()).ToArray());
 				Assert.Equal(new[] { "10", "20", "30" }, form.dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToArray());
 
+				// The strip moves between records; 下へ移動 moves the shown employee down one place.
+				ToolBarDataSelect1 strip = All(form).OfType<ToolBarDataSelect1>().First();
+				strip.buttonFirst.PerformClick();
+				strip.buttonNext.PerformClick();
+				Application.DoEvents();
+				Assert.Equal("高橋", All(form).OfType<RowList>().First().DataRows[0]["C14"]);
+				SideButton(form, "下へ移動(&B)").PerformClick();
+				Application.DoEvents();
+				Assert.Equal(new[] { "鈴木", "佐藤", "高橋" }, db.KSYAIN1.Select("", "VIEWIDX").Select(r => r["C14"].ToString()).ToArray());
+				Assert.Equal("高橋", All(form).OfType<RowList>().First().DataRows[0]["C14"]);
+
 				// 検索 and 絞込: only the matching employee stays in the grid until the filter is cleared.
 				SideButton(form, "検索(&R)").PerformClick();
 				Application.DoEvents();
@@ -168,7 +179,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 				All(search).OfType<DialogTextBox>().First().Text = "高橋";
 				All(search).OfType<Button>().First(b => b.Name == "buttonRefine").PerformClick();
 				Application.DoEvents();
-				Assert.Equal(new[] { false, true, false }, form.dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.Visible).ToArray());
+				Assert.Equal(new[] { false, false, true }, form.dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.Visible).ToArray());
 				Assert.Equal("高橋", All(form).OfType<RowList>().First().DataRows[0]["C14"]);
 				search.Close();
 				SideButton(form, "絞込解除(&C)").PerformClick();
@@ -176,7 +187,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 
 				// 削除 of the second employee takes the employee's KOBETU and KMESAI rows with it.
 				int key = db.KSYAIN1.Cast<DB.KSYAIN1Row>().First(r => r.C14 == "高橋").C1;
-				form.SelectReDraw(2);
+				form.SelectReDraw(3);
 				Application.DoEvents();
 				ClickWhenShown("&OK");
 				SideButton(form, "削除(&D)").PerformClick();
@@ -259,6 +270,24 @@ namespace Hand.Fendevio.Hotei30.Tests
 				}
 				Assert.Equal(0, ((DB.KOBETU6Row)db.KOBETU6.Select("VIEWIDX = " + db.KSYAIN1[0].C1)[0]).C1062);
 				Assert.Equal(1, ((DB.KOBETU6Row)db.KOBETU6.Select("VIEWIDX = " + db.KSYAIN1[1].C1)[0]).C1062);
+			});
+		}
+
+		[Fact]
+		public void Municipalities_OpenInTheLayoutOfTheBasicInformationAndOpenTheSummary()
+		{
+			WithNewData(main =>
+			{
+				FormMDIBase form = Open(main, "市町村情報", "KSITYO_KIHON");
+				Assert.IsType<Table_KSITYO_0>(form);
+				All(form).OfType<ToolBarDataSelect1>().First().buttonTeisyutu.PerformClick();
+				Application.DoEvents();
+				Assert.IsType<Table_SOKATU_0>(main.ActiveMdiChild);
+				Assert.Equal("SOKATU_NENTYO", main.ActiveMdiChild.Name);
+
+				main.CloseMdiChild();
+				form.D["KKIHON_T_1_1_8"].I = 1;
+				Assert.IsType<Table_KSITYO_2>(Open(main, "市町村情報", "KSITYO_KIHON"));
 			});
 		}
 	}
