@@ -290,5 +290,55 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.IsType<Table_KSITYO_2>(Open(main, "市町村情報", "KSITYO_KIHON"));
 			});
 		}
+
+		[Fact]
+		public void Payees_CategoryListsFollowTheCategoryAndPayeesAreSortedAndSearched()
+		{
+			WithNewData(main =>
+			{
+				FormMDIBaseHotei form = (FormMDIBaseHotei)Open(main, "受給者(報酬料金等)情報", "KJUKYU_KIHON");
+				DB db = (DB)form.D.T;
+
+				// 区分 is chosen from the 号 list, and 細目 offers the items of the chosen 号.
+				form.MoveFieldNo("KJUKYU_D_1_C16");
+				Application.DoEvents();
+				laComboBox kubun = Assert.IsType<laComboBox>(form.Row.Editor);
+				Assert.Equal(9, kubun.Items.Count);
+				Enter(form, "KJUKYU_D_1_C16", "２ 弁護士・税理士等");
+				form.MoveFieldNo("KJUKYU_D_1_C17");
+				Application.DoEvents();
+				Assert.Contains("税理士報酬", Assert.IsType<laComboBox>(form.Row.Editor).Items.Cast<string>());
+				Enter(form, "KJUKYU_D_1_C17", "税理士報酬");
+				Assert.Equal("税理士報酬", db.KJUKYU1[0].C17);
+
+				Enter(form, "KJUKYU_D_1_C15", "山本");
+				Enter(form, "KJUKYU_D_1_C20", "ﾔﾏﾓﾄ");
+				SideButton(form, "新規(&I)").PerformClick();
+				Application.DoEvents();
+				Enter(form, "KJUKYU_D_1_C15", "青木");
+				Enter(form, "KJUKYU_D_1_C20", "ｱｵｷ");
+				Assert.Equal(2, db.HOUSYU1.Count);
+
+				ClickInTurn("&OK", "&OK");
+				using (FormSort1 sort = new FormSort1(form, FormSort1.SortID.JUKYU))
+				{
+					All(sort).OfType<ComboBox>().First().SelectedItem = "フリガナ";
+					sort.ShowDialog();
+				}
+				Assert.Equal(new[] { "青木", "山本" }, db.KJUKYU1.Select("", "VIEWIDX").Select(r => r["C15"].ToString()).ToArray());
+
+				SideButton(form, "検索(&R)").PerformClick();
+				Application.DoEvents();
+				FormRecipientSerch search = Application.OpenForms.OfType<FormRecipientSerch>().Single();
+				All(search).OfType<ComboBox>().First().SelectedItem = "氏名";
+				All(search).OfType<DialogTextBox>().First().Text = "山本";
+				All(search).OfType<Button>().First(b => b.Name == "buttonRefine").PerformClick();
+				Application.DoEvents();
+				Assert.Equal(new[] { false, true }, form.dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.Visible).ToArray());
+				search.Close();
+				SideButton(form, "絞込解除(&C)").PerformClick();
+				Assert.True(form.dataGridView1.Rows.Cast<DataGridViewRow>().All(r => r.Visible));
+			});
+		}
 	}
 }
