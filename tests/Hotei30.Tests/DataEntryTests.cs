@@ -124,8 +124,11 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal(1, row.C20);
 				Assert.Equal(1, row.C23);
 
-				// A number cell keeps its value when the text is not a number; a text cell is cut at MaxInt.
+				// A number cell keeps its value when the text is not a number or has more digits than MaxInt;
+				// a text cell is cut at MaxInt.
 				Enter(form, "KSYAIN_D_1_C11", "abc");
+				Assert.Equal(1234m, row.C11);
+				Enter(form, "KSYAIN_D_1_C11", new string('9', form.GetCell("KSYAIN_D_1_C11").MaxInt + 1));
 				Assert.Equal(1234m, row.C11);
 				Cell name = form.GetCell("KSYAIN_D_1_C14");
 				Enter(form, "KSYAIN_D_1_C14", new string('山', name.MaxInt));

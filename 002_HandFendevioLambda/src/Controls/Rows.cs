@@ -371,7 +371,8 @@ namespace Hand.Fendevio.Lambda.Controls
 			{
 				value = value.Replace(",", "").Trim();
 				decimal d;
-				if (value != "" && !decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out d)) value = GetInputText(cell_, recordNum_);
+				// 数値でないとき、桁数（整数部 MaxInt・小数部 MaxDec）を超えるときは元の値のままにします。
+				if (value != "" && (!decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out d) || !IsInDigits(cell_, d))) value = GetInputText(cell_, recordNum_);
 				if (value == "" && !cell_.StringNum) value = "0";
 			}
 			bool isNoChangeBeforeCalc = !(editor_ is laComboBox) || ((laComboBox)editor_).IsNoChangeBeforeCalc;
@@ -383,6 +384,16 @@ namespace Hand.Fendevio.Lambda.Controls
 			SetData(cell_.FieldName, recordNum_, e.Value);
 			if (CalculatedCell != null) CalculatedCell(this, new CalcEventArgs(cell_.FieldName, e.Value));
 			Invalidate();
+		}
+
+		/// <summary>
+		/// 数値がセルの桁数（整数部 MaxInt 桁・小数部 MaxDec 桁。MaxInt が0以下なら制限なし）に収まるか
+		/// </summary>
+		private static bool IsInDigits(Cell cell_, decimal d_)
+		{
+			if (cell_.MaxInt <= 0) return true;
+			decimal a = Math.Abs(d_);
+			return Math.Truncate(a).ToString(CultureInfo.InvariantCulture).Length <= cell_.MaxInt && decimal.Round(a, cell_.MaxDec) == a;
 		}
 
 		/// <summary>
