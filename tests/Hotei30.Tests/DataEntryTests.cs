@@ -118,7 +118,14 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Enter(form, "KSYAIN_D_1_C11", "1,234");
 				Enter(form, "KSYAIN_D_1_C14", "山田　太郎");
 				Enter(form, "KSYAIN_D_1_C20", "1");
+
+				// The calculated A_ attribute decides input or display: 普通徴収の切替理由 opens with 普通徴収.
+				form.MoveFieldNo("KSYAIN_D_1_C40");
+				Application.DoEvents();
+				Assert.Null(form.Row.Editor);
 				Enter(form, "KSYAIN_D_1_C23", "1");
+				Enter(form, "KSYAIN_D_1_C40", "退職");
+				Assert.Equal("退職", row.C40);
 				Assert.Equal(1234m, row.C11);
 				Assert.Equal("山田　太郎", row.C14);
 				Assert.Equal(1, row.C20);

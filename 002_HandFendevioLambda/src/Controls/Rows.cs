@@ -179,6 +179,33 @@ namespace Hand.Fendevio.Lambda.Controls
 		}
 
 		/// <summary>
+		/// セルの属性。レコードの A_ 列（_T_ / X_ は項目の属性）が 0（通常）ならセルの Attribute、
+		/// 1（表示のみ）は Read、5（非表示）は GRAY、それ以外（入力・確定・計算値の上書き）は Input です。
+		/// </summary>
+		/// <param name="cell_">セル</param>
+		/// <param name="recordNum_">レコード番号</param>
+		/// <returns>Read・GRAY・Input のいずれか</returns>
+		public FieldAttribute GetAttribute(Cell cell_, int recordNum_)
+		{
+			FieldAttribute a = FieldAttribute.NORMAL;
+			string[] s = cell_.FieldName.Split('_');
+			if (s.Length >= 4 && s[1] == "D")
+			{
+				if (_dataRows != null && recordNum_ >= 0 && recordNum_ < _dataRows.Length && _dataRows[recordNum_].Table.Columns.Contains("A_" + s[3]))
+				{
+					a = (FieldAttribute)Convert.ToByte(_dataRows[recordNum_]["A_" + s[3]]);
+				}
+			}
+			else if (this.DataManager != null)
+			{
+				a = this.DataManager[cell_.FieldName].A;
+			}
+			if (a == FieldAttribute.NORMAL) return cell_.Attribute == FieldAttribute.Read ? FieldAttribute.Read : FieldAttribute.Input;
+			if (a == FieldAttribute.DISPLAY || a == FieldAttribute.GRAY) return a;
+			return FieldAttribute.Input;
+		}
+
+		/// <summary>
 		/// フィールド番号のセルを取得します。
 		/// </summary>
 		/// <param name="fno_">フィールド番号</param>
@@ -280,7 +307,7 @@ namespace Hand.Fendevio.Lambda.Controls
 		{
 			Cell c = this.ActiveCell;
 			if (_editor != null) ((IInputCompo)_editor).LeaveCell();
-			if (c == null || c.Attribute == FieldAttribute.Read) return;
+			if (c == null || GetAttribute(c, this.ActiveRecordNum) == FieldAttribute.Read) return;
 
 			if (c.Editor != "")
 			{
@@ -600,8 +627,9 @@ namespace Hand.Fendevio.Lambda.Controls
 				foreach (Cell c in _cells)
 				{
 					Rectangle rect = CellRectangle(c.Location, c.Size, ox, oy);
-					string text = Row.GetDisplayValue(c, GetData(c.FieldName, r));
-					Color fore = c.Attribute == FieldAttribute.Read ? this.CalcColor : LaColorIndex.IndexFGInput;
+					FieldAttribute attribute = GetAttribute(c, r);
+					string text = attribute == FieldAttribute.GRAY ? "" : Row.GetDisplayValue(c, GetData(c.FieldName, r));
+					Color fore = attribute != FieldAttribute.Input ? this.CalcColor : LaColorIndex.IndexFGInput;
 					TextFormatFlags align = c.ValueType == ValueType.文字列 || c.StringNum ? TextFormatFlags.Left : TextFormatFlags.Right;
 					using (var b = new SolidBrush(back))
 					{
