@@ -83,7 +83,7 @@ namespace Hand.Fendevio.Lambda.Controls
 		}
 
 		/// <summary>
-		/// 移動のキー（リストを開いていないときの ↑↓ を含む）でセルを移動し、Esc で入力を取り消します。
+		/// 移動のキー（リストを開いていないときの ↑↓ を含む。Alt+↓ はリストを開きます）でセルを移動し、Esc で入力を取り消します。
 		/// </summary>
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
@@ -96,7 +96,7 @@ namespace Hand.Fendevio.Lambda.Controls
 					e.Handled = e.SuppressKeyPress = true;
 					return;
 				}
-				if (!this.DroppedDown && rows.MoveByKey(e))
+				if (!this.DroppedDown && !e.Alt && rows.MoveByKey(e))
 				{
 					e.Handled = e.SuppressKeyPress = true;
 					return;
