@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using System.Reflection;
 
 namespace Hand.Fendevio.Lambda
 {
@@ -151,6 +152,7 @@ namespace Hand.Fendevio.Lambda
 
 		/// <summary>
 		/// 行のリスト。行に設定されていなければダミー行（項目全体）のリスト、それも無ければリスト定義（ListManager）の内容。
+		/// 行から作るリストは計算マネージャーの public static GetList(DataManager, string, DataRow) が返し（null なら次へ）、
 		/// リスト定義の名前は getListNameProc が行の値から決め（空なら項目名）、電子申告のリストは getDenshiListProc が作ります
 		/// </summary>
 		/// <param name="row_">行（単一項目は Utility.GetDummyDataRow()）</param>
@@ -162,6 +164,12 @@ namespace Hand.Fendevio.Lambda
 				string[,] list;
 				if (_dataManager.Lists.TryGetValue(_fieldName, out lists)
 					&& (lists.TryGetValue(row_ ?? Utility.GetDummyDataRow(), out list) || lists.TryGetValue(Utility.GetDummyDataRow(), out list)))
+				{
+					return list;
+				}
+				MethodInfo getList = _dataManager.CalcManager == null ? null : _dataManager.CalcManager.GetType().GetMethod("GetList",
+					BindingFlags.Public | BindingFlags.Static, null, new Type[] { typeof(DataManager), typeof(string), typeof(DataRow) }, null);
+				if (getList != null && row_ != null && (list = (string[,])getList.Invoke(null, new object[] { _dataManager, _fieldName, row_ })) != null)
 				{
 					return list;
 				}

@@ -126,6 +126,17 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Enter(form, "KSYAIN_D_1_C23", "1");
 				Enter(form, "KSYAIN_D_1_C40", "退職");
 				Assert.Equal("退職", row.C40);
+
+				// 符号 lists the reasons registered for the employee's municipality.
+				DB.KSITYO1Row sityo = ((DB)form.D.T).KSITYO1.NewKSITYO1Row();
+				sityo.C1 = 7;
+				sityo.C69 = "A";
+				sityo.C70 = "転勤";
+				((DB)form.D.T).KSITYO1.AddKSITYO1Row(sityo);
+				row.C2 = 7;
+				form.MoveFieldNo("KSYAIN_D_1_C39");
+				Application.DoEvents();
+				Assert.Contains(Assert.IsType<laComboBox>(form.Row.Editor).Items.Cast<string>(), i => i.StartsWith("A ") && i.EndsWith("転勤"));
 				Assert.Equal(1234m, row.C11);
 				Assert.Equal("山田　太郎", row.C14);
 				Assert.Equal(1, row.C20);
