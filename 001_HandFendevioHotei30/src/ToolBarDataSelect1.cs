@@ -30,6 +30,35 @@ namespace Hand.Fendevio.Hotei30
             this.buttonList.Click += new EventHandler(mdi_.ToolBarExecuteList);
             this.buttonAcceptance.Click += new EventHandler(mdi_.ToolBarExecuteAcceptance);
             this.buttonTeisyutu.Click += new EventHandler(mdi_.ToolBarExecuteTeisyutuKubun);
+
+            // ボタンの表題にあるショートカットは、画面のどこにフォーカスがあっても押せる
+            mdi_.KeyPreview = true;
+            mdi_.KeyDown += new KeyEventHandler(mdi_KeyDown);
+        }
+
+        /// <summary>
+        /// ショートカット（Ctrl+英字）で、表示して使えるボタンを押します
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void mdi_KeyDown(object sender, KeyEventArgs e)
+        {
+            Button button = null;
+            switch (e.KeyData)
+            {
+                case Keys.Control | Keys.B:
+                    button = this.buttonList;
+                    break;
+                case Keys.Control | Keys.I:
+                    button = this.buttonAcceptance;
+                    break;
+                case Keys.Control | Keys.E:
+                    button = this.buttonTeisyutu;
+                    break;
+            }
+            if (button == null || !button.Visible || !button.Enabled) return;
+            e.Handled = e.SuppressKeyPress = true;
+            button.PerformClick();
         }
 
         #region コンポーネント デザイナで生成されたコード
