@@ -119,6 +119,9 @@ namespace Hand.Fendevio.Lambda.Controls
 			set
 			{
 				_gridType = value;
+				// 表型は明細のレコード（社員など）を横に並べます
+				this.meisai.IsHorizontal = value == MeisaiType.TableType;
+				this.meisai.AdjustSize();
 				PerformLayout();
 			}
 		}

@@ -92,6 +92,11 @@ namespace Hand.Fendevio.Lambda.Controls
 		public Color AlternatingRowColor { get; set; }
 
 		/// <summary>
+		/// レコードを横に並べるか（表型の RowList の明細）
+		/// </summary>
+		internal bool IsHorizontal { get; set; }
+
+		/// <summary>
 		/// 現在のセル
 		/// </summary>
 		public Cell ActiveCell { get; private set; }
@@ -329,8 +334,8 @@ namespace Hand.Fendevio.Lambda.Controls
 			Control editor = FindEditor(list.Length > 0 ? typeof(laComboBox).Name : typeof(laTextBox).Name);
 			if (editor == null) return;
 
-			Size rs = RecordSize();
-			Rectangle rect = CellRectangle(c.Location, c.Size, 0f, this.ActiveRecordNum * rs.Height * LineHeight);
+			PointF o = RecordOffset(this.ActiveRecordNum);
+			Rectangle rect = CellRectangle(c.Location, c.Size, o.X, o.Y);
 			var e = new SizeChangeEventArgs(c.FieldName, rect.Width);
 			if (InputAreaSizeChange != null) InputAreaSizeChange(this, e);
 			if (e.Handled) rect.Width = e.Width;
@@ -425,7 +430,9 @@ namespace Hand.Fendevio.Lambda.Controls
 
 		/// <summary>
 		/// キーでセルを移動します（入力コンポーネントの KeyDown から呼びます）。
-		/// Enter・Tab は MoveNext、Shift+Tab は MovePrev、↑↓ は MoveUp / MoveDown（空なら前後のレコード）へ移ります。
+		/// Enter・Tab は MoveNext、Shift+Tab は MovePrev、↑↓ は MoveUp / MoveDown、←→ は MoveLeft / MoveRight へ移ります。
+		/// 空のときは、縦に並べたレコードでは ↑↓ が前後のレコード（←→ は移動しない）、
+		/// 横に並べたレコードでは ↑↓ が MovePrev / MoveNext、←→ が前後のレコードです。
 		/// </summary>
 		/// <param name="k_">キー</param>
 		/// <returns>移動のキーなら true</returns>
@@ -439,8 +446,10 @@ namespace Hand.Fendevio.Lambda.Controls
 			{
 				case Keys.Return: target = c.MoveNext; break;
 				case Keys.Tab: target = k_.Shift ? c.MovePrev : c.MoveNext; break;
-				case Keys.Up: target = c.MoveUp; if (target == "") { target = c.FieldName; record--; } break;
-				case Keys.Down: target = c.MoveDown; if (target == "") { target = c.FieldName; record++; } break;
+				case Keys.Up: target = c.MoveUp; if (target == "" && this.IsHorizontal) target = c.MovePrev; else if (target == "") { target = c.FieldName; record--; } break;
+				case Keys.Down: target = c.MoveDown; if (target == "" && this.IsHorizontal) target = c.MoveNext; else if (target == "") { target = c.FieldName; record++; } break;
+				case Keys.Left: target = c.MoveLeft; if (target == "" && !this.IsHorizontal) return false; if (target == "") { target = c.FieldName; record--; } break;
+				case Keys.Right: target = c.MoveRight; if (target == "" && !this.IsHorizontal) return false; if (target == "") { target = c.FieldName; record++; } break;
 				default: return false;
 			}
 			var e = new MoveEventArgs(c.FieldName, k_);
@@ -590,14 +599,23 @@ namespace Hand.Fendevio.Lambda.Controls
 		}
 
 		/// <summary>
+		/// レコードを表示する位置（横並びなら左から、それ以外は上から順）
+		/// </summary>
+		private PointF RecordOffset(int recordNum_)
+		{
+			Size rs = RecordSize();
+			return this.IsHorizontal ? new PointF(recordNum_ * rs.Width * UnitWidth, 0f) : new PointF(0f, recordNum_ * rs.Height * LineHeight);
+		}
+
+		/// <summary>
 		/// 全レコードが入る大きさにします。
 		/// </summary>
 		internal void AdjustSize()
 		{
 			Size rs = RecordSize();
 			int n = Math.Max(1, RecordCount());
-			int w = (int)Math.Ceiling(rs.Width * UnitWidth) + 1;
-			int h = (int)Math.Ceiling(rs.Height * LineHeight * n) + 1;
+			int w = (int)Math.Ceiling(rs.Width * UnitWidth * (this.IsHorizontal ? n : 1)) + 1;
+			int h = (int)Math.Ceiling(rs.Height * LineHeight * (this.IsHorizontal ? 1 : n)) + 1;
 			this.Size = new Size(w, h);
 		}
 
@@ -608,13 +626,11 @@ namespace Hand.Fendevio.Lambda.Controls
 		{
 			base.OnPaint(e);
 			Graphics g = e.Graphics;
-			float lh = LineHeight;
-			Size rs = RecordSize();
 			int n = Math.Max(1, RecordCount());
 			for (int r = 0; r < n; r++)
 			{
-				float ox = 0f;
-				float oy = r * rs.Height * lh;
+				float ox = RecordOffset(r).X;
+				float oy = RecordOffset(r).Y;
 				Color back = (r % 2 == 1 && !AlternatingRowColor.IsEmpty) ? AlternatingRowColor : Color.White;
 				foreach (FixedCell fc in _fixedCells)
 				{
@@ -650,11 +666,11 @@ namespace Hand.Fendevio.Lambda.Controls
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			Size rs = RecordSize();
-			int r = (int)(e.Y / (rs.Height * LineHeight));
-			float oy = r * rs.Height * LineHeight;
+			int r = this.IsHorizontal ? (int)(e.X / (rs.Width * UnitWidth)) : (int)(e.Y / (rs.Height * LineHeight));
+			PointF o = RecordOffset(r);
 			foreach (Cell c in _cells)
 			{
-				if (!CellRectangle(c.Location, c.Size, 0f, oy).Contains(e.Location)) continue;
+				if (!CellRectangle(c.Location, c.Size, o.X, o.Y).Contains(e.Location)) continue;
 				MoveFieldNo(c.FieldName, r);
 				if (!this.ContainsFocus) this.Focus();
 				if (EnterCell != null) EnterCell(this, EventArgs.Empty);

@@ -91,7 +91,10 @@ namespace Hand.Fendevio.Lambda.Controls
 					e.Handled = e.SuppressKeyPress = true;
 					return;
 				}
-				if (!(this.Multiline && e.KeyCode != Keys.Tab) && rows.MoveByKey(e))
+				// ←→ は文字の端（選択なし）にあるときだけセルを移動します。
+				bool isInText = (e.KeyCode == Keys.Left || e.KeyCode == Keys.Right) && this.SelectionLength > 0
+					|| e.KeyCode == Keys.Left && this.SelectionStart > 0 || e.KeyCode == Keys.Right && this.SelectionStart < this.TextLength;
+				if (!(this.Multiline && e.KeyCode != Keys.Tab) && !isInText && rows.MoveByKey(e))
 				{
 					e.Handled = e.SuppressKeyPress = true;
 					return;
