@@ -6,7 +6,7 @@ exe=001_HandFendevioHotei30/bin/Debug/net48/Hotei30.exe
 if [ ! -f "$exe" ] || [ -n "$(find 001_HandFendevioHotei30 002_HandFendevioLambda stubs -newer "$exe" \( -name '*.cs' -o -name '*.csproj' -o -name '*.xsd' -o -name '*.xml' -o -name '*.resx' \) -print -quit)" ]; then
   dotnet build Hotei30.sln
 fi
-export MONO_IOMAP=all
+export MONO_IOMAP=all FONTCONFIG_FILE="$PWD/fonts.conf"
 # the help viewer stand-in (for Adobe Reader) registers itself where ShowHelp looks for the viewer
 mono stubs/HelpViewer/bin/Debug/net48/AcroRd32.exe /register || true
 cd "$(dirname "$exe")"

@@ -92,6 +92,11 @@ namespace Hand.Fendevio.Lambda.Controls
 		public Color AlternatingRowColor { get; set; }
 
 		/// <summary>
+		/// レコードを横に並べるか（表型の RowList の明細）
+		/// </summary>
+		internal bool IsHorizontal { get; set; }
+
+		/// <summary>
 		/// 現在のセル
 		/// </summary>
 		public Cell ActiveCell { get; private set; }
@@ -176,6 +181,33 @@ namespace Hand.Fendevio.Lambda.Controls
 				return;
 			}
 			if (this.DataManager != null) this.DataManager[fieldName_].SS = value_;
+		}
+
+		/// <summary>
+		/// セルの属性。レコードの A_ 列（_T_ / X_ は項目の属性）が 0（通常）ならセルの Attribute、
+		/// 1（表示のみ）は Read、5（非表示）は GRAY、それ以外（入力・確定・計算値の上書き）は Input です。
+		/// </summary>
+		/// <param name="cell_">セル</param>
+		/// <param name="recordNum_">レコード番号</param>
+		/// <returns>Read・GRAY・Input のいずれか</returns>
+		public FieldAttribute GetAttribute(Cell cell_, int recordNum_)
+		{
+			FieldAttribute a = FieldAttribute.NORMAL;
+			string[] s = cell_.FieldName.Split('_');
+			if (s.Length >= 4 && s[1] == "D")
+			{
+				if (_dataRows != null && recordNum_ >= 0 && recordNum_ < _dataRows.Length && _dataRows[recordNum_].Table.Columns.Contains("A_" + s[3]))
+				{
+					a = (FieldAttribute)Convert.ToByte(_dataRows[recordNum_]["A_" + s[3]]);
+				}
+			}
+			else if (this.DataManager != null)
+			{
+				a = this.DataManager[cell_.FieldName].A;
+			}
+			if (a == FieldAttribute.NORMAL) return cell_.Attribute == FieldAttribute.Read ? FieldAttribute.Read : FieldAttribute.Input;
+			if (a == FieldAttribute.DISPLAY || a == FieldAttribute.GRAY) return a;
+			return FieldAttribute.Input;
 		}
 
 		/// <summary>
@@ -280,7 +312,7 @@ namespace Hand.Fendevio.Lambda.Controls
 		{
 			Cell c = this.ActiveCell;
 			if (_editor != null) ((IInputCompo)_editor).LeaveCell();
-			if (c == null || c.Attribute == FieldAttribute.Read) return;
+			if (c == null || GetAttribute(c, this.ActiveRecordNum) == FieldAttribute.Read) return;
 
 			if (c.Editor != "")
 			{
@@ -289,6 +321,8 @@ namespace Hand.Fendevio.Lambda.Controls
 				if (own == null) return;
 				Point p = this.PointToClient(own.Parent.PointToScreen(own.Location));
 				_editor = own;
+				// 行の背景色（罫線の色）にならないよう、置いていた場所の背景色のままにします。
+				own.BackColor = own.BackColor;
 				own.Parent = this;
 				own.Location = p;
 				if (own is laCheckBox) ((laCheckBox)own).BeginInput(this, c, this.ActiveRecordNum);
@@ -300,8 +334,8 @@ namespace Hand.Fendevio.Lambda.Controls
 			Control editor = FindEditor(list.Length > 0 ? typeof(laComboBox).Name : typeof(laTextBox).Name);
 			if (editor == null) return;
 
-			Size rs = RecordSize();
-			Rectangle rect = CellRectangle(c.Location, c.Size, 0f, this.ActiveRecordNum * rs.Height * LineHeight);
+			PointF o = RecordOffset(this.ActiveRecordNum);
+			Rectangle rect = CellRectangle(c.Location, c.Size, o.X, o.Y);
 			var e = new SizeChangeEventArgs(c.FieldName, rect.Width);
 			if (InputAreaSizeChange != null) InputAreaSizeChange(this, e);
 			if (e.Handled) rect.Width = e.Width;
@@ -317,6 +351,28 @@ namespace Hand.Fendevio.Lambda.Controls
 			else
 			{
 				((laTextBox)editor).BeginInput(this, c, this.ActiveRecordNum);
+			}
+		}
+
+		/// <summary>
+		/// セル専用のコントロールを直接クリックしたとき、そのコントロールを Cell.Editor に持つセルの入力を始めます
+		/// （入力コンポーネントの Enter から呼びます）。
+		/// </summary>
+		/// <param name="editor_">セル専用のコントロール</param>
+		internal static void EnterEditor(Control editor_)
+		{
+			if (_editor == editor_ || editor_.FindForm() == null) return;
+			Rows rows = FindRowsByEditor(editor_.FindForm(), editor_.Name);
+			if (rows == null) return;
+			foreach (Cell c in rows._cells)
+			{
+				if (c.Editor != editor_.Name) continue;
+				rows.ActiveCell = c;
+				rows.ActiveRecordNum = Math.Max(0, rows.ActiveRecordNum);
+				rows.Invalidate();
+				rows.BeginInput();
+				if (rows.EnterCell != null) rows.EnterCell(rows, EventArgs.Empty);
+				return;
 			}
 		}
 
@@ -347,7 +403,8 @@ namespace Hand.Fendevio.Lambda.Controls
 			{
 				value = value.Replace(",", "").Trim();
 				decimal d;
-				if (value != "" && !decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out d)) value = GetInputText(cell_, recordNum_);
+				// 数値でないとき、桁数（整数部 MaxInt・小数部 MaxDec）を超えるときは元の値のままにします。
+				if (value != "" && (!decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out d) || !IsInDigits(cell_, d))) value = GetInputText(cell_, recordNum_);
 				if (value == "" && !cell_.StringNum) value = "0";
 			}
 			bool isNoChangeBeforeCalc = !(editor_ is laComboBox) || ((laComboBox)editor_).IsNoChangeBeforeCalc;
@@ -362,8 +419,20 @@ namespace Hand.Fendevio.Lambda.Controls
 		}
 
 		/// <summary>
+		/// 数値がセルの桁数（整数部 MaxInt 桁・小数部 MaxDec 桁。MaxInt が0以下なら制限なし）に収まるか
+		/// </summary>
+		private static bool IsInDigits(Cell cell_, decimal d_)
+		{
+			if (cell_.MaxInt <= 0) return true;
+			decimal a = Math.Abs(d_);
+			return Math.Truncate(a).ToString(CultureInfo.InvariantCulture).Length <= cell_.MaxInt && decimal.Round(a, cell_.MaxDec) == a;
+		}
+
+		/// <summary>
 		/// キーでセルを移動します（入力コンポーネントの KeyDown から呼びます）。
-		/// Enter・Tab は MoveNext、Shift+Tab は MovePrev、↑↓ は MoveUp / MoveDown（空なら前後のレコード）へ移ります。
+		/// Enter・Tab は MoveNext、Shift+Tab は MovePrev、↑↓ は MoveUp / MoveDown、←→ は MoveLeft / MoveRight へ移ります。
+		/// 空のときは、縦に並べたレコードでは ↑↓ が前後のレコード（←→ は移動しない）、
+		/// 横に並べたレコードでは ↑↓ が MovePrev / MoveNext、←→ が前後のレコードです。
 		/// </summary>
 		/// <param name="k_">キー</param>
 		/// <returns>移動のキーなら true</returns>
@@ -377,8 +446,10 @@ namespace Hand.Fendevio.Lambda.Controls
 			{
 				case Keys.Return: target = c.MoveNext; break;
 				case Keys.Tab: target = k_.Shift ? c.MovePrev : c.MoveNext; break;
-				case Keys.Up: target = c.MoveUp; if (target == "") { target = c.FieldName; record--; } break;
-				case Keys.Down: target = c.MoveDown; if (target == "") { target = c.FieldName; record++; } break;
+				case Keys.Up: target = c.MoveUp; if (target == "" && this.IsHorizontal) target = c.MovePrev; else if (target == "") { target = c.FieldName; record--; } break;
+				case Keys.Down: target = c.MoveDown; if (target == "" && this.IsHorizontal) target = c.MoveNext; else if (target == "") { target = c.FieldName; record++; } break;
+				case Keys.Left: target = c.MoveLeft; if (target == "" && !this.IsHorizontal) return false; if (target == "") { target = c.FieldName; record--; } break;
+				case Keys.Right: target = c.MoveRight; if (target == "" && !this.IsHorizontal) return false; if (target == "") { target = c.FieldName; record++; } break;
 				default: return false;
 			}
 			var e = new MoveEventArgs(c.FieldName, k_);
@@ -453,6 +524,21 @@ namespace Hand.Fendevio.Lambda.Controls
 		}
 
 		/// <summary>
+		/// Cell.Editor にコントロール名を書いたセルを持つ行を探します。
+		/// </summary>
+		private static Rows FindRowsByEditor(Control control_, string name_)
+		{
+			foreach (Control ctrl in control_.Controls)
+			{
+				Rows rows = ctrl as Rows;
+				if (rows != null && rows._cells.Exists(c => c.Editor == name_)) return rows;
+				rows = FindRowsByEditor(ctrl, name_);
+				if (rows != null) return rows;
+			}
+			return null;
+		}
+
+		/// <summary>
 		/// フィールド番号のセルを持つ行を探します。
 		/// </summary>
 		private static Rows FindRows(Control control_, string fno_)
@@ -513,14 +599,23 @@ namespace Hand.Fendevio.Lambda.Controls
 		}
 
 		/// <summary>
+		/// レコードを表示する位置（横並びなら左から、それ以外は上から順）
+		/// </summary>
+		private PointF RecordOffset(int recordNum_)
+		{
+			Size rs = RecordSize();
+			return this.IsHorizontal ? new PointF(recordNum_ * rs.Width * UnitWidth, 0f) : new PointF(0f, recordNum_ * rs.Height * LineHeight);
+		}
+
+		/// <summary>
 		/// 全レコードが入る大きさにします。
 		/// </summary>
 		internal void AdjustSize()
 		{
 			Size rs = RecordSize();
 			int n = Math.Max(1, RecordCount());
-			int w = (int)Math.Ceiling(rs.Width * UnitWidth) + 1;
-			int h = (int)Math.Ceiling(rs.Height * LineHeight * n) + 1;
+			int w = (int)Math.Ceiling(rs.Width * UnitWidth * (this.IsHorizontal ? n : 1)) + 1;
+			int h = (int)Math.Ceiling(rs.Height * LineHeight * (this.IsHorizontal ? 1 : n)) + 1;
 			this.Size = new Size(w, h);
 		}
 
@@ -531,13 +626,11 @@ namespace Hand.Fendevio.Lambda.Controls
 		{
 			base.OnPaint(e);
 			Graphics g = e.Graphics;
-			float lh = LineHeight;
-			Size rs = RecordSize();
 			int n = Math.Max(1, RecordCount());
 			for (int r = 0; r < n; r++)
 			{
-				float ox = 0f;
-				float oy = r * rs.Height * lh;
+				float ox = RecordOffset(r).X;
+				float oy = RecordOffset(r).Y;
 				Color back = (r % 2 == 1 && !AlternatingRowColor.IsEmpty) ? AlternatingRowColor : Color.White;
 				foreach (FixedCell fc in _fixedCells)
 				{
@@ -550,8 +643,9 @@ namespace Hand.Fendevio.Lambda.Controls
 				foreach (Cell c in _cells)
 				{
 					Rectangle rect = CellRectangle(c.Location, c.Size, ox, oy);
-					string text = Row.GetDisplayValue(c, GetData(c.FieldName, r));
-					Color fore = c.Attribute == FieldAttribute.Read ? this.CalcColor : LaColorIndex.IndexFGInput;
+					FieldAttribute attribute = GetAttribute(c, r);
+					string text = attribute == FieldAttribute.GRAY ? "" : Row.GetDisplayValue(c, GetData(c.FieldName, r));
+					Color fore = attribute != FieldAttribute.Input ? this.CalcColor : LaColorIndex.IndexFGInput;
 					TextFormatFlags align = c.ValueType == ValueType.文字列 || c.StringNum ? TextFormatFlags.Left : TextFormatFlags.Right;
 					using (var b = new SolidBrush(back))
 					{
@@ -572,11 +666,11 @@ namespace Hand.Fendevio.Lambda.Controls
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			Size rs = RecordSize();
-			int r = (int)(e.Y / (rs.Height * LineHeight));
-			float oy = r * rs.Height * LineHeight;
+			int r = this.IsHorizontal ? (int)(e.X / (rs.Width * UnitWidth)) : (int)(e.Y / (rs.Height * LineHeight));
+			PointF o = RecordOffset(r);
 			foreach (Cell c in _cells)
 			{
-				if (!CellRectangle(c.Location, c.Size, 0f, oy).Contains(e.Location)) continue;
+				if (!CellRectangle(c.Location, c.Size, o.X, o.Y).Contains(e.Location)) continue;
 				MoveFieldNo(c.FieldName, r);
 				if (!this.ContainsFocus) this.Focus();
 				if (EnterCell != null) EnterCell(this, EventArgs.Empty);
