@@ -68,7 +68,7 @@ namespace Hand.Fendevio.Hotei30
             top = SetOption(lblYubin, cmbYubin, pattern.Yubin, !isKyuyo, top);
             top = SetOption(lblDate, cmbDate, pattern.Date, isSyain, top);
             grpMapping.Top = top + 4;
-            grpMapping.Height = ultraGroupBox1.Height - grpMapping.Top - 6;
+            grpMapping.Height = this.ClientSize.Height - titleLabel.Height - ultraGroupBox7.Height - grpMapping.Top - 6;
 
             SetMappingRows();
             foreach (MappingItem item in pattern.MappingData.Items)
@@ -481,7 +481,6 @@ namespace Hand.Fendevio.Hotei30
             // 
             // grpMapping
             // 
-            this.grpMapping.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.grpMapping.Controls.Add(this.panelMapping);
             this.grpMapping.Location = new System.Drawing.Point(12, 250);
             this.grpMapping.Name = "grpMapping";
@@ -503,8 +502,9 @@ namespace Hand.Fendevio.Hotei30
             // 
             // FormImportType
             // 
-            this.ClientSize = new System.Drawing.Size(520, 700);
+            this.ClientSize = new System.Drawing.Size(520, 640);
             this.Name = "FormImportType";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "インポート形式の設定";
             ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBox1)).EndInit();
             this.ultraGroupBox1.ResumeLayout(false);
