@@ -3496,7 +3496,7 @@ namespace Hand.Fendevio.Hotei30
                 switch (iodef_.Id)
                 {
                     case "KSITYO":
-                        iodef_.FormMDI_Main = new Table_KSITYO_1();
+                        iodef_.FormMDI_Main = new Table_KSITYO_2();
                         iodef_.TableName_Main = "KSITYO1";
                         iodef_.SortCol = "VIEWIDX";
                         break;

@@ -99,7 +99,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 		{
 			ConfigSetting setting = ConfigManager.GetInstance().Setting;
 			string oldInput = setting.InputDirectory;
-			HoteiImportPattern oldSyain = setting.HoteiSetting.Syain1, oldKyuyo = setting.HoteiSetting.Kyuyo1;
+			HoteiImportPattern oldSityou = setting.HoteiSetting.Sityou1, oldSyain = setting.HoteiSetting.Syain1, oldKyuyo = setting.HoteiSetting.Kyuyo1;
 			string folder = Path.Combine(Path.GetTempPath(), "Hotei30TextIO-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(folder);
 			setting.InputDirectory = folder;
@@ -119,6 +119,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 			finally
 			{
 				setting.InputDirectory = oldInput;
+				setting.HoteiSetting.Sityou1 = oldSityou;
 				setting.HoteiSetting.Syain1 = oldSyain;
 				setting.HoteiSetting.Kyuyo1 = oldKyuyo;
 				Directory.Delete(folder, true);
@@ -150,16 +151,18 @@ namespace Hand.Fendevio.Hotei30.Tests
 			Import(main, "給与データ", "", "", file);
 		}
 
-		/// <summary>Each employee's items that the export writes, with that employee's March salary.</summary>
+		/// <summary>The cities, then each employee's items that the export writes with that employee's March salary.</summary>
 		private static string[] Snapshot(DataManager D)
 		{
+			string[] sityo = { "C11", "C12", "C13", "C14", "C15" };
 			string[] syain = { "C11", "C12", "C13", "C14", "C15", "C16", "C17", "C18", "C20", "C23", "C33", "C28", "C29", "C30" };
-			return ((DB)D.T).KSYAIN1.Select("", "C11").Select(r =>
+			return ((DB)D.T).KSITYO1.Select("", "VIEWIDX").Select(r => string.Join("|", sityo.Select(c => r[c].ToString()))).Concat(
+				((DB)D.T).KSYAIN1.Select("", "C11").Select(r =>
 			{
 				DataRow march = ((DB)D.T).KMESAI1.Select("VIEWIDX=" + r["C1"]).Single();
 				return string.Join("|", syain.Select(c => r[c].ToString()))
 					+ "|" + string.Join("|", Enumerable.Range(1, 16).Select(i => march["C15" + i.ToString("00")].ToString()));
-			}).ToArray();
+			})).ToArray();
 		}
 
 		[Fact]
@@ -220,6 +223,12 @@ namespace Hand.Fendevio.Hotei30.Tests
 		{
 			WithNewData((main, D, folder) =>
 			{
+				// 市町村名, 郵便番号 (123-4567), 所在地
+				ConfigManager.GetInstance().Setting.HoteiSetting.Sityou1 = Pattern(1, 0, 1, 3, 2, 8, 3);
+				string cities = Path.Combine(folder, "市町村.csv");
+				File.WriteAllText(cities, "市町村名,郵便番号,所在地\r\n千代田区,100-8111,東京都千代田区九段南1-2-1\r\n渋谷区,150-8010,東京都渋谷区宇田川町1-1\r\n", ShiftJis);
+				FormMainTests.ClickWhenShown("&OK");
+				Import(main, "市町村情報", cities);
 				FormMainTests.ClickWhenShown("はい(&Y)");
 				FormMainTests.ClickWhenShown("&OK");
 				ImportEmployees(main, folder);
@@ -232,6 +241,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 				WhenShown<FormTextIO>(form =>
 				{
 					Find<Label>(form, "lblFileDirectory").Text = output;
+					Find<CheckBox>(form, "chkKSITYO").Checked = true;
 					Find<CheckBox>(form, "chkKSYAIN").Checked = true;
 					Find<CheckBox>(form, "chkKMESAI3").Checked = true;
 					form.BeginInvoke((MethodInvoker)(() => FormMainTests.All(form).OfType<Button>().First(b => b.Name == "buttonOK").PerformClick()));
@@ -241,16 +251,21 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Contains("テキストファイルの出力が完了しました", done);
 				Assert.False(D.Modified);
 				string[] before = Snapshot(D);
+				Assert.Contains(before, line => line.StartsWith("千代田区|100|8111|"));
 
 				// New data, then the written files read back with import patterns of the export's columns.
 				FormMainTests.ClickTool(main, "閉じる");
 				FormMainTests.ClickTool(main, "新規作成");
 				Assert.Equal(0, ((DB)D.T).KSYAIN1.Count);
 				HoteiSetting patterns = ConfigManager.GetInstance().Setting.HoteiSetting;
+				patterns.Sityou1 = Pattern(2, 0, 1, 1, 2, 2, 3, 4, 4, 5, 5, 6, 6, 7, 7);
+				patterns.Sityou1.Address = 1;
 				patterns.Syain1 = Pattern(2, 0, 1, 1, 2, 2, 3, 5, 4, 8, 5, 9, 6, 10, 7, 12, 8, 13, 9, 16, 11, 17, 12, 18, 15, 19, 16, 20, 17, 21, 18, 22, 19, 23, 20);
 				patterns.Syain1.Address = 1;
 				patterns.Syain1.Date = 0;
 				patterns.Kyuyo1 = Pattern(0, 0, 1, 1, 2, 2, 3, 3, 4, 5, 6, 6, 7, 7, 8, 8, 9, 12, 12, 13, 13, 14, 14, 17, 17);
+				FormMainTests.ClickWhenShown("&OK");
+				Import(main, "市町村情報", Path.Combine(output, "市町村.csv"));
 				FormMainTests.ClickWhenShown("&OK");
 				Import(main, "社員情報", Path.Combine(output, "社員.csv"));
 				FormMainTests.ClickWhenShown("&OK");
