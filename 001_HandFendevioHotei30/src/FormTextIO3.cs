@@ -97,6 +97,8 @@ namespace Hand.Fendevio.Hotei30
         {
             base.BeforeLoadFormSetting();
 
+            //見出しは読込むデータの種類を添えたタイトル
+            this.titleLabel.Text = this.Text;
             rdoFileTypeCSV.Checked = true;
 
             //給与・賞与は支給回ごとにファイルを指定する
@@ -280,6 +282,7 @@ namespace Hand.Fendevio.Hotei30
 
             if (IsKyuyoSyoyo)
             {
+                gridFiles.EndEdit();
                 foreach (DataGridViewRow row in gridFiles.Rows)
                 {
                     string fileName = Convert.ToString(row.Cells[1].Value).Trim();
