@@ -469,6 +469,10 @@ namespace Hand.Fendevio.Hotei30
                             break;
                         }
 
+                    case "スキーマチェック":
+                        SchemaCheck();
+                        break;
+
                     case "設定":
                         using (FormOptionSetting optionSettingForm = new FormOptionSetting())
                         {

@@ -10,6 +10,25 @@ namespace Hand.Fendevio.Hotei30
 	public partial class FormMain : FormMainBase
 	{
 		/// <summary>
+		/// 電子申告データのスキーマチェック：提出の対象とする帳票のデータをチェックし、エラー一覧を表示する
+		/// </summary>
+		private void SchemaCheck()
+		{
+			// チェックのために画面を作成しても、データの変更とはしない
+			bool modified = _dataManager.Modified;
+			_schemaClass = new SchemaClass(_dataManager);
+			_schemaIkkatsu = new SchemaIkkatsuCheck(_dataManager, _schemaClass, ucSchemaError, TyohyoKobetuCheck, SetCellValue, TyohyoOpen, GetForm);
+			int count = _schemaIkkatsu.Execute(_dataManager.T.Tables["MainMenu"]);
+			_dataManager.Modified = modified;
+
+			this.dockableWindow1.Visible = count > 0;
+			if (count == 0)
+			{
+				FendevioCommon2.MessageManager.SimpleMessageShow("電子申告データのチェック", "エラーはありません。", "", "", FendevioCommon2.MessageIconType.Information);
+			}
+		}
+
+		/// <summary>
 		/// Returns null when the report has no records yet or the id is unknown; callers must
 		/// handle a null form.
 		/// </summary>

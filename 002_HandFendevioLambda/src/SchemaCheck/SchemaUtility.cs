@@ -1,4 +1,4 @@
-using System;
+using System.Collections.Generic;
 
 using Hand.Fendevio.Lambda;
 
@@ -9,6 +9,15 @@ namespace Hand.Fendevio.SchemaCheck
 	/// </summary>
 	public static class SchemaUtility
 	{
+		#region 定数
+
+		/// <summary>
+		/// eLTAX のメールアドレスの最大文字数
+		/// </summary>
+		private const int MAIL_ADDRESS_MAX_LENGTH = 64;
+
+		#endregion
+
 		#region パブリックメソッド
 
 		/// <summary>
@@ -17,7 +26,8 @@ namespace Hand.Fendevio.SchemaCheck
 		/// <param name="D">データ管理</param>
 		public static bool IsExistKZKIHOData(DataManager D)
 		{
-			throw new NotImplementedException("E-filing checks and output");
+			// 税理士情報（KZKIHO_T_～）のいずれかに 0・空以外の値があればデータあり
+			return D.IsExistHashData("KZKIHO", new Dictionary<string, string>(), new List<string>(D.Values.Keys));
 		}
 
 		/// <summary>
@@ -27,7 +37,26 @@ namespace Hand.Fendevio.SchemaCheck
 		/// <returns>合えば空文字、合わなければエラー内容</returns>
 		public static string CheckMailAddress_eLTAX(string mailAddress_)
 		{
-			throw new NotImplementedException("E-filing checks and output");
+			if (mailAddress_.Length > MAIL_ADDRESS_MAX_LENGTH)
+			{
+				return "メールアドレスは" + MAIL_ADDRESS_MAX_LENGTH + "文字以内で入力してください。";
+			}
+			foreach (char c in mailAddress_)
+			{
+				// 半角英数字と記号（. - _ @）のみ
+				if (!((c >= 'a' && c <= 'z') || (c >= 'A' && c <= 'Z') || (c >= '0' && c <= '9') || c == '.' || c == '-' || c == '_' || c == '@'))
+				{
+					return "メールアドレスは半角英数字と記号（. - _ @）で入力してください。";
+				}
+			}
+			string[] parts = mailAddress_.Split('@');
+			// 「@」は一つ、その前後は空でなく、ドメインは「.」で区切られ空の部分がない
+			if (parts.Length != 2 || parts[0] == "" || parts[1].IndexOf('.') < 0
+				|| parts[1].StartsWith(".") || parts[1].EndsWith(".") || parts[1].Contains(".."))
+			{
+				return "メールアドレスの形式が正しくありません。";
+			}
+			return "";
 		}
 
 		#endregion
