@@ -1,0 +1,171 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+using Hand.Fendevio.SchemaCheck;
+using Xunit;
+
+namespace Hand.Fendevio.Hotei30.Tests
+{
+	/// <summary>
+	/// E-filing: the eLTax mail rule behind the DKIHON mail status, which reports go into a submission,
+	/// the batch check started from the main window with its error list leading to the field, and the
+	/// KSITYO eLTax city code turning into its name.
+	/// </summary>
+	[Collection("CalculateMain")]
+	public class EFilingTests
+	{
+		/// <summary>Starts the program as the trial version with new data, as the user does.</summary>
+		private static FormMain StartWithNewData()
+		{
+			FormMainTests.ClickWhenShown("体験版で起動(&O)");
+			FormMain main = new FormMain();
+			main.Show();
+			FormMainTests.ClickTool(main, "新規作成");
+			return main;
+		}
+
+		/// <summary>Closes the program, answering no to saving the changed data.</summary>
+		private static void CloseWithoutSaving(FormMain main)
+		{
+			FormMainTests.ClickWhenShown("いいえ(&N)");
+			main.Close();
+		}
+
+		private static DataManager Data(FormMain main)
+		{
+			return ((UserControlDataList)FormMainTests.All(main).First(c => c is UserControlDataList)).DataManager;
+		}
+
+		[Fact]
+		public void MailAddress_FollowsTheELTaxRuleAndSetsTheDKIHONMailStatus()
+		{
+			Assert.Equal("", SchemaUtility.CheckMailAddress_eLTAX("hotei.tanto-1_a@example.co.jp"));
+			Assert.NotEqual("", SchemaUtility.CheckMailAddress_eLTAX("tanto@example"));
+			Assert.NotEqual("", SchemaUtility.CheckMailAddress_eLTAX("tanto@@example.jp"));
+			Assert.NotEqual("", SchemaUtility.CheckMailAddress_eLTAX("@example.jp"));
+			Assert.NotEqual("", SchemaUtility.CheckMailAddress_eLTAX("tanto@example..jp"));
+			Assert.NotEqual("", SchemaUtility.CheckMailAddress_eLTAX("たんとう@example.jp"));
+			Assert.NotEqual("", SchemaUtility.CheckMailAddress_eLTAX("tan to@example.jp"));
+			Assert.NotEqual("", SchemaUtility.CheckMailAddress_eLTAX(new string('a', 54) + "@example.jp"));
+			Assert.Equal("", SchemaUtility.CheckMailAddress_eLTAX(new string('a', 53) + "@example.jp"));
+
+			FormMain main = StartWithNewData();
+			try
+			{
+				DataManager D = Data(main);
+				D["DKIHON_T_1_1_3"].S = "tanto@example.jp";
+				Assert.Equal(2, D["DKIHON_T_1_1_5"].I);
+				D["DKIHON_T_1_1_4"].S = "tanto@example.com";
+				Assert.Equal(4, D["DKIHON_T_1_1_5"].I);
+				D["DKIHON_T_1_1_4"].S = "tanto@example.jp";
+				Assert.Equal(1, D["DKIHON_T_1_1_5"].I);
+				D["DKIHON_T_1_1_3"].S = "tanto@example";
+				D["DKIHON_T_1_1_4"].S = "tanto@example";
+				Assert.Equal(3, D["DKIHON_T_1_1_5"].I);
+			}
+			finally
+			{
+				CloseWithoutSaving(main);
+			}
+		}
+
+		[Fact]
+		public void TyohyoKobetuCheck_IncludesTaxAccountantProxyAndDividendTotalsOnlyWithTheirData()
+		{
+			FormMain main = StartWithNewData();
+			try
+			{
+				DataManager D = Data(main);
+				MethodInfo check = typeof(FormMain).GetMethod("TyohyoKobetuCheck", BindingFlags.Instance | BindingFlags.NonPublic);
+				System.Func<string, bool> included = id => (bool)check.Invoke(main, new object[] { id, "", new STargets() });
+
+				Assert.True(included("KSYAIN"), "KSYAIN");
+				Assert.False(included("MEMO00"), "MEMO00");
+				Assert.False(included("KZKIHO"), "KZKIHO");
+				Assert.False(included("KZDAIS"), "KZDAIS");
+				Assert.False(included("GHAITO"), "GHAITO");
+
+				D["KZKIHO_T_1_1_1"].S = "税理士　花子";
+				D["KZDAIR_T_3_1_1"].S = "1";
+				Assert.True(included("KZKIHO"), "KZKIHO");
+				Assert.False(included("KZDAIS"), "KZDAIS");
+				D["KZDAIR_T_5_2_1"].S = "1";
+				Assert.True(included("KZDAIS"), "KZDAIS");
+
+				// the total amount of the dividend total form, as its calculation leaves it
+				D.InvokeEvent = false;
+				D["GHAITO_T_2_3_6"].C = 1000;
+				Assert.True(included("GHAITO"), "GHAITO");
+				D["GHAITO_T_2_3_6"].C = 0;
+				D.InvokeEvent = true;
+				D["KKIHON_T_1_1_7"].I = 1;
+				Assert.True(included("GHAITO"), "GHAITO");
+			}
+			finally
+			{
+				CloseWithoutSaving(main);
+			}
+		}
+
+		[Fact]
+		public void BatchCheck_ListsAPlantedTooLongNameAndPickingItOpensItsField()
+		{
+			FormMain main = StartWithNewData();
+			try
+			{
+				DataManager D = Data(main);
+				DB db = (DB)D.T;
+				DB.KSYAIN1Row syain = db.KSYAIN1.NewKSYAIN1Row();
+				syain.VIEWIDX = 1;
+				syain.C1 = 1;
+				syain.C11 = 7;
+				syain.C14 = "寿限無寿限無五劫の擦り切れ海砂利水魚";
+				db.KSYAIN1.AddKSYAIN1Row(syain);
+				main.CloseMdiChild();
+
+				FormMainTests.ClickTool(main, "スキーマチェック");
+
+				UCSchemaError list = FormMainTests.All(main).OfType<UCSchemaError>().Single();
+				Assert.True(list.Visible);
+				ListView view = FormMainTests.All(list).OfType<ListView>().Single();
+				ListViewItem item = view.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text.Contains("KSYAIN_D_1_C14"));
+				Assert.Equal("社員情報", item.SubItems[0].Text);
+				Assert.Equal("No.7 寿限無寿限無五劫の擦り切れ海砂利水魚 KSYAIN_D_1_C14", item.SubItems[1].Text);
+				Assert.Contains("30", item.SubItems[2].Text);
+				Assert.DoesNotContain(view.Items.Cast<ListViewItem>(), i => i.SubItems[1].Text.Contains("KSYAIN_D_1_C12"));
+
+				list.OpenError(item.Index);
+				Application.DoEvents();
+				FormMDIBase screen = (FormMDIBase)main.ActiveMdiChild;
+				Assert.Equal("KSYAIN_KIHON", screen.Name);
+				Assert.Equal("KSYAIN_D_1_C14", screen.GetActiveFldNo());
+			}
+			finally
+			{
+				CloseWithoutSaving(main);
+			}
+		}
+
+		[Fact]
+		public void MunicipalityEltaxCityAndOfficeCodes_TurnIntoTheirNames()
+		{
+			FormMain main = StartWithNewData();
+			try
+			{
+				DB db = (DB)Data(main).T;
+				DB.KSITYO1Row sityo = db.KSITYO1.NewKSITYO1Row();
+				sityo.VIEWIDX = 1;
+				db.KSITYO1.AddKSITYO1Row(sityo);
+				sityo.C17 = "131016";
+				Assert.Equal("千代田区", sityo.C19);
+				sityo.C17 = "999999";
+				Assert.Equal("", sityo.C19);
+			}
+			finally
+			{
+				CloseWithoutSaving(main);
+			}
+		}
+	}
+}
