@@ -25,10 +25,10 @@ namespace Hand.Fendevio.Hotei30.Tests
 			return main;
 		}
 
-		/// <summary>Closes the program, answering no to saving the changed data.</summary>
+		/// <summary>Closes the program, dropping the changed data without the save question.</summary>
 		private static void CloseWithoutSaving(FormMain main)
 		{
-			FormMainTests.ClickWhenShown("いいえ(&N)");
+			Data(main).Modified = false;
 			main.Close();
 		}
 
