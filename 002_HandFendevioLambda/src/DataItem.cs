@@ -159,6 +159,23 @@ namespace Hand.Fendevio.Lambda
 			{
 				Dictionary<DataRow, string[,]> lists;
 				string[,] list;
+				if (_dataManager.IsDenshiList(_fieldName, row_))
+				{
+					// 電子申告マスタのリスト {表示, コード} を、空行2行に続けて並べる
+					List<string[]> items = new List<string[]> { new string[] { "", "" }, new string[] { "", "" } };
+					list = _dataManager.getDenshiListProc(_dataManager, _fieldName, row_);
+					for (int i = 0; i < list.GetLength(0); i++)
+					{
+						if (!string.IsNullOrEmpty(list[i, 0]) || !string.IsNullOrEmpty(list[i, 1])) items.Add(new string[] { list[i, 0], list[i, 1] });
+					}
+					list = new string[items.Count, 2];
+					for (int i = 0; i < items.Count; i++)
+					{
+						list[i, 0] = items[i][0];
+						list[i, 1] = items[i][1];
+					}
+					return list;
+				}
 				if (_dataManager.Lists.TryGetValue(_fieldName, out lists)
 					&& (lists.TryGetValue(row_ ?? Utility.GetDummyDataRow(), out list) || lists.TryGetValue(Utility.GetDummyDataRow(), out list)))
 				{

@@ -575,5 +575,50 @@ namespace Hand.Fendevio.Lambda
 		}
 
 		#endregion
+
+		#region 電子申告マスタのリスト
+
+		/// <summary>
+		/// 電子申告マスタのリストの項目か（getListNameProc が isDenshi_ を立てる項目）
+		/// </summary>
+		/// <param name="fieldName_">項目名</param>
+		/// <param name="row_">行</param>
+		internal bool IsDenshiList(string fieldName_, DataRow row_)
+		{
+			bool isDenshi = false;
+			if (getListNameProc != null && getDenshiListProc != null && row_ != null && row_ != Utility.GetDummyDataRow()) getListNameProc(this, fieldName_, row_, ref isDenshi);
+			return isDenshi;
+		}
+
+		/// <summary>
+		/// 電子申告マスタのリストの項目の、保存値（コード）の表示文字列（getDenshiListViewProc）
+		/// </summary>
+		/// <param name="fieldName_">項目名</param>
+		/// <param name="row_">行</param>
+		/// <returns>表示文字列（電子申告マスタのリストの項目でなければ null）</returns>
+		internal string GetDenshiListView(string fieldName_, DataRow row_)
+		{
+			return IsDenshiList(fieldName_, row_) && getDenshiListViewProc != null ? getDenshiListViewProc(this, fieldName_, row_) : null;
+		}
+
+		/// <summary>
+		/// 電子申告マスタのリストの項目で選んだ表示文字列を、保存値（コード）にする
+		/// </summary>
+		/// <param name="fieldName_">項目名</param>
+		/// <param name="row_">行</param>
+		/// <param name="text_">表示文字列</param>
+		/// <returns>コード（電子申告マスタのリストの項目でないとき、リストにないときは text_ のまま）</returns>
+		internal string GetDenshiListCode(string fieldName_, DataRow row_, string text_)
+		{
+			if (text_ == "" || !IsDenshiList(fieldName_, row_)) return text_;
+			string[,] list = getDenshiListProc(this, fieldName_, row_);
+			for (int i = 0; i < list.GetLength(0); i++)
+			{
+				if (list[i, 0] == text_) return list[i, 1];
+			}
+			return text_;
+		}
+
+		#endregion
 	}
 }

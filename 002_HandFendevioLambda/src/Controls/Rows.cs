@@ -352,6 +352,7 @@ namespace Hand.Fendevio.Lambda.Controls
 			}
 			bool isNoChangeBeforeCalc = !(editor_ is laComboBox) || ((laComboBox)editor_).IsNoChangeBeforeCalc;
 			if (isNoChangeBeforeCalc && value == GetInputText(cell_, recordNum_)) return;
+			if (this.DataManager != null) value = this.DataManager.GetDenshiListCode(cell_.FieldName, GetDataRow(cell_.FieldName, recordNum_), value);
 
 			var e = new CalcEventArgs(cell_.FieldName, value);
 			if (BeforeCalculate != null) BeforeCalculate(this, e);
@@ -401,6 +402,8 @@ namespace Hand.Fendevio.Lambda.Controls
 		internal string GetInputText(Cell cell_, int recordNum_)
 		{
 			string value = GetData(cell_.FieldName, recordNum_);
+			string view = this.DataManager == null ? null : this.DataManager.GetDenshiListView(cell_.FieldName, GetDataRow(cell_.FieldName, recordNum_));
+			if (view != null) return view;
 			if (cell_.ValueType == ValueType.文字列 || cell_.StringNum) return value;
 			return Row.GetDisplayValue(cell_, value).Replace(",", "");
 		}
@@ -412,6 +415,14 @@ namespace Hand.Fendevio.Lambda.Controls
 		{
 			if (fieldName_.Contains("_D_") || this.DataManager == null) return null;
 			return this.DataManager[fieldName_];
+		}
+
+		/// <summary>
+		/// _D_ のフィールドのレコード（_T_ / X_ のフィールド、レコードがないときは null）
+		/// </summary>
+		private DataRow GetDataRow(string fieldName_, int recordNum_)
+		{
+			return fieldName_.Contains("_D_") && _dataRows != null && recordNum_ >= 0 && recordNum_ < _dataRows.Length ? _dataRows[recordNum_] : null;
 		}
 
 		/// <summary>
@@ -550,7 +561,7 @@ namespace Hand.Fendevio.Lambda.Controls
 				foreach (Cell c in _cells)
 				{
 					Rectangle rect = CellRectangle(c.Location, c.Size, ox, oy);
-					string text = Row.GetDisplayValue(c, GetData(c.FieldName, r));
+					string text = Row.GetDisplayValue(c, GetInputText(c, r));
 					Color fore = c.Attribute == FieldAttribute.Read ? this.CalcColor : LaColorIndex.IndexFGInput;
 					TextFormatFlags align = c.ValueType == ValueType.文字列 || c.StringNum ? TextFormatFlags.Left : TextFormatFlags.Right;
 					using (var b = new SolidBrush(back))
