@@ -2,6 +2,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.SchemaCheck;
 using Xunit;
 
@@ -148,7 +149,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		[Fact]
-		public void MunicipalityEltaxCityAndOfficeCodes_TurnIntoTheirNames()
+		public void MunicipalityScreen_ListsMasterCitiesAndOfficesByNameAndKeepsTheirCodes()
 		{
 			FormMain main = StartWithNewData();
 			try
@@ -156,9 +157,29 @@ namespace Hand.Fendevio.Hotei30.Tests
 				DB db = (DB)Data(main).T;
 				DB.KSITYO1Row sityo = db.KSITYO1.NewKSITYO1Row();
 				sityo.VIEWIDX = 1;
+				sityo.C16 = "13";
 				db.KSITYO1.AddKSITYO1Row(sityo);
-				sityo.C17 = "131016";
+				main.MDIFormShow("KSITYO", "KIHON", "市町村情報");
+				Application.DoEvents();
+				FormMDIBase screen = (FormMDIBase)main.ActiveMdiChild;
+
+				screen.MoveFieldNo("KSITYO_D_1_C17", 0);
+				ComboBox city = (ComboBox)screen.Row.Editor;
+				Assert.Contains("千代田区", city.Items.Cast<string>());
+				city.Text = "千代田区";
+				((IInputCompo)city).LeaveCell();
+				Assert.Equal("131016", sityo.C17);
 				Assert.Equal("千代田区", sityo.C19);
+
+				screen.MoveFieldNo("KSITYO_D_1_C18", 0);
+				ComboBox office = (ComboBox)screen.Row.Editor;
+				Assert.Equal(new[] { "", "千代田区役所" }, office.Items.Cast<string>().ToArray());
+				office.Text = "千代田区役所";
+				((IInputCompo)office).LeaveCell();
+				Assert.Equal("13101601", sityo.C18);
+				Assert.Equal("千代田区役所", sityo.C20);
+
+				// a code that the master lacks has no name
 				sityo.C17 = "999999";
 				Assert.Equal("", sityo.C19);
 			}
