@@ -67,6 +67,9 @@ namespace Hand.Fendevio.Hotei30.Tests
 			Assert.Equal(6, item.Index);
 			Assert.Equal("氏名", item.ColumnName);
 			File.Delete(config.FilePath);
+			// the other tests read the defaults
+			config.Setting.TextEncoding = (int)TextEncodings.ShiftJIS;
+			config.Setting.HoteiSetting = new HoteiSetting();
 		}
 	}
 }
