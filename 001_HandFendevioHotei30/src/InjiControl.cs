@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 
@@ -13,12 +14,59 @@ namespace Hand.Fendevio.Hotei30
         /// <summary>印字設定のページ２</summary>
         public InjiSettei2 injiSettei21;
 
+        private TabControl tabControl1;
+        private TabPage tabPageKyotsu;
+        private TabPage tabPageGokei;
+        private TabPage tabPageKonkyo;
+        private TabPage tabPageMynumber;
+
+        /// <summary>
+        /// 項目名ごとの入力欄
+        /// </summary>
+        private Dictionary<string, NumericUpDown> _items = new Dictionary<string, NumericUpDown>();
+
         /// <summary>
         /// コンストラクタ
         /// </summary>
         public InjiControl()
         {
             InitializeComponent();
+
+            // 印字設定の項目（項目名、見出し）をページごとに並べる
+            AddItems(tabPageKyotsu, new string[,] {
+                { HoteiUtility.PRINT0, "ガイド" }, { HoteiUtility.PRINT1, "有無" }, { HoteiUtility.PRINT3, "整理番号" },
+                { HoteiUtility.PRINT4, "年分" }, { HoteiUtility.PRINT28, "元号" }, { HoteiUtility.PRINT6, "４枚組" },
+                { HoteiUtility.PRINT27, "社員の並び順" }, { HoteiUtility.PRINT23, "源泉徴収票の色１" }, { HoteiUtility.PRINT24, "源泉徴収票の色２" } });
+            AddItems(tabPageGokei, new string[,] {
+                { HoteiUtility.PRINT7, "税理士" }, { HoteiUtility.PRINT8, "税理士事務所" }, { HoteiUtility.PRINT20, "税理士電話番号" },
+                { HoteiUtility.PRINT19, "総員内" } });
+            AddItems(tabPageKonkyo, new string[,] {
+                { HoteiUtility.PRINT25, "配偶者の合計所得" }, { HoteiUtility.PRINT26, "所得の合計欄" },
+                { HoteiUtility.PRINT15, "配当（４）" }, { HoteiUtility.PRINT16, "配当（２）" }, { HoteiUtility.PRINT17, "配当（１）" } });
+            AddItems(tabPageMynumber, new string[,] {
+                { HoteiUtility.PRINT12, "源泉徴収票" }, { HoteiUtility.PRINT13, "扶養（支払者）" }, { HoteiUtility.PRINT14, "扶養（社員）" },
+                { HoteiUtility.PRINT18, "配当" }, { HoteiUtility.PRINT21, "配当（支払を受ける者）" }, { HoteiUtility.PRINT22, "配当（支払者）" } });
+        }
+
+        /// <summary>
+        /// 見出しと入力欄を１行ずつ並べる
+        /// </summary>
+        private void AddItems(TabPage page_, string[,] items_)
+        {
+            for (int i = 0; i < items_.GetLength(0); i++)
+            {
+                Label label = new Label();
+                label.Text = items_[i, 1];
+                label.AutoSize = false;
+                label.SetBounds(16, 16 + i * 30, 220, 24);
+                NumericUpDown value = new NumericUpDown();
+                value.Name = items_[i, 0];
+                value.Maximum = 9;
+                value.SetBounds(240, 16 + i * 30, 60, 24);
+                page_.Controls.Add(label);
+                page_.Controls.Add(value);
+                _items[items_[i, 0]] = value;
+            }
         }
 
         #region 設定の読込・保存
@@ -29,7 +77,12 @@ namespace Hand.Fendevio.Hotei30
         /// <param name="D">データマネージャ</param>
         public void SetteiLoad(DataManager D)
         {
-            throw new NotImplementedException("Printing: layouts, print dialogs and print jobs");
+            foreach (KeyValuePair<string, NumericUpDown> item in _items)
+            {
+                item.Value.Value = Math.Min(Math.Max(D[item.Key].I, 0), (int)item.Value.Maximum);
+            }
+            injiSettei21.radioButton9.Checked = D[HoteiUtility.PRINT10].I == 0;
+            injiSettei21.radioButton10.Checked = !injiSettei21.radioButton9.Checked;
         }
 
         /// <summary>
@@ -38,7 +91,18 @@ namespace Hand.Fendevio.Hotei30
         /// <param name="D">データマネージャ</param>
         public void SetteiSave(DataManager D)
         {
-            throw new NotImplementedException("Printing: layouts, print dialogs and print jobs");
+            foreach (KeyValuePair<string, NumericUpDown> item in _items)
+            {
+                if (D[item.Key].I != (int)item.Value.Value)
+                {
+                    D[item.Key].I = (int)item.Value.Value;
+                }
+            }
+            int utiwake = injiSettei21.radioButton9.Checked ? 0 : 1;
+            if (D[HoteiUtility.PRINT10].I != utiwake)
+            {
+                D[HoteiUtility.PRINT10].I = utiwake;
+            }
         }
 
         #endregion
@@ -50,23 +114,23 @@ namespace Hand.Fendevio.Hotei30
         /// </summary>
         public void DefaultTab()
         {
-            throw new NotImplementedException("Printing: layouts, print dialogs and print jobs");
+            tabControl1.SelectedTab = tabPageKyotsu;
         }
 
         /// <summary>
-        /// タブを切り替える
+        /// 合計表のタブに切り替える
         /// </summary>
         public void ChangeTab(bool flag_)
         {
-            throw new NotImplementedException("Printing: layouts, print dialogs and print jobs");
+            tabControl1.SelectedTab = flag_ ? tabPageGokei : tabPageKyotsu;
         }
 
         /// <summary>
-        /// タブを切り替える（２）
+        /// 根拠書類のタブに切り替える
         /// </summary>
         public void ChangeTab2(bool flag_)
         {
-            throw new NotImplementedException("Printing: layouts, print dialogs and print jobs");
+            tabControl1.SelectedTab = flag_ ? tabPageKonkyo : tabPageKyotsu;
         }
 
         /// <summary>
@@ -74,7 +138,7 @@ namespace Hand.Fendevio.Hotei30
         /// </summary>
         public void ChangeTabMynumber()
         {
-            throw new NotImplementedException("Printing: layouts, print dialogs and print jobs");
+            tabControl1.SelectedTab = tabPageMynumber;
         }
 
         #endregion
@@ -83,22 +147,38 @@ namespace Hand.Fendevio.Hotei30
 
         private void InitializeComponent()
         {
+            this.tabControl1 = new TabControl();
+            this.tabPageKyotsu = new TabPage("共通");
+            this.tabPageGokei = new TabPage("合計表");
+            this.tabPageKonkyo = new TabPage("根拠書類");
+            this.tabPageMynumber = new TabPage("マイナンバー");
             this.injiSettei21 = new InjiSettei2();
+            this.tabControl1.SuspendLayout();
             this.SuspendLayout();
             // 
             // injiSettei21
             // 
-            this.injiSettei21.Dock = DockStyle.Fill;
-            this.injiSettei21.Location = new System.Drawing.Point(0, 0);
+            this.injiSettei21.Dock = DockStyle.Bottom;
             this.injiSettei21.Name = "injiSettei21";
-            this.injiSettei21.Size = new System.Drawing.Size(515, 557);
+            this.injiSettei21.Size = new System.Drawing.Size(515, 80);
             this.injiSettei21.TabIndex = 0;
+            this.tabPageKyotsu.Controls.Add(this.injiSettei21);
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.tabPageKyotsu);
+            this.tabControl1.Controls.Add(this.tabPageGokei);
+            this.tabControl1.Controls.Add(this.tabPageKonkyo);
+            this.tabControl1.Controls.Add(this.tabPageMynumber);
+            this.tabControl1.Dock = DockStyle.Fill;
+            this.tabControl1.Name = "tabControl1";
             // 
             // InjiControl
             // 
-            this.Controls.Add(this.injiSettei21);
+            this.Controls.Add(this.tabControl1);
             this.Name = "InjiControl";
             this.Size = new System.Drawing.Size(515, 557);
+            this.tabControl1.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
@@ -113,6 +193,9 @@ namespace Hand.Fendevio.Hotei30
         /// <summary>内訳（SOKATU_C）を印刷する（PRINT_T_0_UTIWAKE が 0）</summary>
         public RadioButton radioButton9;
 
+        /// <summary>内訳（SOKATU_C）を印刷しない（PRINT_T_0_UTIWAKE が 1）</summary>
+        public RadioButton radioButton10;
+
         /// <summary>
         /// コンストラクタ
         /// </summary>
@@ -126,6 +209,7 @@ namespace Hand.Fendevio.Hotei30
         private void InitializeComponent()
         {
             this.radioButton9 = new RadioButton();
+            this.radioButton10 = new RadioButton();
             this.SuspendLayout();
             // 
             // radioButton9
@@ -134,13 +218,22 @@ namespace Hand.Fendevio.Hotei30
             this.radioButton9.Location = new System.Drawing.Point(16, 16);
             this.radioButton9.Name = "radioButton9";
             this.radioButton9.TabIndex = 0;
-            this.radioButton9.Visible = false;
+            this.radioButton9.Text = "総括表の内訳を印刷する";
+            // 
+            // radioButton10
+            // 
+            this.radioButton10.AutoSize = true;
+            this.radioButton10.Location = new System.Drawing.Point(16, 44);
+            this.radioButton10.Name = "radioButton10";
+            this.radioButton10.TabIndex = 1;
+            this.radioButton10.Text = "総括表の内訳を印刷しない";
             // 
             // InjiSettei2
             // 
             this.Controls.Add(this.radioButton9);
+            this.Controls.Add(this.radioButton10);
             this.Name = "InjiSettei2";
-            this.Size = new System.Drawing.Size(515, 557);
+            this.Size = new System.Drawing.Size(515, 80);
             this.ResumeLayout(false);
         }
 

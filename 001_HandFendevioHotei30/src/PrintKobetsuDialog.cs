@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using Hand.Fendevio.Lambda.Print;
 
 namespace Hand.Fendevio.Hotei30
@@ -39,7 +40,30 @@ namespace Hand.Fendevio.Hotei30
 		protected override void BeforeLoadFormSetting()
 		{
 			base.BeforeLoadFormSetting();
-			throw new NotImplementedException("Printing: layouts, print dialogs and print jobs");
+			// 帳票はプレビュー中の１つなので、帳票の選択ボタンは使わない
+			buttonAllSelect.Visible = false;
+			buttonHikaeSelect.Visible = false;
+			buttonTeishutsuSelect.Visible = false;
+			this.Text = "印刷 - " + ((System.Drawing.Printing.PrintDocument)Document).DocumentName;
+		}
+
+		/// <summary>
+		/// プレビュー中の文書を選んだプリンタで印刷する
+		/// </summary>
+		/// <returns>0 印刷した、-1 中止・エラー</returns>
+		protected override int OnPrintOut()
+		{
+			Document.PrinterSettings = Printer.PrinterSettings;
+			Document.PrintableRect = Printer.PrintableRect;
+			Document.PrintMode = PrintMode.PrintToPaper;
+			Document.Print();
+			Document.PrintMode = PrintMode.Preview;
+			if (Document.IsAbort)
+			{
+				return -1;
+			}
+			this.DialogResult = DialogResult.OK;
+			return 0;
 		}
 	}
 }

@@ -1129,16 +1129,12 @@ namespace Hand.Fendevio.Lambda
 		#region 印刷
 
 		/// <summary>
-		/// 未実装の後続処理の名前（印刷）
-		/// </summary>
-		internal const string PRINT_ISSUE = "Printing: layouts, print dialogs and print jobs";
-
-		/// <summary>
 		/// 印刷前にマイナンバーの確認をするか
 		/// </summary>
+		/// <returns>データを開いていて、印刷前の注意（MessageShowCautionPrint）を出すときは true</returns>
 		public bool MessageShowCautionPrePrint()
 		{
-			throw new NotImplementedException(PRINT_ISSUE);
+			return _isDataOpen;
 		}
 
 		/// <summary>
@@ -1147,16 +1143,27 @@ namespace Hand.Fendevio.Lambda
 		/// <returns>押されたボタン（メッセージID＋ボタンID。表示しないときは空文字）</returns>
 		public string MessageShowCautionPrint(string id_, string title_)
 		{
-			throw new NotImplementedException(PRINT_ISSUE);
+			return MessageShowCautionPrint(id_, title_, null, null);
 		}
 
 		/// <summary>
 		/// 帳票の印刷前の注意を表示する（印刷する行と eLTax の対象を指定）
+		/// 保存されていないデータ（M160）、体験版（M168）、マイナンバー（MessageShowCautionMynumber）の順に確かめる
 		/// </summary>
 		/// <returns>押されたボタン（メッセージID＋ボタンID。表示しないときは空文字）</returns>
 		public string MessageShowCautionPrint(string id_, string title_, bool[] rows_, string[] eLTax_)
 		{
-			throw new NotImplementedException(PRINT_ISSUE);
+			if (_dataManager.Modified && !_dataManager.IsReadOnly)
+			{
+				string ans = ShowCaution("M160", "印刷", "データが保存されていません。", "「" + title_ + "」を保存前のデータで印刷しますか？");
+				if (ans != "Yes") return "M160" + ans;
+			}
+			if (_isTaiken)
+			{
+				string ans = ShowCaution("M168", "印刷", "体験版で起動しています。", "「" + title_ + "」を印刷しますか？");
+				if (ans != "Yes") return "M168" + ans;
+			}
+			return MessageShowCautionMynumber(id_, title_, rows_, eLTax_);
 		}
 
 		/// <summary>
@@ -1165,7 +1172,48 @@ namespace Hand.Fendevio.Lambda
 		/// <returns>プレビューを続けるときは true</returns>
 		public bool MessageShowCautionPrintPreview(string id_, string documentName_, int rowIndex_, bool isPreview_, bool isMynumber_)
 		{
-			throw new NotImplementedException(PRINT_ISSUE);
+			return MessageShowCautionMynumberPreview(id_, documentName_, rowIndex_, isPreview_, isMynumber_);
+		}
+
+		/// <summary>
+		/// 印刷前のマイナンバーの注意（クラウドにサインインしていない等）を表示する
+		/// </summary>
+		/// <returns>押されたボタン（メッセージID＋ボタンID。表示しないときは空文字）</returns>
+		protected virtual string MessageShowCautionMynumber(string id_, string title_, bool[] rows_, string[] eLTax_)
+		{
+			return string.Empty;
+		}
+
+		/// <summary>
+		/// 印刷プレビュー前のマイナンバーの注意を表示する
+		/// </summary>
+		/// <returns>プレビューを続けるときは true</returns>
+		protected virtual bool MessageShowCautionMynumberPreview(string id_, string documentName_, int rowIndex_, bool isPreview_, bool isMynumber_)
+		{
+			return true;
+		}
+
+		/// <summary>
+		/// はい・いいえの注意を表示する
+		/// </summary>
+		/// <returns>押されたボタン（"Yes"／"No"）</returns>
+		private string ShowCaution(string id_, string title_, string main_, string detail_)
+		{
+			MessageSetting setting = new MessageSetting();
+			setting.ID = id_;
+			setting.Title = title_;
+			setting.MessageMain = main_;
+			setting.MessageDetail = detail_;
+			setting.IconType = MessageIconType.Warning;
+			setting.Button.AddRange(new string[] { "Yes", "No" });
+			setting.AcceptButton = "Yes";
+			setting.CancelButton = "No";
+			MessageManager caution = new MessageManager();
+			caution.IsDetailMessageDisp = true;
+			caution.MessageSettings.Add(setting);
+			caution.MessageButtons.Add(NewMessageButton("Yes", "はい(&Y)"));
+			caution.MessageButtons.Add(NewMessageButton("No", "いいえ(&N)"));
+			return caution.MessageShow(setting.ID, this);
 		}
 
 		#endregion
