@@ -202,6 +202,7 @@ namespace Hand.Fendevio.Lambda.Print
 	///   明細項目 "KSYAIN_D_1_C18"   → タグ名 "KSYAIN"、要素１ "1"、要素３ "18"
 	///   単票項目 "GHOTEI_T_17_2_1"  → タグ名 "GHOTEI"、要素１ "17"、要素３ "1"
 	///   その他   "LOGLST_INDEX"     → タグ名 "LOGLST"、要素１ "INDEX"
+	///   "X_…"・"PRINT_…"（データ・印刷の単一項目）は要素１ ""
 	///   名前なし（罫線・見出し）     → タグ名 null（見出しは ""）
 	/// </summary>
 	public class FieldNameClass
@@ -238,7 +239,7 @@ namespace Hand.Fendevio.Lambda.Print
 					_要素３ = parts.Length > 4 ? parts[4] : string.Empty;
 				}
 			}
-			else if (parts.Length >= 2)
+			else if (parts.Length >= 2 && _タグ名 != "X" && _タグ名 != "PRINT")
 			{
 				_要素１ = name_.Substring(parts[0].Length + 1);
 			}

@@ -1,0 +1,260 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Print;
+using Xunit;
+
+namespace Hand.Fendevio.Hotei30.Tests
+{
+	/// <summary>
+	/// The print jobs as the program starts them: PrintHotei.Load gives the report's print class, its draw
+	/// classes go into a HandDocument, and the document is rendered (preview controller) or printed to the
+	/// CUPS PDF printer. Needs the printer of README ("Printing").
+	/// </summary>
+	[Collection("CalculateMain")]
+	public class PrintTests
+	{
+		private readonly ProgramDataManager _program;
+
+		public PrintTests(ProgramDataManager program_)
+		{
+			_program = program_;
+		}
+
+		/// <summary>PrintHotei.Load(id, dm, preview), then SetSelectedItems(row) for the one-record reports, as PrintHotei.Preview does.</summary>
+		private static PrintClass Load(string id_, DataManager dm_, int row_ = -1)
+		{
+			Type printHotei = typeof(FormMain).Assembly.GetType("Hand.Fendevio.Hotei30.PrintHotei");
+			PrintClass pc = (PrintClass)printHotei.GetMethod("Load", new[] { typeof(string), typeof(DataManager), typeof(bool) }).Invoke(null, new object[] { id_, dm_, true });
+			if (row_ >= 0)
+			{
+				pc.SetSelectedItems(row_);
+			}
+			return pc;
+		}
+
+		/// <summary>Renders the document page by page and returns, per page, each printed slot's text.</summary>
+		private static List<Dictionary<string, string>> Render(PrintClass pc_)
+		{
+			List<Dictionary<string, string>> pages = new List<Dictionary<string, string>>();
+			foreach (DrawClass dc in pc_.DrawClasses)
+			{
+				DrawClass draw = dc;
+				int page = 0;
+				draw.onJudgeJyoken += (ref OutRecClass rec, DataManager dm, int recno) =>
+				{
+					if (draw.CurPageNo != page)
+					{
+						page = draw.CurPageNo;
+						pages.Add(new Dictionary<string, string>());
+					}
+					string name = rec.FieldName.ToString();
+					if (name.Length > 0 && rec.IsPrint && !pages[pages.Count - 1].ContainsKey(name + "#" + recno))
+					{
+						pages[pages.Count - 1][name + "#" + recno] = string.Join("", rec.Text);
+					}
+				};
+			}
+			using (HandDocument d = new HandDocument())
+			{
+				d.DrawClassList.AddRange(pc_.DrawClasses);
+				d.PrintController = new PreviewPrintController();
+				((PrintDocument)d).Print();
+			}
+			return pages;
+		}
+
+		private static void AddSyain(DataManager D, int no_, string name_)
+		{
+			DB.KSYAIN1Row syain = ((DB)D.T).KSYAIN1.NewKSYAIN1Row();
+			syain.VIEWIDX = no_;
+			syain.C1 = no_;
+			syain.C12 = name_;
+			((DB)D.T).KSYAIN1.AddKSYAIN1Row(syain);
+		}
+
+		[Fact]
+		public void EveryReportOfTheCatalogue_LoadsItsLayoutsAndDrawsItsPages()
+		{
+			DataManager D = _program.NewData();
+			AddSyain(D, 1, "山田");
+			string xml = new DrawClass().LoadLibrary("FORMINFO", "HoteiPrn30.dll", "XML");
+			System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+			doc.LoadXml(xml);
+			List<string> ids = doc.DocumentElement.GetElementsByTagName("FORM").Cast<System.Xml.XmlNode>().Select(n => n["ID"].InnerText).ToList();
+			Assert.Contains("NKANRI_1", ids);
+
+			List<string> failed = new List<string>();
+			foreach (string id in ids)
+			{
+				try
+				{
+					Render(Load(id, D, 1));
+				}
+				catch (TargetInvocationException e) when (e.InnerException is FormatException)
+				{
+					// ids the dialogs hide (IsID) and Load does not map
+				}
+				catch (Exception e)
+				{
+					Exception inner = e.InnerException ?? e;
+					failed.Add(id + ": " + inner.Message + " " + inner.StackTrace.Split('\n').FirstOrDefault(l => l.Contains("Hotei30.Print") || l.Contains("Draw")));
+				}
+			}
+			Assert.True(failed.Count == 0, string.Join(Environment.NewLine, failed));
+		}
+
+		[Fact]
+		public void EmployeeList_FifteenToAPage_NamesInTheirSlots()
+		{
+			DataManager D = _program.NewData();
+			for (int i = 1; i <= 16; i++)
+			{
+				AddSyain(D, i, "社員" + i);
+			}
+
+			PrintClass pc = Load("KSYAIN", D);
+			List<Dictionary<string, string>> pages = Render(pc);
+
+			Assert.Equal("KSYAIN_1", pc.DrawClasses[0].ID);     // KKIHON_T_1_1_8 is 0
+			Assert.Equal(2, pages.Count);
+			Assert.Equal("社員1", pages[0]["KSYAIN_D_1_C12#0"]);
+			Assert.Equal("社員15", pages[0]["KSYAIN_D_1_C12#14"]);
+			Assert.Equal("社員16", pages[1]["KSYAIN_D_1_C12#15"]);
+			Assert.False(pages[1].ContainsKey("KSYAIN_D_1_C12#16"));
+		}
+
+		[Fact]
+		public void PaymentList_MonthOfTheScreenMovesIntoTheLayoutColumns()
+		{
+			DataManager D = _program.NewData();
+			AddSyain(D, 1, "山田");
+			DataRow kmesai = D.T.Tables["KMESAI1"].Select("C1 = 1").Single();   // the calculation gives each employee a row
+			kmesai["C1301"] = 300000m;
+			kmesai["C1501"] = 310000m;
+
+			List<Dictionary<string, string>> pages = Render(Load("KMESAI", D, 2));   // 給与３回目
+
+			Assert.Single(pages);
+			Assert.Equal("310,000", pages[0]["KMESAI_D_1_C1301#0"]);
+			Assert.Equal("給与３回目", pages[0]["PRINT_SyoriTuki#0"]);
+		}
+
+		[Fact]
+		public void PaymentManagementTable_ThreeCategoriesToAPage_TotalsOnTheLastPage()
+		{
+			DataManager D = _program.NewData();
+			// The monthly totals by category (CalculateMSYKEI's results) of the categories 01, 02, 04 and 05:
+			// four categories give two pages. Put in without the calculation, which would total them afresh.
+			D.InvokeEvent = false;
+			foreach (int kubun in new[] { 1, 2, 4, 5 })
+			{
+				D["MSYKEI_T_1_" + kubun + "_1"].I = kubun;
+				D["MSYKEI_T_2_" + kubun + "_1"].C = 1000m * kubun;
+				D["MSYKEI_T_3_" + kubun + "_1"].C = 100m * kubun;
+			}
+			D.InvokeEvent = true;
+
+			List<Dictionary<string, string>> pages = Render(Load("NKANRI_1", D));
+
+			Assert.Equal(2, pages.Count);
+			Assert.Equal("500", pages[1]["NHOSYU_D_1_C14#3"]);       // 区分 05, January's tax
+		}
+
+		[Fact]
+		public void PaymentSlip_OneRecordFillsTheFourCopies()
+		{
+			DataManager D = _program.NewData();
+			DataRow row = D.T.Tables["YZRIUK1"].NewRow();
+			row["VIEWIDX"] = 1;
+			row["C1"] = 1;
+			row["C15"] = "千代田区千代田１－１";     // C11～C14 come from the payee (C1) through the calculation
+			D.T.Tables["YZRIUK1"].Rows.Add(row);
+
+			List<Dictionary<string, string>> pages = Render(Load("YZRIUK", D, 1));
+
+			Assert.Single(pages);
+			for (int copy = 1; copy <= 4; copy++)
+			{
+				Assert.Equal("千代田区千代田１－１", pages[0]["YZRIUK_D_" + copy + "_C15#0"]);
+			}
+		}
+
+		[Fact]
+		public void PrintCaution_UnsavedDataAsksFirstAndTheTrialVersionNext()
+		{
+			ConfigSetting setting = ConfigManager.GetInstance().Setting;
+			string oldDirectory = setting.SelectDirectory;
+			setting.SelectDirectory = Path.Combine(Path.GetTempPath(), "Hotei30Tests-" + Guid.NewGuid().ToString("N"));
+			try
+			{
+				FormMainTests.ClickWhenShown("体験版で起動(&O)");
+				using (FormMain main = new FormMain())
+				{
+					main.Show();
+					Assert.False(main.MessageShowCautionPrePrint());
+					FormMainTests.ClickTool(main, "新規作成");
+					DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
+					Assert.True(main.MessageShowCautionPrePrint());
+
+					D["X_TYOSYUGIMUSYANM"].S = "法定商事";
+					FormMainTests.ClickWhenShown("いいえ(&N)");
+					Assert.Equal("M160No", main.MessageShowCautionPrint("GENHYO_5", "源泉徴収票"));
+
+					D.Modified = false;
+					FormMainTests.ClickWhenShown("はい(&Y)");
+					Assert.Equal("", main.MessageShowCautionPrint("GENHYO_5", "源泉徴収票"));
+					main.Close();
+				}
+			}
+			finally
+			{
+				if (Directory.Exists(setting.SelectDirectory)) Directory.Delete(setting.SelectDirectory, true);
+				setting.SelectDirectory = oldDirectory;
+			}
+		}
+
+		[Fact]
+		public void Print_ToTheCupsPdfPrinter_TheEnteredDataIsInThePdf()
+		{
+			DataManager D = _program.NewData();
+			D["X_TYOSYUGIMUSYANM"].S = "法定商事";
+			DataRow sityo = D.T.Tables["KSITYO1"].NewRow();
+			sityo["VIEWIDX"] = 1;
+			sityo["C11"] = "千代田区";
+			D.T.Tables["KSITYO1"].Rows.Add(sityo);
+			PrintClass pc = Load("STYORN", D);
+
+			string folder = "/root/PDF";   // cups-pdf's Out (${HOME}/PDF of the printing user)
+			DateTime start = DateTime.Now.AddSeconds(-1);
+			using (HandDocument d = new HandDocument())
+			{
+				d.DocumentName = "PrintTests" + Guid.NewGuid().ToString("N").Substring(0, 8);
+				d.DrawClassList.AddRange(pc.DrawClasses);
+				d.Print();
+				Assert.False(d.IsAbort);
+			}
+
+			string pdf = null;
+			for (int i = 0; i < 100 && pdf == null; i++)
+			{
+				Thread.Sleep(200);
+				pdf = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf").Where(f => File.GetLastWriteTime(f) >= start).OrderBy(File.GetLastWriteTime).LastOrDefault() : null;
+			}
+			Assert.NotNull(pdf);
+			Thread.Sleep(500);
+			Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+			string text = p.StandardOutput.ReadToEnd();
+			p.WaitForExit();
+			Assert.Contains("千代田区", text);
+			Assert.Contains("市町村別人数一覧表", text);
+		}
+	}
+}
