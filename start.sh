@@ -7,6 +7,12 @@ if [ ! -f "$exe" ] || [ -n "$(find 001_HandFendevioHotei30 002_HandFendevioLambd
   dotnet build Hotei30.sln
 fi
 export MONO_IOMAP=all
+# the CUPS PDF printer stands in for the office printer (README, "Printing"): started when installed
+if [ -x /usr/sbin/cupsd ] && [ -e /usr/lib/cups/backend/cups-pdf ]; then
+  lpstat -r 2>/dev/null | grep -q "is running" || /usr/sbin/cupsd || true
+  for _ in $(seq 50); do lpstat -r 2>/dev/null | grep -q "is running" && break; sleep 0.1; done
+  lpstat -p PDF >/dev/null 2>&1 || { lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd && lpadmin -d PDF; } || true
+fi
 cd "$(dirname "$exe")"
 if [ -z "${DISPLAY:-}" ]; then
   exec xvfb-run -a mono Hotei30.exe "$@"

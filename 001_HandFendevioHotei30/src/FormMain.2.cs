@@ -169,6 +169,7 @@ namespace Hand.Fendevio.Hotei30
                     case "OCR印刷":
                     case "あて名印刷":
                     case "印刷プレビュー":
+                    case "報酬等の源泉所得税納付管理表":
                         //印刷側での　IsDisposed制御とボタンクリック時の二重起動抑止
                         if (PrintHotei.IsActived) break;
                         PrintHotei.IsActived = true;
@@ -188,6 +189,7 @@ namespace Hand.Fendevio.Hotei30
                                     else printHotei.OCR_TEISEI(this);
                                     break;
                                 case "あて名印刷": printHotei.Atena(); break;
+                                case "報酬等の源泉所得税納付管理表": printHotei.Preview("NKANRI_1", -1, this); break;
                                 case "印刷プレビュー":
                                     // The child form name is split on '_' and its first segment
                                     // names the table. That segment is also the default form

@@ -232,7 +232,9 @@ namespace Hand.Fendevio.Hotei30.Tests
 			D.T.Tables["KSITYO1"].Rows.Add(sityo);
 			PrintClass pc = Load("STYORN", D);
 
-			string folder = "/root/PDF";   // cups-pdf's Out (${HOME}/PDF of the printing user)
+			// cups-pdf's Out: ${HOME}/PDF of the printing user, HOME as /etc/passwd has it
+			string home = File.ReadAllLines("/etc/passwd").Select(l => l.Split(':')).First(f => f[0] == Environment.UserName)[5];
+			string folder = Path.Combine(home, "PDF");
 			DateTime start = DateTime.Now.AddSeconds(-1);
 			using (HandDocument d = new HandDocument())
 			{

@@ -114,14 +114,21 @@ namespace Hand.Fendevio.Lambda.Print
 
 		private void buttonZoomIn_Click(object sender, EventArgs e)
 		{
-			PreviewControl.AutoZoom = false;
-			PreviewControl.Zoom = PreviewControl.Zoom * 1.25;
+			PreviewControl.Zoom = CurrentZoom() * 1.25;
 		}
 
 		private void buttonZoomOut_Click(object sender, EventArgs e)
 		{
+			PreviewControl.Zoom = CurrentZoom() / 1.25;
+		}
+
+		/// <summary>
+		/// 今の倍率。自動倍率の間 Zoom が 0 のまま（Mono）のときは等倍とする
+		/// </summary>
+		private double CurrentZoom()
+		{
 			PreviewControl.AutoZoom = false;
-			PreviewControl.Zoom = PreviewControl.Zoom / 1.25;
+			return PreviewControl.Zoom > 0 ? PreviewControl.Zoom : 1.0;
 		}
 
 		private void buttonClose_Click(object sender, EventArgs e)
