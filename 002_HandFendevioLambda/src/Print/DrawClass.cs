@@ -40,6 +40,11 @@ namespace Hand.Fendevio.Lambda.Print
 		/// マイナスの印
 		/// </summary>
 		private const string MinusMark = "△";
+
+		/// <summary>
+		/// 文字を描くときの拡大率
+		/// </summary>
+		private const float TextScale = 10f;
 		#endregion
 
 		#region フィールド
@@ -525,16 +530,17 @@ namespace Hand.Fendevio.Lambda.Print
 			}
 
 			float stretch = rec_.Stretch <= 0 ? 1f : rec_.Stretch;
-			float lineHeight = r.Height / text.Length;
-			using (Font font = new Font(rec_.Font.FontFamily, rec_.Font.Size, rec_.Font.Style, GraphicsUnit.World))
+			// 文字は TextScale 倍の大きさで描いて縮める（libgdiplus はプリンタ面で文字送りを丸めるため、小さな文字の間隔が崩れる）
+			float lineHeight = r.Height * TextScale / text.Length;
+			using (Font font = new Font(rec_.Font.FontFamily, rec_.Font.Size * TextScale, rec_.Font.Style, GraphicsUnit.World))
 			using (SolidBrush brush = new SolidBrush(rec_.Color))
 			using (StringFormat sf = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip))
 			{
 				sf.LineAlignment = StringAlignment.Center;
 				GraphicsState state = g_.Save();
 				g_.TranslateTransform(r.X, r.Y);
-				g_.ScaleTransform(stretch, 1f);
-				float width = r.Width / stretch;
+				g_.ScaleTransform(stretch / TextScale, 1f / TextScale);
+				float width = r.Width * TextScale / stretch;
 				for (int i = 0; i < text.Length; i++)
 				{
 					string line = text[i] ?? string.Empty;

@@ -92,6 +92,11 @@ namespace Hand.Fendevio.Lambda.Print
 			}
 			SkipEmpty();
 			e.Cancel = _drawIndex >= _drawClassList.Count;
+			if (!e.Cancel)
+			{
+				// 頁ごとの向き（OnQueryPageSettings）を見ないプリンタ（Mono の CUPS）には、文書の向きとして先頭の帳票の向きを渡す
+				this.DefaultPageSettings.Landscape = _drawClassList[_drawIndex].Landscape;
+			}
 		}
 
 		/// <summary>
