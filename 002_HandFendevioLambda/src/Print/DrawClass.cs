@@ -400,8 +400,8 @@ namespace Hand.Fendevio.Lambda.Print
 			{
 				if (field_.種別 == "D")
 				{
-					// 社員に合わせて並べた行では、対応する行のない位置が null
-					value = row == null ? null : row["C" + field_.要素３];
+					// 社員に合わせて並べた行では、対応する行のない位置が null。データ枠の表にない列は空欄
+					value = row == null || !row.Table.Columns.Contains("C" + field_.要素３) ? null : row["C" + field_.要素３];
 				}
 				else if (row != null && row.Table.Columns.Contains(field_.要素１))
 				{

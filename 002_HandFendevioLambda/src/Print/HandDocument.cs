@@ -53,7 +53,7 @@ namespace Hand.Fendevio.Lambda.Print
 
 		#region 印刷
 		/// <summary>
-		/// 印刷する。プレビューの後でも用紙へ出すように印刷コントローラを戻す
+		/// 印刷する。プレビューの後でも用紙へ出すように印刷コントローラを戻す。できなかったときは知らせて IsAbort にする
 		/// </summary>
 		public new void Print()
 		{
@@ -63,9 +63,10 @@ namespace Hand.Fendevio.Lambda.Print
 			{
 				base.Print();
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
 				_isAbort = true;
+				Hand.Fendevio.FendevioCommon2.MessageManager.SimpleMessageShow("印刷", "印刷できませんでした。", ex.Message, "");
 			}
 		}
 
@@ -94,8 +95,8 @@ namespace Hand.Fendevio.Lambda.Print
 			e.Cancel = _drawIndex >= _drawClassList.Count;
 			if (!e.Cancel)
 			{
-				// 頁ごとの向き（OnQueryPageSettings）を見ないプリンタ（Mono の CUPS）には、文書の向きとして先頭の帳票の向きを渡す
-				this.DefaultPageSettings.Landscape = _drawClassList[_drawIndex].Landscape;
+				// 頁ごとの用紙（OnQueryPageSettings）を見ないプリンタ（Mono の CUPS）には、文書の用紙として先頭の帳票の用紙を渡す
+				SetPageSettings(this.DefaultPageSettings, _drawClassList[_drawIndex]);
 			}
 		}
 
@@ -109,15 +110,22 @@ namespace Hand.Fendevio.Lambda.Print
 			{
 				return;
 			}
-			DrawClass dc = _drawClassList[_drawIndex];
-			e.PageSettings.Landscape = dc.Landscape;
-			if (e.PageSettings.PaperSize.Kind.ToString() != dc.Paper)
+			SetPageSettings(e.PageSettings, _drawClassList[_drawIndex]);
+		}
+
+		/// <summary>
+		/// 用紙の向き・大きさを設計書に合わせる
+		/// </summary>
+		private static void SetPageSettings(PageSettings settings_, DrawClass dc_)
+		{
+			settings_.Landscape = dc_.Landscape;
+			if (settings_.PaperSize.Kind.ToString() != dc_.Paper)
 			{
-				foreach (PaperSize ps in e.PageSettings.PrinterSettings.PaperSizes)
+				foreach (PaperSize ps in settings_.PrinterSettings.PaperSizes)
 				{
-					if (ps.Kind.ToString() == dc.Paper)
+					if (ps.Kind.ToString() == dc_.Paper)
 					{
-						e.PageSettings.PaperSize = ps;
+						settings_.PaperSize = ps;
 						break;
 					}
 				}
