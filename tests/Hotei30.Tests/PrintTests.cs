@@ -188,6 +188,30 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		[Fact]
+		public void CorrectionSlip_AVoidRowPrintsTheFiledValuesAndACorrectedRowTheNewOnes()
+		{
+			DataManager D = _program.NewData();
+			foreach (int i in new[] { 1, 2 })
+			{
+				DataRow row = D.T.Tables["YZRIUK1"].NewRow();
+				row["VIEWIDX"] = i;
+				row["C1"] = i;
+				row["C15"] = "新住所" + i;
+				row["C115"] = "旧住所" + i;       // 前回提出分
+				D.T.Tables["YZRIUK1"].Rows.Add(row);
+			}
+
+			// as the correction dialog (PrintHakushiDialogTeisei) selects them: 訂正 and 無効
+			PrintClass pc = Load("YZRIUK", D);
+			pc.SetSelectedItems(new List<bool> { true, true }, new List<int> { 1, 2 }, new List<string> { "訂　正", "無　効" });
+			List<Dictionary<string, string>> pages = Render(pc);
+
+			Assert.Equal(2, pages.Count);
+			Assert.Equal("新住所1", pages[0]["YZRIUK_D_4_C15#0"]);
+			Assert.Equal("旧住所2", pages[1]["YZRIUK_D_4_C15#0"]);
+		}
+
+		[Fact]
 		public void PrintCaution_UnsavedDataAsksFirstAndTheTrialVersionNext()
 		{
 			ConfigSetting setting = ConfigManager.GetInstance().Setting;
