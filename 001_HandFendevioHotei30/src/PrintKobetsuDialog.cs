@@ -1,4 +1,5 @@
 using System;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda.Print;
 
@@ -25,6 +26,9 @@ namespace Hand.Fendevio.Hotei30
 
 		#endregion
 
+		private RadioButton radioButtonAll;
+		private RadioButton radioButtonCurrent;
+
 		/// <summary>
 		/// コンストラクタ
 		/// </summary>
@@ -32,6 +36,16 @@ namespace Hand.Fendevio.Hotei30
 		{
 			this.Name = "PrintKobetsuDialog";
 			this.Text = "印刷";
+			this.radioButtonAll = new RadioButton();
+			this.radioButtonAll.Name = "radioButtonAll";
+			this.radioButtonAll.Text = "すべての頁";
+			this.radioButtonAll.Checked = true;
+			this.radioButtonAll.SetBounds(16, 16, 240, 24);
+			this.radioButtonCurrent = new RadioButton();
+			this.radioButtonCurrent.Name = "radioButtonCurrent";
+			this.radioButtonCurrent.SetBounds(16, 44, 240, 24);
+			this.panel3.Controls.Add(this.radioButtonAll);
+			this.panel3.Controls.Add(this.radioButtonCurrent);
 		}
 
 		/// <summary>
@@ -44,20 +58,26 @@ namespace Hand.Fendevio.Hotei30
 			buttonAllSelect.Visible = false;
 			buttonHikaeSelect.Visible = false;
 			buttonTeishutsuSelect.Visible = false;
-			this.Text = "印刷 - " + ((System.Drawing.Printing.PrintDocument)Document).DocumentName;
+			this.Text = "印刷 - " + ((PrintDocument)Document).DocumentName;
+			radioButtonCurrent.Text = string.Format("表示中の頁（{0} 頁）", CurrentPageNo);
 		}
 
 		/// <summary>
-		/// プレビュー中の文書を選んだプリンタで印刷する
+		/// プレビュー中の文書（すべての頁か表示中の頁）を選んだプリンタで印刷する
 		/// </summary>
 		/// <returns>0 印刷した、-1 中止・エラー</returns>
 		protected override int OnPrintOut()
 		{
+			Printer.PrinterSettings.PrintRange = radioButtonCurrent.Checked ? PrintRange.SomePages : PrintRange.AllPages;
+			Printer.PrinterSettings.FromPage = CurrentPageNo;
+			Printer.PrinterSettings.ToPage = CurrentPageNo;
 			Document.PrinterSettings = Printer.PrinterSettings;
 			Document.PrintableRect = Printer.PrintableRect;
 			Document.PrintMode = PrintMode.PrintToPaper;
 			Document.Print();
 			Document.PrintMode = PrintMode.Preview;
+			// プレビューに戻す設定は全頁
+			Printer.PrinterSettings.PrintRange = PrintRange.AllPages;
 			if (Document.IsAbort)
 			{
 				return -1;

@@ -41,7 +41,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		/// <summary>Renders the document page by page and returns, per page, each printed slot's text.</summary>
-		private static List<Dictionary<string, string>> Render(PrintClass pc_)
+		private static List<Dictionary<string, string>> Render(PrintClass pc_, int fromPage_ = 0, int toPage_ = 0)
 		{
 			List<Dictionary<string, string>> pages = new List<Dictionary<string, string>>();
 			foreach (DrawClass dc in pc_.DrawClasses)
@@ -65,6 +65,13 @@ namespace Hand.Fendevio.Hotei30.Tests
 			using (HandDocument d = new HandDocument())
 			{
 				d.DrawClassList.AddRange(pc_.DrawClasses);
+				if (fromPage_ > 0)
+				{
+					// 印刷する頁の指定（PrintKobetsuDialog の「表示中の頁」）
+					d.PrinterSettings.PrintRange = PrintRange.SomePages;
+					d.PrinterSettings.FromPage = fromPage_;
+					d.PrinterSettings.ToPage = toPage_;
+				}
 				d.PrintController = new PreviewPrintController();
 				((PrintDocument)d).Print();
 			}
@@ -129,6 +136,11 @@ namespace Hand.Fendevio.Hotei30.Tests
 			Assert.Equal("社員15", pages[0]["KSYAIN_D_1_C12#14"]);
 			Assert.Equal("社員16", pages[1]["KSYAIN_D_1_C12#15"]);
 			Assert.False(pages[1].ContainsKey("KSYAIN_D_1_C12#16"));
+
+			// printing the page shown in the preview prints that page alone
+			pages = Render(Load("KSYAIN", D), 2, 2);
+			Assert.Single(pages);
+			Assert.Equal("社員16", pages[0]["KSYAIN_D_1_C12#15"]);
 		}
 
 		[Fact]

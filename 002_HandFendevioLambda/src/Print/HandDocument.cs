@@ -19,6 +19,7 @@ namespace Hand.Fendevio.Lambda.Print
 		private bool _isAbort;
 		private int _drawIndex;
 		private int _pageNo;
+		private int _docPageNo;
 		#endregion
 
 		#region プロパティ
@@ -78,6 +79,7 @@ namespace Hand.Fendevio.Lambda.Print
 			base.OnBeginPrint(e);
 			_drawIndex = 0;
 			_pageNo = 1;
+			_docPageNo = 1;
 
 			bool preview = this.PrintController != null && this.PrintController.IsPreview;
 			List<string> logWrittenIDs = new List<string>();
@@ -92,6 +94,11 @@ namespace Hand.Fendevio.Lambda.Print
 				}
 			}
 			SkipEmpty();
+			// 頁指定の印刷は、指定の最初の頁まで進める
+			while (_drawIndex < _drawClassList.Count && IsSomePages && _docPageNo < this.PrinterSettings.FromPage)
+			{
+				NextPage();
+			}
 			e.Cancel = _drawIndex >= _drawClassList.Count;
 			if (!e.Cancel)
 			{
@@ -170,6 +177,24 @@ namespace Hand.Fendevio.Lambda.Print
 			_drawClassList[_drawIndex].DrawPage(g, _pageNo);
 			g.Restore(state);
 
+			NextPage();
+			e.HasMorePages = _drawIndex < _drawClassList.Count && !(IsSomePages && _docPageNo > this.PrinterSettings.ToPage);
+		}
+
+		/// <summary>
+		/// 頁を指定して印刷する（PrinterSettings.PrintRange が SomePages。頁は文書の通し頁）
+		/// </summary>
+		private bool IsSomePages
+		{
+			get { return this.PrinterSettings.PrintRange == PrintRange.SomePages; }
+		}
+
+		/// <summary>
+		/// 次の頁へ進める
+		/// </summary>
+		private void NextPage()
+		{
+			_docPageNo++;
 			_pageNo++;
 			if (_pageNo > _drawClassList[_drawIndex].MaxPageNo)
 			{
@@ -177,7 +202,6 @@ namespace Hand.Fendevio.Lambda.Print
 				_pageNo = 1;
 				SkipEmpty();
 			}
-			e.HasMorePages = _drawIndex < _drawClassList.Count;
 		}
 
 		/// <summary>
