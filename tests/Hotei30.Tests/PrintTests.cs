@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
 using Xunit;
@@ -221,6 +222,22 @@ namespace Hand.Fendevio.Hotei30.Tests
 			Assert.Equal(2, pages.Count);
 			Assert.Equal("新住所1", pages[0]["YZRIUK_D_4_C15#0"]);
 			Assert.Equal("旧住所2", pages[1]["YZRIUK_D_4_C15#0"]);
+		}
+
+		[Fact]
+		public void PrintSettings_OkStoresTheOptionsThePrintsRead()
+		{
+			DataManager D = _program.NewData();
+			using (FormPrintSetting form = new FormPrintSetting(D, "SHOKEN"))
+			{
+				form.Show();
+				Application.DoEvents();
+				// SHOKEN opens the My Number tab
+				Assert.Equal("マイナンバー", FormMainTests.All(form).OfType<TabControl>().Single().SelectedTab.Text);
+				FormMainTests.All(form).OfType<NumericUpDown>().Single(n => n.Name == "PRINT_T_0_MASKGENSEN").Value = 2;
+				FormMainTests.All(form).OfType<Button>().Single(b => b.Text == "&OK").PerformClick();
+			}
+			Assert.Equal(2, D["PRINT_T_0_MASKGENSEN"].I);
 		}
 
 		[Fact]
