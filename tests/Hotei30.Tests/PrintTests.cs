@@ -161,6 +161,35 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		[Fact]
+		public void PaymentEntryList_SubtotalSettingAddsAMonthTotalAfterEachMonth()
+		{
+			DataManager D = _program.NewData();
+			int[,] payments = { { 1, 1000 }, { 1, 2000 }, { 2, 5000 } };     // 支払月, 支払金額
+			for (int i = 0; i < payments.GetLength(0); i++)
+			{
+				DataRow row = D.T.Tables["GOTRAN1"].NewRow();
+				row["VIEWIDX"] = i + 1;
+				row["C301"] = payments[i, 0];
+				row["C309"] = (decimal)payments[i, 1];
+				D.T.Tables["GOTRAN1"].Rows.Add(row);
+			}
+
+			// 小計設定 (the preview's subtotal button): subtotals by month
+			using (FormSubTotalSettei form = new FormSubTotalSettei(D))
+			{
+				form.Show();
+				FormMainTests.All(form).OfType<CheckBox>().Single(c => c.Name == "checkBoxSyoukei").Checked = true;
+				FormMainTests.All(form).OfType<RadioButton>().Single(r => r.Name == "radioButtonTuki").Checked = true;
+				FormMainTests.All(form).OfType<Button>().Single(b => b.Text == "&OK").PerformClick();
+			}
+			List<Dictionary<string, string>> pages = Render(Load("GOTRAN", D));
+
+			Assert.Equal("　1月計", pages[0]["GOTRAN_D_1_C303#2"]);
+			Assert.Equal("3,000", pages[0]["GOTRAN_D_1_C309#2"]);
+			Assert.Equal("　2月計", pages[0]["GOTRAN_D_1_C303#4"]);
+		}
+
+		[Fact]
 		public void PaymentManagementTable_ThreeCategoriesToAPage_TotalsOnTheLastPage()
 		{
 			DataManager D = _program.NewData();
