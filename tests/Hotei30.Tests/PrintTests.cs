@@ -304,41 +304,159 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		[Fact]
-		public void Print_ToTheCupsPdfPrinter_TheEnteredDataIsInThePdf()
+		public void BlankPaperPrint_TheTickedReportGoesToThePdfPrinter()
+		{
+			DataManager D = _program.NewData();
+			AddSyain(D, 1, "山田");
+			AddSyain(D, 2, "佐藤");
+			foreach (DataRow syain in D.T.Tables["KSYAIN1"].Rows)
+			{
+				syain["C14"] = syain["C12"];   // 氏名
+			}
+
+			// 白紙印刷: tick 源泉徴収簿 (all employees by default), print, close
+			DateTime start = DateTime.Now.AddSeconds(-1);
+			WhenShown("PrintHakushiDialog", dialog =>
+			{
+				DataGridViewRow kgenbo = FormMainTests.All(dialog).OfType<HandDataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>())
+					.First(r => (string)r.Cells[r.Cells.Count - 1].Value == "KGENBO");
+				kgenbo.Cells[3].Value = true;
+				Click(dialog, "印刷(&P)");
+				Click(dialog, "閉じる");
+			});
+			PrintHotei(D, "Hakushi", new object[] { null });
+
+			string text = PrintedPdfText(start);
+			Assert.Contains("源泉徴収簿", text);
+			Assert.Contains("山田", text);
+			Assert.Contains("佐藤", text);
+		}
+
+		[Fact]
+		public void AddressPrint_OneSheetPerCityWithTheSender()
 		{
 			DataManager D = _program.NewData();
 			D["X_TYOSYUGIMUSYANM"].S = "法定商事";
-			DataRow sityo = D.T.Tables["KSITYO1"].NewRow();
-			sityo["VIEWIDX"] = 1;
-			sityo["C11"] = "千代田区";
-			D.T.Tables["KSITYO1"].Rows.Add(sityo);
-			PrintClass pc = Load("STYORN", D);
+			foreach (string city in new[] { "千代田区", "港区" })
+			{
+				DataRow row = D.T.Tables["KSITYO1"].NewRow();
+				row["VIEWIDX"] = D.T.Tables["KSITYO1"].Rows.Count + 1;
+				row["C11"] = city;
+				D.T.Tables["KSITYO1"].Rows.Add(row);
+			}
 
+			DateTime start = DateTime.Now.AddSeconds(-1);
+			WhenShown("PrintAtenaDialog", dialog =>
+			{
+				Click(dialog, "印刷(&P)");
+				Click(dialog, "閉じる");
+			});
+			PrintHotei(D, "Atena", new object[0]);
+
+			string text = PrintedPdfText(start);
+			Assert.Equal(2, text.Split('\f').Count(page => page.Contains("法定商事")));
+			Assert.Contains("千代田区", text);
+			Assert.Contains("港区", text);
+		}
+
+		[Fact]
+		public void OcrPrint_TheSummaryTableGoesToThePrinter()
+		{
+			DataManager D = _program.NewData();
+			DateTime start = DateTime.Now.AddSeconds(-1);
+			WhenShown("PrintOCRDialog", dialog =>
+			{
+				Click(dialog, "印刷(&P)");
+				Click(dialog, "閉じる");
+			});
+			PrintHotei(D, "OCR", new object[] { null });
+
+			Assert.Contains("給与所得の源泉徴収票等の法定調書合計表", PrintedPdfText(start));
+		}
+
+		[Fact]
+		public void Preview_PrintFromThePreviewOfTheActiveScreen()
+		{
+			ConfigSetting setting = ConfigManager.GetInstance().Setting;
+			string oldDirectory = setting.SelectDirectory;
+			setting.SelectDirectory = Path.Combine(Path.GetTempPath(), "Hotei30Tests-" + Guid.NewGuid().ToString("N"));
+			try
+			{
+				FormMainTests.ClickWhenShown("体験版で起動(&O)");
+				using (FormMain main = new FormMain())
+				{
+					main.Show();
+					FormMainTests.ClickTool(main, "新規作成");
+					((FormMDIBase)main.ActiveMdiChild).D["X_TYOSYUGIMUSYANM"].S = "法定商事";
+
+					// 印刷プレビュー of 基本情報, 印刷 in it, 印刷 in the print dialog, close the preview
+					DateTime start = DateTime.Now.AddSeconds(-1);
+					WhenShown("PrintPreviewDialog", preview =>
+					{
+						WhenShown("PrintKobetsuDialog", dialog => Click(dialog, "印刷(&P)"));
+						FormMainTests.All(preview).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Text == "印刷(&P)").PerformClick();
+						FormMainTests.All(preview).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Text == "閉じる(&C)").PerformClick();
+					});
+					FormMainTests.ClickTool(main, "印刷プレビュー");
+
+					string text = PrintedPdfText(start);
+					Assert.Contains("基本情報", text);
+					Assert.Contains("法定商事", text);
+					FormMainTests.ClickWhenShown("いいえ(&N)");     // not saving the changed data
+					main.Close();
+				}
+			}
+			finally
+			{
+				if (Directory.Exists(setting.SelectDirectory)) Directory.Delete(setting.SelectDirectory, true);
+				setting.SelectDirectory = oldDirectory;
+			}
+		}
+
+		/// <summary>Calls a PrintHotei job (they open modal dialogs) for the data.</summary>
+		private static void PrintHotei(DataManager D, string job_, object[] args_)
+		{
+			Type printHotei = typeof(FormMain).Assembly.GetType("Hand.Fendevio.Hotei30.PrintHotei");
+			printHotei.GetMethod(job_).Invoke(Activator.CreateInstance(printHotei, D), args_);
+		}
+
+		/// <summary>Runs act_ on the form of the given class once it is shown.</summary>
+		private static void WhenShown(string formType_, Action<Form> act_)
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == formType_ && f.Visible);
+				if (form == null) return;
+				timer.Stop();
+				act_(form);
+			};
+			timer.Start();
+		}
+
+		private static void Click(Form form_, string text_)
+		{
+			FormMainTests.All(form_).OfType<Button>().Single(b => b.Text == text_ && b.Visible).PerformClick();
+		}
+
+		/// <summary>The text of the PDF that the CUPS PDF printer wrote since start_ (pdftotext).</summary>
+		private static string PrintedPdfText(DateTime start_)
+		{
 			// cups-pdf's Out: ${HOME}/PDF of the printing user, HOME as /etc/passwd has it
 			string home = File.ReadAllLines("/etc/passwd").Select(l => l.Split(':')).First(f => f[0] == Environment.UserName)[5];
 			string folder = Path.Combine(home, "PDF");
-			DateTime start = DateTime.Now.AddSeconds(-1);
-			using (HandDocument d = new HandDocument())
-			{
-				d.DocumentName = "PrintTests" + Guid.NewGuid().ToString("N").Substring(0, 8);
-				d.DrawClassList.AddRange(pc.DrawClasses);
-				d.Print();
-				Assert.False(d.IsAbort);
-			}
-
 			string pdf = null;
 			for (int i = 0; i < 100 && pdf == null; i++)
 			{
 				Thread.Sleep(200);
-				pdf = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf").Where(f => File.GetLastWriteTime(f) >= start).OrderBy(File.GetLastWriteTime).LastOrDefault() : null;
+				pdf = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf").Where(f => File.GetLastWriteTime(f) >= start_).OrderBy(File.GetLastWriteTime).LastOrDefault() : null;
 			}
 			Assert.NotNull(pdf);
 			Thread.Sleep(500);
 			Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
 			string text = p.StandardOutput.ReadToEnd();
 			p.WaitForExit();
-			Assert.Contains("千代田区", text);
-			Assert.Contains("市町村別人数一覧表", text);
+			return text;
 		}
 	}
 }
