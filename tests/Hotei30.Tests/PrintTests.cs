@@ -333,6 +333,30 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		[Fact]
+		public void A5Print_TheStatementsOfEachEmployeeOnA5()
+		{
+			DataManager D = _program.NewData();
+			AddSyain(D, 1, "山田");
+			D.T.Tables["KSYAIN1"].Rows[0]["C14"] = "山田";
+
+			// 源泉徴収票／総括表・A5印刷: tick 法人給与支払報告書 CSV (GENHYO_10_M), print, close
+			DateTime start = DateTime.Now.AddSeconds(-1);
+			WhenShown("PrintHakushiA5Dialog", dialog =>
+			{
+				DataGridViewRow row = FormMainTests.All(dialog).OfType<HandDataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>())
+					.First(r => (string)r.Cells[r.Cells.Count - 1].Value == "GENHYO_10_M");
+				row.Cells[2].Value = true;
+				Click(dialog, "印刷(&P)");
+				Click(dialog, "閉じる");
+			});
+			PrintHotei(D, "HakushiA5", new object[] { null });
+
+			string text = PrintedPdfText(start);
+			Assert.Contains("給与支払報告書", text);
+			Assert.Contains("山田", text);
+		}
+
+		[Fact]
 		public void AddressPrint_OneSheetPerCityWithTheSender()
 		{
 			DataManager D = _program.NewData();
