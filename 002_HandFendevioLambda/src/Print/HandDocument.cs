@@ -19,6 +19,7 @@ namespace Hand.Fendevio.Lambda.Print
 		private bool _isAbort;
 		private int _drawIndex;
 		private int _pageNo;
+		private int _docPageNo;
 		#endregion
 
 		#region プロパティ
@@ -53,7 +54,7 @@ namespace Hand.Fendevio.Lambda.Print
 
 		#region 印刷
 		/// <summary>
-		/// 印刷する。プレビューの後でも用紙へ出すように印刷コントローラを戻す
+		/// 印刷する。プレビューの後でも用紙へ出すように印刷コントローラを戻す。できなかったときは知らせて IsAbort にする
 		/// </summary>
 		public new void Print()
 		{
@@ -63,9 +64,10 @@ namespace Hand.Fendevio.Lambda.Print
 			{
 				base.Print();
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
 				_isAbort = true;
+				Hand.Fendevio.FendevioCommon2.MessageManager.SimpleMessageShow("印刷", "印刷できませんでした。", ex.Message, "");
 			}
 		}
 
@@ -77,6 +79,7 @@ namespace Hand.Fendevio.Lambda.Print
 			base.OnBeginPrint(e);
 			_drawIndex = 0;
 			_pageNo = 1;
+			_docPageNo = 1;
 
 			bool preview = this.PrintController != null && this.PrintController.IsPreview;
 			List<string> logWrittenIDs = new List<string>();
@@ -91,7 +94,17 @@ namespace Hand.Fendevio.Lambda.Print
 				}
 			}
 			SkipEmpty();
+			// 頁指定の印刷は、指定の最初の頁まで進める
+			while (_drawIndex < _drawClassList.Count && IsSomePages && _docPageNo < this.PrinterSettings.FromPage)
+			{
+				NextPage();
+			}
 			e.Cancel = _drawIndex >= _drawClassList.Count;
+			if (!e.Cancel)
+			{
+				// 頁ごとの用紙（OnQueryPageSettings）を見ないプリンタ（Mono の CUPS）には、文書の用紙として先頭の帳票の用紙を渡す
+				SetPageSettings(this.DefaultPageSettings, _drawClassList[_drawIndex]);
+			}
 		}
 
 		/// <summary>
@@ -104,15 +117,22 @@ namespace Hand.Fendevio.Lambda.Print
 			{
 				return;
 			}
-			DrawClass dc = _drawClassList[_drawIndex];
-			e.PageSettings.Landscape = dc.Landscape;
-			if (e.PageSettings.PaperSize.Kind.ToString() != dc.Paper)
+			SetPageSettings(e.PageSettings, _drawClassList[_drawIndex]);
+		}
+
+		/// <summary>
+		/// 用紙の向き・大きさを設計書に合わせる
+		/// </summary>
+		private static void SetPageSettings(PageSettings settings_, DrawClass dc_)
+		{
+			settings_.Landscape = dc_.Landscape;
+			if (settings_.PaperSize.Kind.ToString() != dc_.Paper)
 			{
-				foreach (PaperSize ps in e.PageSettings.PrinterSettings.PaperSizes)
+				foreach (PaperSize ps in settings_.PrinterSettings.PaperSizes)
 				{
-					if (ps.Kind.ToString() == dc.Paper)
+					if (ps.Kind.ToString() == dc_.Paper)
 					{
-						e.PageSettings.PaperSize = ps;
+						settings_.PaperSize = ps;
 						break;
 					}
 				}
@@ -157,6 +177,24 @@ namespace Hand.Fendevio.Lambda.Print
 			_drawClassList[_drawIndex].DrawPage(g, _pageNo);
 			g.Restore(state);
 
+			NextPage();
+			e.HasMorePages = _drawIndex < _drawClassList.Count && !(IsSomePages && _docPageNo > this.PrinterSettings.ToPage);
+		}
+
+		/// <summary>
+		/// 頁を指定して印刷する（PrinterSettings.PrintRange が SomePages。頁は文書の通し頁）
+		/// </summary>
+		private bool IsSomePages
+		{
+			get { return this.PrinterSettings.PrintRange == PrintRange.SomePages; }
+		}
+
+		/// <summary>
+		/// 次の頁へ進める
+		/// </summary>
+		private void NextPage()
+		{
+			_docPageNo++;
 			_pageNo++;
 			if (_pageNo > _drawClassList[_drawIndex].MaxPageNo)
 			{
@@ -164,7 +202,6 @@ namespace Hand.Fendevio.Lambda.Print
 				_pageNo = 1;
 				SkipEmpty();
 			}
-			e.HasMorePages = _drawIndex < _drawClassList.Count;
 		}
 
 		/// <summary>
