@@ -8,6 +8,8 @@ using Xunit;
 
 // The windows of every test share one display and one message loop per thread: tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+// A click that a test set up for a dialog that never came must not answer the next test's dialogs.
+[assembly: Hand.Fendevio.Hotei30.Tests.StopPendingClicks]
 
 namespace Hand.Fendevio.Hotei30.Tests
 {
@@ -18,6 +20,9 @@ namespace Hand.Fendevio.Hotei30.Tests
 	[Collection("CalculateMain")]
 	public class FormMainTests
 	{
+		/// <summary>The clicks still waiting for their dialog.</summary>
+		private static readonly List<Timer> _pendingClicks = new List<Timer>();
+
 		/// <summary>Presses the button with the given text on the next dialog that shows it.</summary>
 		internal static void ClickWhenShown(string buttonText)
 		{
@@ -30,12 +35,21 @@ namespace Hand.Fendevio.Hotei30.Tests
 					if (button != null)
 					{
 						timer.Stop();
+						_pendingClicks.Remove(timer);
 						button.PerformClick();
 						return;
 					}
 				}
 			};
+			_pendingClicks.Add(timer);
 			timer.Start();
+		}
+
+		/// <summary>Drops the clicks that the last test left waiting.</summary>
+		internal static void StopPendingClicks()
+		{
+			_pendingClicks.ForEach(t => t.Stop());
+			_pendingClicks.Clear();
 		}
 
 		internal static IEnumerable<Control> All(Control parent)
@@ -150,6 +164,15 @@ namespace Hand.Fendevio.Hotei30.Tests
 				setting.SelectDirectory = oldDirectory;
 				if (Directory.Exists(folder)) Directory.Delete(folder, true);
 			}
+		}
+	}
+
+	/// <summary>Before each test, drops the clicks that the test before it left waiting.</summary>
+	public sealed class StopPendingClicksAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+	{
+		public override void Before(System.Reflection.MethodInfo methodUnderTest)
+		{
+			FormMainTests.StopPendingClicks();
 		}
 	}
 }

@@ -339,9 +339,13 @@ namespace Hand.Fendevio.Hotei30.Tests
 			Assert.Empty(Application.OpenForms.OfType<FormMyNumberBase>());
 
 			// The print check gathers the cloud ids the report needs (the filer and the chosen employee), then stops or goes on as answered.
+			// Before it, the data is saved and the trial version's caution is answered.
+			D.Modified = false;
+			ClickWhenShown("はい(&Y)");
 			ClickWhenShown("中止");
 			Assert.Equal("M187Cancel", _main.MessageShowCautionPrint("GENHYO_5", "源泉徴収票", new[] { true, false }, null));
 			Assert.Equal(new[] { "C-KIHON", "C-SYAIN" }, D.LinkD.mynumberT.mynumber.Rows.Cast<DataRow>().Select(r => r["mynumber_id_cloud"].ToString()).ToArray());
+			ClickWhenShown("はい(&Y)");
 			ClickWhenShown("続行(&O)");
 			Assert.Equal("M187OK", _main.MessageShowCautionPrint("GENHYO_5", "源泉徴収票", new[] { true, false }, null));
 		}
