@@ -673,12 +673,6 @@ namespace Hand.Fendevio.Hotei30 {
             // テーブル行数足らないやつ追加
             D.CreateInitDBRows("NIPPAN1", 12);
             D.CreateInitDBRows("NNOTOK1", 2);
-            // 支払調書（受給者情報の画面が行を作らないもの）は1枚目を用意して画面を開けるようにする
-            D.CreateInitDBRows("SIYORY1", 1);
-            D.CreateInitDBRows("YZRIUK1", 1);
-            D.CreateInitDBRows("ASSENN1", 1);
-            D.CreateInitDBRows("HIKYJU1", 1);
-            D.CreateInitDBRows("HAITOU1", 1);
             //H217追加(NHOSYU1テーブルの作成)
             NHOSYU_DEFAULT(D);
             //O連結子ユーザデータ非表示制御

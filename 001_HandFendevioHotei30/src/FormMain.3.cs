@@ -20,8 +20,8 @@ namespace Hand.Fendevio.Hotei30
 			try
 			{
 				// Record-based reports open only once their first table holds at least one row (the
-				// master screens KSYAIN, KJUKYU and KFUDOU make their own first row). A
-				// missing table makes the lookup throw, which is swallowed and falls through to
+				// screens that make their own first row, masters and statements, are not held back).
+				// A missing table makes the lookup throw, which is swallowed and falls through to
 				// creating the form.
 				switch (id_)
 				{
@@ -35,33 +35,9 @@ namespace Hand.Fendevio.Hotei30
 						if (_dataManager.T.Tables["KJUKYU1"].Rows.Count == 0)
 							return child;
 						break;
-					case "GOTRAN":
-						if (_dataManager.T.Tables["GOTRAN1"].Rows.Count == 0)
-							return child;
-						break;
 					case "SOKATU":
 						// SOKATU is gated on the KSITYO1 rows, not a SOKATU table.
 						if (_dataManager.T.Tables["KSITYO1"].Rows.Count == 0)
-							return child;
-						break;
-					case "SIYORY":
-						if (_dataManager.T.Tables["SIYORY1"].Rows.Count == 0)
-							return child;
-						break;
-					case "YZRIUK":
-						if (_dataManager.T.Tables["YZRIUK1"].Rows.Count == 0)
-							return child;
-						break;
-					case "ASSENN":
-						if (_dataManager.T.Tables["ASSENN1"].Rows.Count == 0)
-							return child;
-						break;
-					case "HIKYJU":
-						if (_dataManager.T.Tables["HIKYJU1"].Rows.Count == 0)
-							return child;
-						break;
-					case "HAITOU":
-						if (_dataManager.T.Tables["HAITOU1"].Rows.Count == 0)
 							return child;
 						break;
 				}
