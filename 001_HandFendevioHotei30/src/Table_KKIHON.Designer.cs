@@ -239,6 +239,7 @@ namespace Hand.Fendevio.Hotei30
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
             this.ClientSize = new System.Drawing.Size(1004, 561);
             this.Controls.Add(this.tabControl1);
+            this.DefaultFieldNo = "X_NENBUN";
             this.Name = "Table_KKIHON";
             this.Text = "基本情報";
             this.Controls.SetChildIndex(this.tabControl1, 0);

@@ -32,6 +32,9 @@ namespace Hand.Fendevio.Lambda.Controls
 		/// <summary>入力中のコンポーネント（画面に一つ）</summary>
 		private static Control _editor;
 
+		/// <summary>入力を始めたときに表示した値（入力中にコードが書き換えた値を、閉じるときに戻さないため）</summary>
+		private static string _beginText;
+
 		/// <summary>データセル</summary>
 		protected List<Cell> _cells = new List<Cell>();
 
@@ -176,11 +179,31 @@ namespace Hand.Fendevio.Lambda.Controls
 			{
 				if (_dataRows == null || recordNum_ < 0 || recordNum_ >= _dataRows.Length) return;
 				DataColumn col = _dataRows[recordNum_].Table.Columns[s[3]];
+				// 属性は値より先に（計算を起動せずに）書き、値の変更で動く計算に入力した値と分かるようにします。
+				if (col.Table.Columns.Contains("A_" + s[3]))
+				{
+					bool invoke = this.DataManager == null || this.DataManager.InvokeEvent;
+					if (this.DataManager != null) this.DataManager.InvokeEvent = false;
+					_dataRows[recordNum_]["A_" + s[3]] = (byte)InputAttribute((FieldAttribute)Convert.ToByte(_dataRows[recordNum_]["A_" + s[3]]));
+					if (this.DataManager != null) this.DataManager.InvokeEvent = invoke;
+				}
 				_dataRows[recordNum_][col] = col.DataType == typeof(string) ? (object)value_
 					: Convert.ChangeType(value_ == "" ? "0" : value_, col.DataType, CultureInfo.InvariantCulture);
 				return;
 			}
-			if (this.DataManager != null) this.DataManager[fieldName_].SS = value_;
+			if (this.DataManager == null) return;
+			this.DataManager[fieldName_].A = InputAttribute(this.DataManager[fieldName_].A);
+			this.DataManager[fieldName_].SS = value_;
+		}
+
+		/// <summary>
+		/// 入力した値の属性。通常（0）は入力（2）、計算値（4）は確定（3）にして、計算で書き換えないようにします。
+		/// </summary>
+		private static FieldAttribute InputAttribute(FieldAttribute a_)
+		{
+			if (a_ == FieldAttribute.NORMAL) return FieldAttribute.EDIT;
+			if (a_ == FieldAttribute.CALC) return FieldAttribute.DISABLED;
+			return a_;
 		}
 
 		/// <summary>
@@ -313,6 +336,7 @@ namespace Hand.Fendevio.Lambda.Controls
 			Cell c = this.ActiveCell;
 			if (_editor != null) ((IInputCompo)_editor).LeaveCell();
 			if (c == null || GetAttribute(c, this.ActiveRecordNum) == FieldAttribute.Read) return;
+			_beginText = GetInputText(c, this.ActiveRecordNum);
 
 			if (c.Editor != "")
 			{
@@ -408,7 +432,8 @@ namespace Hand.Fendevio.Lambda.Controls
 				if (value == "" && !cell_.StringNum) value = "0";
 			}
 			bool isNoChangeBeforeCalc = !(editor_ is laComboBox) || ((laComboBox)editor_).IsNoChangeBeforeCalc;
-			if (isNoChangeBeforeCalc && value == GetInputText(cell_, recordNum_)) return;
+			// 入力を始めてから変えていない値は、その間にコードが書き換えた値を上書きしません。
+			if (isNoChangeBeforeCalc && (value == GetInputText(cell_, recordNum_) || value == _beginText)) return;
 
 			var e = new CalcEventArgs(cell_.FieldName, value);
 			if (BeforeCalculate != null) BeforeCalculate(this, e);
