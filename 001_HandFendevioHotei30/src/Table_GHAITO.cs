@@ -28,13 +28,5 @@ namespace Hand.Fendevio.Hotei30
         {
             this.D = dataManager_;
         }
-
-        /// <summary>
-        /// 再描画（単一項目だけの明細は、セルに合わせて大きさを直す）
-        /// </summary>
-        public override void DBReDraw()
-        {
-            this.rowList1.Refresh();
-        }
     }
 }

@@ -27,11 +27,19 @@ namespace Hand.Fendevio.Hotei30
         }
 
         /// <summary>
-        /// 再表示（単一項目の行は明細のレコードがないので、セルに合わせた大きさにしてから描き直す）
+        /// 計算した後：提出区分（KKIHON_T_1_1_7）・eLTax（KKIHON_T_1_1_8）を変えたら、それで新規分・訂正分の画面を選ぶ帳票を閉じる
+        /// （次に開くとき選んだ方の画面になる）
         /// </summary>
-        public override void DBReDraw()
+        /// <param name="fno_">入力したフィールド番号</param>
+        public override void FormMDIBase_CalculatedCell(string fno_)
         {
-            this.rowList1.Refresh();
+            base.FormMDIBase_CalculatedCell(fno_);
+            string[] ids = fno_ == "KKIHON_T_1_1_7" ? new string[] { "TAISYK", "HOUSYU", "SIYORY", "YZRIUK", "ASSENN", "HIKYJU", "GHOTEI", "GHKYJU", "HAITOU", "GHAITO" }
+                : fno_ == "KKIHON_T_1_1_8" ? new string[] { "KSITYO", "SOKATU" } : new string[0];
+            foreach (string id in ids)
+            {
+                (this.MdiParent as FormMain)?.RelationChildFormClose(id);
+            }
         }
 
         #region 基本情報の参照

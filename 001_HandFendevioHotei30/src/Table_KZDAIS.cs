@@ -25,13 +25,5 @@ namespace Hand.Fendevio.Hotei30
 
             this.D = dataManager_;
         }
-
-        /// <summary>
-        /// 再表示（単一項目の行は明細のレコードがないので、セルに合わせた大きさにしてから描き直す）
-        /// </summary>
-        public override void DBReDraw()
-        {
-            this.rowList1.Refresh();
-        }
     }
 }

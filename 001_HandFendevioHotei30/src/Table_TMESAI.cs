@@ -33,14 +33,6 @@ namespace Hand.Fendevio.Hotei30
         }
 
         /// <summary>
-        /// 再表示（単一項目の行は明細のレコードがないので、セルに合わせた大きさにしてから描き直す）
-        /// </summary>
-        public override void DBReDraw()
-        {
-            this.rowList1.Refresh();
-        }
-
-        /// <summary>
         /// 処理月を選ぶと、その処理月の行に移動する（印刷プレビューはこの処理月を印刷する）
         /// </summary>
         /// <param name="sender"></param>

@@ -172,6 +172,8 @@ namespace Hand.Fendevio.Lambda.Controls
 		{
 			base.OnLayout(e);
 			if (this.scrollArea == null) return;
+			// 明細は設計時に足したセル（単一項目だけのときはレコードの設定がない）に合わせた大きさにします。
+			this.meisai.AdjustSize();
 			Rectangle r = this.ClientRectangle;
 			if (_gridType == MeisaiType.TableType)
 			{
