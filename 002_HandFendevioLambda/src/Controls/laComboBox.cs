@@ -74,11 +74,11 @@ namespace Hand.Fendevio.Lambda.Controls
 		}
 
 		/// <summary>
-		/// Tab も移動のキーとして受け取ります。
+		/// Tab・Enter も移動のキーとして受け取ります（画面の AcceptButton に渡しません）。
 		/// </summary>
 		protected override bool IsInputKey(Keys keyData)
 		{
-			if ((keyData & Keys.KeyCode) == Keys.Tab && this.IsInput) return true;
+			if (((keyData & Keys.KeyCode) == Keys.Tab || (keyData & Keys.KeyCode) == Keys.Return) && this.IsInput) return true;
 			return base.IsInputKey(keyData);
 		}
 
