@@ -1,0 +1,91 @@
+using System.Linq;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
+using Xunit;
+
+namespace Hand.Fendevio.Hotei30.Tests
+{
+	/// <summary>
+	/// Where the screens meet the controls and the calculation: a screen opened on new data, an input the
+	/// calculation keeps, an editor that closes after code changed its value, and KKIHON's choice of layout.
+	/// </summary>
+	[Collection("CalculateMain")]
+	public class ScreenSeamTests
+	{
+		/// <summary>Starts the program as the trial version with new data; 基本情報 is the active screen.</summary>
+		private static FormMain StartWithNewData()
+		{
+			FormMainTests.ClickWhenShown("体験版で起動(&O)");
+			FormMain main = new FormMain();
+			main.Show();
+			FormMainTests.ClickTool(main, "新規作成");
+			return main;
+		}
+
+		/// <summary>Opens a screen the way a menu-tree item does (null when GetForm refuses it).</summary>
+		private static FormMDIBase Open(FormMain main, string id, string kubun)
+		{
+			main.MDIFormShow(id, kubun, id);
+			Application.DoEvents();
+			return main.MdiChildren.OfType<FormMDIBase>().FirstOrDefault(f => f.Name == id + "_" + kubun);
+		}
+
+		/// <summary>Types a value into a cell of the screen and leaves the cell.</summary>
+		private static void Enter(FormMDIBase form, string fno, string value)
+		{
+			form.MoveFieldNo(fno, 0);
+			form.Row.Editor.Text = value;
+			((IInputCompo)form.Row.Editor).LeaveCell();
+			Application.DoEvents();
+		}
+
+		[Fact]
+		public void PaymentEntry_OpensFromTheMenuOnNewData()
+		{
+			using (FormMain main = StartWithNewData())
+			{
+				Assert.IsType<Table_GOTRAN_0>(Open(main, "GOTRAN", "TYOSYO"));
+				FormMainTests.ClickWhenShown("いいえ(&N)");
+				main.Close();
+			}
+		}
+
+		[Fact]
+		public void Input_IsKeptByTheCalculation_AndAnUnchangedEditorKeepsWhatCodeSet()
+		{
+			using (FormMain main = StartWithNewData())
+			{
+				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
+				FormMDIBase kihon = (FormMDIBase)main.ActiveMdiChild;
+				kihon.MoveFieldNo("X_NENBUN", 0);
+				D["X_NENBUN"].I = 30;
+				((IInputCompo)kihon.Row.Editor).LeaveCell();
+				Assert.Equal(30, D["X_NENBUN"].I);
+
+				// 所得税徴収高計算書: January's salary typed by hand, though 月別集計 has none
+				Enter(Open(main, "NIPPAN", "NOFU"), "NIPPAN_D_1_C15", "300000");
+				D.ForcedInvokeCalculate();
+				DB.NIPPAN1Row january = ((DB)D.T).NIPPAN1.Select("", "VIEWIDX").Cast<DB.NIPPAN1Row>().First();
+				Assert.Equal(300000m, january.C15);
+				FormMainTests.ClickWhenShown("いいえ(&N)");
+				main.Close();
+			}
+		}
+
+		[Fact]
+		public void ChangingTheFilingKind_ReopensAnOpenStatementInTheCorrectionLayout()
+		{
+			using (FormMain main = StartWithNewData())
+			{
+				FormMDIBase kihon = (FormMDIBase)main.ActiveMdiChild;
+				Assert.IsType<Table_SIYORY_0>(Open(main, "SIYORY", "TYOSYO"));
+				kihon.Activate();
+				Enter(kihon, "KKIHON_T_1_1_7", "1");
+				Assert.IsType<Table_SIYORY_1>(Open(main, "SIYORY", "TYOSYO"));
+				FormMainTests.ClickWhenShown("いいえ(&N)");
+				main.Close();
+			}
+		}
+	}
+}
