@@ -42,6 +42,8 @@ namespace Hand.Fendevio.Hotei30
 
             this.D = dataManager_;
             this.InitializeHoteiGrid("HOUSYU1", "VIEWIDX", false, MDIType.Normal);
+            // 提出区分設定で一覧にする列（提出区分・受給者No.・氏名・支払金額）
+            this.TeisyutuSettei = new TeisyutuKubunSettei { TeisyutuKubun = "C103", JyukyusyaNo = "C11", Simei = "C15", Kingaku = "C173" };
 
             this.toolBarDataSelect11.Initialize(this);
             this.toolBarDataSelect11.buttonNew.Visible = false;
