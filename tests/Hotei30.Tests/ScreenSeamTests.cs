@@ -87,5 +87,29 @@ namespace Hand.Fendevio.Hotei30.Tests
 				main.Close();
 			}
 		}
+
+		[Fact]
+		public void PresentationDivisionOfAStatement_IsSetInItsDialog()
+		{
+			using (FormMain main = StartWithNewData())
+			{
+				FormMDIBaseHotei siyory = (FormMDIBaseHotei)Open(main, "SIYORY", "TYOSYO");
+				Timer timer = new Timer { Interval = 50 };
+				timer.Tick += (s, e) =>
+				{
+					FormPresentationDivisionSettei dialog = Application.OpenForms.OfType<FormPresentationDivisionSettei>().FirstOrDefault(f => f.Visible);
+					if (dialog == null) return;
+					timer.Stop();
+					DataGridView grid = FormMainTests.All(dialog).OfType<DataGridView>().First();
+					grid.Rows[0].Cells[grid.ColumnCount - 1].Value = false;
+					FormMainTests.All(dialog).OfType<Button>().First(b => b.Text == "&OK").PerformClick();
+				};
+				timer.Start();
+				siyory.ToolBarExecuteTeisyutuKubun(null, System.EventArgs.Empty);
+				Assert.Equal("1", ((DB)siyory.D.T).SIYORY1[0]["C16"].ToString());
+				FormMainTests.ClickWhenShown("いいえ(&N)");
+				main.Close();
+			}
+		}
 	}
 }
