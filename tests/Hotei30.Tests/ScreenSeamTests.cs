@@ -111,5 +111,46 @@ namespace Hand.Fendevio.Hotei30.Tests
 				main.Close();
 			}
 		}
+
+		[Fact]
+		public void EnterInTheOnePersonDialog_MovesToTheNextCellInsteadOfClosingIt()
+		{
+			using (FormMain main = StartWithNewData())
+			{
+				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
+				D.CreateInitDBRows("KJUKYU1", 1);
+				string next = null;
+				Timer timer = new Timer { Interval = 50 };
+				timer.Tick += (s, e) =>
+				{
+					Table_GOTRAN_1 dialog = Application.OpenForms.OfType<Table_GOTRAN_1>().FirstOrDefault(f => f.Visible);
+					if (dialog == null) return;
+					timer.Stop();
+					dialog.MoveFieldNo("GOTRAN_D_1_C301", 0);
+					Control editor = dialog.Row.Editor;
+					editor.Text = "4";
+					// Enter as the message loop hands it on: the screen's keys first (AcceptButton is 閉じる), then the editor's KeyDown.
+					Message m = Message.Create(editor.Handle, 0x0100 /* WM_KEYDOWN */, (System.IntPtr)Keys.Return, System.IntPtr.Zero);
+					if (editor.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
+					{
+						editor.GetType().GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(editor, new object[] { new KeyEventArgs(Keys.Return) });
+					}
+					next = ((Rows)editor.Parent).ActiveCell.FieldName;
+					dialog.DialogResult = DialogResult.OK;
+				};
+				timer.Start();
+				string[,] list = { { D.T.Tables["KJUKYU1"].Rows[0]["C1"].ToString(), "" } };
+				using (Table_GOTRAN_1 t = new Table_GOTRAN_1(D, list))
+				{
+					main.SettingMdiDialog(t, "GOTRAN1", "TYOSYO", "GOTRAN1");
+					t.MainForm = main;
+					t.SelectedIndex = 0;
+					t.ShowDialog();
+				}
+				Assert.Equal("GOTRAN_D_1_C302", next);
+				FormMainTests.ClickWhenShown("いいえ(&N)");
+				main.Close();
+			}
+		}
 	}
 }
