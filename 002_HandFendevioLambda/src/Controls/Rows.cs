@@ -676,7 +676,8 @@ namespace Hand.Fendevio.Lambda.Controls
 					{
 						g.FillRectangle(b, rect);
 					}
-					TextRenderer.DrawText(g, text, this.Font, rect, fore, align | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
+					// 複数行のセルは上から書きます（入力欄と同じ位置）。
+					TextRenderer.DrawText(g, text, this.Font, rect, fore, align | (c.MultiLine ? TextFormatFlags.Top : TextFormatFlags.VerticalCenter) | TextFormatFlags.WordBreak);
 					if (c == this.ActiveCell && r == this.ActiveRecordNum)
 					{
 						g.DrawRectangle(Pens.Red, rect.X, rect.Y, rect.Width - 1, rect.Height - 1);
