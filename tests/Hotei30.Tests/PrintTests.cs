@@ -214,9 +214,11 @@ namespace Hand.Fendevio.Hotei30.Tests
 		public void PaymentSlip_OneRecordFillsTheFourCopies()
 		{
 			DataManager D = _program.NewData();
-			DataRow row = D.T.Tables["YZRIUK1"].Rows[0];   // the first statement that new data has
+			DataRow row = D.T.Tables["YZRIUK1"].NewRow();
+			row["VIEWIDX"] = 1;
 			row["C1"] = 1;
 			row["C15"] = "千代田区千代田１－１";     // C11～C14 come from the payee (C1) through the calculation
+			D.T.Tables["YZRIUK1"].Rows.Add(row);
 
 			List<Dictionary<string, string>> pages = Render(Load("YZRIUK", D, 1));
 
@@ -233,13 +235,12 @@ namespace Hand.Fendevio.Hotei30.Tests
 			DataManager D = _program.NewData();
 			foreach (int i in new[] { 1, 2 })
 			{
-				// the first statement is the one that new data has
-				DataRow row = i == 1 ? D.T.Tables["YZRIUK1"].Rows[0] : D.T.Tables["YZRIUK1"].NewRow();
+				DataRow row = D.T.Tables["YZRIUK1"].NewRow();
 				row["VIEWIDX"] = i;
 				row["C1"] = i;
 				row["C15"] = "新住所" + i;
 				row["C115"] = "旧住所" + i;       // 前回提出分
-				if (i > 1) D.T.Tables["YZRIUK1"].Rows.Add(row);
+				D.T.Tables["YZRIUK1"].Rows.Add(row);
 			}
 
 			// as the correction dialog (PrintHakushiDialogTeisei) selects them: 訂正 and 無効
