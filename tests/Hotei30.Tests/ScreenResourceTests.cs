@@ -247,6 +247,23 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal("34700", Shown(form, "KOBETU_D_5_C1023").Split('.')[0]);
 			});
 		}
+
+		[Fact]
+		public void KOBETU_TheSlipsRadioGroupEditsItsCell()
+		{
+			WithNewData((main, D) =>
+			{
+				FormMDIBase form = Open(main, "KOBETU", "NENTYO", "個別入力");
+				All(form).OfType<UltraTabControl>().First().Tabs.Cast<UltraTab>().First(t => t.Visible && t.Key.StartsWith("源泉徴収票")).Selected = true;
+				Application.DoEvents();
+				laRadioGroup group = All(form).OfType<laRadioGroup>().First(g => g.Visible && g.Controls.OfType<RadioButton>().Any(b => b.Text == "連動しない"));
+				// As a click on the group does: its cell (連動 C1061) takes the input, 連動しない is chosen and the cursor leaves.
+				typeof(Rows).GetMethod("EnterEditor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { group });
+				((RadioButton)group.RadioButton[1]).Checked = true;
+				((IInputCompo)group).LeaveCell();
+				Assert.Equal("1", D.T.Tables["KOBETU6"].Rows[0]["C1061"].ToString());
+			});
+		}
 			[Fact]
 		public void KOBETU_EmployeeComboListsTheEmployees_AndChoosingOneShowsTheirRecords()
 		{
