@@ -1,7 +1,10 @@
 using System;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
@@ -359,6 +362,75 @@ namespace Hand.Fendevio.Hotei30.Tests
 				search.Close();
 				SideButton(form, "絞込解除(&C)").PerformClick();
 				Assert.True(form.dataGridView1.Rows.Cast<DataGridViewRow>().All(r => r.Visible));
+			});
+		}
+
+		/// <summary>Opens 社員情報 with two employees, the first of them 法人役員 (C20, a check box).</summary>
+		private static FormMDIBaseHotei OpenTwoEmployees(FormMain main_)
+		{
+			FormMDIBaseHotei form = (FormMDIBaseHotei)Open(main_, "社員情報", "KSYAIN_KIHON");
+			Enter(form, "KSYAIN_D_1_C14", "佐藤");
+			SideButton(form, "新規(&I)").PerformClick();
+			Application.DoEvents();
+			Enter(form, "KSYAIN_D_1_C14", "鈴木");
+			((DB)form.D.T).KSYAIN1[0].C20 = 1;
+			return form;
+		}
+
+		[Fact]
+		public void CheckBox_ShowsTheCellOfEachRecordShownWithoutBeingEntered()
+		{
+			WithNewData(main =>
+			{
+				FormMDIBaseHotei form = OpenTwoEmployees(main);
+				DB db = (DB)form.D.T;
+				laCheckBox box = All(form).OfType<laCheckBox>().First(b => b.Name == "laCheckBox1");
+				form.SelectReDraw(db.KSYAIN1[0].C1);
+				Application.DoEvents();
+				Assert.True(box.Checked);
+				form.SelectReDraw(db.KSYAIN1[1].C1);
+				Application.DoEvents();
+				Assert.False(box.Checked);
+			});
+		}
+
+		[Fact]
+		public void CheckBoxCell_DrawsNoTextOfItsValue()
+		{
+			WithNewData(main =>
+			{
+				FormMDIBaseHotei form = OpenTwoEmployees(main);
+				DB db = (DB)form.D.T;
+				Rows rows = All(form).OfType<Rows>().First(r => r.GetCell("KSYAIN_D_1_C20") != null);
+				Func<byte, byte[]> draw = value =>
+				{
+					db.KSYAIN1[1].C20 = value;
+					using (Bitmap bitmap = new Bitmap(rows.Width, rows.Height))
+					using (MemoryStream stream = new MemoryStream())
+					{
+						rows.DrawToBitmap(bitmap, new Rectangle(Point.Empty, rows.Size));
+						bitmap.Save(stream, ImageFormat.Png);
+						return stream.ToArray();
+					}
+				};
+				Assert.Equal(draw(0), draw(1));
+			});
+		}
+
+		[Fact]
+		public void CheckBox_OfADisplayOnlyCellIsNotTickedByAClick()
+		{
+			WithNewData(main =>
+			{
+				FormMDIBaseHotei form = OpenTwoEmployees(main);
+				DB.KSYAIN1Row row = ((DB)form.D.T).KSYAIN1[1];
+				row["A_C20"] = (byte)FieldAttribute.DISPLAY;
+				laCheckBox box = All(form).OfType<laCheckBox>().First(b => b.Name == "laCheckBox1");
+				box.Focus();
+				typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+				Application.DoEvents();
+				Assert.False(box.Checked);
+				Assert.Equal(0, row.C20);
 			});
 		}
 	}

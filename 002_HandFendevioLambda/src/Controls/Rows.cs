@@ -680,7 +680,9 @@ namespace Hand.Fendevio.Lambda.Controls
 				{
 					Rectangle rect = CellRectangle(c.Location, c.Size, ox, oy);
 					FieldAttribute attribute = GetAttribute(c, r);
-					string text = attribute == FieldAttribute.GRAY ? "" : Row.GetDisplayValue(c, GetInputText(c, r));
+					// セル専用のコントロール（チェックボックス・ラジオボタン）のセルは、値を文字でなくコントロールに表示します。
+					if (c.Editor != "" && r == this.ActiveRecordNum) ShowEditorValue(c, r);
+					string text = attribute == FieldAttribute.GRAY || c.Editor != "" ? "" : Row.GetDisplayValue(c, GetInputText(c, r));
 					Color fore = attribute != FieldAttribute.Input ? this.CalcColor : LaColorIndex.IndexFGInput;
 					TextFormatFlags align = c.ValueType == ValueType.文字列 || c.StringNum ? TextFormatFlags.Left : TextFormatFlags.Right;
 					using (var b = new SolidBrush(back))
@@ -695,6 +697,16 @@ namespace Hand.Fendevio.Lambda.Controls
 					}
 				}
 			}
+		}
+
+		/// <summary>
+		/// セル専用のコントロールに、入力中でなければセルの値を表示します。
+		/// </summary>
+		private void ShowEditorValue(Cell cell_, int recordNum_)
+		{
+			Control own = FindEditor(cell_.Editor);
+			if (own is laCheckBox) ((laCheckBox)own).ShowValue(this, cell_, recordNum_);
+			else if (own is laRadioGroup) ((laRadioGroup)own).ShowValue(this, cell_, recordNum_);
 		}
 
 		/// <summary>

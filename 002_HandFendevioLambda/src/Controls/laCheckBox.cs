@@ -47,6 +47,22 @@ namespace Hand.Fendevio.Lambda.Controls
 		}
 
 		/// <summary>
+		/// 入力中でなければセルの値を表示します（行の描画から呼びます）。
+		/// </summary>
+		internal void ShowValue(Rows rows_, Cell cell_, int recordNum_)
+		{
+			if (!_isInput) this.Checked = rows_.GetInputText(cell_, recordNum_) == "1";
+		}
+
+		/// <summary>
+		/// 入力していないとき（表示だけのセル）は、クリックしてもチェックを変えません。
+		/// </summary>
+		protected override void OnClick(EventArgs e)
+		{
+			if (_isInput) base.OnClick(e);
+		}
+
+		/// <summary>
 		/// Tab・Enter も移動のキーとして受け取ります（画面の AcceptButton に渡しません）。
 		/// </summary>
 		protected override bool IsInputKey(Keys keyData)

@@ -58,7 +58,7 @@ namespace Hand.Fendevio.Lambda.Controls
 			this.Cell = cell_;
 			this.CurrentRecordNum = recordNum_;
 			this.DataItem = rows_.GetDataItem(cell_.FieldName);
-			if (this.IsDBFirstSetting) RefreshChecked(rows_);
+			if (this.IsDBFirstSetting) RefreshChecked(rows_, cell_, recordNum_);
 			_isInput = true;
 			this.Visible = true;
 			System.Windows.Forms.RadioButton rb = Selected();
@@ -81,14 +81,30 @@ namespace Hand.Fendevio.Lambda.Controls
 		/// <summary>
 		/// データの値（番号）の選択肢を選びます。
 		/// </summary>
-		private void RefreshChecked(Rows rows_)
+		private void RefreshChecked(Rows rows_, Cell cell_, int recordNum_)
 		{
 			int idx;
-			if (!int.TryParse(rows_.GetInputText(this.Cell, this.CurrentRecordNum), out idx)) return;
+			if (!int.TryParse(rows_.GetInputText(cell_, recordNum_), out idx)) return;
 			for (int i = 0; i < _radioButton.Count; i++)
 			{
 				((System.Windows.Forms.RadioButton)_radioButton[i]).Checked = (i == idx);
 			}
+		}
+
+		/// <summary>
+		/// 入力中でなければセルの値の選択肢を選びます（行の描画から呼びます）。
+		/// </summary>
+		internal void ShowValue(Rows rows_, Cell cell_, int recordNum_)
+		{
+			if (!_isInput) RefreshChecked(rows_, cell_, recordNum_);
+		}
+
+		/// <summary>
+		/// 入力中か（入力していない選択肢はクリックしても選びません）
+		/// </summary>
+		internal bool IsInput
+		{
+			get { return _isInput; }
 		}
 
 		/// <summary>
@@ -148,7 +164,7 @@ namespace Hand.Fendevio.Lambda.Controls
 		{
 			Rows rows = this.Parent as Rows;
 			if (!_isInput || rows == null) return;
-			RefreshChecked(rows);
+			RefreshChecked(rows, this.Cell, this.CurrentRecordNum);
 		}
 		#endregion
 	}
