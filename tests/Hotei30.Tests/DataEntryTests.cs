@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
+using Infragistics.Win.UltraWinTabControl;
 using Xunit;
 using static Hand.Fendevio.Hotei30.Tests.FormMainTests;
 
@@ -431,6 +432,21 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Application.DoEvents();
 				Assert.False(box.Checked);
 				Assert.Equal(0, row.C20);
+			});
+		}
+
+		[Fact]
+		public void KOBETU_ChangingTheTabStartsInputOnItsFirstField()
+		{
+			WithNewData(main =>
+			{
+				Open(main, "社員情報", "KSYAIN_KIHON");
+				Table_KOBETU form = (Table_KOBETU)Open(main, "個別入力", "KOBETU_NENTYO");
+				form.ToolBarDataSelect.comboBoxKobetu.Focus();
+				Application.DoEvents();
+				All(form).OfType<UltraTabControl>().First().Tabs.Cast<UltraTab>().First(t => t.Key == "保険料控除申告書").Selected = true;
+				Application.DoEvents();
+				Assert.True(form.Row.Editor != null && form.Row.Editor.ContainsFocus);
 			});
 		}
 	}

@@ -270,7 +270,9 @@ namespace Hand.Fendevio.Lambda.Controls
 			this.ActiveCell = c;
 			this.ActiveRecordNum = recordNum_;
 			Invalidate();
+			// フォーカスがなければ行が受け取り、OnGotFocus で入力を始めます。
 			if (this.ContainsFocus) BeginInput();
+			else this.Focus();
 			return true;
 		}
 		#endregion
