@@ -41,6 +41,9 @@ namespace Hand.Fendevio.Hotei30
                 child.IsSelectDataVisible = isSimeiItiran;
             }
 
+            // 開いていた画面に切り替えたときは、ほかの画面で変えたデータで描き直す（切り替え時に再描画する）
+            if (child != null && child.Created) child.ReDraw();
+
             // 印刷プレビュー・印字設定はアクティブな子フォームで使用可否が変わる
             MenuEnableSet();
         }

@@ -449,5 +449,25 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.True(form.Row.Editor != null && form.Row.Editor.ContainsFocus);
 			});
 		}
+	
+		[Fact]
+		public void KOBETU_ComeBackToFromTheEmployeesListsTheEmployeeAddedThere()
+		{
+			WithNewData(main =>
+			{
+				FormMDIBaseHotei employees = (FormMDIBaseHotei)Open(main, "社員情報", "KSYAIN_KIHON");
+				Enter(employees, "KSYAIN_D_1_C14", "佐藤");
+				Table_KOBETU form = (Table_KOBETU)Open(main, "個別入力", "KOBETU_NENTYO");
+				form.ToolBarDataSelect.buttonSyain.PerformClick();
+				Application.DoEvents();
+				SideButton(employees, "新規(&I)").PerformClick();
+				Application.DoEvents();
+				Enter(employees, "KSYAIN_D_1_C14", "鈴木");
+				employees.ToolBarExecuteTeisyutuKubun(null, EventArgs.Empty);
+				Application.DoEvents();
+				Assert.Same(form, main.ActiveMdiChild);
+				Assert.Equal(new[] { "佐藤", "鈴木" }, form.ToolBarDataSelect.comboBoxKobetu.Items.Cast<string>().ToArray());
+			});
+		}
 	}
 }
