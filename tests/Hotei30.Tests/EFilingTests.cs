@@ -16,16 +16,6 @@ namespace Hand.Fendevio.Hotei30.Tests
 	[Collection("CalculateMain")]
 	public class EFilingTests
 	{
-		/// <summary>Starts the program as the trial version with new data, as the user does.</summary>
-		private static FormMain StartWithNewData()
-		{
-			FormMainTests.ClickWhenShown("体験版で起動(&O)");
-			FormMain main = new FormMain();
-			main.Show();
-			FormMainTests.ClickTool(main, "新規作成");
-			return main;
-		}
-
 		/// <summary>Closes the program, dropping the changed data without the save question.</summary>
 		private static void CloseWithoutSaving(FormMain main)
 		{
@@ -51,7 +41,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 			Assert.NotEqual("", SchemaUtility.CheckMailAddress_eLTAX(new string('a', 54) + "@example.jp"));
 			Assert.Equal("", SchemaUtility.CheckMailAddress_eLTAX(new string('a', 53) + "@example.jp"));
 
-			FormMain main = StartWithNewData();
+			FormMain main = FormMainTests.StartWithNewData();
 			try
 			{
 				DataManager D = Data(main);
@@ -74,7 +64,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 		[Fact]
 		public void TyohyoKobetuCheck_IncludesTaxAccountantProxyAndDividendTotalsOnlyWithTheirData()
 		{
-			FormMain main = StartWithNewData();
+			FormMain main = FormMainTests.StartWithNewData();
 			try
 			{
 				DataManager D = Data(main);
@@ -112,7 +102,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 		[Fact]
 		public void BatchCheck_ListsAPlantedTooLongNameAndPickingItOpensItsField()
 		{
-			FormMain main = StartWithNewData();
+			FormMain main = FormMainTests.StartWithNewData();
 			try
 			{
 				DataManager D = Data(main);
@@ -151,7 +141,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 		[Fact]
 		public void MunicipalityScreen_ListsMasterCitiesAndOfficesByNameAndKeepsTheirCodes()
 		{
-			FormMain main = StartWithNewData();
+			FormMain main = FormMainTests.StartWithNewData();
 			try
 			{
 				DB db = (DB)Data(main).T;

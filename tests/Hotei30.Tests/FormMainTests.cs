@@ -45,6 +45,16 @@ namespace Hand.Fendevio.Hotei30.Tests
 			timer.Start();
 		}
 
+		/// <summary>Starts the program as the trial version with new data, as the user does.</summary>
+		internal static FormMain StartWithNewData()
+		{
+			ClickWhenShown("体験版で起動(&O)");
+			FormMain main = new FormMain();
+			main.Show();
+			ClickTool(main, "新規作成");
+			return main;
+		}
+
 		/// <summary>Drops the clicks that the last test left waiting.</summary>
 		internal static void StopPendingClicks()
 		{

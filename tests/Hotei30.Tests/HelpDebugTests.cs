@@ -45,11 +45,8 @@ namespace Hand.Fendevio.Hotei30.Tests
 		/// <summary>Starts FormMain as the trial version with new data, and runs the test on it.</summary>
 		private static void WithNewData(Action<FormMain, DataManager> test_)
 		{
-			FormMainTests.ClickWhenShown("体験版で起動(&O)");
-			using (FormMain main = new FormMain())
+			using (FormMain main = FormMainTests.StartWithNewData())
 			{
-				main.Show();
-				FormMainTests.ClickTool(main, "新規作成");
 				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
 				try
 				{

@@ -13,16 +13,6 @@ namespace Hand.Fendevio.Hotei30.Tests
 	[Collection("CalculateMain")]
 	public class ScreenSeamTests
 	{
-		/// <summary>Starts the program as the trial version with new data; 基本情報 is the active screen.</summary>
-		private static FormMain StartWithNewData()
-		{
-			FormMainTests.ClickWhenShown("体験版で起動(&O)");
-			FormMain main = new FormMain();
-			main.Show();
-			FormMainTests.ClickTool(main, "新規作成");
-			return main;
-		}
-
 		/// <summary>Opens a screen the way a menu-tree item does (null when GetForm refuses it).</summary>
 		private static FormMDIBase Open(FormMain main, string id, string kubun)
 		{
@@ -43,7 +33,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 		[Fact]
 		public void PaymentEntry_OpensFromTheMenuOnNewData()
 		{
-			using (FormMain main = StartWithNewData())
+			using (FormMain main = FormMainTests.StartWithNewData())
 			{
 				Assert.IsType<Table_GOTRAN_0>(Open(main, "GOTRAN", "TYOSYO"));
 				FormMainTests.ClickWhenShown("いいえ(&N)");
@@ -54,7 +44,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 		[Fact]
 		public void Input_IsKeptByTheCalculation_AndAnUnchangedEditorKeepsWhatCodeSet()
 		{
-			using (FormMain main = StartWithNewData())
+			using (FormMain main = FormMainTests.StartWithNewData())
 			{
 				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
 				FormMDIBase kihon = (FormMDIBase)main.ActiveMdiChild;
@@ -76,7 +66,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 		[Fact]
 		public void ChangingTheFilingKind_ReopensAnOpenStatementInTheCorrectionLayout()
 		{
-			using (FormMain main = StartWithNewData())
+			using (FormMain main = FormMainTests.StartWithNewData())
 			{
 				FormMDIBase kihon = (FormMDIBase)main.ActiveMdiChild;
 				Assert.IsType<Table_SIYORY_0>(Open(main, "SIYORY", "TYOSYO"));
@@ -91,7 +81,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 		[Fact]
 		public void PresentationDivisionOfAStatement_IsSetInItsDialog()
 		{
-			using (FormMain main = StartWithNewData())
+			using (FormMain main = FormMainTests.StartWithNewData())
 			{
 				FormMDIBaseHotei siyory = (FormMDIBaseHotei)Open(main, "SIYORY", "TYOSYO");
 				Timer timer = new Timer { Interval = 50 };
@@ -115,7 +105,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 		[Fact]
 		public void EnterInTheOnePersonDialog_MovesToTheNextCellInsteadOfClosingIt()
 		{
-			using (FormMain main = StartWithNewData())
+			using (FormMain main = FormMainTests.StartWithNewData())
 			{
 				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
 				D.CreateInitDBRows("KJUKYU1", 1);

@@ -15,16 +15,6 @@ namespace Hand.Fendevio.Hotei30.Tests
 	[Collection("CalculateMain")]
 	public class ScreenTestsB
 	{
-		/// <summary>Starts the program as the trial version with new data, as the user does.</summary>
-		private static FormMain StartWithNewData()
-		{
-			FormMainTests.ClickWhenShown("体験版で起動(&O)");
-			FormMain main = new FormMain();
-			main.Show();
-			FormMainTests.ClickTool(main, "新規作成");
-			return main;
-		}
-
 		/// <summary>Closes the program, answering no to saving the changed data.</summary>
 		private static void CloseWithoutSaving(FormMain main)
 		{
@@ -85,7 +75,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 				{ "HAITOU", "HAITO", "Table_HAITOU", "Table_HAITOU_1" },
 				{ "GHAITO", "HAITO", "Table_GHAITO", "Table_GHAITO_1" },
 			};
-			using (FormMain main = StartWithNewData())
+			using (FormMain main = FormMainTests.StartWithNewData())
 			{
 				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
 				AddJukyusya(D);
@@ -111,7 +101,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 		[Fact]
 		public void StatementEntries_ReachTheirTotals()
 		{
-			using (FormMain main = StartWithNewData())
+			using (FormMain main = FormMainTests.StartWithNewData())
 			{
 				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
 				DB db = (DB)D.T;
@@ -171,7 +161,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 		[Fact]
 		public void CorrectionLayout_AnAddedStatementReachesTheAddedTabOfItsTotal()
 		{
-			using (FormMain main = StartWithNewData())
+			using (FormMain main = FormMainTests.StartWithNewData())
 			{
 				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
 				D["KKIHON_T_1_1_7"].I = 1;
@@ -192,7 +182,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 		[Fact]
 		public void TaxPaymentEntry_ReachesTheMonthTotal()
 		{
-			using (FormMain main = StartWithNewData())
+			using (FormMain main = FormMainTests.StartWithNewData())
 			{
 				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
 				FormMDIBase nippan = Open(main, "NIPPAN", "NOFU");
