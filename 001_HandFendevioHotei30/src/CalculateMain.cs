@@ -737,7 +737,7 @@ namespace Hand.Fendevio.Hotei30 {
                 string[,] cList = new string[l.Count + 2, 2];
                 for (int i = 0; i < (cList.Length / 2); i++) {
                     if (i == 0 || i == 1) {
-                        cList[0, 0] = string.Empty;
+                        cList[i, 0] = string.Empty;
                     }
                     else {
                         cList[i, 0] = l[i - 2];//1から２４だけど、２は事務所側で空白取ると追い出される可能性があるので２０2のまま持つことにした
