@@ -159,6 +159,29 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		[Fact]
+		public void Employee_GetsItsSubmissionMunicipalityFromTheMunicipalitiesEntered()
+		{
+			WithNewData(main =>
+			{
+				FormMDIBase sityo = Open(main, "市町村情報", "KSITYO_KIHON");
+				Enter(sityo, "KSITYO_D_1_C11", "千代田区");
+				SideButton(sityo, "新規(&I)").PerformClick();
+				Enter(sityo, "KSITYO_D_1_C11", "港区");
+
+				FormMDIBase form = Open(main, "社員情報", "KSYAIN_KIHON");
+				form.MoveFieldNo("KSYAIN_D_1_C19");
+				Application.DoEvents();
+				laComboBox combo = Assert.IsType<laComboBox>(form.Row.Editor);
+				Assert.Equal(new[] { "", "千代田区", "港区" }, combo.Items.Cast<string>());
+				combo.SelectedIndex = 2;
+				((IInputCompo)combo).LeaveCell();
+				DB db = (DB)form.D.T;
+				Assert.Equal("港区", db.KSYAIN1[0].C19);
+				Assert.Equal(2, db.KSYAIN1[0].C2);
+			});
+		}
+
+		[Fact]
 		public void Employees_AddedSortedSearchedAndDeletedWithTheirDetailRows()
 		{
 			WithNewData(main =>

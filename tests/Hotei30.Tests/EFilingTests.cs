@@ -165,7 +165,9 @@ namespace Hand.Fendevio.Hotei30.Tests
 				ComboBox office = (ComboBox)screen.Row.Editor;
 				Assert.Equal(new[] { "", "千代田区役所" }, office.Items.Cast<string>().ToArray());
 				office.Text = "千代田区役所";
-				((IInputCompo)office).LeaveCell();
+				// left with Tab, which the screen sends on to the next block (the print counts)
+				office.GetType().GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(office, new object[] { new KeyEventArgs(Keys.Tab) });
+				Assert.Equal("KSITYO_D_1_C66", screen.GetActiveFldNo());
 				Assert.Equal("13101601", sityo.C18);
 				Assert.Equal("千代田区役所", sityo.C20);
 
