@@ -91,6 +91,23 @@ namespace Hand.Fendevio.Hotei30
         /// <param name="D">データマネージャ</param>
         public void SetteiSave(DataManager D)
         {
+            int utiwake = injiSettei21.radioButton9.Checked ? 0 : 1;
+
+            // 参照情報の項目は、計算（HoteiUtility.SetConfigToUserData）が設定からデータへ写すので、先に設定へ保存する
+            FendevioCommon2.PrintOption option = ConfigManager.GetInstance().Setting.HoteiSetting.PrintOption;
+            option.Guid = (int)_items[HoteiUtility.PRINT0].Value;
+            option.GaitouUmu = (int)_items[HoteiUtility.PRINT1].Value;
+            option.SeiriNumber = (int)_items[HoteiUtility.PRINT3].Value;
+            option.Nenbun = (int)_items[HoteiUtility.PRINT4].Value;
+            option.Hitokumi = (int)_items[HoteiUtility.PRINT6].Value;
+            option.SokatuPrintStyle = utiwake;
+            option.Souinai = (int)_items[HoteiUtility.PRINT19].Value;
+            option.Color1Genhyo = (int)_items[HoteiUtility.PRINT23].Value;
+            option.Color2Genhyo = (int)_items[HoteiUtility.PRINT24].Value;
+            option.HaigusyaGoukei = (int)_items[HoteiUtility.PRINT25].Value;
+            option.SyotokuzeiCyo = (int)_items[HoteiUtility.PRINT26].Value;
+            option.SyainPrintSort = (int)_items[HoteiUtility.PRINT27].Value;
+
             foreach (KeyValuePair<string, NumericUpDown> item in _items)
             {
                 if (D[item.Key].I != (int)item.Value.Value)
@@ -98,7 +115,6 @@ namespace Hand.Fendevio.Hotei30
                     D[item.Key].I = (int)item.Value.Value;
                 }
             }
-            int utiwake = injiSettei21.radioButton9.Checked ? 0 : 1;
             if (D[HoteiUtility.PRINT10].I != utiwake)
             {
                 D[HoteiUtility.PRINT10].I = utiwake;

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Hand.Fendevio.FendevioCommon2;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
 using Xunit;
@@ -264,9 +265,26 @@ namespace Hand.Fendevio.Hotei30.Tests
 				// SHOKEN opens the My Number tab
 				Assert.Equal("マイナンバー", FormMainTests.All(form).OfType<TabControl>().Single().SelectedTab.Text);
 				FormMainTests.All(form).OfType<NumericUpDown>().Single(n => n.Name == "PRINT_T_0_MASKGENSEN").Value = 2;
+				FormMainTests.All(form).OfType<NumericUpDown>().Single(n => n.Name == "PRINT_T_0_SEIRINUMBER").Value = 1;
 				FormMainTests.All(form).OfType<Button>().Single(b => b.Text == "&OK").PerformClick();
 			}
 			Assert.Equal(2, D["PRINT_T_0_MASKGENSEN"].I);
+			// 整理番号 is one of the options the calculation copies from the settings (SetConfigToUserData): reopened, it is kept
+			PrintOption option = ConfigManager.GetInstance().Setting.HoteiSetting.PrintOption;
+			try
+			{
+				using (FormPrintSetting form = new FormPrintSetting(D, "SHOKEN"))
+				{
+					form.Show();
+					Application.DoEvents();
+					Assert.Equal(1, FormMainTests.All(form).OfType<NumericUpDown>().Single(n => n.Name == "PRINT_T_0_SEIRINUMBER").Value);
+				}
+				Assert.Equal(1, option.SeiriNumber);
+			}
+			finally
+			{
+				option.SeiriNumber = 0;
+			}
 		}
 
 		[Fact]
