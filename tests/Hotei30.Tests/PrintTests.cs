@@ -351,6 +351,36 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		[Fact]
+		public void BlankPaperPrint_OfUnsavedDataAsksBeforePrintingAndNoPrintsNothing()
+		{
+			using (FormMain main = FormMainTests.StartWithNewData())
+			{
+				((FormMDIBase)main.ActiveMdiChild).D["X_TYOSYUGIMUSYANM"].S = "法定商事";
+				string asked = null;
+				DateTime start = DateTime.Now.AddSeconds(-1);
+				WhenShown("PrintHakushiDialog", dialog =>
+				{
+					FormMainTests.All(dialog).OfType<HandDataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>())
+						.First(r => (string)r.Cells[r.Cells.Count - 1].Value == "GENHYO_8").Cells[4].Value = true;    // 税務署提出用, 提出用
+					WhenShown("MessageForm", message =>
+					{
+						asked = string.Join(" ", FormMainTests.All(message).OfType<Label>().Select(l => l.Text));
+						Click(message, "いいえ(&N)");
+					});
+					Click(dialog, "印刷(&P)");
+					Click(dialog, "閉じる");
+				});
+				FormMainTests.ClickTool(main, "白紙印刷");
+
+				Assert.Contains("M160", asked);
+				Thread.Sleep(3000);
+				Assert.DoesNotContain(Directory.GetFiles(PdfFolder(), "*.pdf"), f => File.GetLastWriteTime(f) >= start);
+				FormMainTests.ClickWhenShown("いいえ(&N)");     // not saving the changed data
+				main.Close();
+			}
+		}
+
+		[Fact]
 		public void A5Print_TheStatementsOfEachEmployeeOnA5()
 		{
 			DataManager D = _program.NewData();
@@ -481,12 +511,16 @@ namespace Hand.Fendevio.Hotei30.Tests
 			FormMainTests.All(form_).OfType<Button>().Single(b => b.Text == text_ && b.Visible).PerformClick();
 		}
 
+		/// <summary>cups-pdf's Out: ${HOME}/PDF of the printing user, HOME as /etc/passwd has it.</summary>
+		private static string PdfFolder()
+		{
+			return Path.Combine(File.ReadAllLines("/etc/passwd").Select(l => l.Split(':')).First(f => f[0] == Environment.UserName)[5], "PDF");
+		}
+
 		/// <summary>The text of the PDF that the CUPS PDF printer wrote since start_ (pdftotext).</summary>
 		private static string PrintedPdfText(DateTime start_)
 		{
-			// cups-pdf's Out: ${HOME}/PDF of the printing user, HOME as /etc/passwd has it
-			string home = File.ReadAllLines("/etc/passwd").Select(l => l.Split(':')).First(f => f[0] == Environment.UserName)[5];
-			string folder = Path.Combine(home, "PDF");
+			string folder = PdfFolder();
 			string pdf = null;
 			for (int i = 0; i < 100 && pdf == null; i++)
 			{

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
 
+using Hand.Fendevio.Lambda.MyNumberAPI;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
 
@@ -223,26 +224,13 @@ namespace Hand.Fendevio.Lambda.Print
 				{
 					foreach (DataGridViewRow row in grid.Rows)
 					{
-						int flags = 0;
-						foreach (DataGridViewCell cell in row.Cells)
-						{
-							DataGridViewDisableCheckBoxCell check = cell as DataGridViewDisableCheckBoxCell;
-							if (check != null && check.VisibleCell && check.EnabledCell && cell.OwningColumn.Visible
-								&& cell.Value is bool && (bool)cell.Value)
-							{
-								HoteiPrintHantei(row, cell, ref flags);
-							}
-						}
+						int flags = CheckedFlags(row);
 						if (flags == 0)
 						{
 							continue;
 						}
 						string id = row.Cells[row.Cells.Count - 1].Value.ToString();
 						bool range = RangeItems.ContainsKey(id);
-						if (range && !IsPrintHantei(id))
-						{
-							continue;
-						}
 						PrintClass pc = LoadPrintClass(id);
 						if (range)
 						{
@@ -279,6 +267,96 @@ namespace Hand.Fendevio.Lambda.Print
 				}
 			}
 			return ret;
+		}
+
+		/// <summary>
+		/// チェックした帳票ごとに印刷前の注意（保存前のデータ・体験版・マイナンバー）を表示する
+		/// </summary>
+		/// <returns>印刷を続けるときは true</returns>
+		protected override bool MessageShowCautionPrint()
+		{
+			if (this.formMainBase == null || !this.formMainBase.MessageShowCautionPrePrint())
+			{
+				return true;
+			}
+			this.DataManager.myHash.Clear();
+			this.DataManager.ListAuthorityErr.Clear();
+			this.DataManager.ListNotExistMynumber.Clear();
+
+			foreach (HandDataGridView grid in Grids())
+			{
+				foreach (DataGridViewRow row in grid.Rows)
+				{
+					if (CheckedFlags(row) == 0)
+					{
+						continue;
+					}
+					string id = row.Cells[row.Cells.Count - 1].Value.ToString();
+					string ans = this.formMainBase.MessageShowCautionPrint(id, row.Cells[CELL_TITLE].Value.ToString(), RangeItems[id] as bool[], null);
+					if (ans != "")
+					{
+						// 最初に注意を表示した帳票の答えで決める
+						if (this.DataManager["X_Cloud"].I == 1)
+						{
+							return ans != "M187Cancel" && ans != "M221No";
+						}
+						return ans == "M160Yes" || ans == "M168Yes" || ans == "M219Yes" || ans == "M219No";
+					}
+				}
+			}
+
+			if (this.DataManager["X_Cloud"].I == 1)
+			{
+				// マイナンバー管理に権限のないマイナンバー
+				if (this.DataManager.ListAuthorityErr.Count > 0)
+				{
+					using (DialogMyNumberErr dialog = new DialogMyNumberErr(this.DataManager, authorityType.Public))
+					{
+						dialog.MessageMan = this.MessageMan;
+						if (dialog.ShowDialog() != DialogResult.Yes)
+						{
+							return false;
+						}
+					}
+				}
+				// マイナンバー管理に登録されていないマイナンバー
+				if (this.DataManager.ListNotExistMynumber.Count > 0)
+				{
+					using (DialogMyNumberErr dialog = new DialogMyNumberErr(this.DataManager, authorityType.NotExist))
+					{
+						dialog.MessageMan = this.MessageMan;
+						if (dialog.ShowDialog() != DialogResult.Yes)
+						{
+							return false;
+						}
+					}
+				}
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// 行でチェックした印字対象区分（HoteiPrintHantei で足したもの）。印刷しない行は 0
+		/// 範囲指定で１件も選んでいない帳票も 0
+		/// </summary>
+		private int CheckedFlags(DataGridViewRow row_)
+		{
+			int flags = 0;
+			foreach (DataGridViewCell cell in row_.Cells)
+			{
+				DataGridViewDisableCheckBoxCell check = cell as DataGridViewDisableCheckBoxCell;
+				if (check != null && check.VisibleCell && check.EnabledCell && cell.OwningColumn.Visible
+					&& cell.Value is bool && (bool)cell.Value)
+				{
+					HoteiPrintHantei(row_, cell, ref flags);
+				}
+			}
+			if (flags == 0)
+			{
+				return 0;
+			}
+			string id = row_.Cells[row_.Cells.Count - 1].Value.ToString();
+			return RangeItems.ContainsKey(id) && !IsPrintHantei(id) ? 0 : flags;
 		}
 
 		/// <summary>
