@@ -898,6 +898,8 @@ namespace Hand.Fendevio.Lambda
 			DefaultValueSet();
 			_isDataOpen = false;
 			ShowRecentOpen(true);
+			SetTitle();
+			MenuEnableSet();
 		}
 
 		/// <summary>

@@ -313,6 +313,8 @@ namespace Hand.Fendevio.Hotei30.Tests
 				ClickTool(main, "データ変換");
 				Assert.Equal("", D.FilePath);
 				Assert.Contains(All(main).OfType<UserControlDataList>(), l => l.Visible);
+				Assert.DoesNotContain("今年度版", main.Text);
+				Assert.False(main.Toolbars.Tools["上書き保存"].SharedProps.Enabled);
 
 				WhenShown("前年度データ読込", convert => { Open(main, "前年度データ読込（元のデータを選択）", "前年度版"); Click(convert, "&OK"); });
 				ClickTool(main, "データ変換");
