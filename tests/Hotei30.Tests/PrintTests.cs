@@ -8,6 +8,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Hand.Fendevio.FendevioCommon2;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
 using Xunit;
@@ -264,9 +265,26 @@ namespace Hand.Fendevio.Hotei30.Tests
 				// SHOKEN opens the My Number tab
 				Assert.Equal("マイナンバー", FormMainTests.All(form).OfType<TabControl>().Single().SelectedTab.Text);
 				FormMainTests.All(form).OfType<NumericUpDown>().Single(n => n.Name == "PRINT_T_0_MASKGENSEN").Value = 2;
+				FormMainTests.All(form).OfType<NumericUpDown>().Single(n => n.Name == "PRINT_T_0_SEIRINUMBER").Value = 1;
 				FormMainTests.All(form).OfType<Button>().Single(b => b.Text == "&OK").PerformClick();
 			}
 			Assert.Equal(2, D["PRINT_T_0_MASKGENSEN"].I);
+			// 整理番号 is one of the options the calculation copies from the settings (SetConfigToUserData): reopened, it is kept
+			PrintOption option = ConfigManager.GetInstance().Setting.HoteiSetting.PrintOption;
+			try
+			{
+				using (FormPrintSetting form = new FormPrintSetting(D, "SHOKEN"))
+				{
+					form.Show();
+					Application.DoEvents();
+					Assert.Equal(1, FormMainTests.All(form).OfType<NumericUpDown>().Single(n => n.Name == "PRINT_T_0_SEIRINUMBER").Value);
+				}
+				Assert.Equal(1, option.SeiriNumber);
+			}
+			finally
+			{
+				option.SeiriNumber = 0;
+			}
 		}
 
 		[Fact]
@@ -330,6 +348,36 @@ namespace Hand.Fendevio.Hotei30.Tests
 			Assert.Contains("源泉徴収簿", text);
 			Assert.Contains("山田", text);
 			Assert.Contains("佐藤", text);
+		}
+
+		[Fact]
+		public void BlankPaperPrint_OfUnsavedDataAsksBeforePrintingAndNoPrintsNothing()
+		{
+			using (FormMain main = FormMainTests.StartWithNewData())
+			{
+				((FormMDIBase)main.ActiveMdiChild).D["X_TYOSYUGIMUSYANM"].S = "法定商事";
+				string asked = null;
+				DateTime start = DateTime.Now.AddSeconds(-1);
+				WhenShown("PrintHakushiDialog", dialog =>
+				{
+					FormMainTests.All(dialog).OfType<HandDataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>())
+						.First(r => (string)r.Cells[r.Cells.Count - 1].Value == "GENHYO_8").Cells[4].Value = true;    // 税務署提出用, 提出用
+					WhenShown("MessageForm", message =>
+					{
+						asked = string.Join(" ", FormMainTests.All(message).OfType<Label>().Select(l => l.Text));
+						Click(message, "いいえ(&N)");
+					});
+					Click(dialog, "印刷(&P)");
+					Click(dialog, "閉じる");
+				});
+				FormMainTests.ClickTool(main, "白紙印刷");
+
+				Assert.Contains("M160", asked);
+				Thread.Sleep(3000);
+				Assert.DoesNotContain(Directory.GetFiles(PdfFolder(), "*.pdf"), f => File.GetLastWriteTime(f) >= start);
+				FormMainTests.ClickWhenShown("いいえ(&N)");     // not saving the changed data
+				main.Close();
+			}
 		}
 
 		[Fact]
@@ -463,12 +511,16 @@ namespace Hand.Fendevio.Hotei30.Tests
 			FormMainTests.All(form_).OfType<Button>().Single(b => b.Text == text_ && b.Visible).PerformClick();
 		}
 
+		/// <summary>cups-pdf's Out: ${HOME}/PDF of the printing user, HOME as /etc/passwd has it.</summary>
+		private static string PdfFolder()
+		{
+			return Path.Combine(File.ReadAllLines("/etc/passwd").Select(l => l.Split(':')).First(f => f[0] == Environment.UserName)[5], "PDF");
+		}
+
 		/// <summary>The text of the PDF that the CUPS PDF printer wrote since start_ (pdftotext).</summary>
 		private static string PrintedPdfText(DateTime start_)
 		{
-			// cups-pdf's Out: ${HOME}/PDF of the printing user, HOME as /etc/passwd has it
-			string home = File.ReadAllLines("/etc/passwd").Select(l => l.Split(':')).First(f => f[0] == Environment.UserName)[5];
-			string folder = Path.Combine(home, "PDF");
+			string folder = PdfFolder();
 			string pdf = null;
 			for (int i = 0; i < 100 && pdf == null; i++)
 			{
