@@ -37,6 +37,8 @@ namespace Hand.Fendevio.Hotei30
                 { HoteiUtility.PRINT0, "ガイド" }, { HoteiUtility.PRINT1, "有無" }, { HoteiUtility.PRINT3, "整理番号" },
                 { HoteiUtility.PRINT4, "年分" }, { HoteiUtility.PRINT28, "元号" }, { HoteiUtility.PRINT6, "４枚組" },
                 { HoteiUtility.PRINT27, "社員の並び順" }, { HoteiUtility.PRINT23, "源泉徴収票の色１" }, { HoteiUtility.PRINT24, "源泉徴収票の色２" } });
+            // 源泉徴収票の色は HoteiUtility.COLOR_GENHYO の番号
+            _items[HoteiUtility.PRINT23].Maximum = _items[HoteiUtility.PRINT24].Maximum = HoteiUtility.COLOR_GENHYO.Length - 1;
             AddItems(tabPageGokei, new string[,] {
                 { HoteiUtility.PRINT7, "税理士" }, { HoteiUtility.PRINT8, "税理士事務所" }, { HoteiUtility.PRINT20, "税理士電話番号" },
                 { HoteiUtility.PRINT19, "総員内" } });
