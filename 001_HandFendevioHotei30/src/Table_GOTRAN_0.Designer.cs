@@ -70,6 +70,13 @@ namespace Hand.Fendevio.Hotei30
             this.rowList1.DataRows = null;
             this.rowList1.DesignRowCount = 1;
             this.rowList1.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.rowList1.FooterCells.Add(((Hand.Fendevio.Lambda.Controls.Cell)(resources.GetObject("rowList1.FooterCells"))));
+            this.rowList1.FooterCells.Add(((Hand.Fendevio.Lambda.Controls.Cell)(resources.GetObject("rowList1.FooterCells1"))));
+            this.rowList1.FooterCells.Add(((Hand.Fendevio.Lambda.Controls.Cell)(resources.GetObject("rowList1.FooterCells2"))));
+            this.rowList1.FooterFixedCells.Add(((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("rowList1.FooterFixedCells"))));
+            this.rowList1.FooterFixedCells.Add(((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("rowList1.FooterFixedCells1"))));
+            this.rowList1.FooterFixedCells.Add(((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("rowList1.FooterFixedCells2"))));
+            this.rowList1.FooterHeight = 55;
             this.rowList1.GridType = Hand.Fendevio.Lambda.Controls.MeisaiType.型１;
             this.rowList1.HeaderHeight = 0;
             this.rowList1.HeaderWidth = 529;
@@ -99,7 +106,7 @@ namespace Hand.Fendevio.Hotei30
             this.rowList1.MeisaiFixedCells.Add(((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("rowList1.MeisaiFixedCells10"))));
             this.rowList1.MeisaiFixedCells.Add(((Hand.Fendevio.Lambda.Controls.FixedCell)(resources.GetObject("rowList1.MeisaiFixedCells11"))));
             this.rowList1.Name = "rowList1";
-            this.rowList1.Size = new System.Drawing.Size(529, 202);
+            this.rowList1.Size = new System.Drawing.Size(529, 257);
             this.rowList1.TabIndex = 0;
             this.rowList1.Text = "rowList1";
             // 
