@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
 using Xunit;
 
 // The windows of every test share one display and one message loop per thread: tests run one at a time.
@@ -93,6 +94,19 @@ namespace Hand.Fendevio.Hotei30.Tests
 					yield return child;
 				}
 			}
+		}
+
+		/// <summary>
+		/// The field of the cell on the line of a label of the screen (in the column of the column label, if one is given):
+		/// the field a user reads or types under that label.
+		/// </summary>
+		internal static string LabelledField(Control form, string label, string column = null)
+		{
+			RowList list = All(form).OfType<RowList>().First(l => l.HeaderFixedCells.Concat(l.MeisaiFixedCells).Concat(l.FooterFixedCells).Any(f => f.Text == label));
+			bool footer = list.FooterFixedCells.Any(f => f.Text == label);
+			int y = list.HeaderFixedCells.Concat(list.MeisaiFixedCells).Concat(list.FooterFixedCells).First(f => f.Text == label).Location.Y;
+			int? x = column == null ? (int?)null : list.MeisaiFixedCells.First(f => f.Text == column).Location.X;
+			return (footer ? list.FooterCells : list.MeisaiCells).Where(c => c.Location.Y == y && (x == null || c.Location.X == x)).OrderBy(c => c.Location.X).First().FieldName;
 		}
 
 		[Fact]

@@ -153,6 +153,25 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		[Fact]
+		public void KMESAI_AfterAPeriodChange_所得税AndThe税率OfABonusKeepTheirCells()
+		{
+			WithNewData((main, D) =>
+			{
+				FormMDIBase form = Open(main, "KMESAI", "NENTYO", "給与・賞与入力");
+				Record(form, "KMESAI_D_1_C1301")["C1311"] = 6750m;
+				// Table_KMESAI renames cell 11 of the row (税率) for each period and links cells 10 and 12 around it.
+				ComboBox period = All(form).OfType<ComboBox>().First(c => c.Name == "comboBoxSyoriTuki");
+				period.SelectedIndex = 1;
+				period.SelectedIndex = 0;
+				Assert.Equal("KMESAI_D_1_C1311", LabelledField(form, "所得税"));
+				Assert.Equal("6750", Shown(form, "KMESAI_D_1_C1311").Split('.')[0]);
+				period.SelectedIndex = 13;	// 賞与１回目: 税率 is an input of its own
+				Assert.Equal("KMESAI_D_1_C2610", LabelledField(form, "税率"));
+				Assert.Equal("KMESAI_D_1_C2611", LabelledField(form, "所得税"));
+			});
+		}
+
+		[Fact]
 		public void KSITYO_BothLayoutsOpenWithTheirCells_AndTheELTaxNameBecomesTheMunicipalityName()
 		{
 			WithNewData((main, D) =>

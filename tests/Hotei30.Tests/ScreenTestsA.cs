@@ -219,6 +219,9 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal(2, taisyk.tabControl1.TabCount);
 				Assert.NotNull(CellOf(taisyk, "TAISYK_D_1_C21"));
 				Assert.NotNull(CellOf(taisyk, "TAISYK_D_1_C131"));
+				// 作成区分 (C21) names its codes as GetTeiseikubunName sorts them onto the 合計表: 1 訂正, 2 追加.
+				string codes = FormMainTests.All(taisyk).OfType<RowList>().SelectMany(l => l.MeisaiFixedCells).First(f => f.Text.StartsWith("0：なし")).Text;
+				Assert.Contains("1：" + HoteiUtility.GetTeiseikubunName(1, 1).Replace("　", "") + "　2：" + HoteiUtility.GetTeiseikubunName(2, 1).Replace("　", ""), codes);
 				Table_GHOTEI_1 ghotei = (Table_GHOTEI_1)Open(main, "GHOTEI", "GOKEI");
 				Assert.NotNull(CellOf(ghotei, "GHOTEI_T_21_1_18"));
 				Assert.NotNull(CellOf((Table_SOKATU_1)Open(main, "SOKATU", "NENTYO"), "KSITYO_D_1_C32"));
@@ -256,6 +259,23 @@ namespace Hand.Fendevio.Hotei30.Tests
 
 				Rows rows = FormMainTests.All(form).OfType<Rows>().First(r => r.GetCell("DKIHON_T_1_1_5") != null);
 				Assert.Equal("2", rows.GetData("DKIHON_T_1_1_5", 0));
+				Close(main);
+			}
+		}
+
+		[Fact]
+		public void GOTRAN_TheScreenShowsTheTotalsOfAllPayments()
+		{
+			using (FormMain main = NewMain())
+			{
+				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
+				D.CreateInitDBRows("GOTRAN1", 2);
+				FormMDIBase form = Open(main, "GOTRAN", "TYOSYO");
+				D.T.Tables["GOTRAN1"].Rows[0]["C309"] = 100000m;
+				D.T.Tables["GOTRAN1"].Rows[1]["C309"] = 50000m;
+
+				Assert.Equal("GOTRAN_T_1_1_1", FormMainTests.LabelledField(form, "支払金額計（全支払）"));
+				Assert.Equal("150000", FormMainTests.All(form).OfType<Rows>().First(r => r.GetCell("GOTRAN_T_1_1_1") != null).GetData("GOTRAN_T_1_1_1", 0));
 				Close(main);
 			}
 		}

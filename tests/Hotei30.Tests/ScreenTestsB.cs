@@ -154,6 +154,11 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal(5000m, db.HAITOU1[0].C27);
 				Assert.Equal(1021m, db.HAITOU1[0].C28);
 				Assert.Equal(5000m, D["GHAITO_T_2_3_6"].C);
+				// Each withheld-tax total stands under the column its 区分 names, and the row's total under 計.
+				FormMDIBase ghaito = Open(main, "GHAITO", "HAITO");
+				Assert.Equal("GHAITO_T_2_4_2", FormMainTests.LabelledField(ghaito, "源泉徴収税額", "区分3"));
+				Assert.Equal("GHAITO_T_2_4_4", FormMainTests.LabelledField(ghaito, "源泉徴収税額", "計"));
+				Assert.Equal(1021m, D["GHAITO_T_2_4_4"].C);
 				CloseWithoutSaving(main);
 			}
 		}
@@ -190,6 +195,12 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Enter(nippan, "NIPPAN_D_1_C73", "1500");
 				DB.NIPPAN1Row january = ((DB)D.T).NIPPAN1.Select("", "VIEWIDX").Cast<DB.NIPPAN1Row>().First();
 				Assert.Equal(1500m, january.C74);
+				// 税額計 is the total of the tax column; 日 and 人員 head the pay day and the head count.
+				Enter(nippan, "NIPPAN_D_1_C16", "51050");
+				Assert.Equal(51050m, january.C82);
+				Assert.Equal("NIPPAN_D_1_C82", FormMainTests.LabelledField(nippan, "税額計"));
+				Assert.Equal("NIPPAN_D_1_C13", FormMainTests.LabelledField(nippan, "俸給・給料等", "日"));
+				Assert.Equal("NIPPAN_D_1_C14", FormMainTests.LabelledField(nippan, "俸給・給料等", "人員"));
 				CloseWithoutSaving(main);
 			}
 		}
