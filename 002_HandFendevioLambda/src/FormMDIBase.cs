@@ -240,6 +240,16 @@ namespace Hand.Fendevio.Lambda
 			this.BackColor = color_;
 		}
 
+		/// <summary>
+		/// ニーモニック（&amp; の付いた文字）は、この画面のコントロールだけで処理します。
+		/// Mono のメインフォームは後ろにある子フォームのボタンにも送るため、メインフォームには渡しません（メニューは Alt キーのメニュー処理で開きます）。
+		/// </summary>
+		protected override bool ProcessDialogChar(char charCode)
+		{
+			if (this.MdiParent == null) return base.ProcessDialogChar(charCode);
+			return ProcessMnemonic(charCode);
+		}
+
 		#endregion
 
 		#region セル
@@ -306,15 +316,15 @@ namespace Hand.Fendevio.Lambda
 		/// <param name="rowNum_">レコード番号</param>
 		public virtual void MoveFieldNo(string fno_, int rowNum_)
 		{
-			foreach (Rows rows in _rowList)
-			{
-				if (rows.GetCell(fno_) == null) continue;
+			// 同じフィールドを複数の行が持つ画面（個別入力の扶養控除等）では、表示している現在の行、次に表示している行を選ぶ
+			Predicate<Rows> has = r => r.GetCell(fno_) != null;
+			Rows rows = _activeRows != null && has(_activeRows) && _activeRows.Visible ? _activeRows
+				: _rowList.Find(r => has(r) && r.Visible) ?? _rowList.Find(has);
+			if (rows == null) return;
 
-				_activeRows = rows;
-				rows.Focus();
-				rows.MoveFieldNo(fno_, rowNum_);
-				return;
-			}
+			_activeRows = rows;
+			rows.Focus();
+			rows.MoveFieldNo(fno_, rowNum_);
 		}
 
 		/// <summary>

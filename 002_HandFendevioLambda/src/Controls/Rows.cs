@@ -486,7 +486,8 @@ namespace Hand.Fendevio.Lambda.Controls
 
 			if (_editor != null) ((IInputCompo)_editor).LeaveCell();
 			if (record < 0 || record >= Math.Max(1, RecordCount())) return true;
-			Rows rows = FindRows(this.FindForm() ?? (Control)this, target);
+			// 移動先のセルがこの行にあればこの行（同じフィールドを持つ別の一覧ではなく）です。
+			Rows rows = GetCell(target) != null ? this : FindRows(this.FindForm() ?? (Control)this, target);
 			if (rows == null) return true;
 			rows.MoveFieldNo(target, rows == this ? record : 0);
 			if (!rows.ContainsFocus) rows.Focus();
@@ -577,12 +578,13 @@ namespace Hand.Fendevio.Lambda.Controls
 		}
 
 		/// <summary>
-		/// フィールド番号のセルを持つ行を探します。
+		/// フィールド番号のセルを持つ、表示している行を探します（隠れたタブページの行はフォーカスを受け取れません）。
 		/// </summary>
 		private static Rows FindRows(Control control_, string fno_)
 		{
 			foreach (Control ctrl in control_.Controls)
 			{
+				if (!ctrl.Visible) continue;
 				Rows rows = ctrl as Rows;
 				if (rows != null && rows.GetCell(fno_) != null) return rows;
 				rows = FindRows(ctrl, fno_);
@@ -703,10 +705,12 @@ namespace Hand.Fendevio.Lambda.Controls
 
 		/// <summary>
 		/// セル専用のコントロールに、入力中でなければセルの値を表示します。
+		/// 値はコントロールだけに表示するので、画面のコードが隠したコントロールも表示します。
 		/// </summary>
 		private void ShowEditorValue(Cell cell_, int recordNum_)
 		{
 			Control own = FindEditor(cell_.Editor);
+			if (own != null) own.Visible = true;
 			if (own is laCheckBox) ((laCheckBox)own).ShowValue(this, cell_, recordNum_);
 			else if (own is laRadioGroup) ((laRadioGroup)own).ShowValue(this, cell_, recordNum_);
 		}
