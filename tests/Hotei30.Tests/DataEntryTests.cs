@@ -469,5 +469,52 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal(new[] { "佐藤", "鈴木" }, form.ToolBarDataSelect.comboBoxKobetu.Items.Cast<string>().ToArray());
 			});
 		}
+
+		[Fact]
+		public void KOBETU_FamilyEnteredOnTheInnerListReachesTheAdjustmentAndItsKeysStayOnTheScreen()
+		{
+			WithNewData(main =>
+			{
+				OpenTwoEmployees(main);
+				Table_KOBETU form = (Table_KOBETU)Open(main, "個別入力", "KOBETU_NENTYO");
+				DB db = (DB)form.D.T;
+				DB.KOBETU1Row k1 = (DB.KOBETU1Row)db.KOBETU1.Select("VIEWIDX = " + db.KSYAIN1[0].C1)[0];
+				form.D.InvokeEvent = false;
+				form.D["X_NENBUN"].SS = "30";	// 平成30年分（基本情報）
+				for (int m = 0; m < 11; m++) k1["C" + (141 + m)] = 300000m;
+				form.D.InvokeEvent = true;
+				k1.C152 = 300000m;	// 給与 12×300,000：給与所得控除後 2,340,000
+
+				All(form).OfType<UltraTabControl>().First().Tabs.Cast<UltraTab>().First(t => t.Key == "扶養控除等").Selected = true;
+				Application.DoEvents();
+				// Tab from the spouse's name goes on to フリガナ of the same list, not to the list below that has the field too.
+				form.MoveFieldNo("KOBETU_D_2_C421");
+				Application.DoEvents();
+				typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.Row.Editor, new object[] { new KeyEventArgs(Keys.Tab) });
+				Application.DoEvents();
+				Assert.Equal("KOBETU_D_2_C1503", form.GetActiveFldNo());
+				Assert.True(All(form).OfType<TabPage>().First(p => p.Text == "家族情報").Contains(form.Row.Editor));
+				// 配偶者（昭和55年生 38歳、所得 0）、扶養1（平成25年生 5歳：年少）、扶養2（平成10年生 20歳：特定）
+				foreach (string[] cell in new[] { new[] { "C421", "佐藤花子" }, new[] { "C423", "昭" }, new[] { "C424", "55" },
+					new[] { "C441", "佐藤一郎" }, new[] { "C443", "平" }, new[] { "C444", "25" },
+					new[] { "C461", "佐藤次郎" }, new[] { "C463", "平" }, new[] { "C464", "10" } })
+					Enter(form, "KOBETU_D_2_" + cell[0], cell[1]);
+				DB.KOBETU5Row k5 = (DB.KOBETU5Row)db.KOBETU5.Select("VIEWIDX = " + k1.VIEWIDX)[0];
+				Assert.Equal(380000m, k5.C1014);	// 配偶者控除
+				Assert.Equal(1010000m, k5.C1015);	// 扶養控除 特定 630,000（年少 0）＋基礎控除 380,000
+				Assert.Equal(950000m, k5.C1017);	// 2,340,000−380,000−1,010,000
+				Assert.Equal(48400m, k5.C1023);	// 950,000×5%×102.1%=48,497（百円未満切捨）
+
+				// A key typed on a display-only cell of the list presses no button of 社員情報 behind it (削除(&D)).
+				form.MoveFieldNo("KOBETU_D_2_C440");
+				Application.DoEvents();
+				Rows list = All(form).OfType<Rows>().Single(r => r.Focused);
+				ClickWhenShown("&OK");
+				Message key = Message.Create(list.Handle, 0x102, (IntPtr)'d', IntPtr.Zero);
+				list.PreProcessControlMessage(ref key);
+				Application.DoEvents();
+				Assert.Equal(2, db.KSYAIN1.Count);
+			});
+		}
 	}
 }
