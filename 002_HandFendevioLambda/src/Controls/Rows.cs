@@ -351,6 +351,7 @@ namespace Hand.Fendevio.Lambda.Controls
 				own.BackColor = own.BackColor;
 				own.Parent = this;
 				own.Location = p;
+				AdjustSize();
 				if (own is laCheckBox) ((laCheckBox)own).BeginInput(this, c, this.ActiveRecordNum);
 				else if (own is laRadioGroup) ((laRadioGroup)own).BeginInput(this, c, this.ActiveRecordNum);
 				return;
@@ -656,6 +657,13 @@ namespace Hand.Fendevio.Lambda.Controls
 			int n = Math.Max(1, RecordCount());
 			int w = (int)Math.Ceiling(rs.Width * UnitWidth * (this.IsHorizontal ? n : 1)) + 1;
 			int h = (int)Math.Ceiling(rs.Height * LineHeight * (this.IsHorizontal ? 1 : n)) + 1;
+			// 行の子にしたセル専用のコントロールがセルからはみ出すときは、それも入る大きさにします（切れて見えないように）。
+			foreach (Control c in this.Controls)
+			{
+				if (!(c is laCheckBox || c is laRadioGroup)) continue;
+				w = Math.Max(w, c.Right);
+				h = Math.Max(h, c.Bottom);
+			}
 			this.Size = new Size(w, h);
 		}
 

@@ -48,10 +48,13 @@ namespace Hand.Fendevio.Lambda.Controls
 
 		/// <summary>
 		/// 入力中でなければセルの値を表示します（行の描画から呼びます）。
+		/// 表示だけのセル（計算が入力を止めた勤労学生など）は、入力できないことが分かるよう淡色にします。
 		/// </summary>
 		internal void ShowValue(Rows rows_, Cell cell_, int recordNum_)
 		{
-			if (!_isInput) this.Checked = rows_.GetInputText(cell_, recordNum_) == "1";
+			if (_isInput) return;
+			this.Checked = rows_.GetInputText(cell_, recordNum_) == "1";
+			this.Enabled = rows_.GetAttribute(cell_, recordNum_) != FieldAttribute.Read;
 		}
 
 		/// <summary>
