@@ -75,7 +75,7 @@ namespace Hand.Fendevio.Hotei30
 
         /// <summary>
         /// 受給者の氏名（KJUKYU1.C15 のリスト）を選ぶと、その受給者の番号（KJUKYU1.C1）を支払毎の行の C1 にする。
-        /// 見つからないときは 0
+        /// 見つからないときは 0。受給者に区分があれば、その区分・細目・細目コードを支払の行に写す
         /// </summary>
         /// <param name="e"></param>
         public override void FormMDIBase_BeforeCalculate(CalcEventArgs e)
@@ -89,10 +89,24 @@ namespace Hand.Fendevio.Hotei30
                 if (jukyu["C15"].ToString() == e.Value)
                 {
                     no = (int)jukyu["C1"];
+                    SetJukyusyaKubun(this.GetActiveRow(), jukyu);
                     break;
                 }
             }
             this.GetActiveRow()["C1"] = no;
+        }
+
+        /// <summary>
+        /// 支払毎の行に、受給者の区分・細目・細目コード（KJUKYU1.C16～C18）を写す。受給者の区分が空のときは何もしない
+        /// </summary>
+        /// <param name="row_">GOTRAN1 の行</param>
+        /// <param name="jukyu_">KJUKYU1 の行</param>
+        public static void SetJukyusyaKubun(DataRow row_, DataRow jukyu_)
+        {
+            if (jukyu_["C16"].ToString() == "") return;
+            row_["C304"] = jukyu_["C16"];
+            row_["C305"] = jukyu_["C17"];
+            row_["C306"] = jukyu_["C18"];
         }
 
         #region 空行

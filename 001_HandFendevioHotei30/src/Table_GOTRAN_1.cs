@@ -118,6 +118,21 @@ namespace Hand.Fendevio.Hotei30
         }
 
         /// <summary>
+        /// 空の行に入力を始めたら、受給者の区分・細目・細目コードを写す（区分から入力したときは写さない）
+        /// </summary>
+        /// <param name="e"></param>
+        public override void FormMDIBase_BeforeCalculate(Lambda.Controls.CalcEventArgs e)
+        {
+            base.FormMDIBase_BeforeCalculate(e);
+            DataRow row = this.GetActiveRow();
+            if (row == null || e.FNo == "GOTRAN_D_1_C304" || !Table_GOTRAN_0.IsGOTRANEmptyRow(row, this.D, false)) return;
+            foreach (DataRow jukyu in this.D.T.Tables["KJUKYU1"].Select("C1 = " + this._list[this._selectedIndex, 0]))
+            {
+                Table_GOTRAN_0.SetJukyusyaKubun(row, jukyu);
+            }
+        }
+
+        /// <summary>
         /// 空の行に入力したら、次の入力用の空の行を加える
         /// </summary>
         /// <param name="fno_">入力したフィールド番号</param>
