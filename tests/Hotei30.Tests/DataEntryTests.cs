@@ -451,6 +451,28 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 	
 		[Fact]
+		public void KOBETU_LifeInsurancePremiumsOfANewAndAnOldContractGiveTheirDeduction()
+		{
+			WithNewData(main =>
+			{
+				Open(main, "社員情報", "KSYAIN_KIHON");
+				Table_KOBETU form = (Table_KOBETU)Open(main, "個別入力", "KOBETU_NENTYO");
+				All(form).OfType<UltraTabControl>().First().Tabs.Cast<UltraTab>().First(t => t.Key == "保険料控除申告書").Selected = true;
+				Application.DoEvents();
+				Enter(form, "KOBETU_D_4_C807", "60000");
+				form.MoveFieldNo("KOBETU_D_4_C808");
+				Application.DoEvents();
+				Assert.Equal(new[] { "", "新", "旧" }, Assert.IsType<laComboBox>(form.Row.Editor).Items.Cast<string>());
+				Enter(form, "KOBETU_D_4_C808", "新");
+				DB.KOBETU5Row k5 = ((DB)form.D.T).KOBETU5[0];
+				Assert.Equal(35000m, k5.C1012);	// 新 60,000×1/4＋20,000
+				Enter(form, "KOBETU_D_4_C817", "60000");
+				Enter(form, "KOBETU_D_4_C818", "旧");
+				Assert.Equal(40000m, k5.C1012);	// 旧 60,000×1/4＋25,000 = 40,000, 新と合わせて 40,000 まで
+			});
+		}
+
+		[Fact]
 		public void KOBETU_ComeBackToFromTheEmployeesListsTheEmployeeAddedThere()
 		{
 			WithNewData(main =>

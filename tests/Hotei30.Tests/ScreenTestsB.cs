@@ -43,6 +43,17 @@ namespace Hand.Fendevio.Hotei30.Tests
 			Application.DoEvents();
 		}
 
+		/// <summary>Chooses a value from the list of a cell (its editor is a combo that offers the value) and leaves the cell.</summary>
+		private static void Choose(FormMDIBase form, string fno, string value)
+		{
+			form.MoveFieldNo(fno, 0);
+			laComboBox combo = Assert.IsType<laComboBox>(form.Row.Editor);
+			combo.SelectedItem = value;
+			Assert.Equal(value, combo.Text);
+			combo.LeaveCell();
+			Application.DoEvents();
+		}
+
 		/// <summary>A payee for the 報酬 statements, with the HOUSYU1 row the payee screen makes with it.</summary>
 		private static void AddJukyusya(DataManager D)
 		{
@@ -116,7 +127,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 				// 報酬: a payment on the statement (not summed from 支払毎入力) → 法定調書合計表
 				FormMDIBase housyu = Open(main, "HOUSYU", "TYOSYO");
 				Enter(housyu, "HOUSYU_D_1_C105", "1");
-				Enter(housyu, "HOUSYU_D_1_C111", "２ 弁護士・税理士等");
+				Choose(housyu, "HOUSYU_D_1_C111", "２ 弁護士・税理士等");
 				Enter(housyu, "HOUSYU_D_1_C115", "300000");
 				Enter(housyu, "HOUSYU_D_1_C117", "30630");
 				Assert.Equal("２ 弁護士・税理士等", db.HOUSYU1[0].C111);
@@ -140,7 +151,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 
 				// 非居住者等: a salary payment → 非居住者等の合計表
 				FormMDIBase hikyju = Open(main, "HIKYJU", "TYOSYO");
-				Enter(hikyju, "HIKYJU_D_1_C21", "給料賞与等");
+				Choose(hikyju, "HIKYJU_D_1_C21", "給料賞与等");
 				Enter(hikyju, "HIKYJU_D_1_C25", "400000");
 				Enter(hikyju, "HIKYJU_D_1_C26", "81680");
 				Assert.Equal(400000m, db.HIKYJU1[0].C84);
@@ -159,6 +170,44 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		[Fact]
+		public void PaymentEntry_CategoryOfThePayeeOrFromTheListsReachesTheTaxSlipsAndTheTotal()
+		{
+			using (FormMain main = FormMainTests.StartWithNewData())
+			{
+				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
+				DB db = (DB)D.T;
+				AddJukyusya(D);
+				db.KJUKYU1[0].C16 = "２ 弁護士・税理士等";
+				db.KJUKYU1[0].C17 = "税理士報酬";
+
+				// The payee chosen gives the payment the payee's 区分: 弁護士・税理士等 → 徴収高計算書(一般) of April, 合計表
+				Table_GOTRAN_0 gotran = (Table_GOTRAN_0)Open(main, "GOTRAN", "TYOSYO");
+				Enter(gotran, "GOTRAN_D_1_C301", "4");
+				Choose(gotran, "GOTRAN_D_1_C303", "報酬　一郎");
+				Assert.Equal("税理士報酬", db.GOTRAN1[0].C305);
+				Enter(gotran, "GOTRAN_D_1_C309", "100000");
+				Enter(gotran, "GOTRAN_D_1_C310", "10210");
+				DB.NIPPAN1Row april = (DB.NIPPAN1Row)db.NIPPAN1.Select("VIEWIDX = 4")[0];
+				Assert.Equal(100000m, april.C55);
+				Assert.Equal(10210m, april.C56);
+				Assert.Equal(100000m, D["GHOTEI_T_4_3_2"].C);
+
+				// 区分 and its 納付区分 from the lists: 原稿料 → 徴収高計算書(報酬・料金等) of May
+				gotran.ToolBarDataSelect.buttonNew.PerformClick();
+				Enter(gotran, "GOTRAN_D_1_C301", "5");
+				Choose(gotran, "GOTRAN_D_1_C304", "１ 原稿料・作曲料等");
+				Choose(gotran, "GOTRAN_D_1_C306", "01 原稿料、著作権の使用料、放送謝金等");
+				Enter(gotran, "GOTRAN_D_1_C309", "30000");
+				Enter(gotran, "GOTRAN_D_1_C310", "3063");
+				DB.NHOSYU1Row may = (DB.NHOSYU1Row)db.NHOSYU1.Select("VIEWIDX = 5")[0];
+				Assert.Equal("01 原稿料、著作権の使用料、放送謝金等", may.C11);
+				Assert.Equal(30000m, may.C13);
+				Assert.Equal(3063m, may.C14);
+				CloseWithoutSaving(main);
+			}
+		}
+
+		[Fact]
 		public void CorrectionLayout_AnAddedStatementReachesTheAddedTabOfItsTotal()
 		{
 			using (FormMain main = FormMainTests.StartWithNewData())
@@ -167,7 +216,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 				D["KKIHON_T_1_1_7"].I = 1;
 				FormMDIBase hikyju = Open(main, "HIKYJU", "TYOSYO");
 				Enter(hikyju, "HIKYJU_D_1_C18", "2");
-				Enter(hikyju, "HIKYJU_D_1_C21", "給料賞与等");
+				Choose(hikyju, "HIKYJU_D_1_C21", "給料賞与等");
 				Enter(hikyju, "HIKYJU_D_1_C25", "400000");
 				Assert.Equal("追　加", ((DB)D.T).HIKYJU1[0].C20);
 
