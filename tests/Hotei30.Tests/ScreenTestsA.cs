@@ -140,6 +140,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
 				D.T.Tables["KJUKYU1"].Rows[0]["C1"] = 1;
 				D.T.Tables["KJUKYU1"].Rows[0]["C15"] = "税理士　一郎";
+				D.T.Tables["KJUKYU1"].Rows[0]["C16"] = "２ 弁護士・税理士等";
 				int shown = 0;
 				Timer timer = new Timer { Interval = 50 };
 				timer.Tick += (s, e) =>
@@ -151,7 +152,10 @@ namespace Hand.Fendevio.Hotei30.Tests
 					Rows rows = FormMainTests.All(dialog).OfType<Rows>().First(r => r.GetCell("GOTRAN_D_1_C309") != null);
 					shown = rows.DataRows.Length;
 					System.Data.DataRow row = rows.DataRows[rows.DataRows.Length - 1];
-					row["C301"] = 4;
+					// The first entry into the empty row gives it the payee's 区分.
+					dialog.MoveFieldNo("GOTRAN_D_1_C301", rows.DataRows.Length - 1);
+					dialog.Row.Editor.Text = "4";
+					((IInputCompo)dialog.Row.Editor).LeaveCell();
 					row["C309"] = 100000m;
 					row["C310"] = 10210m;
 					FormMainTests.All(dialog).OfType<Button>().First(b => b.Text == "閉じる").PerformClick();
@@ -174,6 +178,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 				System.Data.DataRow[] payments = D.T.Tables["GOTRAN1"].Select("C1 = " + D.T.Tables["KJUKYU1"].Rows[0]["C1"] + " AND C309 = 100000");
 				Assert.Single(payments);
 				Assert.Equal("税理士　一郎", payments[0]["C303"]);
+				Assert.Equal("２ 弁護士・税理士等", payments[0]["C304"]);
 				Assert.Equal(89790m, (decimal)payments[0]["C312"]);
 				Assert.Equal(100000m, D["GOTRAN_T_1_1_1"].C);
 				Assert.Equal(10210m, D["GOTRAN_T_1_1_2"].C);
