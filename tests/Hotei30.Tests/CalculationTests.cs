@@ -245,5 +245,41 @@ namespace Hand.Fendevio.Hotei30.Tests
 			Assert.Equal(0m, february.C15);	// 2 月の支給なし
 			Assert.Equal(1234m, february.C16);	// DataFieldInputCheck：確定した値は計算で書き換えない
 		}
+
+		[Fact]
+		public void EmployeesOfAMunicipality_GiveTheCountsOfItsSummarySheet()
+		{
+			DataManager D = _program.NewData();
+			DB db = (DB)D.T;
+			HoteiUtility.CreateNewData(D, 2, "KSYAIN1");
+			D.InvokeEvent = false;
+			D.CreateInitDBRows("KSITYO1", 1);
+			DB.KSITYO1Row city = db.KSITYO1[0];
+			city.C1 = 1;
+			city.C11 = "千代田区";
+			DB.KSYAIN1Row tokubetu = db.KSYAIN1[0], futuu = db.KSYAIN1[1];
+			tokubetu.C2 = 1;	// 特別徴収（C23=0）
+			futuu.C2 = 1;
+			futuu.C23 = 1;	// 普通徴収
+			futuu.C39 = "普F";	// 切替理由の符号
+			futuu.C33 = "平";
+			futuu.C28 = 30;	// 平成30年に退職
+			db.KOBETU1[0].C141 = 300000m;	// 1月の給与
+			db.KOBETU1[0].C155 = 500000m;	// 賞与1回目
+			D.InvokeEvent = true;
+			db.KOBETU1[1].C141 = 200000m;	// この変更で KOBETU1 から後（SOKATU も）を計算
+
+			Assert.Equal(2, city.C30);	// 受給者総人員
+			Assert.Equal(1, city.C32);	// 特別徴収対象者
+			Assert.Equal(1, city.C33);	// 普通徴収対象者(退職者)
+			Assert.Equal(0, city.C34);	// 普通徴収対象者(退職者を除く)
+			Assert.Equal(2, city.C31);	// 報告人員の合計
+			Assert.Equal(1, city.C40);	// 切替理由 F
+			Assert.Equal(0, city.C35);	// 切替理由 A
+			Assert.Equal(2, city.C46);	// 1月の支払人員
+			Assert.Equal(0, city.C47);	// 2月
+			Assert.Equal(1, city.C58);	// 賞与の支払人員
+			Assert.Equal(1, city.C59);	// 退職者数(本年中)
+		}
 	}
 }
