@@ -60,8 +60,8 @@ namespace Hand.Fendevio.Hotei30
 							if (isTaisyoku) futuuTaisyoku++;
 							else futuu++;
 
-							// 切替理由の符号（普A、Ａ など）から「普」を除いて A～F を数える
-							string fugo = rows[j].C39.Normalize(System.Text.NormalizationForm.FormKC).Replace("普", "");
+							// 切替理由の符号 A～F（全角のＡ～Ｆも）を数える
+							string fugo = rows[j].C39.Normalize(System.Text.NormalizationForm.FormKC);
 							int idx = fugo.Length == 1 ? "ABCDEF".IndexOf(fugo) : -1;
 							if (idx >= 0) kirikae[idx]++;
 						}

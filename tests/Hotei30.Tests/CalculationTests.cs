@@ -261,7 +261,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 			tokubetu.C2 = 1;	// 特別徴収（C23=0）
 			futuu.C2 = 1;
 			futuu.C23 = 1;	// 普通徴収
-			futuu.C39 = "普F";	// 切替理由の符号
+			futuu.C39 = "F";	// 切替理由の符号
 			futuu.C33 = "平";
 			futuu.C28 = 30;	// 平成30年に退職
 			db.KOBETU1[0].C141 = 300000m;	// 1月の給与
