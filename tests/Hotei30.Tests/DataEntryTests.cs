@@ -492,5 +492,32 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal(new[] { "佐藤", "鈴木" }, form.ToolBarDataSelect.comboBoxKobetu.Items.Cast<string>().ToArray());
 			});
 		}
+
+		[Fact]
+		public void BasicInformation_ADigitTypedAfterAClickIntoAOneDigitCellIsKept()
+		{
+			WithNewData(main =>
+			{
+				FormMDIBase form = (FormMDIBase)main.ActiveMdiChild;
+				form.MoveFieldNo("KKIHON_T_1_1_7");
+				Control editor = form.Row.Editor;
+				MethodInfo wndProc = typeof(TextBox).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+				Action<int, int, int> send = (msg, w, l) => wndProc.Invoke(editor, new object[] { Message.Create(editor.Handle, msg, (IntPtr)w, (IntPtr)l) });
+				// A click at each point of the editor holding 0, then 1 typed (the messages of Mono's X11 driver; the clicks
+				// on alternate rows, so that no two make a double click). The last click, right of the 0, makes 01: the value 1.
+				for (int x = 0; x < editor.Width; x++)
+				{
+					Enter(form, "KKIHON_T_1_1_7", "0");
+					form.MoveFieldNo("KKIHON_T_1_1_7");
+					Application.DoEvents();
+					int point = x % 2 * (editor.Height - 1) << 16 | x;
+					send(0x0201, 1, point);
+					send(0x0202, 0, point);
+					send(0x0102, '1', 0);
+					((IInputCompo)editor).LeaveCell();
+				}
+				Assert.Equal(1, form.D["KKIHON_T_1_1_7"].I);
+			});
+		}
 	}
 }

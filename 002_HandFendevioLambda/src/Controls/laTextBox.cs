@@ -104,6 +104,16 @@ namespace Hand.Fendevio.Lambda.Controls
 		}
 
 		/// <summary>
+		/// クリックしたカーソルを文字の後ろより先に置きません（Mono の TextBox は1文字の右端のクリックでカーソルを
+		/// 文字数 + 1 の位置に置き、次に入力した文字で ArgumentOutOfRangeException になります）。
+		/// </summary>
+		protected override void OnMouseUp(MouseEventArgs e)
+		{
+			base.OnMouseUp(e);
+			if (this.SelectionStart > this.TextLength) this.SelectionStart = this.TextLength;
+		}
+
+		/// <summary>
 		/// フォーカスが離れたら入力を確定します。
 		/// </summary>
 		protected override void OnLeave(EventArgs e)
