@@ -492,6 +492,9 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Enter(form, "KOBETU_D_4_C817", "60000");
 				Enter(form, "KOBETU_D_4_C818", "旧");
 				Assert.Equal(40000m, k5.C1012);	// 旧 60,000×1/4＋25,000 = 40,000, 新と合わせて 40,000 まで
+				Assert.Equal("KOBETU_D_4_C866", FormMainTests.LabelledField(form, "一般の生命保険料(新) 計算額"));
+				Assert.Equal("KOBETU_D_4_C863", FormMainTests.LabelledField(form, "一般の生命保険料(旧) 計算額"));
+				Assert.Equal("KOBETU_D_4_C868", FormMainTests.LabelledField(form, "一般の生命保険料(新旧) 計算額"));
 			});
 		}
 

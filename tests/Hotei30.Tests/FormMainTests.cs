@@ -97,16 +97,16 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		/// <summary>
-		/// The field of the cell on the line of a label of the screen (in the column of the column label, if one is given):
+		/// The field of the cell right of a label of the screen on its line (in the column of the column label, if one is given):
 		/// the field a user reads or types under that label.
 		/// </summary>
 		internal static string LabelledField(Control form, string label, string column = null)
 		{
 			RowList list = All(form).OfType<RowList>().First(l => l.HeaderFixedCells.Concat(l.MeisaiFixedCells).Concat(l.FooterFixedCells).Any(f => f.Text == label));
 			bool footer = list.FooterFixedCells.Any(f => f.Text == label);
-			int y = list.HeaderFixedCells.Concat(list.MeisaiFixedCells).Concat(list.FooterFixedCells).First(f => f.Text == label).Location.Y;
+			System.Drawing.Point at = list.HeaderFixedCells.Concat(list.MeisaiFixedCells).Concat(list.FooterFixedCells).First(f => f.Text == label).Location;
 			int? x = column == null ? (int?)null : list.MeisaiFixedCells.First(f => f.Text == column).Location.X;
-			return (footer ? list.FooterCells : list.MeisaiCells).Where(c => c.Location.Y == y && (x == null || c.Location.X == x)).OrderBy(c => c.Location.X).First().FieldName;
+			return (footer ? list.FooterCells : list.MeisaiCells).Where(c => c.Location.Y == at.Y && (x == null ? c.Location.X >= at.X : c.Location.X == x)).OrderBy(c => c.Location.X).First().FieldName;
 		}
 
 		[Fact]

@@ -234,6 +234,26 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		[Fact]
+		public void CorrectionLayout_AVoidedStatementOfTheReducedRateReachesTheReducedVoidCountOfItsTotal()
+		{
+			using (FormMain main = FormMainTests.StartWithNewData())
+			{
+				DataManager D = ((FormMDIBase)main.ActiveMdiChild).D;
+				D["KKIHON_T_1_1_7"].I = 1;
+				D["DKIHON_T_1_1_2"].I = 1;
+				FormMDIBase hikyju = Open(main, "HIKYJU", "TYOSYO");
+				Enter(hikyju, "HIKYJU_D_1_C18", "3");
+				((Table_HIKYJU_1)hikyju).tabControl1.SelectedIndex = 1;	// 前回提出分
+				Choose(hikyju, "HIKYJU_D_1_C121", "給料賞与等");
+				Enter(hikyju, "HIKYJU_D_1_C125", "400000");
+				Assert.Equal(0m, D["GHKYJU_T_32_1_1"].C);
+				Choose(hikyju, "HIKYJU_D_1_C184", "軽減分");
+				Assert.Equal(1m, D["GHKYJU_T_32_1_1"].C);
+				CloseWithoutSaving(main);
+			}
+		}
+
+		[Fact]
 		public void TaxPaymentEntry_ReachesTheMonthTotal()
 		{
 			using (FormMain main = FormMainTests.StartWithNewData())
@@ -250,6 +270,13 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal("NIPPAN_D_1_C82", FormMainTests.LabelledField(nippan, "税額計"));
 				Assert.Equal("NIPPAN_D_1_C13", FormMainTests.LabelledField(nippan, "俸給・給料等", "日"));
 				Assert.Equal("NIPPAN_D_1_C14", FormMainTests.LabelledField(nippan, "俸給・給料等", "人員"));
+
+				// 報酬・料金等: 税額計 totals the tax column, and 延滞税等 typed adds to 合計額.
+				FormMDIBase nhosyu = Open(main, "NHOSYU", "NOFU");
+				Enter(nhosyu, "NHOSYU_D_1_C152", "500");
+				Assert.Equal(500m, ((DB)D.T).NHOSYU1.Select("", "VIEWIDX").Cast<DB.NHOSYU1Row>().First().C153);
+				Assert.Equal("NHOSYU_D_1_C151", FormMainTests.LabelledField(nhosyu, "税額計"));
+				Assert.Equal("NHOSYU_D_1_C152", FormMainTests.LabelledField(nhosyu, "延滞税等"));
 				CloseWithoutSaving(main);
 			}
 		}
