@@ -249,6 +249,9 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal(0m, D["GHKYJU_T_32_1_1"].C);
 				Choose(hikyju, "HIKYJU_D_1_C184", "軽減分");
 				Assert.Equal(1m, D["GHKYJU_T_32_1_1"].C);
+				// The codes of 課税区分 and the 合計表's columns read as the calculators count them: 1 and the odd columns are 軽減.
+				Assert.Equal("HIKYJU_D_1_C17", FormMainTests.LabelledField(hikyju, "課税区分（0:課税 1:軽減 2:免税）"));
+				Assert.Equal("GHKYJU_T_12_1_1", FormMainTests.LabelledField(Open(main, "GHKYJU", "GOKEI"), "人員", "給料賞与等 うち軽減"));
 				CloseWithoutSaving(main);
 			}
 		}
