@@ -339,12 +339,14 @@ namespace Hand.Fendevio.Hotei30.Tests
 			AddSyain(D, 1, "山田");
 			D.T.Tables["KSYAIN1"].Rows[0]["C14"] = "山田";
 
-			// 源泉徴収票／総括表・A5印刷: tick 法人給与支払報告書 CSV (GENHYO_10_M), print, close
+			// 源泉徴収票／総括表・A5印刷 lists the A5 statements and summaries by name; tick the 白黒 statement (GENHYO_10_M), print, close
 			DateTime start = DateTime.Now.AddSeconds(-1);
 			WhenShown("PrintHakushiA5Dialog", dialog =>
 			{
-				DataGridViewRow row = FormMainTests.All(dialog).OfType<HandDataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>())
-					.First(r => (string)r.Cells[r.Cells.Count - 1].Value == "GENHYO_10_M");
+				DataGridViewRow[] rows = FormMainTests.All(dialog).OfType<HandDataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>()).ToArray();
+				Assert.Equal(new[] { "給与所得の源泉徴収票／給与支払報告書（A5用紙）【白黒】", "給与所得の源泉徴収票／給与支払報告書（A5用紙）【カラー】", "給与支払報告書（総括表）（A5用紙）【カラー】", "給与支払報告書（総括表）（A5用紙）【白黒】" },
+					rows.Select(r => (string)r.Cells[1].Value));
+				DataGridViewRow row = rows.First(r => (string)r.Cells[r.Cells.Count - 1].Value == "GENHYO_10_M");
 				row.Cells[2].Value = true;
 				Click(dialog, "印刷(&P)");
 				Click(dialog, "閉じる");
