@@ -84,6 +84,18 @@ namespace Hand.Fendevio.Hotei30
                     // This writes the stored, already scaled value straight to the container, not
                     // through the setter. Going through the setter would scale it a second time.
                     this.splitContainer1.SplitterDistance = this.SplitterDistance;
+                    // Mono's grid keeps the scroll offset it took at 1x1 and draws the rows out of
+                    // sight: passing by the first row scrolls back, then the shown record is current
+                    // again. IsListMake keeps CellEnter from redrawing the detail side meanwhile.
+                    DataGridViewCell cell = this.dataGridView1.CurrentCell;
+                    if (cell != null)
+                    {
+                        bool isListMake = IsListMake;
+                        IsListMake = true;
+                        this.dataGridView1.CurrentCell = this.dataGridView1[cell.ColumnIndex, 0];
+                        this.dataGridView1.CurrentCell = cell;
+                        IsListMake = isListMake;
+                    }
                 }
                 else
                 {
@@ -1478,7 +1490,7 @@ namespace Hand.Fendevio.Hotei30
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.Navy;
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.Color.White;
             this.dataGridView1.RowsDefaultCellStyle = dataGridViewCellStyle2;
-            this.dataGridView1.RowTemplate.Height = 21;
+            this.dataGridView1.RowTemplate.Height = 25;
             this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView1.ShowCellErrors = false;
             this.dataGridView1.ShowCellToolTips = false;

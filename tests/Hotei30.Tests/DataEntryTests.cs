@@ -174,6 +174,21 @@ namespace Hand.Fendevio.Hotei30.Tests
 				}
 				// The record grid follows each edit.
 				Assert.Equal(new[] { "佐藤", "鈴木", "高橋" }, form.dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()).ToArray());
+				// 氏名一覧 draws each number and name: no shown cell is a plain fill.
+				form.IsSelectDataVisible = true;
+				Application.DoEvents();
+				DataGridView grid = form.dataGridView1;
+				using (Bitmap bitmap = new Bitmap(grid.Width, grid.Height))
+				{
+					grid.DrawToBitmap(bitmap, new Rectangle(Point.Empty, grid.Size));
+					foreach (DataGridViewCell cell in grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Where(c => c.Visible))
+					{
+						Rectangle box = new Rectangle(grid.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false).Location, cell.Size);
+						box.Inflate(-2, -2);
+						box.Intersect(grid.ClientRectangle);
+						Assert.True(Enumerable.Range(box.Left, box.Width).SelectMany(x => Enumerable.Range(box.Top, box.Height).Select(y => bitmap.GetPixel(x, y))).Distinct().Count() > 1, cell.Value.ToString());
+					}
+				}
 				Assert.Equal(3, db.KOBETU1.Count);
 				Assert.Equal(3, db.KMESAI1.Count);
 
