@@ -229,7 +229,8 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Contains("1：" + HoteiUtility.GetTeiseikubunName(1, 1).Replace("　", "") + "　2：" + HoteiUtility.GetTeiseikubunName(2, 1).Replace("　", ""), codes);
 				Table_GHOTEI_1 ghotei = (Table_GHOTEI_1)Open(main, "GHOTEI", "GOKEI");
 				Assert.NotNull(CellOf(ghotei, "GHOTEI_T_21_1_18"));
-				Assert.NotNull(CellOf((Table_SOKATU_1)Open(main, "SOKATU", "NENTYO"), "KSITYO_D_1_C32"));
+				// The paper 総括表 shows the counts in the cells labelled as CalculateSOKATU fills them (as Table_SOKATU_0).
+				Assert.Equal("KSITYO_D_1_C31", FormMainTests.LabelledField((Table_SOKATU_1)Open(main, "SOKATU", "NENTYO"), "報告人員の合計"));
 				Close(main);
 			}
 		}
