@@ -38,7 +38,7 @@ namespace Hand.Fendevio.Lambda
 		}
 
 		/// <summary>
-		/// リスト定義（初回は利用者のファイル、無ければ同梱のファイルを読む）
+		/// リスト定義（初回は利用者のファイル、無ければ同梱のファイルを読む。利用者のファイルに無いリストは同梱のファイルから）
 		/// </summary>
 		private static LISTDB ListDB
 		{
@@ -47,6 +47,13 @@ namespace Hand.Fendevio.Lambda
 				if (_listDB == null)
 				{
 					_listDB = ReadListDB(File.Exists(UserListFilePath) ? UserListFilePath : ProgramListFilePath);
+					// 利用者のファイルに無いリスト（後から同梱したもの）は同梱のファイルから加える
+					HashSet<string> names = new HashSet<string>();
+					foreach (LISTDB.LISTTABLERow row in _listDB.LISTTABLE.Rows) names.Add(row.LISTNAME + "\t" + row.KEY);
+					foreach (LISTDB.LISTTABLERow row in ReadListDB(ProgramListFilePath).LISTTABLE.Rows)
+					{
+						if (!names.Contains(row.LISTNAME + "\t" + row.KEY)) _listDB.LISTTABLE.ImportRow(row);
+					}
 				}
 				return _listDB;
 			}
