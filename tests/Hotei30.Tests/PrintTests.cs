@@ -332,13 +332,13 @@ namespace Hand.Fendevio.Hotei30.Tests
 				syain["C14"] = syain["C12"];   // 氏名
 			}
 
-			// 白紙印刷: tick 源泉徴収簿 (all employees by default), print, close
+			// 白紙印刷: tick 源泉徴収簿 (landscape, all employees by default) and 源泉徴収票 (portrait) in one job, print, close
 			DateTime start = DateTime.Now.AddSeconds(-1);
 			WhenShown("PrintHakushiDialog", dialog =>
 			{
-				DataGridViewRow kgenbo = FormMainTests.All(dialog).OfType<HandDataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>())
-					.First(r => (string)r.Cells[r.Cells.Count - 1].Value == "KGENBO");
-				kgenbo.Cells[3].Value = true;
+				DataGridViewRow[] rows = FormMainTests.All(dialog).OfType<HandDataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>()).ToArray();
+				rows.First(r => (string)r.Cells[r.Cells.Count - 1].Value == "KGENBO").Cells[3].Value = true;
+				rows.First(r => (string)r.Cells[r.Cells.Count - 1].Value == "GENHYO_8").Cells[4].Value = true;
 				Click(dialog, "印刷(&P)");
 				Click(dialog, "閉じる");
 			});
@@ -348,6 +348,8 @@ namespace Hand.Fendevio.Hotei30.Tests
 			Assert.Contains("源泉徴収簿", text);
 			Assert.Contains("山田", text);
 			Assert.Contains("佐藤", text);
+			// every landscape page whole, its right column (年分の元号) too: pdftotext ends each page with \f
+			Assert.All(text.Split('\f').Where(p => p.Contains("源泉徴収簿")), p => Assert.Contains("令和", p));
 		}
 
 		[Fact]

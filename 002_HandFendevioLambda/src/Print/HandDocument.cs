@@ -104,6 +104,11 @@ namespace Hand.Fendevio.Lambda.Print
 			{
 				// 頁ごとの用紙（OnQueryPageSettings）を見ないプリンタ（Mono の CUPS）には、文書の用紙として先頭の帳票の用紙を渡す
 				SetPageSettings(this.DefaultPageSettings, _drawClassList[_drawIndex]);
+				if (Type.GetType("Mono.Runtime") != null && !preview)
+				{
+					// 頁ごとの向きも見ず、横の文書は２頁目から欠けるので、用紙は縦で渡し、横の帳票は OnPrintPage で回して描く
+					this.DefaultPageSettings.Landscape = false;
+				}
 			}
 		}
 
@@ -159,6 +164,12 @@ namespace Hand.Fendevio.Lambda.Print
 				// libgdiplus はプリンタ面で文字を 1.39 倍に描くため、ポイント単位×0.72 で 1/100 インチにする
 				g.PageUnit = GraphicsUnit.Point;
 				g.ScaleTransform(0.72f, 0.72f);
+				if (_drawClassList[_drawIndex].Landscape)
+				{
+					// 縦の用紙に横の帳票を右へ 90 度回して描く
+					g.TranslateTransform(this.DefaultPageSettings.PaperSize.Width, 0);
+					g.RotateTransform(90);
+				}
 			}
 			else
 			{
