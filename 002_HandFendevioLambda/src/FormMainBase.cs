@@ -1311,20 +1311,24 @@ namespace Hand.Fendevio.Lambda
 		/// 帳票の印刷前の注意を表示する（印刷する行と eLTax の対象を指定）
 		/// 保存されていないデータ（M160）、体験版（M168）、マイナンバーのクラウド（MessageShowCautionCloud）の順に確かめる
 		/// </summary>
-		/// <returns>押されたボタン（メッセージID＋ボタンID。表示しないときは空文字）</returns>
+		/// <returns>押されたボタン（最後に表示した注意のメッセージID＋ボタンID。表示しないときは空文字）</returns>
 		public string MessageShowCautionPrint(string id_, string title_, bool[] rows_, string[] eLTax_)
 		{
+			string shown = "";
 			if (_dataManager.Modified && !_dataManager.IsReadOnly)
 			{
 				string ans = ShowCaution("M160", "印刷", "データが保存されていません。", "「" + title_ + "」を保存前のデータで印刷しますか？");
 				if (ans != "Yes") return "M160" + ans;
+				shown = "M160Yes";
 			}
 			if (_isTaiken)
 			{
 				string ans = ShowCaution("M168", "印刷", "体験版で起動しています。", "「" + title_ + "」を印刷しますか？");
 				if (ans != "Yes") return "M168" + ans;
+				shown = "M168Yes";
 			}
-			return MessageShowCautionCloud(id_, title_, rows_, -1, eLTax_);
+			string cloud = MessageShowCautionCloud(id_, title_, rows_, -1, eLTax_);
+			return cloud != "" ? cloud : shown;
 		}
 
 		/// <summary>

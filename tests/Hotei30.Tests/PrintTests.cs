@@ -309,8 +309,9 @@ namespace Hand.Fendevio.Hotei30.Tests
 					Assert.Equal("M160No", main.MessageShowCautionPrint("GENHYO_5", "源泉徴収票"));
 
 					D.Modified = false;
+					// the answer decides for all the reports ticked (PrintHakushiA5Dialog asks no more after M168Yes)
 					FormMainTests.ClickWhenShown("はい(&Y)");
-					Assert.Equal("", main.MessageShowCautionPrint("GENHYO_5", "源泉徴収票"));
+					Assert.Equal("M168Yes", main.MessageShowCautionPrint("GENHYO_5", "源泉徴収票"));
 					main.Close();
 				}
 			}
