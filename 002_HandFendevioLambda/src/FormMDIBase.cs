@@ -332,15 +332,15 @@ namespace Hand.Fendevio.Lambda
 		/// </summary>
 		/// <param name="rowList_">行の一覧</param>
 		/// <param name="fno_">フィールド番号</param>
-		/// <param name="isFooter_">true のときは先頭のレコードに移動する（移動先はセルのある明細またはフッタ）</param>
-		public void MoveFieldNo(RowList rowList_, string fno_, bool isFooter_)
+		/// <param name="isFirstRecord_">true のときは先頭のレコードに移動する（移動先はセルのある明細またはフッタ）</param>
+		public void MoveFieldNo(RowList rowList_, string fno_, bool isFirstRecord_)
 		{
 			// 入力中のセルは、現在の行を移動先に変える前に確定する（BeforeCalculate は入力したセルのレコードを読む）
 			if (this.Row.Editor != null) ((IInputCompo)this.Row.Editor).LeaveCell();
 			Rows rows = rowList_.meisai.GetCell(fno_) != null ? (Rows)rowList_.meisai : rowList_.footer;
 			_activeRows = rows;
 			rows.Focus();
-			rows.MoveFieldNo(fno_, isFooter_ ? 0 : Math.Max(0, rowList_.CurrentRowNum));
+			rows.MoveFieldNo(fno_, isFirstRecord_ ? 0 : Math.Max(0, rowList_.CurrentRowNum));
 		}
 
 		/// <summary>
