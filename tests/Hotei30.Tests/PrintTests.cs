@@ -255,6 +255,23 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		[Fact]
+		public void ValuesThePrintCodeFormats_TheLayoutGivesThemAFormat()
+		{
+			DataManager D = _program.NewData();
+			AddSyain(D, 1, "山田");
+			((DB)D.T).KSYAIN1[0].C11 = 7;     // 整理番号; setting 0 prints it
+			D.T.Tables["KOBETU5"].Select("VIEWIDX = 1").Single()["C1009"] = 12345m;
+
+			Dictionary<string, string> page = Render(Load("KGENBO", D, 1))[0];
+			Assert.Equal("7", page["PRINT_NUMBER#0"]);
+			Assert.Equal("12,345", page["PRINT_KINGAKU4#0"]);
+
+			// the 合計表's year, two digits
+			page = Render(Load("GHOTEI", D))[0];
+			Assert.Matches("^[0-9]{2}$", page["X_NENBUN#0"]);
+		}
+
+		[Fact]
 		public void PrintSettings_OkStoresTheOptionsThePrintsRead()
 		{
 			DataManager D = _program.NewData();
