@@ -42,7 +42,7 @@ namespace Hand.Fendevio.Hotei30
             this.D = dataManager_;
             this.InitializeHoteiGrid("HAITOU1", "VIEWIDX", true, MDIType.Normal);
             // 提出区分設定で一覧にする列（提出区分・受給者No.・氏名・支払金額）
-            this.TeisyutuSettei = new TeisyutuKubunSettei { TeisyutuKubun = "C17", JyukyusyaNo = "C11", Simei = "C15", Kingaku = "C27" };
+            this.TeisyutuSettei = new TeisyutuKubunSettei { TeisyutuKubun = "C16", JyukyusyaNo = "C11", Simei = "C15", Kingaku = "C27" };
 
             this.toolBarDataSelect11.Initialize(this);
             this.toolBarDataSelect11.buttonAcceptance.Visible = false;

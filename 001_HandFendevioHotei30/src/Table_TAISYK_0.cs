@@ -84,7 +84,7 @@ namespace Hand.Fendevio.Hotei30
 
         /// <summary>
         /// 退職所得の最後の行（作成した行）に初期値を設定する
-        /// 障害者区分（C25）は「該当しない」（ON）
+        /// 特定役員退職手当等（C24）と障害者区分（C25）は「該当しない」（ON）
         /// </summary>
         /// <param name="D">データマネージャ</param>
         public static void DefaultValueSetProc(DataManager D)
@@ -97,6 +97,7 @@ namespace Hand.Fendevio.Hotei30
             try
             {
                 DataRow[] rows = table.Select("", "VIEWIDX");
+                rows[rows.Length - 1]["C24"] = (byte)Toggle.ON;
                 rows[rows.Length - 1]["C25"] = (byte)Toggle.ON;
             }
             finally

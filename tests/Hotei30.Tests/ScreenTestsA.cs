@@ -115,18 +115,21 @@ namespace Hand.Fendevio.Hotei30.Tests
 			using (FormMain main = NewMain())
 			{
 				Table_TAISYK_0 form = (Table_TAISYK_0)Open(main, "TAISYK", "TYOSYO");
-				// 新規：障害者は「該当しない」で始まる
+				// 新規：障害者と特定役員退職手当等（0 が該当）は「該当しない」で始まる
 				form.ToolBarDataSelect.buttonNew.PerformClick();
 				Assert.Equal("2", form.Index);
+				Assert.Equal("TAISYK_D_1_C24", FormMainTests.LabelledField(form, "特定役員退職手当等（0：該当）"));
 				Rows rows = FormMainTests.All(form).OfType<Rows>().First(r => r.GetCell("TAISYK_D_1_C31") != null);
 				System.Data.DataRow row = rows.DataRows[0];
 
 				row["C61"] = 10;
-				row["C31"] = 10000000m;
+				row["C31"] = 5000000m;
 
-				// 控除額 400万円（40万円×10年）、(1,000万円－400万円)×1/2 の税額に復興特別所得税
+				// 控除額 400万円（40万円×10年）、(500万円－400万円)×1/2 の税額に復興特別所得税、住民税 6%・4%
 				Assert.Equal(400m, (decimal)row["C60"]);
-				Assert.NotEqual(0m, (decimal)row["C32"]);
+				Assert.Equal(25525m, (decimal)row["C32"]);
+				Assert.Equal(30000m, (decimal)row["C33"]);
+				Assert.Equal(20000m, (decimal)row["C34"]);
 				Assert.Equal(row["C32"].ToString(), rows.GetData("TAISYK_D_1_C32", 0));
 				Close(main);
 			}

@@ -170,6 +170,17 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal("GHAITO_T_2_4_2", FormMainTests.LabelledField(ghaito, "源泉徴収税額", "区分3"));
 				Assert.Equal("GHAITO_T_2_4_4", FormMainTests.LabelledField(ghaito, "源泉徴収税額", "計"));
 				Assert.Equal(1021m, D["GHAITO_T_2_4_4"].C);
+				// Marked 非居住者 with 軽減 as the cells are labelled, the statement counts under 区分4 and, 提出 (C16 0), under うち再掲.
+				FormMDIBase haitou = Open(main, "HAITOU", "HAITO");
+				Assert.Equal("HAITOU_D_1_C16", FormMainTests.LabelledField(haitou, "提出区分（0:提出する）"));
+				Assert.Equal("HAITOU_D_1_C17", FormMainTests.LabelledField(haitou, "居住者区分（0:居住者 1:非居住者）"));
+				Assert.Equal("HAITOU_D_1_C18", FormMainTests.LabelledField(haitou, "課税区分（0:課税 1:非課税 2:軽減）"));
+				Choose(haitou, "HAITOU_D_1_C21", "剰余金の配当");
+				Enter(haitou, "HAITOU_D_1_C17", "1");
+				Enter(haitou, "HAITOU_D_1_C18", "2");
+				Assert.Equal(1m, D["GHAITO_T_2_1_4"].C);
+				Assert.Equal(1m, D["GHAITO_T_2_5_4"].C);
+				Assert.Equal(0m, D["GHAITO_T_2_1_1"].C);
 				CloseWithoutSaving(main);
 			}
 		}
@@ -273,6 +284,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal("NIPPAN_D_1_C82", FormMainTests.LabelledField(nippan, "税額計"));
 				Assert.Equal("NIPPAN_D_1_C13", FormMainTests.LabelledField(nippan, "俸給・給料等", "日"));
 				Assert.Equal("NIPPAN_D_1_C14", FormMainTests.LabelledField(nippan, "俸給・給料等", "人員"));
+				Assert.Equal("NIPPAN_D_1_C70", FormMainTests.LabelledField(nippan, "年末調整（不足額・超過額・差引額）"));
 
 				// 報酬・料金等: 税額計 totals the tax column, and 延滞税等 typed adds to 合計額.
 				FormMDIBase nhosyu = Open(main, "NHOSYU", "NOFU");
