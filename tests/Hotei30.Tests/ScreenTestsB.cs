@@ -167,10 +167,10 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal(5000m, D["GHAITO_T_2_3_6"].C);
 				// Each withheld-tax total stands under the column its 区分 names, and the row's total under 計.
 				FormMDIBase ghaito = Open(main, "GHAITO", "HAITO");
-				Assert.Equal("GHAITO_T_2_4_2", FormMainTests.LabelledField(ghaito, "源泉徴収税額", "区分3"));
+				Assert.Equal("GHAITO_T_2_4_2", FormMainTests.LabelledField(ghaito, "源泉徴収税額", "非居住者課税"));
 				Assert.Equal("GHAITO_T_2_4_4", FormMainTests.LabelledField(ghaito, "源泉徴収税額", "計"));
 				Assert.Equal(1021m, D["GHAITO_T_2_4_4"].C);
-				// Marked 非居住者 with 軽減 as the cells are labelled, the statement counts under 区分4 and, 提出 (C16 0), under うち再掲.
+				// Marked 非居住者 with 軽減 as the cells are labelled, the statement counts under 非居住者軽減 and, 提出 (C16 0), under うち再掲.
 				FormMDIBase haitou = Open(main, "HAITOU", "HAITO");
 				Assert.Equal("HAITOU_D_1_C16", FormMainTests.LabelledField(haitou, "提出区分（0:提出する）"));
 				Assert.Equal("HAITOU_D_1_C17", FormMainTests.LabelledField(haitou, "居住者区分（0:居住者 1:非居住者）"));
