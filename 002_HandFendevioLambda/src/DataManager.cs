@@ -287,7 +287,8 @@ namespace Hand.Fendevio.Lambda
 				_values[fieldName_] = value_;
 			}
 
-			if ((old == null) != (value_ == null) || DataItem.ToText(old) != DataItem.ToText(value_))
+			// 値なしの項目は 0（数値）・空文字と読めるので、同じ値を書いても変更ではない
+			if ((old != null && value_ == null) || DataItem.ToText(old ?? (value_ is decimal ? (object)0m : string.Empty)) != DataItem.ToText(value_))
 			{
 				OnDataChanged(new DataItemEventArgs(fieldName_));
 			}

@@ -606,5 +606,35 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal(1, form.D["KKIHON_T_1_1_7"].I);
 			});
 		}
+
+		[Fact]
+		public void KOBETU_TheFirstEmployeesMonthStaysOnReopeningAndAClickOnTheCurrentCellTakesInput()
+		{
+			WithNewData(main =>
+			{
+				OpenTwoEmployees(main);
+				Table_KOBETU form = (Table_KOBETU)Open(main, "個別入力", "KOBETU_NENTYO");
+				DB db = (DB)form.D.T;
+				DB.KOBETU1Row k1 = (DB.KOBETU1Row)db.KOBETU1.Select("VIEWIDX = " + db.KSYAIN1[0].C1)[0];
+				Enter(form, "KOBETU_D_1_C101", "11");
+				form.Close();
+				form.D.Modified = false;
+				form = (Table_KOBETU)Open(main, "個別入力", "KOBETU_NENTYO");
+				Assert.Equal(11, k1.C101);
+				Assert.False(form.D.Modified);
+
+				// A click on the current cell (C101, where the screen opens), then 12 typed.
+				Rows rows = All(form).OfType<Rows>().First(r => r.GetCell("KOBETU_D_1_C101") != null);
+				Point cell = rows.GetCell("KOBETU_D_1_C101").Location;
+				ControlsManager cm = ControlsManager.GetInstance();
+				IntPtr point = (IntPtr)((int)((cell.Y + 0.5) * 18 * cm.DPI / 96) << 16 | (int)((cell.X + 0.5) * cm.AdjustmentWidth));
+				MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+				foreach (int msg in new[] { 0x0201, 0x0202 }) wndProc.Invoke(rows, new object[] { Message.Create(rows.Handle, msg, (IntPtr)1, point) });
+				Application.DoEvents();
+				form.Row.Editor.Text = "12";
+				((IInputCompo)form.Row.Editor).LeaveCell();
+				Assert.Equal(12, k1.C101);
+			});
+		}
 	}
 }

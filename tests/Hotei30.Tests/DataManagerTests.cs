@@ -197,6 +197,8 @@ namespace Hand.Fendevio.Hotei30.Tests
 			RecordingCalc calc = new RecordingCalc(dm);
 			Assert.Empty(calc.Calls);
 
+			dm["PRINT_T_0_UTIWAKE"].I = 0;	// 値なしの項目は 0 と読める：変更ではない
+			Assert.Empty(calc.Calls);
 			dm["KKIHON_T_1_1_7"].I = 1;
 			Assert.Equal("KKIHON_T_1_1_7", Assert.IsType<DataItemEventArgs>(Assert.Single(calc.Calls)).fieldName);
 			Assert.True(dm.Modified);

@@ -435,8 +435,8 @@ namespace Hand.Fendevio.Lambda.Controls
 				if (value == "" && !cell_.StringNum) value = "0";
 			}
 			bool isNoChangeBeforeCalc = !(editor_ is laComboBox) || ((laComboBox)editor_).IsNoChangeBeforeCalc;
-			// 入力を始めてから変えていない値は、その間にコードが書き換えた値を上書きしません。
-			if (isNoChangeBeforeCalc && (value == GetInputText(cell_, recordNum_) || value == _beginText)) return;
+			// 入力を始めてから変えていない値は、その間にコードが書き換えた値（行にレコードを設定する前に始めた入力欄では、後から設定したレコードの値）を上書きしません。
+			if (isNoChangeBeforeCalc && (value == GetInputText(cell_, recordNum_) || value == _beginText || text_ == _beginText)) return;
 			if (this.DataManager != null) value = this.DataManager.GetDenshiListCode(cell_.FieldName, GetDataRow(cell_.FieldName, recordNum_), value);
 
 			var e = new CalcEventArgs(cell_.FieldName, value);
