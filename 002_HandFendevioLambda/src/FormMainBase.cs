@@ -1191,7 +1191,7 @@ namespace Hand.Fendevio.Lambda
 		/// 元のデータを読み込んで変換し、名前の無い新しいデータとして開く（保存は名前を付けて保存で行う）
 		/// </summary>
 		/// <param name="source_">元のデータファイル</param>
-		/// <param name="convert_">データの変換（進捗ダイアログのスレッドで行う）</param>
+		/// <param name="convert_">データの変換（進捗ダイアログを表示して行う）</param>
 		/// <param name="title_">タイトル</param>
 		/// <param name="oldEditionCaution_">前年度版のデータだけを変換するときの、ほかの版のデータのメッセージ（null はどの版も変換する）</param>
 		private void ConvertData(string source_, DataManager.ConvertProc convert_, string title_, string oldEditionCaution_)

@@ -79,16 +79,18 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		[Fact]
-		public void DialogProgress1_WorkerShowsMessageAndClosesDialog()
+		public void DialogProgress1_WorkerRunsOnTheUIThreadShowsMessageAndClosesDialog()
 		{
 			MessageManager manager = new MessageManager();
 			manager.MessageSettings.Add(new MessageSetting { ID = "HOTEI049", MessageMain = "上書きしますか？", AcceptButton = "Yes", CancelButton = "No" });
 			string answer = null;
+			int workerThread = 0;
 
 			using (DialogProgress1 dialog = new DialogProgress1())
 			{
 				dialog.Worker = param =>
 				{
+					workerThread = System.Threading.Thread.CurrentThread.ManagedThreadId;
 					dialog.SetPosition(50);
 					answer = dialog.MessageShow(manager, "HOTEI049", new string[0]);
 					dialog.DialogResult = DialogResult.OK;
@@ -98,6 +100,31 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal(DialogResult.OK, dialog.ShowDialog());
 			}
 			Assert.Equal("Yes", answer);
+			// libgdiplus draws text through Pango, which must not be used from two threads at once
+			Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, workerThread);
+		}
+
+		[Fact]
+		public void DialogProgress1_CancelStopsTheWorker()
+		{
+			int reached = 0;
+			using (DialogProgress1 dialog = new DialogProgress1())
+			{
+				dialog.Worker = param =>
+				{
+					for (int i = 1; i <= 100; i++)
+					{
+						System.Threading.Thread.Sleep(20);
+						dialog.SetPosition(i);
+						reached = i;
+					}
+					dialog.DialogResult = DialogResult.OK;
+				};
+				ClickWhenShown("キャンセル");
+
+				Assert.Equal(DialogResult.Cancel, dialog.ShowDialog());
+			}
+			Assert.InRange(reached, 0, 99);
 		}
 
 		[Fact]

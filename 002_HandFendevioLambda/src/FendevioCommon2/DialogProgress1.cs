@@ -7,7 +7,8 @@ namespace Hand.Fendevio.FendevioCommon2
 {
 	/// <summary>
 	/// 進捗ダイアログ
-	/// 表示されると Worker を別スレッドで実行する。Worker は進捗を設定し、DialogResult を設定して閉じる
+	/// 表示されると Worker を画面のスレッドで実行する（文字の描画は複数のスレッドから同時に使えないため）。
+	/// Worker は進捗を設定し、DialogResult を設定して閉じる。進捗を設定するたびに画面のイベントを処理する
 	/// </summary>
 	public class DialogProgress1 : Form
 	{
@@ -86,17 +87,17 @@ namespace Hand.Fendevio.FendevioCommon2
 		#region プロパティ
 
 		/// <summary>
-		/// 表示されたときに別スレッドで実行する処理
+		/// 表示されたときに実行する処理
 		/// </summary>
 		public ParameterizedThreadStart Worker { get; set; }
 
 		/// <summary>
-		/// ダイアログの結果（Worker のスレッドから設定すると閉じる）
+		/// ダイアログの結果（Worker から設定すると閉じる）
 		/// </summary>
 		public new DialogResult DialogResult
 		{
 			get { return base.DialogResult; }
-			set { this.OnUIThread(() => base.DialogResult = value); }
+			set { this.IfOpen(() => base.DialogResult = value); }
 		}
 
 		#endregion
@@ -109,7 +110,7 @@ namespace Hand.Fendevio.FendevioCommon2
 		/// <param name="fileName">ファイル名</param>
 		public void SetFileName(string fileName)
 		{
-			this.OnUIThread(() => this._labelFileName.Text = fileName);
+			this.IfOpen(() => this._labelFileName.Text = fileName);
 		}
 
 		/// <summary>
@@ -118,7 +119,7 @@ namespace Hand.Fendevio.FendevioCommon2
 		/// <param name="copySize">コピーサイズ</param>
 		public void SetCopySize(string copySize)
 		{
-			this.OnUIThread(() => this._labelCopySize.Text = copySize);
+			this.IfOpen(() => this._labelCopySize.Text = copySize);
 		}
 
 		/// <summary>
@@ -127,16 +128,29 @@ namespace Hand.Fendevio.FendevioCommon2
 		/// <param name="visible">表示するか否か</param>
 		public void SetCancelButtonVisible(bool visible)
 		{
-			this.OnUIThread(() => this._buttonCancel.Visible = visible);
+			this.IfOpen(() => this._buttonCancel.Visible = visible);
 		}
 
 		/// <summary>
-		/// 進捗（0～100）を表示する
+		/// 進捗（0～100）を表示し、変わったら画面のイベント（描画、キャンセルボタン）を処理する。
+		/// 閉じた後（キャンセルされた後）は OperationCanceledException で Worker を止める
 		/// </summary>
 		/// <param name="position">進捗</param>
 		public void SetPosition(int position)
 		{
-			this.OnUIThread(() => this._progressBar.Value = Math.Max(0, Math.Min(100, position)));
+			this.IfOpen(() =>
+			{
+				int value = Math.Max(0, Math.Min(100, position));
+				if (this._progressBar.Value != value)
+				{
+					this._progressBar.Value = value;
+					Application.DoEvents();
+				}
+			});
+			if (this._isClosed)
+			{
+				throw new OperationCanceledException();
+			}
 		}
 
 		/// <summary>
@@ -144,11 +158,11 @@ namespace Hand.Fendevio.FendevioCommon2
 		/// </summary>
 		public new void Close()
 		{
-			this.OnUIThread(() => base.Close());
+			this.IfOpen(() => base.Close());
 		}
 
 		/// <summary>
-		/// メッセージを表示する（Worker のスレッドからも呼べる）
+		/// メッセージを表示する
 		/// </summary>
 		/// <param name="messageManager">メッセージ管理</param>
 		/// <param name="id">メッセージID</param>
@@ -157,7 +171,7 @@ namespace Hand.Fendevio.FendevioCommon2
 		public string MessageShow(MessageManager messageManager, string id, params string[] args)
 		{
 			string result = "";
-			this.OnUIThread(() => result = messageManager.MessageShow(id, args));
+			this.IfOpen(() => result = messageManager.MessageShow(id, args));
 			return result;
 		}
 
@@ -166,16 +180,14 @@ namespace Hand.Fendevio.FendevioCommon2
 		#region イベント
 
 		/// <summary>
-		/// 表示されたら Worker を開始する
+		/// 表示されたら Worker を実行する（モーダルになり、ほかの画面が使えなくなってから）
 		/// </summary>
 		protected override void OnShown(EventArgs e)
 		{
 			base.OnShown(e);
 			if (this.Worker != null)
 			{
-				Thread thread = new Thread(this.Worker);
-				thread.IsBackground = true;
-				thread.Start(null);
+				this.BeginInvoke((MethodInvoker)this.RunWorker);
 			}
 		}
 
@@ -193,37 +205,30 @@ namespace Hand.Fendevio.FendevioCommon2
 		#region プライベートメソッド
 
 		/// <summary>
-		/// UI スレッドで実行する（閉じた後は何もしない）
+		/// 描画してから Worker を実行する（キャンセルで止まったら何もしない）
 		/// </summary>
-		private void OnUIThread(Action action)
+		private void RunWorker()
+		{
+			Application.DoEvents();
+			try
+			{
+				this.Worker(null);
+			}
+			catch (OperationCanceledException)
+			{
+			}
+		}
+
+		/// <summary>
+		/// 閉じる前なら実行する（閉じた後は何もしない）
+		/// </summary>
+		private void IfOpen(Action action)
 		{
 			if (this._isClosed || this.IsDisposed)
 			{
 				return;
 			}
-			if (this.InvokeRequired)
-			{
-				try
-				{
-					this.Invoke((MethodInvoker)(() =>
-					{
-						if (!this._isClosed)
-						{
-							action();
-						}
-					}));
-				}
-				catch (ObjectDisposedException)
-				{
-				}
-				catch (InvalidOperationException)
-				{
-				}
-			}
-			else
-			{
-				action();
-			}
+			action();
 		}
 
 		#endregion

@@ -174,31 +174,19 @@ namespace Hand.Fendevio.Lambda.MyNumberInput
 		/// <returns>反映したら true</returns>
 		public bool InPutExecute(DataTable table_, DialogProgress1 progress_, int count_, string tabName_, string fileName_)
 		{
-			// 読込は進捗ダイアログの別スレッドで行うので、グリッドの変更は画面のスレッドで行う
-			MethodInvoker input = delegate
+			for (int i = 0; i < table_.Rows.Count; i++)
 			{
-				for (int i = 0; i < table_.Rows.Count; i++)
-				{
-					if (table_.Rows[i]["errType"].ToString() != "0") continue;
+				if (table_.Rows[i]["errType"].ToString() != "0") continue;
 
-					string shimei = table_.Rows[i]["adjust_shimei"].ToString();
-					foreach (UltraDataRow row in _uds.Rows)
+				string shimei = table_.Rows[i]["adjust_shimei"].ToString();
+				foreach (UltraDataRow row in _uds.Rows)
+				{
+					if (row.GetCellValue("shimei").ToString().Replace(" ", "").Replace("　", "") == shimei)
 					{
-						if (row.GetCellValue("shimei").ToString().Replace(" ", "").Replace("　", "") == shimei)
-						{
-							row["Number"] = table_.Rows[i]["myNumber"].ToString();
-						}
+						row["Number"] = table_.Rows[i]["myNumber"].ToString();
 					}
-					progress_.SetPosition((i + 1) * 100 / Math.Max(count_, 1));
 				}
-			};
-			if (this.InvokeRequired)
-			{
-				this.Invoke(input);
-			}
-			else
-			{
-				input();
+				progress_.SetPosition((i + 1) * 100 / Math.Max(count_, 1));
 			}
 			return true;
 		}
