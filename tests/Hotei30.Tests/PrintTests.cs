@@ -381,7 +381,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 				WhenShown("PrintHakushiDialog", dialog =>
 				{
 					FormMainTests.All(dialog).OfType<HandDataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>())
-						.First(r => (string)r.Cells[r.Cells.Count - 1].Value == "GENHYO_8").Cells[4].Value = true;    // 税務署提出用, 提出用
+						.First(r => (string)r.Cells[r.Cells.Count - 1].Value == "GENHYO_8").Cells[4].Value = true;    // 受給者交付用, 提出用
 					WhenShown("MessageForm", message =>
 					{
 						asked = string.Join(" ", FormMainTests.All(message).OfType<Label>().Select(l => l.Text));

@@ -285,6 +285,12 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal("NIPPAN_D_1_C13", FormMainTests.LabelledField(nippan, "俸給・給料等", "日"));
 				Assert.Equal("NIPPAN_D_1_C14", FormMainTests.LabelledField(nippan, "俸給・給料等", "人員"));
 				Assert.Equal("NIPPAN_D_1_C70", FormMainTests.LabelledField(nippan, "年末調整（不足額・超過額・差引額）"));
+				// 納期特例分 as CalculateNNOTOK fills it: the year, first and last month and day, the head count; C86 the tax total, C72 the 年末調整 不足額.
+				FormMDIBase nnotok = Open(main, "NNOTOK", "NOFU");
+				Assert.Equal(new[] { "NNOTOK_D_1_C11", "NNOTOK_D_1_C12", "NNOTOK_D_1_C13", "NNOTOK_D_1_C14", "NNOTOK_D_1_C15", "NNOTOK_D_1_C16" },
+					new[] { "年", "自 月", "自 日", "至 月", "至 日", "人員" }.Select(h => FormMainTests.LabelledField(nnotok, "俸給・給料等", h)));
+				Assert.Equal("NNOTOK_D_1_C86", FormMainTests.LabelledField(nnotok, "税額計"));
+				Assert.Equal("NNOTOK_D_1_C72", FormMainTests.LabelledField(nnotok, "年末調整（不足額・超過額・差引額）"));
 
 				// 報酬・料金等: 税額計 totals the tax column, and 延滞税等 typed adds to 合計額.
 				FormMDIBase nhosyu = Open(main, "NHOSYU", "NOFU");
