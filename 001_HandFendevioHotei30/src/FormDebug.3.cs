@@ -349,6 +349,7 @@ namespace Hand.Fendevio.Hotei30
             // tabPage4 月別集計（MSYKEI、区分 1～12 と納付額）
             //
             this.comboBox3.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboBox3.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.comboBox3.Location = new System.Drawing.Point(8, 9);
             this.comboBox3.Size = new System.Drawing.Size(160, 20);
             this.comboBox3.Items.AddRange(new object[] { "01", "02", "03", "04", "05", "06", "07", "08", "21", "31", "32", "81", "納付額" });
@@ -429,6 +430,7 @@ namespace Hand.Fendevio.Hotei30
             // tabPage7 マイナンバー（panel7 は社員情報以外、panel8 は社員情報）
             //
             this.comboBox4.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboBox4.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.comboBox4.Location = new System.Drawing.Point(8, 9);
             this.comboBox4.Size = new System.Drawing.Size(220, 20);
             this.comboBox4.Items.AddRange(new object[] { "基本情報", "社員情報", "退職所得", "受給者(報酬料金等)情報", "受給者(不動産)情報", "非居住者等", "配当等" });
@@ -493,6 +495,7 @@ namespace Hand.Fendevio.Hotei30
             // tabPage8 マイナンバー提出用
             //
             this.comboBox5.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboBox5.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.comboBox5.Location = new System.Drawing.Point(8, 9);
             this.comboBox5.Size = new System.Drawing.Size(260, 20);
             this.comboBox5.Items.AddRange(new object[] { "KOBETU6", "KOBETU7", "退職所得の源泉徴収票", "報酬等の支払調書", "不動産の使用料等の支払調書",

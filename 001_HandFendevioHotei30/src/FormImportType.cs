@@ -146,6 +146,7 @@ namespace Hand.Fendevio.Hotei30
 
                 ComboBox comboBox = new ComboBox();
                 comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+                comboBox.Font = new Font("ＭＳ ゴシック", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
                 comboBox.Location = new Point(170, top);
                 comboBox.Name = "cmbItem" + i.ToString();
                 comboBox.Size = new Size(280, 23);
@@ -409,6 +410,7 @@ namespace Hand.Fendevio.Hotei30
             // cmbShimei
             // 
             this.cmbShimei.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbShimei.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.cmbShimei.Items.AddRange(new object[] { "一つの列", "姓と名の二つの列" });
             this.cmbShimei.Location = new System.Drawing.Point(180, 97);
             this.cmbShimei.Name = "cmbShimei";
@@ -425,6 +427,7 @@ namespace Hand.Fendevio.Hotei30
             // cmbFurigana
             // 
             this.cmbFurigana.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbFurigana.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.cmbFurigana.Items.AddRange(new object[] { "一つの列", "姓と名の二つの列" });
             this.cmbFurigana.Location = new System.Drawing.Point(180, 127);
             this.cmbFurigana.Name = "cmbFurigana";
@@ -441,6 +444,7 @@ namespace Hand.Fendevio.Hotei30
             // cmbAddress
             // 
             this.cmbAddress.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbAddress.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.cmbAddress.Items.AddRange(new object[] { "一つの列", "上段と下段の二つの列" });
             this.cmbAddress.Location = new System.Drawing.Point(180, 157);
             this.cmbAddress.Name = "cmbAddress";
@@ -457,6 +461,7 @@ namespace Hand.Fendevio.Hotei30
             // cmbYubin
             // 
             this.cmbYubin.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbYubin.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.cmbYubin.Items.AddRange(new object[] { "一つの列（1234567）", "一つの列（123-4567）", "前と後の二つの列" });
             this.cmbYubin.Location = new System.Drawing.Point(180, 187);
             this.cmbYubin.Name = "cmbYubin";
@@ -473,6 +478,7 @@ namespace Hand.Fendevio.Hotei30
             // cmbDate
             // 
             this.cmbDate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbDate.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.cmbDate.Items.AddRange(new object[] { "平成8年4月1日", "平080401", "H08/04/01", "1996/04/01" });
             this.cmbDate.Location = new System.Drawing.Point(180, 217);
             this.cmbDate.Name = "cmbDate";

@@ -131,6 +131,7 @@ namespace Hand.Fendevio.Hotei30
             // comboBox1
             // 
             this.comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboBox1.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.comboBox1.Location = new System.Drawing.Point(136, 16);
             this.comboBox1.Name = "comboBox1";
             this.comboBox1.Size = new System.Drawing.Size(200, 20);

@@ -522,6 +522,7 @@ namespace Hand.Fendevio.Hotei30
             // cmbPattern
             // 
             this.cmbPattern.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbPattern.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.cmbPattern.Location = new System.Drawing.Point(16, 24);
             this.cmbPattern.Name = "cmbPattern";
             this.cmbPattern.Size = new System.Drawing.Size(260, 23);

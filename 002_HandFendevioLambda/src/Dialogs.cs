@@ -896,6 +896,7 @@ namespace Hand.Fendevio.Lambda
 			label.Text = "文字コード";
 			this.comboBoxEncoding = new ComboBox();
 			this.comboBoxEncoding.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.comboBoxEncoding.Font = new Font("ＭＳ ゴシック", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
 			this.comboBoxEncoding.Location = new Point(124, 72);
 			this.comboBoxEncoding.Size = new Size(160, 22);
 			this.comboBoxEncoding.Items.AddRange(new string[] { "シフトJIS", "UTF-8" });

@@ -193,6 +193,23 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		[Fact]
+		public void ImportFileWithAnUnclosedQuote_ShowsTheReadError()
+		{
+			WithNewData((main, D, folder) =>
+			{
+				ConfigManager.GetInstance().Setting.HoteiSetting.Syain1 = Pattern(1, 0, 1, 5, 2);
+				string file = Path.Combine(folder, "社員.csv");
+				File.WriteAllText(file, "社員No.,氏名\r\n1,\"山田太郎\r\n", ShiftJis);
+				// The reading dialog closes itself (Cancel) before it asks for HOTEI041.
+				List<string> error = AnswerWhenShown("&OK");
+				Import(main, "社員情報", file);
+
+				Assert.Contains("ファイルの読込時にエラーが発生しました\r\nファイルの読込ができませんでした", error);
+				Assert.Equal(0, ((DB)D.T).KSYAIN1.Count);
+			});
+		}
+
+		[Fact]
 		public void ImportSalaryOfOneMonth_WritesThatMonthsColumnsAndCalculates()
 		{
 			WithNewData((main, D, folder) =>

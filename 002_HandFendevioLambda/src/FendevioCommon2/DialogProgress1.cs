@@ -39,6 +39,11 @@ namespace Hand.Fendevio.FendevioCommon2
 		/// </summary>
 		private volatile bool _isClosed;
 
+		/// <summary>
+		/// キャンセルボタンで閉じたか否か（その後の Worker からのメッセージは表示しない）
+		/// </summary>
+		private volatile bool _isCanceled;
+
 		#endregion
 
 		#region コンストラクタ
@@ -74,7 +79,11 @@ namespace Hand.Fendevio.FendevioCommon2
 			this._buttonCancel.Text = "キャンセル";
 			this._buttonCancel.Location = new Point(320, 96);
 			this._buttonCancel.Size = new Size(88, 26);
-			this._buttonCancel.Click += (sender, e) => this.DialogResult = DialogResult.Cancel;
+			this._buttonCancel.Click += (sender, e) =>
+			{
+				this._isCanceled = true;
+				this.DialogResult = DialogResult.Cancel;
+			};
 
 			this.Controls.Add(this._labelFileName);
 			this.Controls.Add(this._labelCopySize);
@@ -162,17 +171,24 @@ namespace Hand.Fendevio.FendevioCommon2
 		}
 
 		/// <summary>
-		/// メッセージを表示する
+		/// メッセージを表示する（DialogResult を設定して閉じた後も表示する）
 		/// </summary>
 		/// <param name="messageManager">メッセージ管理</param>
 		/// <param name="id">メッセージID</param>
 		/// <param name="args">メッセージの引数</param>
-		/// <returns>押されたボタンのID（ダイアログを閉じた後は空文字）</returns>
+		/// <returns>押されたボタンのID（キャンセルボタンで閉じた後は空文字）</returns>
 		public string MessageShow(MessageManager messageManager, string id, params string[] args)
 		{
-			string result = "";
-			this.IfOpen(() => result = messageManager.MessageShow(id, args));
-			return result;
+			if (this._isCanceled)
+			{
+				return "";
+			}
+			if (this._isClosed && !this.IsDisposed)
+			{
+				// 閉じても Worker が戻るまで残る画面を、メッセージの後ろに見せない
+				this.Hide();
+			}
+			return messageManager.MessageShow(id, args);
 		}
 
 		#endregion

@@ -170,6 +170,7 @@ namespace Hand.Fendevio.Lambda.MyNumberInput
 			this.labelTyohyo.Size = new Size(60, 20);
 			this.labelTyohyo.Text = "帳票：";
 			this.comboBoxTyohyo.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.comboBoxTyohyo.Font = new Font("ＭＳ ゴシック", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
 			this.comboBoxTyohyo.Location = new Point(76, 43);
 			this.comboBoxTyohyo.Size = new Size(180, 23);
 			this.checkBoxAll.Location = new Point(12, 76);

@@ -408,6 +408,7 @@ namespace Hand.Fendevio.Lambda.Print
 			this.labelPrinter.Location = new Point(10, 10);
 			this.labelPrinter.AutoSize = true;
 			this.comboBoxPrinters.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.comboBoxPrinters.Font = new Font("ＭＳ ゴシック", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
 			this.comboBoxPrinters.Location = new Point(10, 35);
 			this.comboBoxPrinters.Size = new Size(317, 28);
 			this.comboBoxPrinters.SelectedIndexChanged += new EventHandler(this.comboBoxPrinters_SelectedIndexChanged);
@@ -461,6 +462,7 @@ namespace Hand.Fendevio.Lambda.Print
 			// tabPagePaper
 			// 
 			this.comboBoxPaper.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.comboBoxPaper.Font = new Font("ＭＳ ゴシック", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
 			this.comboBoxPaper.Location = new Point(10, 20);
 			this.comboBoxPaper.Size = new Size(317, 28);
 			this.comboBoxPaper.SelectedIndexChanged += new EventHandler(this.comboBoxPaper_SelectedIndexChanged);
