@@ -139,6 +139,46 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		[Fact]
+		public void BatchCheck_NamesTheEmployeeOfAFailingWithholdingSlipItemAndOpensItThere()
+		{
+			FormMain main = FormMainTests.StartWithNewData();
+			try
+			{
+				DB db = (DB)Data(main).T;
+				HoteiUtility.CreateNewData(Data(main), 2, "KSYAIN1");
+				foreach (DB.KSYAIN1Row syain in db.KSYAIN1)
+				{
+					syain.C11 = syain.C1 + 10;
+					syain.C14 = "社員" + syain.C1;
+				}
+				// the second employee: 甲欄(年調なし) and 住民税 普通徴収 (符号 F), so the 源泉徴収票's 摘要(年調) is
+				// calculated as 年調未済　普通徴収：F, over its 17 characters
+				((DB.KOBETU2Row)db.KOBETU2.Select("VIEWIDX = 2").Single()).C401 = 1;
+				db.KSYAIN1[1].C23 = 1;
+				db.KSYAIN1[1].C39 = "F";
+				main.CloseMdiChild();
+
+				FormMainTests.ClickTool(main, "スキーマチェック");
+
+				UCSchemaError list = FormMainTests.All(main).OfType<UCSchemaError>().Single();
+				ListView view = FormMainTests.All(list).OfType<ListView>().Single();
+				ListViewItem item = view.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text.Contains("KOBETU_D_6_C1125"));
+				Assert.Equal("個別入力", item.SubItems[0].Text);
+				Assert.Equal("社員No.12 社員2 KOBETU_D_6_C1125", item.SubItems[1].Text);
+
+				list.OpenError(item.Index);
+				Application.DoEvents();
+				Table_KOBETU screen = (Table_KOBETU)main.ActiveMdiChild;
+				Assert.Equal("社員2", screen.toolBarDataSelect31.comboBoxKobetu.Text);
+				Assert.Equal("KOBETU_D_6_C1125", screen.GetActiveFldNo());
+			}
+			finally
+			{
+				CloseWithoutSaving(main);
+			}
+		}
+
+		[Fact]
 		public void MunicipalityScreen_ListsMasterCitiesAndOfficesByNameAndKeepsTheirCodes()
 		{
 			FormMain main = FormMainTests.StartWithNewData();

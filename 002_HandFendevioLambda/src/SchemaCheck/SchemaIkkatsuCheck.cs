@@ -169,6 +169,7 @@ namespace Hand.Fendevio.SchemaCheck
 					DataTable table = _d.T.Tables[s[0] + s[2]];
 					if (table == null || !table.Columns.Contains(s[3])) continue;
 					DataRow[] rows = table.Select("", table.Columns.Contains("VIEWIDX") ? "VIEWIDX" : "");
+					DataTable first = _d.T.Tables[s[0] + "1"];
 					for (int i = 0; i < rows.Length; i++)
 					{
 						// 表示のみ・非表示のレコードは入力しないので対象外
@@ -178,17 +179,31 @@ namespace Hand.Fendevio.SchemaCheck
 							if (attribute == (byte)FieldAttribute.DISPLAY || attribute == (byte)FieldAttribute.GRAY) continue;
 						}
 						string error = _schema.CheckValue(cell, rows[i][s[3]].ToString());
-						if (error != "") _errorList.AddError(target_, GetRowText(target_.ID, rows[i]) + " " + cell.FieldName, error, cell.FieldName, i + 1);
+						if (error != "") _errorList.AddError(target_, GetRowText(target_.ID, first, rows[i]) + " " + cell.FieldName, error, cell.FieldName, i + 1);
 					}
 				}
 			}
 		}
 
 		/// <summary>
-		/// レコードを示す文字列（例：「社員No.1 山田 太郎」）
+		/// レコードを示す文字列（例：「社員No.1 山田 太郎」）。
+		/// 帳票の２番目以降のテーブル（帳票ID＋2～）のレコードは、画面が同じ VIEWIDX で読む最初のテーブル（帳票ID＋1）のレコードで示す
 		/// </summary>
-		private string GetRowText(string ID_, DataRow row_)
+		private string GetRowText(string ID_, DataTable first_, DataRow row_)
 		{
+			if (row_.Table != first_)
+			{
+				DataRow owner = null;
+				if (first_ != null && first_.Columns.Contains("VIEWIDX"))
+				{
+					foreach (DataRow row in first_.Select())
+					{
+						if (row["VIEWIDX"].Equals(row_["VIEWIDX"])) owner = row;
+					}
+				}
+				if (owner == null) return "";
+				row_ = owner;
+			}
 			List<string> texts = new List<string>();
 			foreach (string column in ROW_COLUMNS)
 			{
