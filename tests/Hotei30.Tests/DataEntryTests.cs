@@ -636,5 +636,47 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal(12, k1.C101);
 			});
 		}
+
+		[Fact]
+		public void Payments_APayeePickedWithTheMouseFromTheListIsStoredWithItsCategory()
+		{
+			WithNewData(main =>
+			{
+				FormMDIBaseHotei jukyu = (FormMDIBaseHotei)Open(main, "受給者(報酬料金等)情報", "KJUKYU_KIHON");
+				Enter(jukyu, "KJUKYU_D_1_C15", "山田");
+				Enter(jukyu, "KJUKYU_D_1_C16", "１ 原稿料・作曲料等");
+				Enter(jukyu, "KJUKYU_D_1_C17", "原稿料");
+				SideButton(jukyu, "新規(&I)").PerformClick();
+				Application.DoEvents();
+				Enter(jukyu, "KJUKYU_D_1_C15", "鈴木");
+				All(jukyu).OfType<Button>().First(b => b.Text.StartsWith("支払毎入力")).PerformClick();
+				Application.DoEvents();
+				FormMDIBase form = (FormMDIBase)main.ActiveMdiChild;
+				Assert.Equal("GOTRAN_TYOSYO", form.Name);
+				DB db = (DB)form.D.T;
+
+				// The 受給者 list opened, and a click on its second line (山田) as the mouse sends it to the drop-down window.
+				form.MoveFieldNo("GOTRAN_D_1_C303");
+				Application.DoEvents();
+				laComboBox combo = Assert.IsType<laComboBox>(form.Row.Editor);
+				combo.DroppedDown = true;
+				Application.DoEvents();
+				Control list = (Control)typeof(ComboBox).GetField("listbox_ctrl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(combo);
+				IntPtr point = (IntPtr)((int)(combo.ItemHeight * 1.5 + 1) << 16 | 10);
+				MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+				foreach (int msg in new[] { 0x0201, 0x0202 }) wndProc.Invoke(list, new object[] { Message.Create(list.Handle, msg, (IntPtr)1, point) });
+				Application.DoEvents();
+				Assert.False(combo.DroppedDown);
+				Assert.Same(combo, form.Row.Editor);
+				Assert.Equal("山田", combo.Text);
+
+				// Moving on to 支払金額 stores the payee and copies the payee's 区分/細目.
+				form.MoveFieldNo("GOTRAN_D_1_C309");
+				Application.DoEvents();
+				Assert.Equal("山田", db.GOTRAN1[0].C303);
+				Assert.Equal("１ 原稿料・作曲料等", db.GOTRAN1[0].C304);
+				Assert.Equal("原稿料", db.GOTRAN1[0].C305);
+			});
+		}
 	}
 }
