@@ -139,7 +139,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		[Fact]
-		public void BatchCheck_NamesTheEmployeeOfAFailingWithholdingSlipItemAndOpensItThere()
+		public void BatchCheck_NamesTheEmployeeOfAFailingWithholdingSlipItemAndOpensItThereAfterTheEmployeesAreReordered()
 		{
 			FormMain main = FormMainTests.StartWithNewData();
 			try
@@ -156,6 +156,10 @@ namespace Hand.Fendevio.Hotei30.Tests
 				((DB.KOBETU2Row)db.KOBETU2.Select("VIEWIDX = 2").Single()).C401 = 1;
 				db.KSYAIN1[1].C23 = 1;
 				db.KSYAIN1[1].C39 = "F";
+				// 社員情報's 上へ移動 on the second employee: the lists built on KSYAIN1 show it first
+				db.KSYAIN1[1].VIEWIDX = 3;
+				db.KSYAIN1[0].VIEWIDX = 2;
+				db.KSYAIN1[1].VIEWIDX = 1;
 				main.CloseMdiChild();
 
 				FormMainTests.ClickTool(main, "スキーマチェック");

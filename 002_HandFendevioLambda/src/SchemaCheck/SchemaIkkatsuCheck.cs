@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
 
 using Hand.Fendevio.Lambda;
@@ -151,6 +153,10 @@ namespace Hand.Fendevio.SchemaCheck
 			{
 				if (form == null) return;
 
+				// 画面の一覧のテーブル（個別入力の一覧は社員情報の KSYAIN1）
+				PropertyInfo listName = form.GetType().GetProperty("TableName");
+				DataTable list = listName == null ? null : _d.T.Tables[(string)listName.GetValue(form, null)];
+
 				List<string> checkedFields = new List<string>();
 				foreach (Cell cell in SchemaClass.GetCells(form.Controls))
 				{
@@ -170,6 +176,8 @@ namespace Hand.Fendevio.SchemaCheck
 					if (table == null || !table.Columns.Contains(s[3])) continue;
 					DataRow[] rows = table.Select("", table.Columns.Contains("VIEWIDX") ? "VIEWIDX" : "");
 					DataTable first = _d.T.Tables[s[0] + "1"];
+					// 一覧が別の帳票のテーブルのときは、その一覧の VIEWIDX 順の行を開く
+					DataRow[] listRows = list == null || list.TableName.StartsWith(s[0]) ? null : list.Select("", "VIEWIDX");
 					for (int i = 0; i < rows.Length; i++)
 					{
 						// 表示のみ・非表示のレコードは入力しないので対象外
@@ -179,7 +187,11 @@ namespace Hand.Fendevio.SchemaCheck
 							if (attribute == (byte)FieldAttribute.DISPLAY || attribute == (byte)FieldAttribute.GRAY) continue;
 						}
 						string error = _schema.CheckValue(cell, rows[i][s[3]].ToString());
-						if (error != "") _errorList.AddError(target_, GetRowText(target_.ID, first, rows[i]) + " " + cell.FieldName, error, cell.FieldName, i + 1);
+						if (error == "") continue;
+						// 一覧の行は、画面が選んだ行の C1 で VIEWIDX を絞り込むレコードの行
+						DataRow row = rows[i];
+						int index = listRows == null ? i + 1 : Array.FindIndex(listRows, r => r["C1"].ToString() == row["VIEWIDX"].ToString()) + 1;
+						_errorList.AddError(target_, GetRowText(target_.ID, first, rows[i]) + " " + cell.FieldName, error, cell.FieldName, index);
 					}
 				}
 			}
