@@ -35,6 +35,8 @@ namespace Hand.Fendevio.Lambda
 		{
 			_mdi = mdi_;
 			this.Text = "RowDataMonitor - " + mdi_.Text;
+			// 既定のフォントは Mono で日本語を描かないため、画面と同じフォントにします
+			this.Font = new Font("ＭＳ ゴシック", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
 			this.ClientSize = new Size(640, 480);
 
 			_label = new Label() { Dock = DockStyle.Top, Height = 24, TextAlign = ContentAlignment.MiddleLeft };
@@ -107,6 +109,8 @@ namespace Hand.Fendevio.Lambda
 		{
 			_dataManager = dataManager_;
 			this.Text = "ＤＢデータ作成";
+			// 既定のフォントは Mono で日本語を描かないため、画面と同じフォントにします
+			this.Font = new Font("ＭＳ ゴシック", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
 			this.ClientSize = new Size(360, 110);
 
 			_comboTable = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(12, 12), Width = 200 };

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -197,13 +198,20 @@ namespace Hand.Fendevio.Hotei30.Tests
 				ComboBox city = (ComboBox)screen.Row.Editor;
 				Assert.Contains("千代田区", city.Items.Cast<string>());
 				city.Text = "千代田区";
-				((IInputCompo)city).LeaveCell();
+				// left with Enter, on to 提出先 as a user goes (the screen widens the panel and the list there)
+				city.GetType().GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(city, new object[] { new KeyEventArgs(Keys.Return) });
 				Assert.Equal("131016", sityo.C17);
 				Assert.Equal("千代田区", sityo.C19);
 
-				screen.MoveFieldNo("KSITYO_D_1_C18", 0);
+				Assert.Equal("KSITYO_D_1_C18", screen.GetActiveFldNo());
 				ComboBox office = (ComboBox)screen.Row.Editor;
 				Assert.Equal(new[] { "", "千代田区役所" }, office.Items.Cast<string>().ToArray());
+				// the list shows whole within its row and panel, its ▼ (which a click opens) too
+				Rectangle shown = office.RectangleToScreen(office.ClientRectangle);
+				for (Control c = office.Parent; c != null; c = c is RowList ? null : c.Parent)
+				{
+					Assert.True(c.RectangleToScreen(c.ClientRectangle).Contains(shown), c.GetType().Name + " cuts the list off");
+				}
 				office.Text = "千代田区役所";
 				// left with Tab, which the screen sends on to the next block (the print counts)
 				office.GetType().GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(office, new object[] { new KeyEventArgs(Keys.Tab) });

@@ -405,7 +405,13 @@ namespace Hand.Fendevio.Hotei30.Tests
 		{
 			DataManager D = _program.NewData();
 			AddSyain(D, 1, "山田");
-			D.T.Tables["KSYAIN1"].Rows[0]["C14"] = "山田";
+			AddSyain(D, 2, "佐藤");
+			foreach (DataRow syain in D.T.Tables["KSYAIN1"].Rows)
+			{
+				syain["C14"] = syain["C12"];   // 氏名
+			}
+			// 山田's slip is filed (提出区分 0, a new employee's is 1): he alone gets the copy for the 税務署, both get their own
+			D.T.Tables["KOBETU6"].Select("VIEWIDX = 1")[0]["C1062"] = (byte)0;
 
 			// 源泉徴収票／総括表・A5印刷 lists the A5 statements and summaries by name; tick the 白黒 statement (GENHYO_10_M), print, close
 			DateTime start = DateTime.Now.AddSeconds(-1);
@@ -424,6 +430,13 @@ namespace Hand.Fendevio.Hotei30.Tests
 			string text = PrintedPdfText(start);
 			Assert.Contains("給与支払報告書", text);
 			Assert.Contains("山田", text);
+			// each copy of the slip titled for whom it is (GENHYO_11 税務署, GENHYO_12 受給者); no page is a 総括表
+			string[] pages = text.Split('\f');
+			string zeimu = Assert.Single(pages, p => p.Contains("給与所得の源泉徴収票（税務署提出用）"));
+			Assert.Contains("山田", zeimu);
+			Assert.DoesNotContain("佐藤", zeimu);
+			Assert.Equal(2, pages.Count(p => p.Contains("給与所得の源泉徴収票（受給者交付用）")));
+			Assert.DoesNotContain("総括表", text);
 		}
 
 		[Fact]

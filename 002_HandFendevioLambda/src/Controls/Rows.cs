@@ -370,6 +370,7 @@ namespace Hand.Fendevio.Lambda.Controls
 			_editor = editor;
 			editor.Parent = this;
 			editor.Bounds = rect;
+			AdjustSize();
 			if (editor is laComboBox)
 			{
 				((laComboBox)editor).BeginInput(this, c, this.ActiveRecordNum, list);
@@ -664,6 +665,9 @@ namespace Hand.Fendevio.Lambda.Controls
 				w = Math.Max(w, c.Right);
 				h = Math.Max(h, c.Bottom);
 			}
+			// 画面がセルより広げた入力欄（InputAreaSizeChange）も、一覧の見える幅の中で入る大きさにします（右端の▼が切れないように）。
+			if (_editor != null && _editor.Parent == this && this.Parent != null)
+				w = Math.Max(w, Math.Min(_editor.Right, this.Parent.ClientSize.Width - this.Left));
 			this.Size = new Size(w, h);
 		}
 
