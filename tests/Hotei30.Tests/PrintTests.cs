@@ -410,8 +410,15 @@ namespace Hand.Fendevio.Hotei30.Tests
 			{
 				syain["C14"] = syain["C12"];   // 氏名
 			}
-			// 山田's slip is filed (提出区分 0, a new employee's is 1): he alone gets the copy for the 税務署, both get their own
+			// 山田's slip is filed (提出区分 0, a new employee's is 1): he gets the copy for the 税務署, both get their own
 			D.T.Tables["KOBETU6"].Select("VIEWIDX = 1")[0]["C1062"] = (byte)0;
+			// 佐藤's filed slip is made 無効 (異動区分 3): the copy for the 税務署 is GENHYO_14, the 前回提出分 (KOBETU7) filed
+			DataRow sato = D.T.Tables["KOBETU6"].Select("VIEWIDX = 2")[0];
+			sato["C1062"] = (byte)0;
+			sato["C1051"] = (byte)3;
+			DataRow satoFiled = D.T.Tables["KOBETU7"].Select("VIEWIDX = 2")[0];
+			satoFiled["C1200"] = "無　効";
+			satoFiled["C1269"] = "前回商事";    // 前回 前職 氏名
 
 			// 源泉徴収票／総括表・A5印刷 lists the A5 statements and summaries by name; tick the 白黒 statement (GENHYO_10_M), print, close
 			DateTime start = DateTime.Now.AddSeconds(-1);
@@ -425,16 +432,27 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Click(dialog, "印刷(&P)");
 				Click(dialog, "閉じる");
 			});
-			PrintHotei(D, "HakushiA5", new object[] { null });
+			// the 無効 slip asks the program's My Number store (FormMain's) whether it is open
+			D.CipherD = new FendevioCipher.CipherDataManager();
+			try
+			{
+				PrintHotei(D, "HakushiA5", new object[] { null });
+			}
+			finally
+			{
+				D.CipherD = null;
+			}
 
 			string text = PrintedPdfText(start);
 			Assert.Contains("給与支払報告書", text);
 			Assert.Contains("山田", text);
-			// each copy of the slip titled for whom it is (GENHYO_11 税務署, GENHYO_12 受給者); no page is a 総括表
+			// each copy of the slip titled for whom it is (GENHYO_11 and its 無効 GENHYO_14 税務署, GENHYO_12 受給者); no page is a 総括表
 			string[] pages = text.Split('\f');
-			string zeimu = Assert.Single(pages, p => p.Contains("給与所得の源泉徴収票（税務署提出用）"));
-			Assert.Contains("山田", zeimu);
-			Assert.DoesNotContain("佐藤", zeimu);
+			string[] zeimu = pages.Where(p => p.Contains("給与所得の源泉徴収票（税務署提出用）")).ToArray();
+			Assert.Equal(2, zeimu.Length);
+			Assert.Contains("山田", zeimu[0]);
+			Assert.DoesNotContain("佐藤", zeimu[0]);
+			Assert.Contains("前回商事", zeimu[1]);
 			Assert.Equal(2, pages.Count(p => p.Contains("給与所得の源泉徴収票（受給者交付用）")));
 			Assert.DoesNotContain("総括表", text);
 		}
