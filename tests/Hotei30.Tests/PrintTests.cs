@@ -419,8 +419,16 @@ namespace Hand.Fendevio.Hotei30.Tests
 			DataRow satoFiled = D.T.Tables["KOBETU7"].Select("VIEWIDX = 2")[0];
 			satoFiled["C1200"] = "無　効";
 			satoFiled["C1269"] = "前回商事";    // 前回 前職 氏名
+			foreach (string city in new[] { "千代田区", "港区" })
+			{
+				DataRow row = D.T.Tables["KSITYO1"].NewRow();
+				row["VIEWIDX"] = D.T.Tables["KSITYO1"].Rows.Count + 1;
+				row["C11"] = city;
+				D.T.Tables["KSITYO1"].Rows.Add(row);
+			}
 
-			// 源泉徴収票／総括表・A5印刷 lists the A5 statements and summaries by name; tick the 白黒 statement (GENHYO_10_M), print, close
+			// 源泉徴収票／総括表・A5印刷 lists the A5 statements and summaries by name; tick the 白黒 statement (GENHYO_10_M)
+			// and the 白黒 総括表 (SOKATU_4_M) of the 市町村 chosen in 範囲指定, print, close
 			DateTime start = DateTime.Now.AddSeconds(-1);
 			WhenShown("PrintHakushiA5Dialog", dialog =>
 			{
@@ -429,6 +437,30 @@ namespace Hand.Fendevio.Hotei30.Tests
 					rows.Select(r => (string)r.Cells[1].Value));
 				DataGridViewRow row = rows.First(r => (string)r.Cells[r.Cells.Count - 1].Value == "GENHYO_10_M");
 				row.Cells[2].Value = true;
+				DataGridViewRow sokatu = rows.First(r => (string)r.Cells[r.Cells.Count - 1].Value == "SOKATU_4_M");
+				sokatu.Cells[2].Value = true;
+				// 範囲指定: 選択解除, 全選択, untick 港区, OK; then again 選択解除 and キャンセル, which keeps 千代田区 alone
+				foreach (string close in new[] { "&OK", "キャンセル" })
+				{
+					WhenShown("HandPrintRangeDialog", range =>
+					{
+						Button[] buttons = FormMainTests.All(range).OfType<Button>().ToArray();
+						Assert.Equal(new[] { "&OK", "キャンセル", "選択解除" }, buttons.Select(b => b.Text).OrderBy(t => t, StringComparer.Ordinal));
+						Assert.All(buttons, b => Assert.True(range.ClientRectangle.Contains(range.RectangleToClient(b.RectangleToScreen(b.ClientRectangle))), b.Text));
+						CheckedListBox cities = FormMainTests.All(range).OfType<CheckedListBox>().Single();
+						Click(range, "選択解除");
+						Assert.Empty(cities.CheckedIndices);
+						if (close == "&OK")
+						{
+							Click(range, "全選択");
+							Assert.Equal(2, cities.CheckedIndices.Count);
+							cities.SetItemChecked(1, false);
+						}
+						Click(range, close);
+					});
+					typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+						.Invoke(sokatu.DataGridView, new object[] { new DataGridViewCellEventArgs(3, sokatu.Index) });
+				}
 				Click(dialog, "印刷(&P)");
 				Click(dialog, "閉じる");
 			});
@@ -446,7 +478,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 			string text = PrintedPdfText(start);
 			Assert.Contains("給与支払報告書", text);
 			Assert.Contains("山田", text);
-			// each copy of the slip titled for whom it is (GENHYO_11 and its 無効 GENHYO_14 税務署, GENHYO_12 受給者); no page is a 総括表
+			// each copy of the slip titled for whom it is (GENHYO_11 and its 無効 GENHYO_14 税務署, GENHYO_12 受給者)
 			string[] pages = text.Split('\f');
 			string[] zeimu = pages.Where(p => p.Contains("給与所得の源泉徴収票（税務署提出用）")).ToArray();
 			Assert.Equal(2, zeimu.Length);
@@ -454,7 +486,11 @@ namespace Hand.Fendevio.Hotei30.Tests
 			Assert.DoesNotContain("佐藤", zeimu[0]);
 			Assert.Contains("前回商事", zeimu[1]);
 			Assert.Equal(2, pages.Count(p => p.Contains("給与所得の源泉徴収票（受給者交付用）")));
-			Assert.DoesNotContain("総括表", text);
+			// one 総括表 page, for the 市町村 chosen
+			string[] sokatuPages = pages.Where(p => p.Contains("給与支払報告書（総括表）")).ToArray();
+			Assert.Single(sokatuPages);
+			Assert.Contains("千代田区", sokatuPages[0]);
+			Assert.DoesNotContain("港区", sokatuPages[0]);
 		}
 
 		[Fact]

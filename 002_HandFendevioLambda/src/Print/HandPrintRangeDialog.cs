@@ -160,10 +160,10 @@ namespace Hand.Fendevio.Lambda.Print
 			this.buttonChecked.Text = "全選択";
 			this.buttonChecked.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.buttonChecked.Click += new EventHandler(this.buttonChecked_Click);
+			this.panel2.Size = new Size(384, 40);
 			this.panel2.Controls.Add(this.labelLetter);
 			this.panel2.Controls.Add(this.buttonChecked);
 			this.panel2.Dock = DockStyle.Top;
-			this.panel2.Size = new Size(384, 40);
 			// 
 			// listBoxNames
 			// 
@@ -184,10 +184,10 @@ namespace Hand.Fendevio.Lambda.Print
 			this.buttonCancel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.buttonCancel.Location = new Point(270, 10);
 			this.buttonCancel.Size = new Size(105, 30);
+			this.ultraGroupBox7.Size = new Size(384, 50);
 			this.ultraGroupBox7.Controls.Add(this.buttonOK);
 			this.ultraGroupBox7.Controls.Add(this.buttonCancel);
 			this.ultraGroupBox7.Dock = DockStyle.Bottom;
-			this.ultraGroupBox7.Size = new Size(384, 50);
 			// 
 			// HandPrintRangeDialog
 			// 
