@@ -89,6 +89,14 @@ namespace Hand.Fendevio.Hotei30.Tests
 			((DB)D.T).KSYAIN1.AddKSYAIN1Row(syain);
 		}
 
+		private static void AddSityo(DataManager D, string name_)
+		{
+			DataRow row = D.T.Tables["KSITYO1"].NewRow();
+			row["VIEWIDX"] = D.T.Tables["KSITYO1"].Rows.Count + 1;
+			row["C11"] = name_;
+			D.T.Tables["KSITYO1"].Rows.Add(row);
+		}
+
 		[Fact]
 		public void EveryReportOfTheCatalogue_LoadsItsLayoutsAndDrawsItsPages()
 		{
@@ -419,13 +427,8 @@ namespace Hand.Fendevio.Hotei30.Tests
 			DataRow satoFiled = D.T.Tables["KOBETU7"].Select("VIEWIDX = 2")[0];
 			satoFiled["C1200"] = "無　効";
 			satoFiled["C1269"] = "前回商事";    // 前回 前職 氏名
-			foreach (string city in new[] { "千代田区", "港区" })
-			{
-				DataRow row = D.T.Tables["KSITYO1"].NewRow();
-				row["VIEWIDX"] = D.T.Tables["KSITYO1"].Rows.Count + 1;
-				row["C11"] = city;
-				D.T.Tables["KSITYO1"].Rows.Add(row);
-			}
+			AddSityo(D, "千代田区");
+			AddSityo(D, "港区");
 
 			// 源泉徴収票／総括表・A5印刷 lists the A5 statements and summaries by name; tick the 白黒 statement (GENHYO_10_M)
 			// and the 白黒 総括表 (SOKATU_4_M) of the 市町村 chosen in 範囲指定, print, close
@@ -498,13 +501,8 @@ namespace Hand.Fendevio.Hotei30.Tests
 		{
 			DataManager D = _program.NewData();
 			D["X_TYOSYUGIMUSYANM"].S = "法定商事";
-			foreach (string city in new[] { "千代田区", "港区" })
-			{
-				DataRow row = D.T.Tables["KSITYO1"].NewRow();
-				row["VIEWIDX"] = D.T.Tables["KSITYO1"].Rows.Count + 1;
-				row["C11"] = city;
-				D.T.Tables["KSITYO1"].Rows.Add(row);
-			}
+			AddSityo(D, "千代田区");
+			AddSityo(D, "港区");
 
 			DateTime start = DateTime.Now.AddSeconds(-1);
 			WhenShown("PrintAtenaDialog", dialog =>
