@@ -363,8 +363,25 @@ namespace Hand.Fendevio.Hotei30.Tests
 			WhenShown("PrintHakushiDialog", dialog =>
 			{
 				DataGridViewRow[] rows = FormMainTests.All(dialog).OfType<HandDataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>()).ToArray();
-				rows.First(r => (string)r.Cells[r.Cells.Count - 1].Value == "KGENBO").Cells[3].Value = true;
+				DataGridViewRow genbo = rows.First(r => (string)r.Cells[r.Cells.Count - 1].Value == "KGENBO");
+				genbo.Cells[3].Value = true;
 				rows.First(r => (string)r.Cells[r.Cells.Count - 1].Value == "GENHYO_8").Cells[4].Value = true;
+				// 源泉徴収簿 選択 (400 wide): 全選択/選択解除 beside the message, not under it; 選択解除, 全選択, untick 佐藤, OK
+				WhenShown("PrintRangeDialog", range =>
+				{
+					Button all = FormMainTests.All(range).OfType<Button>().Single(b => b.Text == "選択解除");
+					Assert.True(range.ClientRectangle.Contains(range.RectangleToClient(all.RectangleToScreen(all.ClientRectangle))));
+					Assert.Same(all, all.Parent.GetChildAtPoint(new System.Drawing.Point(all.Left + all.Width / 2, all.Top + all.Height / 2)));
+					CheckedListBox names = FormMainTests.All(range).OfType<CheckedListBox>().Single();
+					Click(range, "選択解除");
+					Assert.Empty(names.CheckedIndices);
+					Click(range, "全選択");
+					Assert.Equal(2, names.CheckedIndices.Count);
+					names.SetItemChecked(1, false);
+					Click(range, "&OK");
+				});
+				typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(genbo.DataGridView, new object[] { new DataGridViewCellEventArgs(7, genbo.Index) });
 				Click(dialog, "印刷(&P)");
 				Click(dialog, "閉じる");
 			});
@@ -376,6 +393,9 @@ namespace Hand.Fendevio.Hotei30.Tests
 			Assert.Contains("佐藤", text);
 			// every landscape page whole, its right column (年分の元号) too: pdftotext ends each page with \f
 			Assert.All(text.Split('\f').Where(p => p.Contains("源泉徴収簿")), p => Assert.Contains("令和", p));
+			// 源泉徴収簿 of the employees ticked in 選択 alone
+			Assert.Contains(text.Split('\f'), p => p.Contains("源泉徴収簿") && p.Contains("山田"));
+			Assert.DoesNotContain(text.Split('\f'), p => p.Contains("源泉徴収簿") && p.Contains("佐藤"));
 		}
 
 		[Fact]

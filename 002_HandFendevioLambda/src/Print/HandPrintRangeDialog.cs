@@ -155,6 +155,7 @@ namespace Hand.Fendevio.Lambda.Print
 			// 
 			this.labelLetter.Location = new Point(5, 5);
 			this.labelLetter.Size = new Size(270, 30);
+			this.labelLetter.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			this.buttonChecked.Location = new Point(280, 5);
 			this.buttonChecked.Size = new Size(100, 30);
 			this.buttonChecked.Text = "全選択";
