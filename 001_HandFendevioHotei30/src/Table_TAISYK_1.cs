@@ -36,7 +36,7 @@ namespace Hand.Fendevio.Hotei30
             this.InitializeHoteiGrid("TAISYK1", "VIEWIDX", true, MDIType.Normal);
 
             // 提出区分設定で一覧にする列（提出区分・受給者No.・氏名・支払金額）
-            this.TeisyutuSettei = new TeisyutuKubunSettei { TeisyutuKubun = "C20", Simei = "C17", Kingaku = "C81" };
+            this.TeisyutuSettei = new TeisyutuKubunSettei { TeisyutuKubun = "C20", Simei = "C19", Kingaku = "C81" };
             this.toolBarDataSelect11.Initialize(this);
         }
 
@@ -67,7 +67,7 @@ namespace Hand.Fendevio.Hotei30
 
             this.Column1.IsVisible = false;
             this.Column2.ColumnName = "VIEWIDX";
-            this.Column3.ColumnName = "C17";
+            this.Column3.ColumnName = "C19";
         }
 
         /// <summary>

@@ -205,7 +205,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		/// <summary>退職所得の行（申告書の区分 C24=1、障害者に該当しない C25=ON）</summary>
-		private static DB.TAISYK1Row AddRetirement(DB db_, int viewIdx_, int c20_, decimal kinzoku_, decimal shiharai_)
+		private static DB.TAISYK1Row AddRetirement(DB db_, int viewIdx_, byte c20_, decimal kinzoku_, decimal shiharai_)
 		{
 			DB.TAISYK1Row row = db_.TAISYK1.NewTAISYK1Row();
 			row.VIEWIDX = viewIdx_;

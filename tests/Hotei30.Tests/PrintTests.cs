@@ -399,6 +399,103 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		[Fact]
+		public void BlankPaperPrint_CorrectionListsTheRetirementSlipsWithTheirFilingMark()
+		{
+			DataManager D = _program.NewData();
+			D["KKIHON_T_1_1_7"].I = 1;     // 訂正: PrintHakushiDialogTeisei
+			foreach (string name in new[] { "退職一郎", "退職二郎" })
+			{
+				DataRow row = D.T.Tables["TAISYK1"].NewRow();
+				row["VIEWIDX"] = D.T.Tables["TAISYK1"].Rows.Count + 1;
+				row["C19"] = name;
+				row["C20"] = D.T.Tables["TAISYK1"].Rows.Count;     // 源泉徴収票の提出: 一郎 0 (提出), 二郎 1
+				D.T.Tables["TAISYK1"].Rows.Add(row);
+			}
+
+			// no message box before the dialog; 退職所得の源泉徴収票（特別徴収票） 選択 lists both, 一郎 as 提出; tick 二郎, print
+			bool boxShown = false;
+			System.Windows.Forms.Timer box = WhenShown("MessageBoxForm", f => { boxShown = true; f.Close(); });
+			string[] lines = null;
+			DateTime start = DateTime.Now.AddSeconds(-1);
+			WhenShown("PrintHakushiDialogTeisei", dialog =>
+			{
+				DataGridViewRow taisyk = FormMainTests.All(dialog).OfType<HandDataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>())
+					.First(r => (string)r.Cells[r.Cells.Count - 1].Value == "TAISYK_3");
+				taisyk.Cells[3].Value = true;
+				WhenShown("HandPrintRangeDialog", range =>
+				{
+					CheckedListBox names = FormMainTests.All(range).OfType<CheckedListBox>().Single();
+					lines = names.Items.Cast<object>().Select(o => o.ToString()).ToArray();
+					names.SetItemChecked(1, true);
+					Click(range, "&OK");
+				});
+				typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(taisyk.DataGridView, new object[] { new DataGridViewCellEventArgs(7, taisyk.Index) });
+				Click(dialog, "印刷(&P)");
+				Click(dialog, "閉じる");
+			});
+			PrintHotei(D, "Hakushi", new object[] { null });
+			box.Stop();
+
+			Assert.False(boxShown);
+			Assert.Equal(2, lines.Length);
+			Assert.Contains("退職一郎", lines[0]);
+			Assert.Contains("提出", lines[0]);
+			Assert.Contains("退職二郎", lines[1]);
+			Assert.DoesNotContain("提出", lines[1]);
+			string text = PrintedPdfText(start);
+			Assert.Contains("退職二郎", text);
+			Assert.DoesNotContain("退職一郎", text);
+		}
+
+		[Fact]
+		public void RetirementRecipientTypedOnTheScreen_NamesItsSelectionLineAndItsMyNumberRow()
+		{
+			using (FormMain main = FormMainTests.StartWithNewData())
+			{
+				main.MDIFormShow("TAISYK", "TYOSYO", "TAISYK");
+				Application.DoEvents();
+				FormMDIBase taisyk = (FormMDIBase)main.ActiveMdiChild;
+				taisyk.MoveFieldNo(FormMainTests.LabelledField(taisyk, "　　　　　　　　氏名"), 0);
+				taisyk.Row.Editor.Text = "退職一郎";
+				((Hand.Fendevio.Lambda.Controls.IInputCompo)taisyk.Row.Editor).LeaveCell();
+
+				// 白紙印刷 → 退職所得の源泉徴収票・特別徴収票 選択: the line holds the name
+				string line = null;
+				WhenShown("PrintHakushiDialog", dialog =>
+				{
+					DataGridViewRow row = FormMainTests.All(dialog).OfType<HandDataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>())
+						.First(r => (string)r.Cells[r.Cells.Count - 1].Value == "TAISYK_2");
+					row.Cells[3].Value = true;
+					WhenShown("PrintRangeDialog", range =>
+					{
+						line = FormMainTests.All(range).OfType<CheckedListBox>().Single().Items[0].ToString();
+						Click(range, "キャンセル");
+					});
+					typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+						.Invoke(row.DataGridView, new object[] { new DataGridViewCellEventArgs(7, row.Index) });
+					Click(dialog, "閉じる");
+				});
+				FormMainTests.ClickTool(main, "白紙印刷");
+				Assert.Contains("退職一郎", line);
+
+				// マイナンバー → 退職所得: the recipient's row holds the name
+				string[] names = null;
+				WhenShown("MyNumberInputDialogHotei2", dialog =>
+				{
+					TabControl tabs = FormMainTests.All(dialog).OfType<TabControl>().First();
+					tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(p => p.Text == "退職所得");
+					names = FormMainTests.All(tabs.SelectedTab).OfType<Hand.Fendevio.Lambda.MyNumberInput.MynumberGrid>().First().Rows.Select(r => r.Cells["shimei"].Value.ToString()).ToArray();
+					dialog.Close();
+				});
+				FormMainTests.ClickTool(main, "マイナンバー");
+				Assert.Equal(new[] { "退職一郎" }, names);
+				taisyk.D.Modified = false;
+				main.Close();
+			}
+		}
+
+		[Fact]
 		public void BlankPaperPrint_OfUnsavedDataAsksBeforePrintingAndNoPrintsNothing()
 		{
 			using (FormMain main = FormMainTests.StartWithNewData())
@@ -600,7 +697,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		/// <summary>Runs act_ on the form of the given class once it is shown.</summary>
-		private static void WhenShown(string formType_, Action<Form> act_)
+		private static System.Windows.Forms.Timer WhenShown(string formType_, Action<Form> act_)
 		{
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
 			timer.Tick += (s, e) =>
@@ -611,6 +708,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 				act_(form);
 			};
 			timer.Start();
+			return timer;
 		}
 
 		private static void Click(Form form_, string text_)
