@@ -10,6 +10,8 @@ using System.Threading;
 using System.Windows.Forms;
 using Hand.Fendevio.FendevioCommon2;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
+using Hand.Fendevio.Lambda.MyNumberInput;
 using Hand.Fendevio.Lambda.Print;
 using Xunit;
 
@@ -380,8 +382,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 					names.SetItemChecked(1, false);
 					Click(range, "&OK");
 				});
-				typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
-					.Invoke(genbo.DataGridView, new object[] { new DataGridViewCellEventArgs(7, genbo.Index) });
+				ClickCell(genbo, 7);
 				Click(dialog, "印刷(&P)");
 				Click(dialog, "閉じる");
 			});
@@ -429,8 +430,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 					names.SetItemChecked(1, true);
 					Click(range, "&OK");
 				});
-				typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
-					.Invoke(taisyk.DataGridView, new object[] { new DataGridViewCellEventArgs(7, taisyk.Index) });
+				ClickCell(taisyk, 7);
 				Click(dialog, "印刷(&P)");
 				Click(dialog, "閉じる");
 			});
@@ -458,7 +458,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 				FormMDIBase taisyk = (FormMDIBase)main.ActiveMdiChild;
 				taisyk.MoveFieldNo(FormMainTests.LabelledField(taisyk, "　　　　　　　　氏名"), 0);
 				taisyk.Row.Editor.Text = "退職一郎";
-				((Hand.Fendevio.Lambda.Controls.IInputCompo)taisyk.Row.Editor).LeaveCell();
+				((IInputCompo)taisyk.Row.Editor).LeaveCell();
 
 				// 白紙印刷 → 退職所得の源泉徴収票・特別徴収票 選択: the line holds the name
 				string line = null;
@@ -472,8 +472,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 						line = FormMainTests.All(range).OfType<CheckedListBox>().Single().Items[0].ToString();
 						Click(range, "キャンセル");
 					});
-					typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
-						.Invoke(row.DataGridView, new object[] { new DataGridViewCellEventArgs(7, row.Index) });
+					ClickCell(row, 7);
 					Click(dialog, "閉じる");
 				});
 				FormMainTests.ClickTool(main, "白紙印刷");
@@ -485,7 +484,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 				{
 					TabControl tabs = FormMainTests.All(dialog).OfType<TabControl>().First();
 					tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(p => p.Text == "退職所得");
-					names = FormMainTests.All(tabs.SelectedTab).OfType<Hand.Fendevio.Lambda.MyNumberInput.MynumberGrid>().First().Rows.Select(r => r.Cells["shimei"].Value.ToString()).ToArray();
+					names = FormMainTests.All(tabs.SelectedTab).OfType<MynumberGrid>().First().Rows.Select(r => r.Cells["shimei"].Value.ToString()).ToArray();
 					dialog.Close();
 				});
 				FormMainTests.ClickTool(main, "マイナンバー");
@@ -578,8 +577,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 						}
 						Click(range, close);
 					});
-					typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
-						.Invoke(sokatu.DataGridView, new object[] { new DataGridViewCellEventArgs(3, sokatu.Index) });
+					ClickCell(sokatu, 3);
 				}
 				Click(dialog, "印刷(&P)");
 				Click(dialog, "閉じる");
@@ -714,6 +712,13 @@ namespace Hand.Fendevio.Hotei30.Tests
 		private static void Click(Form form_, string text_)
 		{
 			FormMainTests.All(form_).OfType<Button>().Single(b => b.Text == text_ && b.Visible).PerformClick();
+		}
+
+		/// <summary>Clicks a button cell of a dialog's report row (選択, 範囲指定) as the mouse does.</summary>
+		private static void ClickCell(DataGridViewRow row_, int column_)
+		{
+			typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(row_.DataGridView, new object[] { new DataGridViewCellEventArgs(column_, row_.Index) });
 		}
 
 		/// <summary>cups-pdf's Out: ${HOME}/PDF of the printing user, HOME as /etc/passwd has it.</summary>
