@@ -112,17 +112,17 @@ namespace Hand.Fendevio.Hotei30
             D[t + "7_6"].C = saikei[0, 1] + saikei[1, 1] + saikei[2, 1] + saikei[3, 1] + saikei[4, 1];
 
             // 源泉徴収税額: the (0,1) category has none; (1,2) is column 3 and (1,1) column 5,
-            // and the total (column 4) adds columns 1 to 3 only, as in CalculateGHAITO.
+            // and the total (column 4) adds columns 1, 2, 3 and 5, as in CalculateGHAITO.
             D[t + "4_1"].C = sum[0, 2];
             D[t + "4_2"].C = sum[2, 2];
             D[t + "4_3"].C = sum[3, 2];
             D[t + "4_5"].C = sum[4, 2];
-            D[t + "4_4"].C = sum[0, 2] + sum[2, 2] + sum[3, 2];
+            D[t + "4_4"].C = sum[0, 2] + sum[2, 2] + sum[3, 2] + sum[4, 2];
             D[t + "8_1"].C = saikei[0, 2];
             D[t + "8_2"].C = saikei[2, 2];
             D[t + "8_3"].C = saikei[3, 2];
             D[t + "8_5"].C = saikei[4, 2];
-            D[t + "8_4"].C = saikei[0, 2] + saikei[2, 2] + saikei[3, 2];
+            D[t + "8_4"].C = saikei[0, 2] + saikei[2, 2] + saikei[3, 2] + saikei[4, 2];
 
             D[t + "2_1"].C = chu3;          //（注3）
             D[t + "2_2"].C = tokubetu;      //左のうち配当特別控除の適用を受ける又は外国税額控除の適用を受ける配当
