@@ -47,7 +47,7 @@ namespace Hand.Fendevio.Hotei30
                         //    法令\第189条(消費税法第30条第２項)を適用して有るか
                         if (camelKOBETU6Row.C1070 == 0) { GHOTEI_T_2_1_2++; }
                         //    　法令\第189条(消費税法第30条第２項)を適用して有るか　かつ　法令\第189条第５項の適用をこの明細書にて計算しているか
-                        if (camelKOBETU6Row.C1066 != 0 && camelKOBETU7Row.C1206 != 0 && camelKOBETU7Row.C1210 == 0) { GHOTEI_T_2_1_2_A++; }
+                        if (camelKOBETU6Row.C1070 == 0 && camelKOBETU6Row.C1066 != 0 && camelKOBETU7Row.C1206 != 0 && camelKOBETU7Row.C1210 == 0) { GHOTEI_T_2_1_2_A++; }
                         //    課税売上割合（丙欄）の計算
                         GHOTEI_T_2_1_3 += (decimal)camelKOBETU6Row.C1066 - (decimal)camelKOBETU6Row.GetParentRow("R_KOBETU1_1")["C326"];
                         //    課税売上割合（丁欄）の計算
@@ -79,8 +79,8 @@ namespace Hand.Fendevio.Hotei30
                 GHOTEI_T_2_1_6_A = Utility.NegativeToZero(GHOTEI_T_2_1_6_A);
                 //  計算結果をDataManagerにセットする
                 D["GHOTEI_T_" + DataCounterFlg_ + "2_1_1"].C = GHOTEI_T_2_1_1;
-                // The printed count is the number of zero-C1070 rows minus the rows counted in
-                // 2_1_2_A, so it can go below zero.
+                // The printed count is the number of zero-C1070 rows minus those of them counted
+                // in 2_1_2_A.
                 D["GHOTEI_T_" + DataCounterFlg_ + "2_1_2"].C = GHOTEI_T_2_1_2 - GHOTEI_T_2_1_2_A;
                 D["GHOTEI_T_" + DataCounterFlg_ + "2_1_5"].C = GHOTEI_T_2_1_5 - GHOTEI_T_2_1_5_A;
                 D["GHOTEI_T_" + DataCounterFlg_ + "2_1_6"].C = GHOTEI_T_2_1_6 - GHOTEI_T_2_1_6_A;
