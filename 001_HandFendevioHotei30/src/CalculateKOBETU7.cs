@@ -18,7 +18,7 @@ namespace Hand.Fendevio.Hotei30
 		/// <summary>
 		/// フォーム名
 		/// </summary>
-		public string FormName { get { return "KOBETU6"; } }
+		public string FormName { get { return "KOBETU7"; } }
 
 		/// <summary>
 		/// 計算処理
