@@ -140,7 +140,7 @@ namespace Hand.Fendevio.Hotei30 {
                 }
             }
             catch {
-
+                throw;
             }
             finally {
                 DisposeRelation(D);
@@ -235,9 +235,9 @@ namespace Hand.Fendevio.Hotei30 {
                 //Ｍ総合計算でもＰコン検索できるように配置
                 calculateOrderZeirishi.Add(new CalculateKZDAIR());
 
-                MasterFileLibrary.Load(Hand.Fendevio.FendevioCommon2.FendevioCommonConfigManager.GetInstance().MasterFilePath);
-
                 _calculateDENSHI = new CalculateDENSHI();
+
+                MasterFileLibrary.Load(Hand.Fendevio.FendevioCommon2.FendevioCommonConfigManager.GetInstance().MasterFilePath);
 
             }
             catch (Exception) {
