@@ -649,6 +649,7 @@ namespace Hand.Fendevio.Hotei30
 							// C309 is non-zero.
 							if (row3.C309 != 0)
 							{
+								w = false;
 								foreach (string str in list_p2)
 								{
 									if (str == code2) { w = true; break; }
