@@ -356,6 +356,7 @@ namespace Hand.Fendevio.Hotei30
 				
 				// The old tables exist only when the loaded data came from an older layout. Their
 				// KOBETU4 is kept for ConvertKobetu8 before MoveToNewDB clears the new set.
+				_oldTable_KOBETU4 = null;
 				if (D.OldT.Tables.Count > 0)
 				{
 					_oldTable_KOBETU4 = D.OldT.Tables["KOBETU4"];
@@ -618,7 +619,7 @@ namespace Hand.Fendevio.Hotei30
 					else
 					{
 						if (spNen_Ridatu > 0)
-							spGengo_Ridatu = (spNen_Ridatu <= 30 || (spNen_Ridatu == 31 && spTuki_Ridatu <= 4)) ? "平" : "令";
+							spGengo_Ridatu = ((spNen_Ridatu > 15 && spNen_Ridatu <= 30) || (spNen_Ridatu == 31 && spTuki_Ridatu <= 4)) ? "平" : "令";
 					}
 					DR["C1307"] = spGengo_Ridatu;
 					DR["C1109"] = GengoNashi_Nen(spNENBUN, spNen_Ridatu, spTuki_Ridatu);
