@@ -289,8 +289,7 @@ namespace Hand.Fendevio.Hotei30
                 for (int i = 0; i < D.T.Tables["KSYAIN1"].Rows.Count; i++)
                 {
                     // GetParentRow returns null when no KOBETU1 or KMESAI1 row has a matching
-                    // VIEWIDX; indexing it throws, the empty catch swallows the exception, and
-                    // flag stays false, so that check reports a match.
+                    // VIEWIDX; indexing it throws, and the catch below reports a mismatch.
                     if ((D.T.Tables["KSYAIN1"].Rows[i]["C11"].ToString() != D.T.Tables["KSYAIN1"].Rows[i].GetParentRow("RKOBETU1")["C11"].ToString()) ||
                         (D.T.Tables["KSYAIN1"].Rows[i]["C11"].ToString() != D.T.Tables["KSYAIN1"].Rows[i].GetParentRow("RKMESAI1")["C11"].ToString()))
                     {
@@ -327,7 +326,10 @@ namespace Hand.Fendevio.Hotei30
                 }
             }
             catch
-            { }
+            {
+                SetLog1("　　×リレーション不一致");
+                flag = true;
+            }
             finally
             {
                 // Relations are cleared in finally so that a failure partway through still frees
@@ -394,7 +396,10 @@ namespace Hand.Fendevio.Hotei30
                 }
             }
             catch
-            { }
+            {
+                SetLog1("　　×リレーション不一致");
+                flag = true;
+            }
             finally
             {
                 // Cleared even on an exception so the relation named "KJUKYU" cannot remain for
