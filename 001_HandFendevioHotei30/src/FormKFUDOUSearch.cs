@@ -246,7 +246,6 @@ namespace Hand.Fendevio.Hotei30
             {
                 HoteiUtility.DebugMessageShow( ex.ToString() );
             }
-            this.MDI.D.T.Relations.Clear();
         }
 
         #endregion
