@@ -940,13 +940,13 @@ namespace Hand.Fendevio.Hotei30
                     // At this point the grid still has its old row count, and SetGrid has moved
                     // every following record up one row. If the deleted row was not the last, row
                     // idx now holds the next record and is selected as it stands. Otherwise the
-                    // record just above is selected. GridRedraw(true) then drops the extra row.
+                    // record just above, if any, is selected. GridRedraw(true) then drops the extra row.
                     if (this.dataGridView1.Rows.Count - 1 > idx)
                     {
                         SelectReDraw();
                         MoveFieldNo(GetActiveFldNo());
                     }
-                    else
+                    else if (idx > 0)
                     {
                         Index = dataGridView1.Rows[idx - 1].Cells[0].Value.ToString();
                         SubSelectReDraw();
