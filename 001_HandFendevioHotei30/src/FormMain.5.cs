@@ -462,7 +462,7 @@ namespace Hand.Fendevio.Hotei30
           for (int i = 0; i < 10; i++)
           {
             if (l_KobetuRow[string.Format("C{0}", i * 20 + 1525)].ToString() != "" &&
-              l_KobetuRow[string.Format("C{0}", i * 20 + 1525)].ToString() != l_KobetuRow[string.Format("C{0}", i * 20 + 1525)].ToString())
+              l_KobetuRow[string.Format("C{0}", i * 20 + 1525)].ToString() != l_KobetuRow[string.Format("C{0}", i * 20 + 1522)].ToString())
             {
               l_MyNumber = l_KobetuRow[string.Format("C{0}", i * 20 + 1526)].ToString();
 
