@@ -263,9 +263,9 @@ namespace Hand.Fendevio.Hotei30
 					result = (value_ == "８ 賞金");
 					break;
 				case "未払報酬あり":
-					// Any of the twelve columns other than exactly "0" counts as unpaid, including
-					// an empty string.
-					if (value_ != "0")
+					// Any of the twelve columns other than exactly "0" or an empty string counts as
+					// unpaid.
+					if (value_ != "0" && value_ != "")
 					{
 						result = true;
 					}
