@@ -2059,6 +2059,10 @@ namespace Hand.Fendevio.Hotei30
                             // column.
                             dbrow.BeginEdit();   
                             
+                            bool A004fnoExists = false;
+                            bool A007fnoExists = false;
+                            string A004ret = string.Empty;
+                            string A007ret = string.Empty;
                             bool A005fnoExists = false;
                             bool A006fnoExists = false;
                             string A005ret = string.Empty;
@@ -2093,7 +2097,16 @@ namespace Hand.Fendevio.Hotei30
                                             }
                                         case "KSITYO_D_1_C14":
                                             {
-                                                dbrow.C14 = InputCheck(row_[i], c);
+                                                if (t_.IdentifierList[i] == "A004")
+                                                {
+                                                    A004fnoExists = true;
+                                                    A004ret = InputCheck(row_[i], c);
+                                                }
+                                                else
+                                                {
+                                                    A007fnoExists = true;
+                                                    A007ret = InputCheck(row_[i], c);
+                                                }
                                                 break;
                                             }
                                     }
@@ -2113,6 +2126,10 @@ namespace Hand.Fendevio.Hotei30
                                             }
                                     }
                                 }
+                            }
+                            if (A004fnoExists || A007fnoExists)
+                            {
+                                dbrow.C14 = GetMultilineStr_ForSetTextDataProc(A004fnoExists, A007fnoExists, A004ret, A007ret, dbrow.C14);
                             }
                             if (A005fnoExists || A006fnoExists)
                             {
