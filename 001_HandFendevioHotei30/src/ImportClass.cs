@@ -81,6 +81,10 @@ namespace Hand.Fendevio.Hotei30
         /// </summary>
         FormMDIBase _formMDI2;
         /// <summary>
+        /// 検査処理が例外で中断されたか
+        /// </summary>
+        bool checkAborted;
+        /// <summary>
         /// エラーメッセージID：Alert
         /// </summary>
         enum ErrID_Alert
@@ -145,10 +149,10 @@ namespace Hand.Fendevio.Hotei30
         /// <returns>成功か失敗か</returns>
         public bool Execute()
         {
-            // Returns false when critical errors were found or the user declined to continue after
-            // alerts. A Load() failure does not change this value, because Load's return is
-            // discarded.
+            // Returns false when a check did not complete, critical errors were found, the user
+            // declined to continue after alerts, or Load() failed.
             bool isOK = true;
+            checkAborted = false;
             // チェック
             try
             {
@@ -178,8 +182,10 @@ namespace Hand.Fendevio.Hotei30
                 }
 
                 //エラーメッセージ表示
+                if (checkAborted)
+                    isOK = false;
                 //重大エラー
-                if (errMsgCritical.ErrorExists())
+                else if (errMsgCritical.ErrorExists())
                 {
                     errMsgCritical.MessageShowCritical();
                     isOK = false;
@@ -193,11 +199,11 @@ namespace Hand.Fendevio.Hotei30
                     if (errMsgAlert.MessageShowAlert() != "Yes")
                         isOK = false;
                     else
-                        Load();
+                        isOK = Load();
                 }
                     //問題なし
                 else
-                    Load();
+                    isOK = Load();
             }
             catch
             {
@@ -542,6 +548,7 @@ namespace Hand.Fendevio.Hotei30
                         _dialog.MessageShow(D.MessageManKobetu,
                             "HOTEI032", new string[] { ex.Message, le.GetExceptionDetailString() });
                         D.MessageManKobetu.IsDetailMessageDisp = false;
+                        checkAborted = true;
                         _dialog.DialogResult = System.Windows.Forms.DialogResult.Cancel;
                     } 
                 };
@@ -724,6 +731,7 @@ namespace Hand.Fendevio.Hotei30
                         _dialog.MessageShow(D.MessageManKobetu,
                             "HOTEI032", new string[] { ex.Message, le.GetExceptionDetailString() });
                         D.MessageManKobetu.IsDetailMessageDisp = false;
+                        checkAborted = true;
                         _dialog.DialogResult = System.Windows.Forms.DialogResult.Cancel;
                     }
                 };
@@ -941,6 +949,7 @@ namespace Hand.Fendevio.Hotei30
                         _dialog.MessageShow(D.MessageManKobetu,
                             "HOTEI032", new string[] { ex.Message, le.GetExceptionDetailString() });
                         D.MessageManKobetu.IsDetailMessageDisp = false;
+                        checkAborted = true;
                         _dialog.DialogResult = System.Windows.Forms.DialogResult.Cancel;
                     }
                 };
@@ -1171,6 +1180,7 @@ namespace Hand.Fendevio.Hotei30
                         _dialog.MessageShow(D.MessageManKobetu,
                             "HOTEI032", new string[] { ex.Message, le.GetExceptionDetailString() });
                         D.MessageManKobetu.IsDetailMessageDisp = false;
+                        checkAborted = true;
                         _dialog.DialogResult = System.Windows.Forms.DialogResult.Cancel;
                     }
                 };
@@ -1232,15 +1242,15 @@ namespace Hand.Fendevio.Hotei30
                                                 //最終行をカウントしない場合は、合計行は無視
                                                 if (!(ImportManager.ImportPatern.IsGokeiRow && i == importTable.Rows.Count - 1))
                                                 {
-                                                    // A row that fails to write is silently skipped.
-                                                    // Some rows may be left partly written, and the load
-                                                    // still reports success.
+                                                    // A row that fails to write stops the load with an
+                                                    // error message. Rows written before it are kept.
                                                     try
                                                     {
                                                         SetTextDataToDataRow(importTable.Rows[i], fileID);
                                                     }
                                                     catch
                                                     {
+                                                        throw;
                                                     }
                                                 }
                                             }
@@ -1271,6 +1281,7 @@ namespace Hand.Fendevio.Hotei30
                                                 }
                                                 catch
                                                 {
+                                                    throw;
                                                 }
                                             }
                                         }
@@ -1472,8 +1483,7 @@ namespace Hand.Fendevio.Hotei30
                     }
 
                     // If no employee matched, KSYAIN1Row is null and this line throws.
-                    // SetTextDataToDataRow rethrows, and Load's catch swallows it, so the row is
-                    // skipped.
+                    // SetTextDataToDataRow rethrows, and Load stops with an error message.
                     filter = "VIEWIDX=" + RowKMESAI.KSYAIN1Row.C1.ToString();
                     row = D.T.Tables["KMESAI1"].Select(filter, "VIEWIDX");
                     if (row.Length > 0)
@@ -1704,8 +1714,8 @@ namespace Hand.Fendevio.Hotei30
                         NameValueCollection kyotaKeitaiCod = null;
 
                         rowss.BeginEdit();
-                        // rowkk is null when no KOBETU2 row matched. This throws, and the whole
-                        // row is skipped by Load's catch.
+                        // rowkk is null when no KOBETU2 row matched. This throws, and Load stops
+                        // with an error message.
                         rowkk.BeginEdit();
                         for (int i = 0; i < mi.Items.Count; i++)
                         {
