@@ -366,11 +366,11 @@ namespace Hand.Fendevio.Hotei30
             private void JyokenPrint(ref OutRecClass outrec_, DataManager dm_, int recno_)
             {
                 // This is matched as a substring of 個別判定要素. The field is hidden only when a first
-                // employee exists and slot 2, the second employee's KSYAIN1 rows, is empty. The
+                // employee exists and slot 2, the second employee's KSYAIN1 rows, is missing or empty. The
                 // return skips every later rule for the field.
                 if (outrec_.Jyoken.個別判定要素.IndexOf("市区町村二人目") != -1)
                 {
-                    if (base.DataRows[0].Length > 0 && base.DataRows[2].Length == 0)
+                    if (base.DataRows[0].Length > 0 && (base.DataRows.Length <= 2 || base.DataRows[2].Length == 0))
                     {
                         outrec_.IsPrint = false;
                     }
@@ -382,7 +382,7 @@ namespace Hand.Fendevio.Hotei30
                    outrec_.Jyoken.個別判定要素.IndexOf("署番号二人目") != -1 ||
                    outrec_.Jyoken.個別判定要素.IndexOf("整理番号二人目") != -1)
                 {
-                    if (base.DataRows[0].Length > 0 && base.DataRows[5].Length == 0)
+                    if (base.DataRows[0].Length > 0 && (base.DataRows.Length <= 2 || base.DataRows[2].Length == 0))
                     {
                         outrec_.IsPrint = false;
                     }
@@ -393,7 +393,7 @@ namespace Hand.Fendevio.Hotei30
                    outrec_.Jyoken.個別判定要素.IndexOf("署番号三人目") != -1 ||
                    outrec_.Jyoken.個別判定要素.IndexOf("整理番号三人目") != -1)
                 {
-                    if (base.DataRows[0].Length > 0 && base.DataRows[3].Length == 0)
+                    if (base.DataRows[0].Length > 0 && (base.DataRows.Length <= 3 || base.DataRows[3].Length == 0))
                     {
                         outrec_.IsPrint = false;
                     }
@@ -405,7 +405,7 @@ namespace Hand.Fendevio.Hotei30
                    outrec_.Jyoken.個別判定要素.IndexOf("署番号四人目") != -1 ||
                    outrec_.Jyoken.個別判定要素.IndexOf("整理番号四人目") != -1)
                 {
-                    if (base.DataRows[0].Length > 0 && base.DataRows[7].Length == 0)
+                    if (base.DataRows[0].Length > 0 && (base.DataRows.Length <= 7 || base.DataRows[7].Length == 0))
                     {
                         outrec_.IsPrint = false;
                     }
