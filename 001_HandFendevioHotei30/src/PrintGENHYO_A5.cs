@@ -475,7 +475,7 @@ namespace Hand.Fendevio.Hotei30
                 // 市
                 if (outrec_.Jyoken.個別判定要素.IndexOf("市区町村二人目") != -1)
                 {
-                    if (this.DataRows[0].Length > 0 && this.DataRows[2].Length == 0)
+                    if (this.DataRows[0].Length > 0 && (this.DataRows.Length <= 2 || this.DataRows[2].Length == 0))
                     {
                         outrec_.IsPrint = false;
                     }
@@ -488,7 +488,7 @@ namespace Hand.Fendevio.Hotei30
                     outrec_.Jyoken.個別判定要素.IndexOf("署番号二人目") != -1 ||
                     outrec_.Jyoken.個別判定要素.IndexOf("整理番号二人目") != -1)
                 {
-                    if (this.DataRows[0].Length > 0 && this.DataRows[5].Length == 0)
+                    if (this.DataRows[0].Length > 0 && (this.DataRows.Length <= 5 || this.DataRows[5].Length == 0))
                     {
                         outrec_.IsPrint = false;
                     }
@@ -501,7 +501,7 @@ namespace Hand.Fendevio.Hotei30
                     outrec_.Jyoken.個別判定要素.IndexOf("署番号三人目") != -1 ||
                     outrec_.Jyoken.個別判定要素.IndexOf("整理番号三人目") != -1)
                 {
-                    if (this.DataRows[0].Length > 0 && this.DataRows[3].Length == 0)
+                    if (this.DataRows[0].Length > 0 && (this.DataRows.Length <= 3 || this.DataRows[3].Length == 0))
                     {
                         outrec_.IsPrint = false;
                     }
@@ -514,7 +514,7 @@ namespace Hand.Fendevio.Hotei30
                     outrec_.Jyoken.個別判定要素.IndexOf("署番号四人目") != -1 ||
                     outrec_.Jyoken.個別判定要素.IndexOf("整理番号四人目") != -1)
                 {
-                    if (this.DataRows[0].Length > 0 && this.DataRows[7].Length == 0)
+                    if (this.DataRows[0].Length > 0 && (this.DataRows.Length <= 7 || this.DataRows[7].Length == 0))
                     {
                         outrec_.IsPrint = false;
                     }
