@@ -42,6 +42,9 @@ namespace Hand.Fendevio.Hotei30
                     // Blocks 1, 11, 21 and 31 repeat the same fields, so each rule lists all four
                     // names.
                     case "GHKYJU_T_1_1_10":
+                    case "GHKYJU_T_11_1_10":
+                    case "GHKYJU_T_21_1_10":
+                    case "GHKYJU_T_31_1_10":
                         // A stored 0 prints "有" and every other value prints "無".
                         outrec_.Text[0] = dm_[outrec_.FieldName.ToString()].I == 0 ? "有" : "無";
                         break;
