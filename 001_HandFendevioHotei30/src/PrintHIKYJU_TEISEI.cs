@@ -209,9 +209,9 @@ namespace Hand.Fendevio.Hotei30 {
 					case "153":
 						if (outrec_.Jyoken.実体なし)
 						{
-							// The column is C, then the first digit of 要素３, then 4, e.g. "123"
-							// reads C14. A zero amount leaves the mark blank.
-							outrec_.Text[0] = ((decimal)DataRows[int.Parse(outrec_.FieldName.要素１) - 1][recno_][string.Format("C{0}4", outrec_.FieldName.要素３.Substring(0, 1))] == 0) ? "" : "内";
+							// The column is C1, then the second digit of 要素３, then 4, e.g. "123"
+							// reads C124. A zero amount leaves the mark blank.
+							outrec_.Text[0] = ((decimal)DataRows[int.Parse(outrec_.FieldName.要素１) - 1][recno_][string.Format("C1{0}4", outrec_.FieldName.要素３.Substring(1, 1))] == 0) ? "" : "内";
 						}
 						break;
 					//支払い調書用訂正理由部分は８ビットOneだけを表示
