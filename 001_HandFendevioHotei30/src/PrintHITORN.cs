@@ -146,8 +146,8 @@ namespace Hand.Fendevio.Hotei30 {
 							outrec_.IsPrint = (recno_ < this.DataRows[0].Length) ? true : false;
 						} else if (keisan == "内書") {
 							// The yen mark shows only when inner amount C26 is non-zero.
-							outrec_.Text[0] = ((decimal)this.DataRows[0][recno_]["C26"] == 0) ? "" : "円";
 							outrec_.IsPrint = (recno_ < this.DataRows[0].Length) ? true : false;
+							if ( outrec_.IsPrint ) outrec_.Text[0] = ((decimal)this.DataRows[0][recno_]["C26"] == 0) ? "" : "円";
 						}
 						break;
 					case "HAITOU_D_1_C16":				// 提出
@@ -177,8 +177,8 @@ namespace Hand.Fendevio.Hotei30 {
 						break;
 					case "HAITOU_D_1_C24":				// 内書（報酬・料金等）
 						if ( keisan == "内書" ) {
-							outrec_.Text[0] = ((decimal)this.DataRows[0][recno_]["C26"] == 0) ? "" : "内";
 							outrec_.IsPrint = (recno_ < this.DataRows[0].Length) ? true : false;
+							if ( outrec_.IsPrint ) outrec_.Text[0] = ((decimal)this.DataRows[0][recno_]["C26"] == 0) ? "" : "内";
 						}
 						break;
 					case "HAITOU_D_1_C23":				// 頁計
