@@ -304,7 +304,7 @@ namespace Hand.Fendevio.Hotei30 {
 						break;
 					case "HIKYJU_D_1_C23":			// 内書（報酬・料金等）
 						if ( keisan == "内書" ) {
-							outrec_.Text[0] = (decimal)this.DataRows[0][recno_]["C24"] == 0 ? "" : "内";
+							outrec_.Text[0] = recno_ >= this.DataRows[0].Length || (decimal)this.DataRows[0][recno_]["C24"] == 0 ? "" : "内";
 							// Rows past the end of the data on the last page stay hidden.
 							outrec_.IsPrint = recno_ < this.DataRows[0].Length;
 						}
