@@ -722,7 +722,7 @@ namespace Hand.Fendevio.Hotei30
                 bool retBool = false;
                 // This guard is checked before any row is read, and nothing else bounds the record
                 // number.
-                if (DataRows[Yoso1].Length > recno_ - 1)
+                if (DataRows[Yoso1].Length > recno_)
                 {
                     switch (FildName_)
                     {
