@@ -118,9 +118,10 @@ namespace Hand.Fendevio.Hotei30
 
 					if (outrec_.FieldName.ToString() == "TAISYK_D_1_C11")
 					{
-						// This count takes no page window, so the page total and the grand total
-						// show the same number.
-						DataRow[] drs = dm_.T.Tables["TAISYK1"].Select("C20 = 0", "VIEWIDX");
+						// 頁計2 counts only the rows in the page window; 合計2 counts every row.
+						DataRow[] drs = dm_.T.Tables["TAISYK1"].Select(outrec_.Jyoken.個別判定要素 == "頁計2"
+							? string.Format("VIEWIDX > {0} AND VIEWIDX <= {1} AND C20 = 0", (base.CurPageNo * _row1) - _row1, base.CurPageNo * _row1)
+							: "C20 = 0", "VIEWIDX");
 						d = (decimal)drs.Length;
 					}
 					else
