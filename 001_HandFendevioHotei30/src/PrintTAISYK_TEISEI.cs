@@ -218,9 +218,9 @@ namespace Hand.Fendevio.Hotei30 {
 					case "150":
 						if (outrec_.Jyoken.実体なし)
 						{
-							// The column is C1, the first digit of 要素３, then 0, e.g. "130" reads
-							// C110. A zero amount leaves the mark blank.
-							outrec_.Text[0] = ((decimal)DataRows[int.Parse(outrec_.FieldName.要素１) - 1][recno_][string.Format("C1{0}0", outrec_.FieldName.要素３.Substring(0, 1))] == 0) ? "" : "内";
+							// The column is C1, the second digit of 要素３, then 0, e.g. "130" reads
+							// C130. A zero amount leaves the mark blank.
+							outrec_.Text[0] = ((decimal)DataRows[int.Parse(outrec_.FieldName.要素１) - 1][recno_][string.Format("C1{0}0", outrec_.FieldName.要素３.Substring(1, 1))] == 0) ? "" : "内";
 						}
 						break;
 
