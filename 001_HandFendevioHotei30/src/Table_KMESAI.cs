@@ -191,12 +191,15 @@ namespace Hand.Fendevio.Hotei30
                 System.Data.DataRow[] foundRow;
                 // The three row arrays are matched by position i, so KMESAI1 (by C1), KSYAIN1 (by
                 // VIEWIDX) and KOBETU1 (by C1) must hold the same employees in the same order and
-                // count. A shorter array throws, and the empty catch stops the copy with earlier
-                // rows already changed.
+                // count. Differing counts stop the copy before any row is changed.
                 System.Data.DataRow[] rowKMESAI = this.D.T.Tables["KMESAI1"].Select("", "C1");
                 System.Data.DataRow[] rowKSYAIN = this.D.T.Tables["KSYAIN1"].Select("", "VIEWIDX");
 
                 foundRow = this.D.T.Tables["KOBETU1"].Select("", "C1");
+                if (rowKMESAI.Length != foundRow.Length || rowKSYAIN.Length != foundRow.Length)
+                {
+                    throw new InvalidOperationException("KMESAI1, KSYAIN1 and KOBETU1 row counts differ.");
+                }
                 DataRow dr;
 
                 for (int i = 0; i < foundRow.Length; i++)
@@ -211,9 +214,9 @@ namespace Hand.Fendevio.Hotei30
 
                             if (j > 12)
                             {
-                                // A DBNull in either cast column throws and ends the whole copy
-                                // through the empty catch.
-                                if ((decimal)dr["C" + (142 + j).ToString()] == 0 &&
+                                // An empty target counts as 0 and an empty source as not set.
+                                if ((dr["C" + (142 + j).ToString()] == DBNull.Value || (decimal)dr["C" + (142 + j).ToString()] == 0) &&
+                                    rowKMESAI[i]["C" + (13 + j) + "03"] != DBNull.Value &&
                                     ((decimal)rowKMESAI[i]["C" + (13 + j) + "03"]) != 0
                                     && rowKSYAIN[i]["C20"].ToString() == "1"
                                 )
@@ -243,8 +246,9 @@ namespace Hand.Fendevio.Hotei30
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                HoteiUtility.DebugMessageShow(ex.ToString());
             }
 
 
