@@ -778,10 +778,10 @@ namespace Hand.Fendevio.Hotei30 {
                         // otherwise 一般, and income from 380,001 to 1,230,000 gives 配偶者特別. In every
                         // other case C429 is cleared.
                         if ((byte)ksyainRow2["C401"] == 0 && row5.C1005 <= 20000000 && (decimal)ksyainRow2["C1711"] <= 10000000) {
-                            if ((decimal)ksyainRow2["C427"] <= 380000 && z_Nenrei >= 0) {
+                            if (z_Shotoku <= 380000 && z_Nenrei >= 0) {
                                 z_Kyashitsu = z_Nenrei >= 70 ? "老人" : "一般";
                             }
-                            if ((decimal)ksyainRow2["C427"] > 380000 && (decimal)ksyainRow2["C427"] <= 1230000 && z_Nenrei >= 0) {
+                            if (z_Shotoku > 380000 && z_Shotoku <= 1230000 && z_Nenrei >= 0) {
                                 z_Kyashitsu = "配偶者特別";
                             }
                         }
