@@ -416,6 +416,7 @@ namespace Hand.Fendevio.Hotei30
 				}
 				else
 				{
+					this.button5.Enabled = true;
 					// If there is no current cell, this throws and is swallowed, and the button
 					// states stay as they were.
 					int rowIdx = this.dataGridView1.CurrentCell.RowIndex;

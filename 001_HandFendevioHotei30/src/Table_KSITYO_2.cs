@@ -410,6 +410,7 @@ namespace Hand.Fendevio.Hotei30
                 }
                 else
                 {
+                    this.button5.Enabled = true;
                     int row = this.dataGridView1.CurrentCell.RowIndex;
                     this.button6.Enabled = this.dataGridView1.Rows.Count > 1;
                     this.button7.Enabled = row > 0;
