@@ -282,7 +282,13 @@ namespace Hand.Fendevio.Lambda
 					//exeファイル名指定で起動
 					p = System.Diagnostics.Process.Start(path, " \"" + pdfPath + "\"");
 					//ファイルが開くのを待機
-					p.WaitForInputIdle( );
+					try
+					{
+						p.WaitForInputIdle( );
+					}
+					catch(InvalidOperationException)
+					{
+					}
 
 					// Reader shows no error dialog on failure, Acrobat shows one.
 					string serverName = "Acroview"+maxVersion;
