@@ -150,6 +150,37 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		[Fact]
+		public void SummaryTables_TotalTheFifthColumnsTax_AndNeverCountBelowZero()
+		{
+			DataManager D = _program.NewData();
+			DB db = (DB)D.T;
+
+			// 配当等の合計表：非居住者の非課税（C17=1、C18=1）の列
+			DB.HAITOU1Row haitou = db.HAITOU1.NewHAITOU1Row();
+			haitou.VIEWIDX = 1;
+			haitou.C17 = 1;
+			haitou.C18 = 1;
+			haitou.A_C27 = haitou.A_C28 = (byte)FieldAttribute.FIXED;	// 利用者が金額と税額を確定
+			haitou.C27 = 1000m;
+			haitou.C28 = 200m;
+			db.HAITOU1.AddHAITOU1Row(haitou);	// この追加で HAITOU から後を計算
+			Assert.Equal(200m, D["GHAITO_T_2_4_5"].C);	// 5 列目の源泉徴収税額
+			Assert.Equal(200m, D["GHAITO_T_2_4_4"].C);	// 計は 5 列目も足す
+			Assert.Equal(200m, D["GHAITO_T_2_8_4"].C);	// 再掲（C16=0）の計も
+
+			// 給与所得の合計表（訂正分の追加）：前回は税額 0、今回は税額のある人
+			HoteiUtility.CreateNewData(D, 1, "KSYAIN1");
+			D.InvokeEvent = false;
+			D["KKIHON_T_1_1_7"].SS = "1";	// 訂正分の提出
+			db.KOBETU6[0].C1051 = 2;	// 追加
+			db.KOBETU7[0].C1206 = 500m;	// 前回の支払金額（前回の税額 C1210 は 0）
+			D.InvokeEvent = true;
+			db.KOBETU1[0].C141 = 3600000m;	// この変更で KOBETU1 から後を計算
+			Assert.NotEqual(0m, db.KOBETU6[0].C1070);	// 今回の税額あり
+			Assert.Equal(0m, D["GHOTEI_T_12_1_2"].C);	// 税額 0 の人員：税額のある人は引かない（負にならない）
+		}
+
+		[Fact]
 		public void AChange_RecalculatesItsFormAndTheFormsAfterIt_AndAForcedCalculationStartsAtTheNamedForm()
 		{
 			DataManager D = _program.NewData();

@@ -88,6 +88,38 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		[Fact]
+		public void KurikoshiOfACurrentLayoutFile_TakesNoKobetu4RowsFromAnOldLayoutFileOpenedBefore()
+		{
+			DataManager D = _program.NewData();
+			DB db = (DB)D.T;
+			HoteiUtility.CreateNewData(D, 1, "KSYAIN1");
+			string oldPath = Path.GetTempFileName(), path = Path.GetTempFileName();
+			DataColumn c944 = db.KOBETU4.Columns.Add("C944", typeof(string));	// 旧レイアウト：KOBETU4 に市区町村の項目
+			try
+			{
+				db.KOBETU4[0]["C944"] = "旧";
+				D.Save(oldPath);
+				db.KOBETU4.Columns.Remove(c944);
+				D["X_Ban"].SS = "29";
+				D.Save(path);	// 今のレイアウトの 29 年版
+				D.Load(oldPath);	// 旧レイアウトのファイルを開く
+				D.Load(path);
+
+				D.InvokeEvent = false;	// 繰越はイベントを止めて変換する
+				ConvertMain.Kurikoshi(D);	// 29 年版の繰越は旧 KOBETU4 を KOBETU8 へ写す
+				D.InvokeEvent = true;
+
+				Assert.Single(db.KOBETU8.Rows);	// 社員 1 人の行だけ：先に開いたファイルの行は写さない
+			}
+			finally
+			{
+				if (db.KOBETU4.Columns.Contains("C944")) db.KOBETU4.Columns.Remove(c944);
+				File.Delete(oldPath);
+				File.Delete(path);
+			}
+		}
+
+		[Fact]
 		public void Kurikoshi_AdvancesTheYearClearsLastYearsAmountsAndResetsTheAttributes()
 		{
 			DataManager D = _program.NewData();
