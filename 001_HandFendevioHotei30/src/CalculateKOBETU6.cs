@@ -206,8 +206,8 @@ namespace Hand.Fendevio.Hotei30
                             if (Utility.DataFieldInputCheck(row6_.A_C1088)) { row6_.C1088 = row5_.C1008 + row5_.C1010 + row5_.C1011; }
                             if (Utility.DataFieldInputCheck(row6_.A_C1089)) { row6_.C1089 = row5_.C1012; }
                             if (Utility.DataFieldInputCheck(row6_.A_C1090)) { row6_.C1090 = row5_.C1013; }
-                            // Takes the smaller of C1022 and C1018. C1178 below uses the excess of
-                            // C1022 over C1018, so the two split the same pair of amounts.
+                            // Takes the smaller of C1022 and C1018. C1178 below holds the whole C1022
+                            // (住宅借入金等特別控除可能額) when it exceeds C1018.
                             if (Utility.DataFieldInputCheck(row6_.A_C1091)) { row6_.C1091 = Utility.Smallest(new decimal[] { row5_.C1022, row5_.C1018 }); }
                             if (Utility.DataFieldInputCheck(row6_.A_C1092)) { row6_.C1092 = row6_.C1076 != 0 ? row2_.C427 : 0; }
                             // isKijyunWariate_ switches the source of these six amounts from
@@ -320,8 +320,8 @@ namespace Hand.Fendevio.Hotei30
                             if (Utility.DataFieldInputCheck(row6_.A_C1135)) { row6_.C1135 = row1_.C327; }
                             if (Utility.DataFieldInputCheck(row6_.A_C1136)) { row6_.C1136 = row1_.C328; }
                             row6_.C1137 = rowKsyain1_.C23 == 1 ? "○" : "";
-                            // In state 4, takes the part of C1022 above C1018; for example,
-                            // 300,000 and 250,000 give 50,000 before rounding. It is 0 when C1022
+                            // In state 4, takes the whole C1022 when it exceeds C1018; for example,
+                            // 300,000 and 250,000 give 300,000 before rounding. It is 0 when C1022
                             // does not exceed C1018. In any other state the stored value is
                             // rounded down at the same position.
                             if (row6_.A_C1178 == automanual_) { if (row5_.C1022 > row5_.C1018) { row6_.C1178 = Utility.RoundDown(row5_.C1022, 2); } else { row6_.C1178 = 0; } }

@@ -89,8 +89,10 @@ namespace Hand.Fendevio.Hotei30
 					DR = DT.Rows[I];
 
 					// The KOBETU2 columns repeat in blocks 20 apart, from 1502 to 1702, eleven
-					// blocks in all. In each block, xx05 and xx08 take xx02, and xx06 takes xx04.
-					// For example, C1525 and C1528 take C1522.
+					// blocks in all. From C1522 on, xx25 and xx28 take xx22 and xx26 takes xx24;
+					// for example, C1525 and C1528 take C1522. The first (spouse) block pairs its
+					// IDs as C1502/C1505 and C1506/C1507, so C1506 and C1508 take C1502 and C1507
+					// takes C1505.
 					DR.BeginEdit();
 					DR["C1506"] = DR["C1502"];
 					DR["C1507"] = DR["C1505"];

@@ -650,7 +650,7 @@ namespace Hand.Fendevio.Hotei30
                     }
                     //  画面を再描画
                     MDI.SelectReDraw((int)Rows[_nowRowIndex]["VIEWIDX"]);
-                    // When nothing matches, the loop above has set every row hidden.
+                    // When nothing matches, EnabledButtonRefine(false) above has shown every row again.
                     MDI.D.MessageManKobetu.MessageShow("HOTEI062");
                 }
             }

@@ -360,8 +360,8 @@ namespace Hand.Fendevio.Hotei30
                 {
                     // 検索されなかったので、元に戻す
                     ( this.MDI as Table_KFUDOU ).EnabledButtonRefine( false );
-                    // Every row has been set hidden by this point. The original current cell is
-                    // restored before the "not found" message.
+                    // EnabledButtonRefine(false) has shown every row again. The original current
+                    // cell is restored before the "not found" message.
                     if ( this.MDI.dataGridView1.CurrentCell == null )
                     {
                         this.MDI.dataGridView1.CurrentCell
