@@ -544,6 +544,7 @@ namespace Hand.Fendevio.Hotei30.Tests
 				DB.KOBETU1Row k1 = (DB.KOBETU1Row)db.KOBETU1.Select("VIEWIDX = " + db.KSYAIN1[0].C1)[0];
 				form.D.InvokeEvent = false;
 				form.D["X_NENBUN"].SS = "30";	// 平成30年分（基本情報）
+				form.D["KKIHON_T_1_1_19"].SS = "1";	// 配偶者控除等申告書は使用しない：配偶者の所得はこの画面で入力
 				for (int m = 0; m < 11; m++) k1["C" + (141 + m)] = 300000m;
 				form.D.InvokeEvent = true;
 				k1.C152 = 300000m;	// 給与 12×300,000：給与所得控除後 2,340,000
@@ -567,6 +568,14 @@ namespace Hand.Fendevio.Hotei30.Tests
 				Assert.Equal(1010000m, k5.C1015);	// 扶養控除 特定 630,000（年少 0）＋基礎控除 380,000
 				Assert.Equal(950000m, k5.C1017);	// 2,340,000−380,000−1,010,000
 				Assert.Equal(48400m, k5.C1023);	// 950,000×5%×102.1%=48,497（百円未満切捨）
+				// The spouse's income being typed (500,000) shows 配偶者特別 on the list before the cell is left.
+				DB.KOBETU2Row k2 = (DB.KOBETU2Row)db.KOBETU2.Select("VIEWIDX = " + k1.VIEWIDX)[0];
+				Assert.Equal("一般", k2.C429);
+				form.MoveFieldNo("KOBETU_D_2_C427");
+				Application.DoEvents();
+				form.Row.Editor.Text = "500000";
+				Assert.Equal("配偶者特別", k2.C429);
+				((IInputCompo)form.Row.Editor).LeaveCell();
 
 				// A key typed on a display-only cell of the list presses no button of 社員情報 behind it (削除(&D)).
 				form.MoveFieldNo("KOBETU_D_2_C440");

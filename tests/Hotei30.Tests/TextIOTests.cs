@@ -236,6 +236,29 @@ namespace Hand.Fendevio.Hotei30.Tests
 		}
 
 		[Fact]
+		public void ImportSalaryWithARowThatCannotBeWritten_StopsWithTheErrorAndReportsNoCompletion()
+		{
+			WithNewData((main, D, folder) =>
+			{
+				FormMainTests.ClickWhenShown("はい(&Y)");
+				FormMainTests.ClickWhenShown("&OK");
+				ImportEmployees(main, folder);
+
+				// 社員No., 氏名, 総支給金額, 非課税分: 非課税分 "-" (a spreadsheet's zero) is listed, the user goes on
+				// and the row cannot be written.
+				ConfigManager.GetInstance().Setting.HoteiSetting.Kyuyo1 = Pattern(0, 0, 1, 1, 2, 2, 3, 3, 4);
+				string file = Path.Combine(folder, "給与3月.csv");
+				File.WriteAllText(file, "社員No.,氏名,総支給金額,非課税分\r\n1,山田太郎,300000,-\r\n", ShiftJis);
+				FormMainTests.ClickWhenShown("はい(&Y)");
+				List<string> end = AnswerWhenShown("&OK");
+				Import(main, "給与データ", "", "", file);
+
+				Assert.Contains("読込中にエラーが発生しました（※詳細参照）\r\n読込処理を中止します", end);
+				Assert.DoesNotContain("テキストファイルの読込が完了しました", end);
+			});
+		}
+
+		[Fact]
 		public void Export_WritesFilesThatReadBackIntoTheSameData()
 		{
 			WithNewData((main, D, folder) =>
