@@ -30,12 +30,12 @@ namespace Hand.Fendevio.Hotei30
                 /* 給与所得 */
 
                 // 個別情報の検索
-                camelRows = D.T.Tables["KOBETU6"].Select("C1050 = '" + JokenName_ + "'", "VIEWIDX");
-                camelCounter = camelRows.Length;
+                workRows = D.T.Tables["KOBETU6"].Select("C1050 = '" + JokenName_ + "'", "VIEWIDX");
+                workCount = workRows.Length;
 
-                for (int i = 0; i < camelCounter; i++)
+                for (int i = 0; i < workCount; i++)
                 {
-                    camelKOBETU6Row = camelRows[i] as DB.KOBETU6Row;
+                    camelKOBETU6Row = workRows[i] as DB.KOBETU6Row;
 
                     // C401 on the KOBETU2 parent row splits slips into two groups: any value other
                     // than 3, and 3.
@@ -86,27 +86,27 @@ namespace Hand.Fendevio.Hotei30
                 /* 退職所得 */
 
                 // 退職所得情報の検索
-                camelRows = D.T.Tables["TAISYK1"].Select("C23 = '" + JokenName_ + "'", "VIEWIDX");
-                camelCounter = camelRows.Length;
+                workRows = D.T.Tables["TAISYK1"].Select("C23 = '" + JokenName_ + "'", "VIEWIDX");
+                workCount = workRows.Length;
 
-                for (int i = 0; i < camelCounter; i++)
+                for (int i = 0; i < workCount; i++)
                 {
-                    camelTAISYKRow = camelRows[i] as DB.TAISYK1Row;
+                    camelTAISYKRow = workRows[i] as DB.TAISYK1Row;
                     // The three amount columns and the three tax columns are summed per slip. A
                     // slip counts as a payee only when its amount sum is nonzero.
-                    camelSum = camelTAISYKRow.C31 + camelTAISYKRow.C41 + camelTAISYKRow.C51;
-                    camelSum2 = camelTAISYKRow.C32 + camelTAISYKRow.C42 + camelTAISYKRow.C52;
+                    workSum = camelTAISYKRow.C31 + camelTAISYKRow.C41 + camelTAISYKRow.C51;
+                    workSum2 = camelTAISYKRow.C32 + camelTAISYKRow.C42 + camelTAISYKRow.C52;
 
-                    GHOTEI_T_3_1_1 += camelSum != 0 ? 1 : 0;
-                    GHOTEI_T_3_1_2 += camelSum;
-                    GHOTEI_T_3_1_3 += camelSum2;
+                    GHOTEI_T_3_1_1 += workSum != 0 ? 1 : 0;
+                    GHOTEI_T_3_1_2 += workSum;
+                    GHOTEI_T_3_1_3 += workSum2;
 
                     // For the subset (C20 == 0), the amounts are added even when zero, which
                     // leaves the totals unchanged.
-                    GHOTEI_T_3_1_4 += (camelTAISYKRow.C20 == 0 && camelSum != 0) ? 1 : 0;
+                    GHOTEI_T_3_1_4 += (camelTAISYKRow.C20 == 0 && workSum != 0) ? 1 : 0;
 
-                    GHOTEI_T_3_1_5 += camelTAISYKRow.C20 == 0 ? camelSum : 0;
-                    GHOTEI_T_3_1_6 += camelTAISYKRow.C20 == 0 ? camelSum2 : 0;
+                    GHOTEI_T_3_1_5 += camelTAISYKRow.C20 == 0 ? workSum : 0;
+                    GHOTEI_T_3_1_6 += camelTAISYKRow.C20 == 0 ? workSum2 : 0;
                 }
 
                 // 計算結果の格納
@@ -120,17 +120,17 @@ namespace Hand.Fendevio.Hotei30
                 /* 報酬、料金、契約金及び賞金 */
                 
                 // 報酬等情報の検索
-                camelRows = D.T.Tables["HOUSYU1"].Select("C107 = '" + JokenName_ + "'");
-                camelCounter = camelRows.Length;
+                workRows = D.T.Tables["HOUSYU1"].Select("C107 = '" + JokenName_ + "'");
+                workCount = workRows.Length;
 
-                for (int i = 0; i < camelCounter; i++)
+                for (int i = 0; i < workCount; i++)
                 {
                     // There is one flag per category, reset for each slip. A slip with two lines
                     // in the same category therefore counts that payee once, while its amounts are
                     // still added twice.
                     bool[] fField = { false, false, false, false, false, false, false, false };  // 報酬等ごとのbool値
 
-                    camelHOUSYURow = camelRows[i] as DB.HOUSYU1Row;
+                    camelHOUSYURow = workRows[i] as DB.HOUSYU1Row;
 
                     // j runs from 1 to 6 over the six lines of a slip, which builds the column
                     // names. For example, j = 3 reads C131 (label), C135 (amount) and C137
@@ -322,16 +322,16 @@ namespace Hand.Fendevio.Hotei30
                 /* 不動産の使用料等 */
 
                 // 使用料等情報の検索
-                camelRows = D.T.Tables["SIYORY1"].Select("C19 = '" + JokenName_ + "'", "VIEWIDX");
-                camelCounter = camelRows.Length;
+                workRows = D.T.Tables["SIYORY1"].Select("C19 = '" + JokenName_ + "'", "VIEWIDX");
+                workCount = workRows.Length;
 
-                for (int i = 0; i < camelCounter; i++)
+                for (int i = 0; i < workCount; i++)
                 {
-                    camelSIYORYRow = camelRows[i] as DB.SIYORY1Row;
+                    camelSIYORYRow = workRows[i] as DB.SIYORY1Row;
                     // Five amount columns make up each rent slip's total.
-                    camelSum = camelSIYORYRow.C25 + camelSIYORYRow.C35 + camelSIYORYRow.C45 + camelSIYORYRow.C55 + camelSIYORYRow.C65;
+                    workSum = camelSIYORYRow.C25 + camelSIYORYRow.C35 + camelSIYORYRow.C45 + camelSIYORYRow.C55 + camelSIYORYRow.C65;
 
-                    if (camelSum != 0)
+                    if (workSum != 0)
                     {
                         // Payees are counted once per distinct C1, across all rows of this call.
                         // Amounts are still added for every row.
@@ -340,7 +340,7 @@ namespace Hand.Fendevio.Hotei30
                             GHOTEI_T_5_1_1++;
                             siyory5_1_1List.Add(camelSIYORYRow.C1);
                         }
-                        GHOTEI_T_5_1_2 += camelSum;
+                        GHOTEI_T_5_1_2 += workSum;
 
                         // The subset has its own distinct list, so a C1 can be counted in both the
                         // overall and the subset totals.
@@ -351,7 +351,7 @@ namespace Hand.Fendevio.Hotei30
                                 GHOTEI_T_5_1_3++;
                                 siyory5_1_3List.Add(camelSIYORYRow.C1);
                             }
-                            GHOTEI_T_5_1_4 += camelSum;
+                            GHOTEI_T_5_1_4 += workSum;
                         }
                     }
 
@@ -381,16 +381,16 @@ namespace Hand.Fendevio.Hotei30
                 /* 不動産等の譲受けの対価 */
                 
                 // 譲受け情報の検索
-                camelRows = D.T.Tables["YZRIUK1"].Select("C19 = '" + JokenName_ + "'", "VIEWIDX");
-                camelCounter = camelRows.Length;
+                workRows = D.T.Tables["YZRIUK1"].Select("C19 = '" + JokenName_ + "'", "VIEWIDX");
+                workCount = workRows.Length;
 
-                for (int i = 0; i < camelCounter; i++)
+                for (int i = 0; i < workCount; i++)
                 {
-                    camelYZRIUKRow = camelRows[i] as DB.YZRIUK1Row;
+                    camelYZRIUKRow = workRows[i] as DB.YZRIUK1Row;
                     // Three amount columns make up each purchase slip's total.
-                    camelSum = camelYZRIUKRow.C30 + camelYZRIUKRow.C50 + camelYZRIUKRow.C70;
+                    workSum = camelYZRIUKRow.C30 + camelYZRIUKRow.C50 + camelYZRIUKRow.C70;
 
-                    if (camelSum != 0)
+                    if (workSum != 0)
                     {
                         // Purchase slips are counted once per distinct C1, as with rents.
                         if (!yzriuk6_1_1List.Contains(camelYZRIUKRow.C1))
@@ -398,7 +398,7 @@ namespace Hand.Fendevio.Hotei30
                             GHOTEI_T_6_1_1++;
                             yzriuk6_1_1List.Add(camelYZRIUKRow.C1);
                         }
-                        GHOTEI_T_6_1_2 += camelSum;
+                        GHOTEI_T_6_1_2 += workSum;
 
                         if (camelYZRIUKRow.C16 == 0)
                         {
@@ -407,7 +407,7 @@ namespace Hand.Fendevio.Hotei30
                                 GHOTEI_T_6_1_3++;
                                 yzriuk6_1_3List.Add(camelYZRIUKRow.C1);
                             }
-                            GHOTEI_T_6_1_4 += camelSum;
+                            GHOTEI_T_6_1_4 += workSum;
                         }
                     }
 
@@ -435,28 +435,28 @@ namespace Hand.Fendevio.Hotei30
                 /* 不動産等の売買又は貸付けのあっせん手数料 */
 
                 // あっせん情報の検索
-                camelRows = D.T.Tables["ASSENN1"].Select("C19 = '" + JokenName_ + "'", "VIEWIDX");
-                camelCounter = camelRows.Length;
+                workRows = D.T.Tables["ASSENN1"].Select("C19 = '" + JokenName_ + "'", "VIEWIDX");
+                workCount = workRows.Length;
 
-                for (int i = 0; i < camelCounter; i++)
+                for (int i = 0; i < workCount; i++)
                 {
-                    camelASSENNRow = camelRows[i] as DB.ASSENN1Row;
-                    camelSum = camelASSENNRow.C26 + camelASSENNRow.C36;
+                    camelASSENNRow = workRows[i] as DB.ASSENN1Row;
+                    workSum = camelASSENNRow.C26 + camelASSENNRow.C36;
 
                     // The brokerage total takes every row. Only the subset below needs C16 == 0
                     // and a nonzero sum.
-                    GHOTEI_T_7_1_2 += camelSum;
+                    GHOTEI_T_7_1_2 += workSum;
 
                     // A payee is counted once per distinct C1 within the subset, and only rows
                     // with a nonzero sum qualify.
-                    if (camelASSENNRow.C16 == 0 && camelSum != 0)
+                    if (camelASSENNRow.C16 == 0 && workSum != 0)
                     {
                         if (!assenn7_1_3List.Contains(camelASSENNRow.C1))
                         {
                             GHOTEI_T_7_1_3++;
                             assenn7_1_3List.Add(camelASSENNRow.C1);
                         }
-                        GHOTEI_T_7_1_4 += camelSum;
+                        GHOTEI_T_7_1_4 += workSum;
                     }
                 }
 

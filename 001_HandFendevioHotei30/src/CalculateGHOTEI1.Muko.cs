@@ -27,14 +27,14 @@ namespace Hand.Fendevio.Hotei30
 				Clear();
 				
 				//【総括表】無効事由のチェックの集計処理です。
-				camelRows = D.T.Tables["KOBETU6"].Select("","VIEWIDX");
+				workRows = D.T.Tables["KOBETU6"].Select("","VIEWIDX");
 				// Rows are taken in VIEWIDX order, and the same VIEWIDX string is then used to
 				// find the matching KOBETU7, KOBETU2 and KOBETU1 rows, so all four tables are
 				// expected to share that index.
-				camelCounter = camelRows.Length;
-				for (int i = 0; i < camelCounter; i++)
+				workCount = workRows.Length;
+				for (int i = 0; i < workCount; i++)
 				{
-					camelKOBETU6Row = camelRows[i] as DB.KOBETU6Row;
+					camelKOBETU6Row = workRows[i] as DB.KOBETU6Row;
 					// The matched rows are dereferenced without a null check, so a KOBETU6 row
 					// without a partner row in any of these tables fails here and the exception is
 					// rethrown by the catch at the bottom.
@@ -156,37 +156,37 @@ namespace Hand.Fendevio.Hotei30
 			
 				//総括表2-2 対象年分の所得税　非　該当者　その他の事由
 				//補完決定がどの角度からきても総括表考慮
-				camelRows = D.T.Tables["TAISYK1"].Select("", "VIEWIDX");
-				camelCounter = camelRows.Length;
-				for (int i = 0; i < camelCounter; i++)
+				workRows = D.T.Tables["TAISYK1"].Select("", "VIEWIDX");
+				workCount = workRows.Length;
+				for (int i = 0; i < workCount; i++)
 				{
-					camelTAISYKRow = camelRows[i] as DB.TAISYK1Row;
-					camelSum = camelTAISYKRow.C131 + camelTAISYKRow.C141 + camelTAISYKRow.C151;
-					camelSum2 = camelTAISYKRow.C132 + camelTAISYKRow.C142 + camelTAISYKRow.C152;
-					camelSum3 = camelTAISYKRow.C31 + camelTAISYKRow.C41 + camelTAISYKRow.C51;
-					camelSum4 = camelTAISYKRow.C32 + camelTAISYKRow.C42 + camelTAISYKRow.C52;
+					camelTAISYKRow = workRows[i] as DB.TAISYK1Row;
+					workSum = camelTAISYKRow.C131 + camelTAISYKRow.C141 + camelTAISYKRow.C151;
+					workSum2 = camelTAISYKRow.C132 + camelTAISYKRow.C142 + camelTAISYKRow.C152;
+					workSum3 = camelTAISYKRow.C31 + camelTAISYKRow.C41 + camelTAISYKRow.C51;
+					workSum4 = camelTAISYKRow.C32 + camelTAISYKRow.C42 + camelTAISYKRow.C52;
 
 					// The void columns are summed before the category check, so a void row also
 					// reaches the switch below and can be counted in both sections.
 					if (camelTAISYKRow.C123 =="無　効")
 					{
-						GHOTEI_T_3_1_4 += camelSum == 0 ? 0 : 1;
-						GHOTEI_T_3_1_5 += camelSum;
-						GHOTEI_T_3_1_6 += camelSum2;
+						GHOTEI_T_3_1_4 += workSum == 0 ? 0 : 1;
+						GHOTEI_T_3_1_5 += workSum;
+						GHOTEI_T_3_1_6 += workSum2;
 					}
 					switch ( camelTAISYKRow.C21 ) {
 					case 1:
-						GHOTEI_T_3_1_1 += camelSum == 0 ? 0 : 1;
-						GHOTEI_T_3_1_2 += camelSum;
-						GHOTEI_T_3_1_3 += camelSum2;
+						GHOTEI_T_3_1_1 += workSum == 0 ? 0 : 1;
+						GHOTEI_T_3_1_2 += workSum;
+						GHOTEI_T_3_1_3 += workSum2;
 						break;
 					case 3:
-						// Here the count goes up when the earlier sum camelSum3 is zero, which is
+						// Here the count goes up when the earlier sum workSum3 is zero, which is
 						// the reverse of the test in case 1. The amounts are the current sums
 						// minus the earlier ones.
-						GHOTEI_T_3_1_1_A += camelSum3 == 0 ? 1 : 0;
-						GHOTEI_T_3_1_2_A += camelSum - camelSum3;
-						GHOTEI_T_3_1_3_A += camelSum2 - camelSum4;
+						GHOTEI_T_3_1_1_A += workSum3 == 0 ? 1 : 0;
+						GHOTEI_T_3_1_2_A += workSum - workSum3;
+						GHOTEI_T_3_1_3_A += workSum2 - workSum4;
 						break;
 					default:
 						break;
@@ -202,16 +202,16 @@ namespace Hand.Fendevio.Hotei30
 
 				//総括表3-1 支払調書 
 				//補完決定がどの角度からきても支払調書考慮
-				camelRows = D.T.Tables["HOUSYU1"].Select("", "VIEWIDX");
-				camelCounter = camelRows.Length;
-				for (int i = 0; i < camelCounter; i++)
+				workRows = D.T.Tables["HOUSYU1"].Select("", "VIEWIDX");
+				workCount = workRows.Length;
+				for (int i = 0; i < workCount; i++)
 				{
 					// The flags are re-created for each row, so each payment category is counted
 					// at most once per row, whatever the number of slots that name it.
 					bool[] Jushun = new bool[8];
 					bool[] Kosetsu = new bool[8];
 					bool[] Houjin = new bool[8];
-					camelHOUSYURow = camelRows[i] as DB.HOUSYU1Row;
+					camelHOUSYURow = workRows[i] as DB.HOUSYU1Row;
 
 					#region 支払調書毎の集計
 					// Slots 1 to 6 map to the columns C2j0, C2j4 and C2j6. For example, j = 3
@@ -642,16 +642,16 @@ namespace Hand.Fendevio.Hotei30
 				
 				#region 申告，修正，補完，更正，再更正の順
 				//総括表4-1 申請
-				camelRows = D.T.Tables["SIYORY1"].Select("", "VIEWIDX");
-				camelCounter = camelRows.Length;
-				for (int i = 0; i < camelCounter; i++)
+				workRows = D.T.Tables["SIYORY1"].Select("", "VIEWIDX");
+				workCount = workRows.Length;
+				for (int i = 0; i < workCount; i++)
 				{
-					camelSIYORYRow = camelRows[i] as DB.SIYORY1Row;
-					camelSum = camelSIYORYRow.C125 + camelSIYORYRow.C135 + camelSIYORYRow.C145 + camelSIYORYRow.C155 + camelSIYORYRow.C165;
-					camelSum2 = camelSIYORYRow.C25 + camelSIYORYRow.C35 + camelSIYORYRow.C45 + camelSIYORYRow.C55 + camelSIYORYRow.C65;
+					camelSIYORYRow = workRows[i] as DB.SIYORY1Row;
+					workSum = camelSIYORYRow.C125 + camelSIYORYRow.C135 + camelSIYORYRow.C145 + camelSIYORYRow.C155 + camelSIYORYRow.C165;
+					workSum2 = camelSIYORYRow.C25 + camelSIYORYRow.C35 + camelSIYORYRow.C45 + camelSIYORYRow.C55 + camelSIYORYRow.C65;
 					//申告
 					if (camelSIYORYRow.C119=="無　効") {
-						GHOTEI_T_5_1_4 += camelSum;
+						GHOTEI_T_5_1_4 += workSum;
 						// Void amounts from this sheet and from YZRIUK1 both go into
 						// GHOTEI_T_7_2_2_B, which is shown in the text of GHOTEI_T_37_2_2 at the
 						// end.
@@ -659,13 +659,13 @@ namespace Hand.Fendevio.Hotei30
 					}
 					switch(camelSIYORYRow.C17){
 						case 1:
-							GHOTEI_T_5_1_2 += camelSum;
+							GHOTEI_T_5_1_2 += workSum;
 							// C187 also adds to the 7_1_2 totals that are written out in the
 							// death-claim section, so those sections must run after this one.
 							GHOTEI_T_7_1_2 += camelSIYORYRow.C187;
 							break;
 						case 3:
-							GHOTEI_T_5_1_2_A += camelSum - camelSum2;
+							GHOTEI_T_5_1_2_A += workSum - workSum2;
 							GHOTEI_T_7_1_2_A += camelSIYORYRow.C187 - camelSIYORYRow.C87;
 							break;
 						default:
@@ -680,27 +680,27 @@ namespace Hand.Fendevio.Hotei30
 				
 				#region ６ 補完決定等に関する調書／修正申告書／死亡者の還付請求申告書
 				//総括表5-1 補完決定等に関する調書 
-				camelRows = D.T.Tables["YZRIUK1"].Select("", "VIEWIDX");
-				camelCounter = camelRows.Length;
-				for (int i = 0; i < camelCounter; i++)
+				workRows = D.T.Tables["YZRIUK1"].Select("", "VIEWIDX");
+				workCount = workRows.Length;
+				for (int i = 0; i < workCount; i++)
 				{
-					camelYZRIUKRow = camelRows[i] as DB.YZRIUK1Row;
-					camelSum = camelYZRIUKRow.C130 + camelYZRIUKRow.C150 + camelYZRIUKRow.C170;
-					camelSum2 = camelYZRIUKRow.C30 + camelYZRIUKRow.C50 + camelYZRIUKRow.C70;
+					camelYZRIUKRow = workRows[i] as DB.YZRIUK1Row;
+					workSum = camelYZRIUKRow.C130 + camelYZRIUKRow.C150 + camelYZRIUKRow.C170;
+					workSum2 = camelYZRIUKRow.C30 + camelYZRIUKRow.C50 + camelYZRIUKRow.C70;
 					//申告
 					if (camelYZRIUKRow.C119=="無　効") {
-						GHOTEI_T_6_1_4 += camelSum;
+						GHOTEI_T_6_1_4 += workSum;
 						GHOTEI_T_7_2_2_B += camelYZRIUKRow.C197;
 					}
 					switch(camelYZRIUKRow.C17){
 						case 1:
-							GHOTEI_T_6_1_2 += camelSum;
+							GHOTEI_T_6_1_2 += workSum;
 							GHOTEI_T_7_1_2 += camelYZRIUKRow.C197;
 							break;
 						case 3:
 							//本来のこのフォームの集計
 							//(３)この後(2)に足して請求行(１)とつきあわせる
-							GHOTEI_T_6_1_2_A += camelSum - camelSum2;
+							GHOTEI_T_6_1_2_A += workSum - workSum2;
 							// Same pattern as SIYORY1: case 3 adds the current value minus the
 							// earlier one. Here the columns are C197 and C97.
 							GHOTEI_T_7_1_2_A += camelYZRIUKRow.C197 - camelYZRIUKRow.C97;
@@ -717,25 +717,25 @@ namespace Hand.Fendevio.Hotei30
 				
 				#region 7 死亡者
 				//総括表6-1 死亡者の還付請求申告書 
-				camelRows = D.T.Tables["ASSENN1"].Select("", "VIEWIDX");
-				camelCounter = camelRows.Length;
-				for (int i = 0; i < camelCounter; i++)
+				workRows = D.T.Tables["ASSENN1"].Select("", "VIEWIDX");
+				workCount = workRows.Length;
+				for (int i = 0; i < workCount; i++)
 				{
-					camelASSENNRow = camelRows[i] as DB.ASSENN1Row;
-					camelSum = camelASSENNRow.C126 + camelASSENNRow.C136;
-					camelSum2 = camelASSENNRow.C26 + camelASSENNRow.C36;
+					camelASSENNRow = workRows[i] as DB.ASSENN1Row;
+					workSum = camelASSENNRow.C126 + camelASSENNRow.C136;
+					workSum2 = camelASSENNRow.C26 + camelASSENNRow.C36;
 					//申告
 					if (camelASSENNRow.C119=="無　効") {
-						GHOTEI_T_7_1_4 += camelSum;
+						GHOTEI_T_7_1_4 += workSum;
 					}
 					switch(camelASSENNRow.C17){
 						case 1:
 							// These add to 7_1_2 and 7_1_2_A, which already hold values from
 							// SIYORY1 and YZRIUK1, so GHOTEI_T_37_1_2 combines all three sheets.
-							GHOTEI_T_7_1_2 += camelSum;
+							GHOTEI_T_7_1_2 += workSum;
 							break;
 						case 3:
-							GHOTEI_T_7_1_2_A += camelSum - camelSum2;
+							GHOTEI_T_7_1_2_A += workSum - workSum2;
 							break;
 						default:
 							break;

@@ -30,12 +30,12 @@ namespace Hand.Fendevio.Hotei30
                 string JokenFilter_ = (JokenName_ ?? "").Replace("'", "''");
 
                 // 計算に必要な集計処理
-                camelRows = D.T.Tables["KOBETU6"].Select("C1050 = '" + JokenFilter_ + "'", "VIEWIDX");
+                workRows = D.T.Tables["KOBETU6"].Select("C1050 = '" + JokenFilter_ + "'", "VIEWIDX");
                 // The rows are sorted by VIEWIDX. The sums do not depend on that order.
-                camelCounter = camelRows.Length;
-                for (int RowCounter = 0; RowCounter < camelCounter; RowCounter++)
+                workCount = workRows.Length;
+                for (int RowCounter = 0; RowCounter < workCount; RowCounter++)
                 {
-                    camelKOBETU6Row = camelRows[RowCounter] as DB.KOBETU6Row;
+                    camelKOBETU6Row = workRows[RowCounter] as DB.KOBETU6Row;
                     camelKOBETU7Row = IsKobetu7Row(D, camelKOBETU6Row.VIEWIDX.ToString());
 
                     // 課税売上割合・棚卸資産の調整額の明細書は]の法令\第189条(消費税法第30条第２項から第４項まで)第６号の適用を受ける場合は明細書を提出する必要はありません。
@@ -94,28 +94,28 @@ namespace Hand.Fendevio.Hotei30
                 D["GHOTEI_T_" + DataCounterFlg_ + "2_1_9"].C = GHOTEI_T_2_1_9;
 
                 // 貸倒引当金の調整額の明細書
-                camelRows = D.T.Tables["TAISYK1"].Select("C23 = '" + JokenFilter_ + "'", "VIEWIDX");
-                camelCounter = camelRows.Length;
-                for (int RowCounter = 0; RowCounter < camelCounter; RowCounter++)
+                workRows = D.T.Tables["TAISYK1"].Select("C23 = '" + JokenFilter_ + "'", "VIEWIDX");
+                workCount = workRows.Length;
+                for (int RowCounter = 0; RowCounter < workCount; RowCounter++)
                 {
-                    camelTAISYKRow = camelRows[RowCounter] as DB.TAISYK1Row;
+                    camelTAISYKRow = workRows[RowCounter] as DB.TAISYK1Row;
                     // The first pair of sums and the second pair of sums are taken from matching
                     // column groups, C3x/C4x/C5x and C13x/C14x/C15x.
-                    camelSum = camelTAISYKRow.C31 + camelTAISYKRow.C41 + camelTAISYKRow.C51;
-                    camelSum2 = camelTAISYKRow.C32 + camelTAISYKRow.C42 + camelTAISYKRow.C52;
-                    camelSum3 = camelTAISYKRow.C131 + camelTAISYKRow.C141 + camelTAISYKRow.C151;
-                    camelSum4 = camelTAISYKRow.C132 + camelTAISYKRow.C142 + camelTAISYKRow.C152;
+                    workSum = camelTAISYKRow.C31 + camelTAISYKRow.C41 + camelTAISYKRow.C51;
+                    workSum2 = camelTAISYKRow.C32 + camelTAISYKRow.C42 + camelTAISYKRow.C52;
+                    workSum3 = camelTAISYKRow.C131 + camelTAISYKRow.C141 + camelTAISYKRow.C151;
+                    workSum4 = camelTAISYKRow.C132 + camelTAISYKRow.C142 + camelTAISYKRow.C152;
 
                     // A row counts when the sum of C131, C141 and C151 is zero. Lines 100 and 101
                     // add the difference between the first-group sums and the second-group sums.
-                    GHOTEI_T_3_1_1 += (camelSum3 == 0 ? 1 : 0);
-                    GHOTEI_T_3_1_2 += (camelSum - camelSum3);
-                    GHOTEI_T_3_1_3 += (camelSum2 - camelSum4);
+                    GHOTEI_T_3_1_1 += (workSum3 == 0 ? 1 : 0);
+                    GHOTEI_T_3_1_2 += (workSum - workSum3);
+                    GHOTEI_T_3_1_3 += (workSum2 - workSum4);
                     // Rows with C20 = 0 are counted only when their first sum is non-zero, but
                     // lines 103 and 104 add their sums either way.
-                    GHOTEI_T_3_1_4 += (camelTAISYKRow.C20 == 0 && camelSum != 0 ? 1 : 0);
-                    GHOTEI_T_3_1_5 += (camelTAISYKRow.C20 == 0 ? camelSum : 0);
-                    GHOTEI_T_3_1_6 += (camelTAISYKRow.C20 == 0 ? camelSum2 : 0);
+                    GHOTEI_T_3_1_4 += (camelTAISYKRow.C20 == 0 && workSum != 0 ? 1 : 0);
+                    GHOTEI_T_3_1_5 += (camelTAISYKRow.C20 == 0 ? workSum : 0);
+                    GHOTEI_T_3_1_6 += (camelTAISYKRow.C20 == 0 ? workSum2 : 0);
                 }
                 // 計算結果をDataManagerにセットする
                 D["GHOTEI_T_" + DataCounterFlg_ + "3_1_1"].C = GHOTEI_T_3_1_1;
@@ -126,15 +126,15 @@ namespace Hand.Fendevio.Hotei30
                 D["GHOTEI_T_" + DataCounterFlg_ + "3_1_6"].C = GHOTEI_T_3_1_6;
 
                 // 個人事業者の報酡・料金等の支払調書合計表
-                camelRows = D.T.Tables["HOUSYU1"].Select("C107 = '" + JokenFilter_ + "'");
-                camelCounter = camelRows.Length;
-                for (int RowCounter = 0; RowCounter < camelCounter; RowCounter++)
+                workRows = D.T.Tables["HOUSYU1"].Select("C107 = '" + JokenFilter_ + "'");
+                workCount = workRows.Length;
+                for (int RowCounter = 0; RowCounter < workCount; RowCounter++)
                 {
                     // A new flag array is made for each payee. It has eight slots, indexed 0 to 7
                     // in the order of the eight categories, and a slot is set only when that
                     // category's amount in some slot is non-zero.
                     bool[] By = new bool[8];
-                    camelHOUSYURow = camelRows[RowCounter] as DB.HOUSYU1Row;
+                    camelHOUSYURow = workRows[RowCounter] as DB.HOUSYU1Row;
                     // 支払金額の算出
                     for (int i = 1; i <= 6; i++)
                     {
@@ -337,18 +337,18 @@ namespace Hand.Fendevio.Hotei30
                 D["GHOTEI_T_" + DataCounterFlg_ + "4_4_10"].C = GHOTEI_T_4_4_10;
 
                 // 支払調書合計表（給与支払報告書総括表）
-                camelRows = D.T.Tables["SIYORY1"].Select("C19 = '" + JokenFilter_ + "'", "VIEWIDX");
-                camelCounter = camelRows.Length;
-                for (int RowCounter = 0; RowCounter < camelCounter; RowCounter++)
+                workRows = D.T.Tables["SIYORY1"].Select("C19 = '" + JokenFilter_ + "'", "VIEWIDX");
+                workCount = workRows.Length;
+                for (int RowCounter = 0; RowCounter < workCount; RowCounter++)
                 {
-                    camelSIYORYRow = camelRows[RowCounter] as DB.SIYORY1Row;
-                    camelSum = camelSIYORYRow.C25 + camelSIYORYRow.C35 + camelSIYORYRow.C45 + camelSIYORYRow.C55 + camelSIYORYRow.C65;
-                    camelSum2 = camelSIYORYRow.C125 + camelSIYORYRow.C135 + camelSIYORYRow.C145 + camelSIYORYRow.C155 + camelSIYORYRow.C165;
+                    camelSIYORYRow = workRows[RowCounter] as DB.SIYORY1Row;
+                    workSum = camelSIYORYRow.C25 + camelSIYORYRow.C35 + camelSIYORYRow.C45 + camelSIYORYRow.C55 + camelSIYORYRow.C65;
+                    workSum2 = camelSIYORYRow.C125 + camelSIYORYRow.C135 + camelSIYORYRow.C145 + camelSIYORYRow.C155 + camelSIYORYRow.C165;
 
-                    GHOTEI_T_5_1_2 += (camelSum - camelSum2);
+                    GHOTEI_T_5_1_2 += (workSum - workSum2);
                     // Only rows with C16 = 0 and a non-zero payment sum add to 5_1_4. The same
                     // rule applies at lines 338 and 359.
-                    if (camelSIYORYRow.C16 == 0 && camelSum != 0) { GHOTEI_T_5_1_4 += camelSum; }
+                    if (camelSIYORYRow.C16 == 0 && workSum != 0) { GHOTEI_T_5_1_4 += workSum; }
 
                     // GHOTEI_T_7_1_2 collects values from three loops: this one, the YZRIUK1 loop
                     // and the ASSENN1 loop. It is written only at the 7_1_2 line after the last
@@ -365,16 +365,16 @@ namespace Hand.Fendevio.Hotei30
                 D["GHOTEI_T_" + DataCounterFlg_ + "5_1_4"].C = GHOTEI_T_5_1_4;
 
                 // 支払調書合計表（地代等）
-                camelRows = D.T.Tables["YZRIUK1"].Select("C19 = '" + JokenFilter_ + "'", "VIEWIDX");
-                camelCounter = camelRows.Length;
-                for (int RowCounter = 0; RowCounter < camelCounter; RowCounter++)
+                workRows = D.T.Tables["YZRIUK1"].Select("C19 = '" + JokenFilter_ + "'", "VIEWIDX");
+                workCount = workRows.Length;
+                for (int RowCounter = 0; RowCounter < workCount; RowCounter++)
                 {
-                    camelYZRIUKRow = camelRows[RowCounter] as DB.YZRIUK1Row;
-                    camelSum = camelYZRIUKRow.C30 + camelYZRIUKRow.C50 + camelYZRIUKRow.C70;
-                    camelSum2 = camelYZRIUKRow.C130 + camelYZRIUKRow.C150 + camelYZRIUKRow.C170;
+                    camelYZRIUKRow = workRows[RowCounter] as DB.YZRIUK1Row;
+                    workSum = camelYZRIUKRow.C30 + camelYZRIUKRow.C50 + camelYZRIUKRow.C70;
+                    workSum2 = camelYZRIUKRow.C130 + camelYZRIUKRow.C150 + camelYZRIUKRow.C170;
 
-                    GHOTEI_T_6_1_2 += (camelSum - camelSum2);
-                    if (camelYZRIUKRow.C16 == 0 && camelSum != 0) { GHOTEI_T_6_1_4 += camelSum; }
+                    GHOTEI_T_6_1_2 += (workSum - workSum2);
+                    if (camelYZRIUKRow.C16 == 0 && workSum != 0) { GHOTEI_T_6_1_4 += workSum; }
 
                     GHOTEI_T_7_1_2 += (camelYZRIUKRow.C97 - camelYZRIUKRow.C197);
                     if (camelYZRIUKRow.C16 == 0) { GHOTEI_T_7_2_2_B += camelYZRIUKRow.C97; }
@@ -386,17 +386,17 @@ namespace Hand.Fendevio.Hotei30
                 D["GHOTEI_T_" + DataCounterFlg_ + "6_1_4"].C = GHOTEI_T_6_1_4;
 
                 // 支払調書合計表（不動産の使用料等）
-                camelRows = D.T.Tables["ASSENN1"].Select("C19 = '" + JokenFilter_ + "'", "VIEWIDX");
-                camelCounter = camelRows.Length;
-                for (int RowCounter = 0; RowCounter < camelCounter; RowCounter++)
+                workRows = D.T.Tables["ASSENN1"].Select("C19 = '" + JokenFilter_ + "'", "VIEWIDX");
+                workCount = workRows.Length;
+                for (int RowCounter = 0; RowCounter < workCount; RowCounter++)
                 {
-                    camelASSENNRow = camelRows[RowCounter] as DB.ASSENN1Row;
+                    camelASSENNRow = workRows[RowCounter] as DB.ASSENN1Row;
                     // Only two column pairs make up the sums for this table.
-                    camelSum = camelASSENNRow.C26 + camelASSENNRow.C36;
-                    camelSum2 = camelASSENNRow.C126 + camelASSENNRow.C136;
+                    workSum = camelASSENNRow.C26 + camelASSENNRow.C36;
+                    workSum2 = camelASSENNRow.C126 + camelASSENNRow.C136;
 
-                    GHOTEI_T_7_1_2 += (camelSum - camelSum2);
-                    if (camelASSENNRow.C16 == 0 && camelSum != 0) { GHOTEI_T_7_1_4 += camelSum; }
+                    GHOTEI_T_7_1_2 += (workSum - workSum2);
+                    if (camelASSENNRow.C16 == 0 && workSum != 0) { GHOTEI_T_7_1_4 += workSum; }
                 }
                 // 計算結果をDataManagerにセットする
                 D["GHOTEI_T_" + DataCounterFlg_ + "7_1_1"].C = GetAssennPersonnel(D, 0);

@@ -183,18 +183,18 @@ namespace Hand.Fendevio.Hotei30
 		/// Scratch totals shared by the calculation steps; they are fields, so any step that uses
 		/// them must reset them before accumulating.
 		/// </summary>
-		decimal camelSum;
-		decimal camelSum2;
-		decimal camelSum3;
-		decimal camelSum4;
+		decimal workSum;
+		decimal workSum2;
+		decimal workSum3;
+		decimal workSum4;
 		
 		/// <summary>
 		/// Scratch table, row set and counter reused across steps; a step must not rely on values
 		/// left here by an earlier one.
 		/// </summary>
-		DataTable camelTable;
-		DataRow[] camelRows;
-		int camelCounter;
+		DataTable workTable;
+		DataRow[] workRows;
+		int workCount;
 		
 		/// <summary>
 		/// Current row of each source table, held as a field so helper steps can read it without
