@@ -35,35 +35,35 @@ namespace Hand.Fendevio.Hotei30
 
                 for (int i = 0; i < workCount; i++)
                 {
-                    camelKOBETU6Row = workRows[i] as DB.KOBETU6Row;
+                    rowKOBETU6 = workRows[i] as DB.KOBETU6Row;
 
                     // C401 on the KOBETU2 parent row splits slips into two groups: any value other
                     // than 3, and 3.
-                    if ((byte)camelKOBETU6Row.GetParentRow("R_KOBETU2_1")["C401"] != 3)
+                    if ((byte)rowKOBETU6.GetParentRow("R_KOBETU2_1")["C401"] != 3)
                     {
-                        if (camelKOBETU6Row.C1066 != 0) GHOTEI_T_2_1_1++;
+                        if (rowKOBETU6.C1066 != 0) GHOTEI_T_2_1_1++;
                         // Counts slips that have a payment but no withheld tax.
-                        if (camelKOBETU6Row.C1066 != 0 && camelKOBETU6Row.C1070 == 0) GHOTEI_T_2_1_2++;
+                        if (rowKOBETU6.C1066 != 0 && rowKOBETU6.C1070 == 0) GHOTEI_T_2_1_2++;
 
                         // Each slip's amount and tax are reduced by C326 and C327 on its KOBETU1
                         // parent row. The running total can go negative and is clamped only when
                         // stored.
-                        GHOTEI_T_2_1_3 += camelKOBETU6Row.C1066 - (decimal)camelKOBETU6Row.GetParentRow("R_KOBETU1_1")["C326"];
-                        GHOTEI_T_2_1_4 += camelKOBETU6Row.C1070 - (decimal)camelKOBETU6Row.GetParentRow("R_KOBETU1_1")["C327"];
+                        GHOTEI_T_2_1_3 += rowKOBETU6.C1066 - (decimal)rowKOBETU6.GetParentRow("R_KOBETU1_1")["C326"];
+                        GHOTEI_T_2_1_4 += rowKOBETU6.C1070 - (decimal)rowKOBETU6.GetParentRow("R_KOBETU1_1")["C327"];
                     }
 
-                    if ((byte)camelKOBETU6Row.GetParentRow("R_KOBETU2_1")["C401"] == (byte)3)
+                    if ((byte)rowKOBETU6.GetParentRow("R_KOBETU2_1")["C401"] == (byte)3)
                     {
-                        GHOTEI_T_2_1_5 += camelKOBETU6Row.C1066 - (decimal)camelKOBETU6Row.GetParentRow("R_KOBETU1_1")["C326"];
-                        GHOTEI_T_2_1_6 += camelKOBETU6Row.C1070 - (decimal)camelKOBETU6Row.GetParentRow("R_KOBETU1_1")["C327"];
+                        GHOTEI_T_2_1_5 += rowKOBETU6.C1066 - (decimal)rowKOBETU6.GetParentRow("R_KOBETU1_1")["C326"];
+                        GHOTEI_T_2_1_6 += rowKOBETU6.C1070 - (decimal)rowKOBETU6.GetParentRow("R_KOBETU1_1")["C327"];
                     }
 
                     // This subset takes C1062 == 0 and is counted regardless of C401.
-                    if (camelKOBETU6Row.C1062 == 0 && camelKOBETU6Row.C1066 != 0) GHOTEI_T_2_1_7++;
+                    if (rowKOBETU6.C1062 == 0 && rowKOBETU6.C1066 != 0) GHOTEI_T_2_1_7++;
 
-                    if (camelKOBETU6Row.C1062 == 0) GHOTEI_T_2_1_8 += camelKOBETU6Row.C1066;
+                    if (rowKOBETU6.C1062 == 0) GHOTEI_T_2_1_8 += rowKOBETU6.C1066;
 
-                    if (camelKOBETU6Row.C1062 == 0) GHOTEI_T_2_1_9 += camelKOBETU6Row.C1070;
+                    if (rowKOBETU6.C1062 == 0) GHOTEI_T_2_1_9 += rowKOBETU6.C1070;
                 }
 
                 // 計算結果の格納
@@ -91,11 +91,11 @@ namespace Hand.Fendevio.Hotei30
 
                 for (int i = 0; i < workCount; i++)
                 {
-                    camelTAISYKRow = workRows[i] as DB.TAISYK1Row;
+                    rowTAISYK = workRows[i] as DB.TAISYK1Row;
                     // The three amount columns and the three tax columns are summed per slip. A
                     // slip counts as a payee only when its amount sum is nonzero.
-                    workSum = camelTAISYKRow.C31 + camelTAISYKRow.C41 + camelTAISYKRow.C51;
-                    workSum2 = camelTAISYKRow.C32 + camelTAISYKRow.C42 + camelTAISYKRow.C52;
+                    workSum = rowTAISYK.C31 + rowTAISYK.C41 + rowTAISYK.C51;
+                    workSum2 = rowTAISYK.C32 + rowTAISYK.C42 + rowTAISYK.C52;
 
                     GHOTEI_T_3_1_1 += workSum != 0 ? 1 : 0;
                     GHOTEI_T_3_1_2 += workSum;
@@ -103,10 +103,10 @@ namespace Hand.Fendevio.Hotei30
 
                     // For the subset (C20 == 0), the amounts are added even when zero, which
                     // leaves the totals unchanged.
-                    GHOTEI_T_3_1_4 += (camelTAISYKRow.C20 == 0 && workSum != 0) ? 1 : 0;
+                    GHOTEI_T_3_1_4 += (rowTAISYK.C20 == 0 && workSum != 0) ? 1 : 0;
 
-                    GHOTEI_T_3_1_5 += camelTAISYKRow.C20 == 0 ? workSum : 0;
-                    GHOTEI_T_3_1_6 += camelTAISYKRow.C20 == 0 ? workSum2 : 0;
+                    GHOTEI_T_3_1_5 += rowTAISYK.C20 == 0 ? workSum : 0;
+                    GHOTEI_T_3_1_6 += rowTAISYK.C20 == 0 ? workSum2 : 0;
                 }
 
                 // 計算結果の格納
@@ -130,7 +130,7 @@ namespace Hand.Fendevio.Hotei30
                     // still added twice.
                     bool[] fField = { false, false, false, false, false, false, false, false };  // 報酬等ごとのbool値
 
-                    camelHOUSYURow = workRows[i] as DB.HOUSYU1Row;
+                    rowHOUSYU = workRows[i] as DB.HOUSYU1Row;
 
                     // j runs from 1 to 6 over the six lines of a slip, which builds the column
                     // names. For example, j = 3 reads C131 (label), C135 (amount) and C137
@@ -139,54 +139,54 @@ namespace Hand.Fendevio.Hotei30
                     {
                         // The label must match one of the eight texts exactly. Any other label
                         // adds nothing to the per-category counts or sums.
-                        switch (camelHOUSYURow[string.Format("C1{0}1", j)].ToString())
+                        switch (rowHOUSYU[string.Format("C1{0}1", j)].ToString())
                         {
                             case "１ 原稿料・作曲料等":
-                                if ((decimal)camelHOUSYURow[string.Format("C1{0}5", j)] != 0) fField[0] = true;
-                                GHOTEI_T_4_3_1 += (decimal)camelHOUSYURow[string.Format("C1{0}5", j)];
-                                GHOTEI_T_4_4_1 += (decimal)camelHOUSYURow[string.Format("C1{0}7", j)];
+                                if ((decimal)rowHOUSYU[string.Format("C1{0}5", j)] != 0) fField[0] = true;
+                                GHOTEI_T_4_3_1 += (decimal)rowHOUSYU[string.Format("C1{0}5", j)];
+                                GHOTEI_T_4_4_1 += (decimal)rowHOUSYU[string.Format("C1{0}7", j)];
                                 break;
                             case "２ 弁護士・税理士等":
-                                if ((decimal)camelHOUSYURow[string.Format("C1{0}5", j)] != 0) fField[1] = true;
-                                GHOTEI_T_4_3_2 += (decimal)camelHOUSYURow[string.Format("C1{0}5", j)];
-                                GHOTEI_T_4_4_2 += (decimal)camelHOUSYURow[string.Format("C1{0}7", j)];
+                                if ((decimal)rowHOUSYU[string.Format("C1{0}5", j)] != 0) fField[1] = true;
+                                GHOTEI_T_4_3_2 += (decimal)rowHOUSYU[string.Format("C1{0}5", j)];
+                                GHOTEI_T_4_4_2 += (decimal)rowHOUSYU[string.Format("C1{0}7", j)];
                                 break;
                             case "３ 社会保険診療報酬":
-                                if ((decimal)camelHOUSYURow[string.Format("C1{0}5", j)] != 0) fField[2] = true;
-                                GHOTEI_T_4_3_3 += (decimal)camelHOUSYURow[string.Format("C1{0}5", j)];
-                                GHOTEI_T_4_4_3 += (decimal)camelHOUSYURow[string.Format("C1{0}7", j)];
+                                if ((decimal)rowHOUSYU[string.Format("C1{0}5", j)] != 0) fField[2] = true;
+                                GHOTEI_T_4_3_3 += (decimal)rowHOUSYU[string.Format("C1{0}5", j)];
+                                GHOTEI_T_4_4_3 += (decimal)rowHOUSYU[string.Format("C1{0}7", j)];
                                 break;
                             case "４ 野球選手・外交員等":
-                                if ((decimal)camelHOUSYURow[string.Format("C1{0}5", j)] != 0) fField[3] = true;
-                                GHOTEI_T_4_3_4 += (decimal)camelHOUSYURow[string.Format("C1{0}5", j)];
-                                GHOTEI_T_4_4_4 += (decimal)camelHOUSYURow[string.Format("C1{0}7", j)];
+                                if ((decimal)rowHOUSYU[string.Format("C1{0}5", j)] != 0) fField[3] = true;
+                                GHOTEI_T_4_3_4 += (decimal)rowHOUSYU[string.Format("C1{0}5", j)];
+                                GHOTEI_T_4_4_4 += (decimal)rowHOUSYU[string.Format("C1{0}7", j)];
                                 break;
                             case "５ 芸能等の出演等":
-                                if ((decimal)camelHOUSYURow[string.Format("C1{0}5", j)] != 0) fField[4] = true;
-                                GHOTEI_T_4_3_5 += (decimal)camelHOUSYURow[string.Format("C1{0}5", j)];
-                                GHOTEI_T_4_4_5 += (decimal)camelHOUSYURow[string.Format("C1{0}7", j)];
+                                if ((decimal)rowHOUSYU[string.Format("C1{0}5", j)] != 0) fField[4] = true;
+                                GHOTEI_T_4_3_5 += (decimal)rowHOUSYU[string.Format("C1{0}5", j)];
+                                GHOTEI_T_4_4_5 += (decimal)rowHOUSYU[string.Format("C1{0}7", j)];
                                 break;
                             case "６ ホステス等":
-                                if ((decimal)camelHOUSYURow[string.Format("C1{0}5", j)] != 0) fField[5] = true;
-                                GHOTEI_T_4_3_6 += (decimal)camelHOUSYURow[string.Format("C1{0}5", j)];
-                                GHOTEI_T_4_4_6 += (decimal)camelHOUSYURow[string.Format("C1{0}7", j)];
+                                if ((decimal)rowHOUSYU[string.Format("C1{0}5", j)] != 0) fField[5] = true;
+                                GHOTEI_T_4_3_6 += (decimal)rowHOUSYU[string.Format("C1{0}5", j)];
+                                GHOTEI_T_4_4_6 += (decimal)rowHOUSYU[string.Format("C1{0}7", j)];
                                 break;
                             case "７ 契約金":
-                                if ((decimal)camelHOUSYURow[string.Format("C1{0}5", j)] != 0) fField[6] = true;
-                                GHOTEI_T_4_3_7 += (decimal)camelHOUSYURow[string.Format("C1{0}5", j)];
-                                GHOTEI_T_4_4_7 += (decimal)camelHOUSYURow[string.Format("C1{0}7", j)];
+                                if ((decimal)rowHOUSYU[string.Format("C1{0}5", j)] != 0) fField[6] = true;
+                                GHOTEI_T_4_3_7 += (decimal)rowHOUSYU[string.Format("C1{0}5", j)];
+                                GHOTEI_T_4_4_7 += (decimal)rowHOUSYU[string.Format("C1{0}7", j)];
                                 break;
                             case "８ 賞金":
-                                if ((decimal)camelHOUSYURow[string.Format("C1{0}5", j)] != 0) fField[7] = true;
-                                GHOTEI_T_4_3_8 += (decimal)camelHOUSYURow[string.Format("C1{0}5", j)];
-                                GHOTEI_T_4_4_8 += (decimal)camelHOUSYURow[string.Format("C1{0}7", j)];
+                                if ((decimal)rowHOUSYU[string.Format("C1{0}5", j)] != 0) fField[7] = true;
+                                GHOTEI_T_4_3_8 += (decimal)rowHOUSYU[string.Format("C1{0}5", j)];
+                                GHOTEI_T_4_4_8 += (decimal)rowHOUSYU[string.Format("C1{0}7", j)];
                                 break;
                         }
                     }
 
                     // C104 decides whether a flagged category is counted under 4_1 or 4_2. The
                     // amounts in 4_3 and 4_4 are not split this way.
-                    if (camelHOUSYURow.C104 == 0)
+                    if (rowHOUSYU.C104 == 0)
                     {
                         if (fField[0]) GHOTEI_T_4_1_1++;
                         if (fField[1]) GHOTEI_T_4_1_2++;
@@ -211,19 +211,19 @@ namespace Hand.Fendevio.Hotei30
 
                     // This is the submitted subset. A slip is counted once if any category flag is
                     // set, so several categories on one slip still add one.
-                    if (camelHOUSYURow.C103 == 0)
+                    if (rowHOUSYU.C103 == 0)
                     {
                         // A line enters the subset sums when its label is non-empty and its amount
                         // is nonzero. Unlike the category loop above, this does not require one of
                         // the eight labels.
-                        bool hf = camelHOUSYURow.C111 != "" && camelHOUSYURow.C115 != 0,
-                             i_f = camelHOUSYURow.C121 != "" && camelHOUSYURow.C125 != 0,
-                             j_f = camelHOUSYURow.C131 != "" && camelHOUSYURow.C135 != 0,
-                             kf = camelHOUSYURow.C141 != "" && camelHOUSYURow.C145 != 0,
-                             lf = camelHOUSYURow.C151 != "" && camelHOUSYURow.C155 != 0,
-                             mf = camelHOUSYURow.C161 != "" && camelHOUSYURow.C165 != 0;
+                        bool hf = rowHOUSYU.C111 != "" && rowHOUSYU.C115 != 0,
+                             i_f = rowHOUSYU.C121 != "" && rowHOUSYU.C125 != 0,
+                             j_f = rowHOUSYU.C131 != "" && rowHOUSYU.C135 != 0,
+                             kf = rowHOUSYU.C141 != "" && rowHOUSYU.C145 != 0,
+                             lf = rowHOUSYU.C151 != "" && rowHOUSYU.C155 != 0,
+                             mf = rowHOUSYU.C161 != "" && rowHOUSYU.C165 != 0;
 
-                        if (camelHOUSYURow.C104 == 0)
+                        if (rowHOUSYU.C104 == 0)
                         {
                             for (int j = 0; j < fField.Length; j++)
                             {
@@ -249,19 +249,19 @@ namespace Hand.Fendevio.Hotei30
                         // Only the amounts of qualifying lines are added, and 4_4_10 takes the
                         // withheld tax from the same lines.
                         GHOTEI_T_4_3_10
-                            += (hf ? camelHOUSYURow.C115 : 0)
-                            + (i_f ? camelHOUSYURow.C125 : 0)
-                            + (j_f ? camelHOUSYURow.C135 : 0)
-                            + (kf ? camelHOUSYURow.C145 : 0)
-                            + (lf ? camelHOUSYURow.C155 : 0)
-                            + (mf ? camelHOUSYURow.C165 : 0);
+                            += (hf ? rowHOUSYU.C115 : 0)
+                            + (i_f ? rowHOUSYU.C125 : 0)
+                            + (j_f ? rowHOUSYU.C135 : 0)
+                            + (kf ? rowHOUSYU.C145 : 0)
+                            + (lf ? rowHOUSYU.C155 : 0)
+                            + (mf ? rowHOUSYU.C165 : 0);
                         GHOTEI_T_4_4_10
-                            += (hf ? camelHOUSYURow.C117 : 0)
-                            + (i_f ? camelHOUSYURow.C127 : 0)
-                            + (j_f ? camelHOUSYURow.C137 : 0)
-                            + (kf ? camelHOUSYURow.C147 : 0)
-                            + (lf ? camelHOUSYURow.C157 : 0)
-                            + (mf ? camelHOUSYURow.C167 : 0);
+                            += (hf ? rowHOUSYU.C117 : 0)
+                            + (i_f ? rowHOUSYU.C127 : 0)
+                            + (j_f ? rowHOUSYU.C137 : 0)
+                            + (kf ? rowHOUSYU.C147 : 0)
+                            + (lf ? rowHOUSYU.C157 : 0)
+                            + (mf ? rowHOUSYU.C167 : 0);
                     }
                 }
 
@@ -327,29 +327,29 @@ namespace Hand.Fendevio.Hotei30
 
                 for (int i = 0; i < workCount; i++)
                 {
-                    camelSIYORYRow = workRows[i] as DB.SIYORY1Row;
+                    rowSIYORY = workRows[i] as DB.SIYORY1Row;
                     // Five amount columns make up each rent slip's total.
-                    workSum = camelSIYORYRow.C25 + camelSIYORYRow.C35 + camelSIYORYRow.C45 + camelSIYORYRow.C55 + camelSIYORYRow.C65;
+                    workSum = rowSIYORY.C25 + rowSIYORY.C35 + rowSIYORY.C45 + rowSIYORY.C55 + rowSIYORY.C65;
 
                     if (workSum != 0)
                     {
                         // Payees are counted once per distinct C1, across all rows of this call.
                         // Amounts are still added for every row.
-                        if (!siyory5_1_1List.Contains(camelSIYORYRow.C1))
+                        if (!siyory5_1_1List.Contains(rowSIYORY.C1))
                         {
                             GHOTEI_T_5_1_1++;
-                            siyory5_1_1List.Add(camelSIYORYRow.C1);
+                            siyory5_1_1List.Add(rowSIYORY.C1);
                         }
                         GHOTEI_T_5_1_2 += workSum;
 
                         // The subset has its own distinct list, so a C1 can be counted in both the
                         // overall and the subset totals.
-                        if (camelSIYORYRow.C16 == 0)
+                        if (rowSIYORY.C16 == 0)
                         {
-                            if (!siyory5_1_3List.Contains(camelSIYORYRow.C1))
+                            if (!siyory5_1_3List.Contains(rowSIYORY.C1))
                             {
                                 GHOTEI_T_5_1_3++;
-                                siyory5_1_3List.Add(camelSIYORYRow.C1);
+                                siyory5_1_3List.Add(rowSIYORY.C1);
                             }
                             GHOTEI_T_5_1_4 += workSum;
                         }
@@ -357,18 +357,18 @@ namespace Hand.Fendevio.Hotei30
 
                     // C87 is added to the brokerage total for every row, even when the rent sum is
                     // zero.
-                    GHOTEI_T_7_1_2 += camelSIYORYRow.C87;
+                    GHOTEI_T_7_1_2 += rowSIYORY.C87;
 
-                    if (camelSIYORYRow.C16 == 0)
+                    if (rowSIYORY.C16 == 0)
                     {
                         // This list is shared with the purchase loop, so a C2 value already
                         // counted from a rent row is not counted again from a purchase row.
-                        if (camelSIYORYRow.C87 != 0 && !assenn7_2_2List.Contains(camelSIYORYRow.C2))
+                        if (rowSIYORY.C87 != 0 && !assenn7_2_2List.Contains(rowSIYORY.C2))
                         {
                             GHOTEI_T_7_2_2_A++;
-                            assenn7_2_2List.Add(camelSIYORYRow.C2);
+                            assenn7_2_2List.Add(rowSIYORY.C2);
                         }
-                        GHOTEI_T_7_2_2_B += camelSIYORYRow.C87;
+                        GHOTEI_T_7_2_2_B += rowSIYORY.C87;
                     }
                 }
 
@@ -386,26 +386,26 @@ namespace Hand.Fendevio.Hotei30
 
                 for (int i = 0; i < workCount; i++)
                 {
-                    camelYZRIUKRow = workRows[i] as DB.YZRIUK1Row;
+                    rowYZRIUK = workRows[i] as DB.YZRIUK1Row;
                     // Three amount columns make up each purchase slip's total.
-                    workSum = camelYZRIUKRow.C30 + camelYZRIUKRow.C50 + camelYZRIUKRow.C70;
+                    workSum = rowYZRIUK.C30 + rowYZRIUK.C50 + rowYZRIUK.C70;
 
                     if (workSum != 0)
                     {
                         // Purchase slips are counted once per distinct C1, as with rents.
-                        if (!yzriuk6_1_1List.Contains(camelYZRIUKRow.C1))
+                        if (!yzriuk6_1_1List.Contains(rowYZRIUK.C1))
                         {
                             GHOTEI_T_6_1_1++;
-                            yzriuk6_1_1List.Add(camelYZRIUKRow.C1);
+                            yzriuk6_1_1List.Add(rowYZRIUK.C1);
                         }
                         GHOTEI_T_6_1_2 += workSum;
 
-                        if (camelYZRIUKRow.C16 == 0)
+                        if (rowYZRIUK.C16 == 0)
                         {
-                            if (!yzriuk6_1_3List.Contains(camelYZRIUKRow.C1))
+                            if (!yzriuk6_1_3List.Contains(rowYZRIUK.C1))
                             {
                                 GHOTEI_T_6_1_3++;
-                                yzriuk6_1_3List.Add(camelYZRIUKRow.C1);
+                                yzriuk6_1_3List.Add(rowYZRIUK.C1);
                             }
                             GHOTEI_T_6_1_4 += workSum;
                         }
@@ -413,16 +413,16 @@ namespace Hand.Fendevio.Hotei30
 
                     // Purchase rows add C97 to the same brokerage total as C87 and the ASSENN1
                     // rows.
-                    GHOTEI_T_7_1_2 += camelYZRIUKRow.C97;
+                    GHOTEI_T_7_1_2 += rowYZRIUK.C97;
 
-                    if (camelYZRIUKRow.C16 == 0)
+                    if (rowYZRIUK.C16 == 0)
                     {
-                        if (camelYZRIUKRow.C97 != 0 && !assenn7_2_2List.Contains(camelYZRIUKRow.C2))
+                        if (rowYZRIUK.C97 != 0 && !assenn7_2_2List.Contains(rowYZRIUK.C2))
                         {
                             GHOTEI_T_7_2_2_A++;
-                            assenn7_2_2List.Add(camelYZRIUKRow.C2);
+                            assenn7_2_2List.Add(rowYZRIUK.C2);
                         }
-                        GHOTEI_T_7_2_2_B += camelYZRIUKRow.C97;
+                        GHOTEI_T_7_2_2_B += rowYZRIUK.C97;
                     }
                 }
 
@@ -440,8 +440,8 @@ namespace Hand.Fendevio.Hotei30
 
                 for (int i = 0; i < workCount; i++)
                 {
-                    camelASSENNRow = workRows[i] as DB.ASSENN1Row;
-                    workSum = camelASSENNRow.C26 + camelASSENNRow.C36;
+                    rowASSENN = workRows[i] as DB.ASSENN1Row;
+                    workSum = rowASSENN.C26 + rowASSENN.C36;
 
                     // The brokerage total takes every row. Only the subset below needs C16 == 0
                     // and a nonzero sum.
@@ -449,12 +449,12 @@ namespace Hand.Fendevio.Hotei30
 
                     // A payee is counted once per distinct C1 within the subset, and only rows
                     // with a nonzero sum qualify.
-                    if (camelASSENNRow.C16 == 0 && workSum != 0)
+                    if (rowASSENN.C16 == 0 && workSum != 0)
                     {
-                        if (!assenn7_1_3List.Contains(camelASSENNRow.C1))
+                        if (!assenn7_1_3List.Contains(rowASSENN.C1))
                         {
                             GHOTEI_T_7_1_3++;
-                            assenn7_1_3List.Add(camelASSENNRow.C1);
+                            assenn7_1_3List.Add(rowASSENN.C1);
                         }
                         GHOTEI_T_7_1_4 += workSum;
                     }

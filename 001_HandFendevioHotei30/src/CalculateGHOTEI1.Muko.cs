@@ -34,48 +34,48 @@ namespace Hand.Fendevio.Hotei30
 				workCount = workRows.Length;
 				for (int i = 0; i < workCount; i++)
 				{
-					camelKOBETU6Row = workRows[i] as DB.KOBETU6Row;
+					rowKOBETU6 = workRows[i] as DB.KOBETU6Row;
 					// The matched rows are dereferenced without a null check, so a KOBETU6 row
 					// without a partner row in any of these tables fails here and the exception is
 					// rethrown by the catch at the bottom.
-					camelKOBETU7Row = IsKobetu7Row(D, camelKOBETU6Row.VIEWIDX.ToString());
-					camelKOBETU2Row = IsKobetu2Row(D, camelKOBETU6Row.VIEWIDX.ToString());
-					camelKOBETU1Row = IsKobetu1Row(D, camelKOBETU6Row.VIEWIDX.ToString());
+					rowKOBETU7 = IsKobetu7Row(D, rowKOBETU6.VIEWIDX.ToString());
+					rowKOBETU2 = IsKobetu2Row(D, rowKOBETU6.VIEWIDX.ToString());
+					rowKOBETU1 = IsKobetu1Row(D, rowKOBETU6.VIEWIDX.ToString());
 
 					//総括表1(２) 無効　[無効]　２つ以上該当する場合がある が、１として集計する。
-					if (camelKOBETU7Row.C1200=="無　効") {
+					if (rowKOBETU7.C1200=="無　効") {
 						// The void count goes up by at most one per row however many causes apply,
 						// and only when C1206 is non-zero. The amounts below are added even when
 						// they are zero.
-						if (camelKOBETU7Row.C1206!=0) GHOTEI_T_2_1_7++;
-						GHOTEI_T_2_1_8 += camelKOBETU7Row.C1206;
-						GHOTEI_T_2_1_9 += camelKOBETU7Row.C1210;
+						if (rowKOBETU7.C1206!=0) GHOTEI_T_2_1_7++;
+						GHOTEI_T_2_1_8 += rowKOBETU7.C1206;
+						GHOTEI_T_2_1_9 += rowKOBETU7.C1210;
 					}
 					//総括表(3)(6) 無効　[無効]
 
-					switch (camelKOBETU6Row.C1051) {
+					switch (rowKOBETU6.C1051) {
 						// C1051 of 1 feeds the plain totals and 3 feeds the _A and _B adjustment
 						// totals. Any other value adds nothing except the void totals above.
 						case 1://内訳書提出有
-							switch(camelKOBETU7Row.C1302){
+							switch(rowKOBETU7.C1302){
 								case "丙欄":
 									// [(36)-無効(行５)の(丙欄)1-5 - 無効(行５)の(丙欄)1-7 - 無効(行５)の(丙欄)1-9]
-									GHOTEI_T_2_1_5 += camelKOBETU7Row.C1206 - camelKOBETU7Row.C1299;
+									GHOTEI_T_2_1_5 += rowKOBETU7.C1206 - rowKOBETU7.C1299;
 									// [(37)-無効(行５)の(丙欄)1-6 - 無効(行５)の(丙欄)1-8 - 無効(行５)の(丙欄)2-0]
-									GHOTEI_T_2_1_6 += camelKOBETU7Row.C1210 - camelKOBETU7Row.C1301;
+									GHOTEI_T_2_1_6 += rowKOBETU7.C1210 - rowKOBETU7.C1301;
 									break;
 								// For any category other than 丙欄, a row with C1206 of zero adds
 								// nothing to the count but still adds its differences to the
 								// amount totals.
 								default:
 									// １　(総括表3) 無効者の数
-									GHOTEI_T_2_1_1 += camelKOBETU7Row.C1206 == 0 ? 0 :1;
+									GHOTEI_T_2_1_1 += rowKOBETU7.C1206 == 0 ? 0 :1;
 									// ２　(総括表3) 年少者の　うち該当者の数
-									GHOTEI_T_2_1_2 += (camelKOBETU7Row.C1206 != 0 && camelKOBETU7Row.C1210 == 0) ? 1 : 0;
+									GHOTEI_T_2_1_2 += (rowKOBETU7.C1206 != 0 && rowKOBETU7.C1210 == 0) ? 1 : 0;
 									// ３　(総括表3) 年少者を除く　所得の合計額
-									GHOTEI_T_2_1_3 += camelKOBETU7Row.C1206 - camelKOBETU7Row.C1299;
+									GHOTEI_T_2_1_3 += rowKOBETU7.C1206 - rowKOBETU7.C1299;
 									// ４　(総括表3) 年少者の　所得の合計額
-									GHOTEI_T_2_1_4 += camelKOBETU7Row.C1210 - camelKOBETU7Row.C1301;
+									GHOTEI_T_2_1_4 += rowKOBETU7.C1210 - rowKOBETU7.C1301;
 									break;
 							}
 							break;
@@ -83,45 +83,45 @@ namespace Hand.Fendevio.Hotei30
 						// not on C1206 as in case 1, so a row with zero income can still be
 						// counted.
 						case 3: //補完決定　その他の場合
-							switch (camelKOBETU7Row.C1302) {
+							switch (rowKOBETU7.C1302) {
 								case "丙欄":
 									// [(41)-無効(行５)の(丙欄)8-5 - 無効(行５)の(丙欄)8-7 - 無効(行５)の(丙欄)8-9]
-									GHOTEI_T_2_1_5_A += camelKOBETU7Row.C1206 - camelKOBETU7Row.C1299;
+									GHOTEI_T_2_1_5_A += rowKOBETU7.C1206 - rowKOBETU7.C1299;
 									// [(42)-無効(行５)の(丙欄)8-6 - 無効(行５)の(丙欄)8-8 - 無効(行５)の(丙欄)9-0]
-									GHOTEI_T_2_1_6_A += camelKOBETU7Row.C1210 - camelKOBETU7Row.C1301;
+									GHOTEI_T_2_1_6_A += rowKOBETU7.C1210 - rowKOBETU7.C1301;
 									break;
 								default:
 									// ７　(「９ 補完決定等に関する調書」の該当の有無が「有」の場合)
 									// 　無効者数　補完決定
-									GHOTEI_T_2_1_1_A += camelKOBETU6Row.C1066 == 0 ? 1 :0;
+									GHOTEI_T_2_1_1_A += rowKOBETU6.C1066 == 0 ? 1 :0;
 									// ８　(「９ 補完決定等に関する調書」の該当の有無が「有」の場合
 									// 　うち年少者数　補完決定
-									GHOTEI_T_2_1_2_A += camelKOBETU7Row.C1210 == 0 ? 1 : 0;
+									GHOTEI_T_2_1_2_A += rowKOBETU7.C1210 == 0 ? 1 : 0;
 									// ９　年少者を除く 補完決定等の税額（6月1日以降決定・更正等に係る年分の合計表）		
-									GHOTEI_T_2_1_2_B += (camelKOBETU7Row.C1206 != 0 && camelKOBETU6Row.C1066 != 0 && camelKOBETU6Row.C1070==0) ? 1 : 0;
+									GHOTEI_T_2_1_2_B += (rowKOBETU7.C1206 != 0 && rowKOBETU6.C1066 != 0 && rowKOBETU6.C1070==0) ? 1 : 0;
 									// These are differences between the current and the deducted
 									// columns and can be negative, so a supplementary row can
 									// lower the total.
-									GHOTEI_T_2_1_3_A += camelKOBETU7Row.C1206 - camelKOBETU7Row.C1299;
-									GHOTEI_T_2_1_4_A += camelKOBETU7Row.C1210 - camelKOBETU7Row.C1301;
+									GHOTEI_T_2_1_3_A += rowKOBETU7.C1206 - rowKOBETU7.C1299;
+									GHOTEI_T_2_1_4_A += rowKOBETU7.C1210 - rowKOBETU7.C1301;
 									break;
 							}
 							
 							// ※　改正があって
-							if (camelKOBETU2Row.C401 == 3) {
+							if (rowKOBETU2.C401 == 3) {
 								//今年が修正後だったので、去年は修正前
 								// １０　申告のあった者
 								//補完決定のマイナス
-								GHOTEI_T_2_1_5_B += camelKOBETU6Row.C1066 - camelKOBETU1Row.C326;
+								GHOTEI_T_2_1_5_B += rowKOBETU6.C1066 - rowKOBETU1.C326;
 								// For example, C1070 of 20,000 and C327 of 35,000 add -15,000
 								// here. A negative sum is cut to zero only after the loop.
-								GHOTEI_T_2_1_6_B += camelKOBETU6Row.C1070 - camelKOBETU1Row.C327;
+								GHOTEI_T_2_1_6_B += rowKOBETU6.C1070 - rowKOBETU1.C327;
 							} else {
 								//今年は修正前だった
 								// １０　申告のあった者
 								//補完決定のマイナス
-								GHOTEI_T_2_1_3_B  += camelKOBETU6Row.C1066 - camelKOBETU1Row.C326;
-								GHOTEI_T_2_1_4_B  += camelKOBETU6Row.C1070 - camelKOBETU1Row.C327;
+								GHOTEI_T_2_1_3_B  += rowKOBETU6.C1066 - rowKOBETU1.C326;
+								GHOTEI_T_2_1_4_B  += rowKOBETU6.C1070 - rowKOBETU1.C327;
 							}
 							break;
 					}
@@ -160,21 +160,21 @@ namespace Hand.Fendevio.Hotei30
 				workCount = workRows.Length;
 				for (int i = 0; i < workCount; i++)
 				{
-					camelTAISYKRow = workRows[i] as DB.TAISYK1Row;
-					workSum = camelTAISYKRow.C131 + camelTAISYKRow.C141 + camelTAISYKRow.C151;
-					workSum2 = camelTAISYKRow.C132 + camelTAISYKRow.C142 + camelTAISYKRow.C152;
-					workSum3 = camelTAISYKRow.C31 + camelTAISYKRow.C41 + camelTAISYKRow.C51;
-					workSum4 = camelTAISYKRow.C32 + camelTAISYKRow.C42 + camelTAISYKRow.C52;
+					rowTAISYK = workRows[i] as DB.TAISYK1Row;
+					workSum = rowTAISYK.C131 + rowTAISYK.C141 + rowTAISYK.C151;
+					workSum2 = rowTAISYK.C132 + rowTAISYK.C142 + rowTAISYK.C152;
+					workSum3 = rowTAISYK.C31 + rowTAISYK.C41 + rowTAISYK.C51;
+					workSum4 = rowTAISYK.C32 + rowTAISYK.C42 + rowTAISYK.C52;
 
 					// The void columns are summed before the category check, so a void row also
 					// reaches the switch below and can be counted in both sections.
-					if (camelTAISYKRow.C123 =="無　効")
+					if (rowTAISYK.C123 =="無　効")
 					{
 						GHOTEI_T_3_1_4 += workSum == 0 ? 0 : 1;
 						GHOTEI_T_3_1_5 += workSum;
 						GHOTEI_T_3_1_6 += workSum2;
 					}
-					switch ( camelTAISYKRow.C21 ) {
+					switch ( rowTAISYK.C21 ) {
 					case 1:
 						GHOTEI_T_3_1_1 += workSum == 0 ? 0 : 1;
 						GHOTEI_T_3_1_2 += workSum;
@@ -211,7 +211,7 @@ namespace Hand.Fendevio.Hotei30
 					bool[] Jushun = new bool[8];
 					bool[] Kosetsu = new bool[8];
 					bool[] Houjin = new bool[8];
-					camelHOUSYURow = workRows[i] as DB.HOUSYU1Row;
+					rowHOUSYU = workRows[i] as DB.HOUSYU1Row;
 
 					#region 支払調書毎の集計
 					// Slots 1 to 6 map to the columns C2j0, C2j4 and C2j6. For example, j = 3
@@ -219,288 +219,288 @@ namespace Hand.Fendevio.Hotei30
 					for (int j = 1; j <= 6; j++)
 					{
 						//名称が１～８じゃなかったらやめる
-						switch (camelHOUSYURow["C2" + j + "0"].ToString())
+						switch (rowHOUSYU["C2" + j + "0"].ToString())
 						{
 							case "１ 原稿料・作曲料等":
 								//無効事由　調書
-								if (camelHOUSYURow.C207 == "無　効")
+								if (rowHOUSYU.C207 == "無　効")
 								{
 									// The casts assume these columns are held as decimal. A column
 									// of any other type throws here.
-									if ((decimal)camelHOUSYURow["C2" + j +"4"] != 0)
+									if ((decimal)rowHOUSYU["C2" + j +"4"] != 0)
 									{
 										Jushun[0] = true;
 									}
 									//金額
-									GHOTEI_T_4_3_1 += (decimal)camelHOUSYURow["C2" + j +"4"];
+									GHOTEI_T_4_3_1 += (decimal)rowHOUSYU["C2" + j +"4"];
 									//所得税額
-									GHOTEI_T_4_4_1 += (decimal)camelHOUSYURow["C2" + j +"6"];
+									GHOTEI_T_4_4_1 += (decimal)rowHOUSYU["C2" + j +"6"];
 								}
 								// The individual and corporate flags are set only when C101 is 1,
 								// so the counts below ignore rows with C101 of 3. Those counts
 								// come from MukouSyukeiSub instead.
-								if (camelHOUSYURow.C101 == 1)
+								if (rowHOUSYU.C101 == 1)
 								{
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0 && camelHOUSYURow.C272 == "個人")
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0 && rowHOUSYU.C272 == "個人")
 									{
 										Kosetsu[0] = true;
 									}
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0 && camelHOUSYURow.C272 == "法人")
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0 && rowHOUSYU.C272 == "法人")
 									{
 										Houjin[0] = true;
 									}
-									GHOTEI_T_4_3_1_A += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_1_A += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_1_A += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_1_A += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
-								if (camelHOUSYURow.C101==3)
+								if (rowHOUSYU.C101==3)
 								{
-									GHOTEI_T_4_3_1_B += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_1_B += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_1_B += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_1_B += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
 								break;
 							case "２ 弁護士・税理士等":
-								if (camelHOUSYURow.C207 == "無　効")
+								if (rowHOUSYU.C207 == "無　効")
 								{
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0)
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0)
 									{
 										Jushun[1] = true;
 									}
-									GHOTEI_T_4_3_2 += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_2 += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_2 += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_2 += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
-								if (camelHOUSYURow.C101 == 1)
+								if (rowHOUSYU.C101 == 1)
 								{
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0 && camelHOUSYURow.C272 == "個人")
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0 && rowHOUSYU.C272 == "個人")
 									{
 										Kosetsu[1] = true;
 									}
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0 && camelHOUSYURow.C272 == "法人")
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0 && rowHOUSYU.C272 == "法人")
 									{
 										Houjin[1] = true;
 									}
-									GHOTEI_T_4_3_2_A += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_2_A += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_2_A += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_2_A += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
-								if (camelHOUSYURow.C101 == 3)
+								if (rowHOUSYU.C101 == 3)
 								{
-									GHOTEI_T_4_3_2_B += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_2_B += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_2_B += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_2_B += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
 								break;
 							case "３ 社会保険診療報酬":
-								if (camelHOUSYURow.C207 == "無　効")
+								if (rowHOUSYU.C207 == "無　効")
 								{
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0)
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0)
 									{
 										Jushun[2] = true;
 									}
-									GHOTEI_T_4_3_3 += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_3 += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_3 += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_3 += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
-								if (camelHOUSYURow.C101 == 1)
+								if (rowHOUSYU.C101 == 1)
 								{
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0 && camelHOUSYURow.C272 == "個人")
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0 && rowHOUSYU.C272 == "個人")
 									{
 										Kosetsu[2] = true;
 									}
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0 && camelHOUSYURow.C272 == "法人")
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0 && rowHOUSYU.C272 == "法人")
 									{
 										Houjin[2] = true;
 									}
-									GHOTEI_T_4_3_3_A += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_3_A += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_3_A += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_3_A += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
-								if (camelHOUSYURow.C101 == 3)
+								if (rowHOUSYU.C101 == 3)
 								{
-									GHOTEI_T_4_3_3_B += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_3_B += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_3_B += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_3_B += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
 								break;
 							case "４ 野球選手・外交員等":
-								if (camelHOUSYURow.C207 == "無　効")
+								if (rowHOUSYU.C207 == "無　効")
 								{
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0)
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0)
 									{
 										Jushun[3] = true;
 									}
-									GHOTEI_T_4_3_4 += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_4 += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_4 += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_4 += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
-								if (camelHOUSYURow.C101 == 1)
+								if (rowHOUSYU.C101 == 1)
 								{
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0 && camelHOUSYURow.C272 == "個人")
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0 && rowHOUSYU.C272 == "個人")
 									{
 										Kosetsu[3] = true;
 									}
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0 && camelHOUSYURow.C272 == "法人")
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0 && rowHOUSYU.C272 == "法人")
 									{
 										Houjin[3] = true;
 									}
-									GHOTEI_T_4_3_4_A += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_4_A += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_4_A += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_4_A += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
-								if (camelHOUSYURow.C101 == 3)
+								if (rowHOUSYU.C101 == 3)
 								{
-									GHOTEI_T_4_3_4_B += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_4_B += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_4_B += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_4_B += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
 								break;
 							case "５ 芸能等の出演等":
-								if (camelHOUSYURow.C207 == "無　効")
+								if (rowHOUSYU.C207 == "無　効")
 								{
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0)
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0)
 									{
 										Jushun[4] = true;
 									}
-									GHOTEI_T_4_3_5 += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_5 += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_5 += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_5 += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
-								if (camelHOUSYURow.C101 == 1)
+								if (rowHOUSYU.C101 == 1)
 								{
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0 && camelHOUSYURow.C272 == "個人")
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0 && rowHOUSYU.C272 == "個人")
 									{
 										Kosetsu[4] = true;
 									}
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0 && camelHOUSYURow.C272 == "法人")
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0 && rowHOUSYU.C272 == "法人")
 									{
 										Houjin[4] = true;
 									}
-									GHOTEI_T_4_3_5_A += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_5_A += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_5_A += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_5_A += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
-								if (camelHOUSYURow.C101 == 3)
+								if (rowHOUSYU.C101 == 3)
 								{
-									GHOTEI_T_4_3_5_B += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_5_B += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_5_B += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_5_B += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
 								break;
 							case "６ ホステス等":
-								if (camelHOUSYURow.C207 == "無　効")
+								if (rowHOUSYU.C207 == "無　効")
 								{
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0)
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0)
 									{
 										Jushun[5] = true;
 									}
-									GHOTEI_T_4_3_6 += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_6 += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_6 += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_6 += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
-								if (camelHOUSYURow.C101 == 1)
+								if (rowHOUSYU.C101 == 1)
 								{
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0 && camelHOUSYURow.C272 == "個人")
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0 && rowHOUSYU.C272 == "個人")
 									{
 										Kosetsu[5] = true;
 									}
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0 && camelHOUSYURow.C272 == "法人")
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0 && rowHOUSYU.C272 == "法人")
 									{
 										Houjin[5] = true;
 									}
-									GHOTEI_T_4_3_6_A += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_6_A += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_6_A += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_6_A += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
-								if (camelHOUSYURow.C101 == 3)
+								if (rowHOUSYU.C101 == 3)
 								{
-									GHOTEI_T_4_3_6_B += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_6_B += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_6_B += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_6_B += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
 								break;
 							case "７ 契約金":
-								if (camelHOUSYURow.C207 == "無　効")
+								if (rowHOUSYU.C207 == "無　効")
 								{
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0)
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0)
 									{
 										Jushun[6] = true;
 									}
-									GHOTEI_T_4_3_7 += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_7 += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_7 += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_7 += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
-								if (camelHOUSYURow.C101 == 1)
+								if (rowHOUSYU.C101 == 1)
 								{
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0 && camelHOUSYURow.C272 == "個人")
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0 && rowHOUSYU.C272 == "個人")
 									{
 										Kosetsu[6] = true;
 									}
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0 && camelHOUSYURow.C272 == "法人")
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0 && rowHOUSYU.C272 == "法人")
 									{
 										Houjin[6] = true;
 									}
-									GHOTEI_T_4_3_7_A += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_7_A += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_7_A += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_7_A += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
-								if (camelHOUSYURow.C101 == 3)
+								if (rowHOUSYU.C101 == 3)
 								{
-									GHOTEI_T_4_3_7_B += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_7_B += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_7_B += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_7_B += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
 								break;
 							case "８ 賞金":
-								if (camelHOUSYURow.C207 == "無　効")
+								if (rowHOUSYU.C207 == "無　効")
 								{
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0)
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0)
 									{
 										Jushun[7] = true;
 									}
-									GHOTEI_T_4_3_8 += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_8 += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_8 += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_8 += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
-								if (camelHOUSYURow.C101 == 1)
+								if (rowHOUSYU.C101 == 1)
 								{
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0 && camelHOUSYURow.C272 == "個人")
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0 && rowHOUSYU.C272 == "個人")
 									{
 										Kosetsu[7] = true;
 									}
-									if ((decimal)camelHOUSYURow["C2" + j + "4"] != 0 && camelHOUSYURow.C272 == "法人")
+									if ((decimal)rowHOUSYU["C2" + j + "4"] != 0 && rowHOUSYU.C272 == "法人")
 									{
 										Houjin[7] = true;
 									}
-									GHOTEI_T_4_3_8_A += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_8_A += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_8_A += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_8_A += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
-								else if (camelHOUSYURow.C101 == 3)
+								else if (rowHOUSYU.C101 == 3)
 								{
-									GHOTEI_T_4_3_8_B += (decimal)camelHOUSYURow["C2" + j + "4"];
-									GHOTEI_T_4_4_8_B += (decimal)camelHOUSYURow["C2" + j + "6"];
+									GHOTEI_T_4_3_8_B += (decimal)rowHOUSYU["C2" + j + "4"];
+									GHOTEI_T_4_4_8_B += (decimal)rowHOUSYU["C2" + j + "6"];
 								}
 								break;
 						}//スイッチ
 						//この調書は
 						//補完の時考慮
-						if (camelHOUSYURow.C101 == 3)
+						if (rowHOUSYU.C101 == 3)
 						{
 							// Names that do not exactly match one of the eight labels, including a
 							// changed spacing, are skipped without error in both switches.
-							switch (camelHOUSYURow["C1" + j + "1"].ToString())
+							switch (rowHOUSYU["C1" + j + "1"].ToString())
 							{
 								case "１ 原稿料・作曲料等":
-									GHOTEI_T_4_3_1_C += (decimal)camelHOUSYURow["C1" + j + "5"];
-									GHOTEI_T_4_4_1_C += (decimal)camelHOUSYURow["C1" + j + "7"];
+									GHOTEI_T_4_3_1_C += (decimal)rowHOUSYU["C1" + j + "5"];
+									GHOTEI_T_4_4_1_C += (decimal)rowHOUSYU["C1" + j + "7"];
 									break;
 								case "２ 弁護士・税理士等":
-									GHOTEI_T_4_3_2_C += (decimal)camelHOUSYURow["C1" + j + "5"];
-									GHOTEI_T_4_4_2_C += (decimal)camelHOUSYURow["C1" + j + "7"];
+									GHOTEI_T_4_3_2_C += (decimal)rowHOUSYU["C1" + j + "5"];
+									GHOTEI_T_4_4_2_C += (decimal)rowHOUSYU["C1" + j + "7"];
 									break;
 								case "３ 社会保険診療報酬":
-									GHOTEI_T_4_3_3_C += (decimal)camelHOUSYURow["C1" + j + "5"];
-									GHOTEI_T_4_4_3_C += (decimal)camelHOUSYURow["C1" + j + "7"];
+									GHOTEI_T_4_3_3_C += (decimal)rowHOUSYU["C1" + j + "5"];
+									GHOTEI_T_4_4_3_C += (decimal)rowHOUSYU["C1" + j + "7"];
 									break;
 								case "４ 野球選手・外交員等":
-									GHOTEI_T_4_3_4_C += (decimal)camelHOUSYURow["C1" + j + "5"];
-									GHOTEI_T_4_4_4_C += (decimal)camelHOUSYURow["C1" + j + "7"];
+									GHOTEI_T_4_3_4_C += (decimal)rowHOUSYU["C1" + j + "5"];
+									GHOTEI_T_4_4_4_C += (decimal)rowHOUSYU["C1" + j + "7"];
 									break;
 								case "５ 芸能等の出演等":
-									GHOTEI_T_4_3_5_C += (decimal)camelHOUSYURow["C1" + j + "5"];
-									GHOTEI_T_4_4_5_C += (decimal)camelHOUSYURow["C1" + j + "7"];
+									GHOTEI_T_4_3_5_C += (decimal)rowHOUSYU["C1" + j + "5"];
+									GHOTEI_T_4_4_5_C += (decimal)rowHOUSYU["C1" + j + "7"];
 									break;
 								case "６ ホステス等":
-									GHOTEI_T_4_3_6_C += (decimal)camelHOUSYURow["C1" + j + "5"];
-									GHOTEI_T_4_4_6_C += (decimal)camelHOUSYURow["C1" + j + "7"];
+									GHOTEI_T_4_3_6_C += (decimal)rowHOUSYU["C1" + j + "5"];
+									GHOTEI_T_4_4_6_C += (decimal)rowHOUSYU["C1" + j + "7"];
 									break;
 								case "７ 契約金":
-									GHOTEI_T_4_3_7_C += (decimal)camelHOUSYURow["C1" + j + "5"];
-									GHOTEI_T_4_4_7_C += (decimal)camelHOUSYURow["C1" + j + "7"];
+									GHOTEI_T_4_3_7_C += (decimal)rowHOUSYU["C1" + j + "5"];
+									GHOTEI_T_4_4_7_C += (decimal)rowHOUSYU["C1" + j + "7"];
 									break;
 								case "８ 賞金":
-									GHOTEI_T_4_3_8_C += (decimal)camelHOUSYURow["C1" + j + "5"];
-									GHOTEI_T_4_4_8_C += (decimal)camelHOUSYURow["C1" + j + "7"];
+									GHOTEI_T_4_3_8_C += (decimal)rowHOUSYU["C1" + j + "5"];
+									GHOTEI_T_4_4_8_C += (decimal)rowHOUSYU["C1" + j + "7"];
 									break;
 							}
 						}
@@ -508,24 +508,24 @@ namespace Hand.Fendevio.Hotei30
 					#endregion
 					#region 支払調書全体の集計
 					//(1)
-					if (camelHOUSYURow.C101 == 3)
+					if (rowHOUSYU.C101 == 3)
 					{
-						GHOTEI_T_4_1_1_A += MukouSyukeiSub(D, "１ 原稿料・作曲料等",camelHOUSYURow, true);
-						GHOTEI_T_4_2_1_A += MukouSyukeiSub(D, "１ 原稿料・作曲料等",camelHOUSYURow, false);
-						GHOTEI_T_4_1_2_A += MukouSyukeiSub(D, "２ 弁護士・税理士等",camelHOUSYURow, true);
-						GHOTEI_T_4_2_2_A += MukouSyukeiSub(D, "２ 弁護士・税理士等",camelHOUSYURow, false);
-						GHOTEI_T_4_1_3_A += MukouSyukeiSub(D, "３ 社会保険診療報酬",camelHOUSYURow, true);
-						GHOTEI_T_4_2_3_A += MukouSyukeiSub(D, "３ 社会保険診療報酬",camelHOUSYURow, false);
-						GHOTEI_T_4_1_4_A += MukouSyukeiSub(D, "４ 野球選手・外交員等",camelHOUSYURow, true);
-						GHOTEI_T_4_2_4_A += MukouSyukeiSub(D, "４ 野球選手・外交員等",camelHOUSYURow, false);
-						GHOTEI_T_4_1_5_A += MukouSyukeiSub(D, "５ 芸能等の出演等",camelHOUSYURow, true);
-						GHOTEI_T_4_2_5_A += MukouSyukeiSub(D, "５ 芸能等の出演等",camelHOUSYURow, false);
-						GHOTEI_T_4_1_6_A += MukouSyukeiSub(D, "６ ホステス等",camelHOUSYURow, true);
-						GHOTEI_T_4_2_6_A += MukouSyukeiSub(D, "６ ホステス等",camelHOUSYURow, false);
-						GHOTEI_T_4_1_7_A += MukouSyukeiSub(D, "７ 契約金",camelHOUSYURow, true);
-						GHOTEI_T_4_2_7_A += MukouSyukeiSub(D, "７ 契約金",camelHOUSYURow, false);
-						GHOTEI_T_4_1_8_A += MukouSyukeiSub(D, "８ 賞金",camelHOUSYURow, true);
-						GHOTEI_T_4_2_8_A += MukouSyukeiSub(D, "８ 賞金",camelHOUSYURow, false);
+						GHOTEI_T_4_1_1_A += MukouSyukeiSub(D, "１ 原稿料・作曲料等",rowHOUSYU, true);
+						GHOTEI_T_4_2_1_A += MukouSyukeiSub(D, "１ 原稿料・作曲料等",rowHOUSYU, false);
+						GHOTEI_T_4_1_2_A += MukouSyukeiSub(D, "２ 弁護士・税理士等",rowHOUSYU, true);
+						GHOTEI_T_4_2_2_A += MukouSyukeiSub(D, "２ 弁護士・税理士等",rowHOUSYU, false);
+						GHOTEI_T_4_1_3_A += MukouSyukeiSub(D, "３ 社会保険診療報酬",rowHOUSYU, true);
+						GHOTEI_T_4_2_3_A += MukouSyukeiSub(D, "３ 社会保険診療報酬",rowHOUSYU, false);
+						GHOTEI_T_4_1_4_A += MukouSyukeiSub(D, "４ 野球選手・外交員等",rowHOUSYU, true);
+						GHOTEI_T_4_2_4_A += MukouSyukeiSub(D, "４ 野球選手・外交員等",rowHOUSYU, false);
+						GHOTEI_T_4_1_5_A += MukouSyukeiSub(D, "５ 芸能等の出演等",rowHOUSYU, true);
+						GHOTEI_T_4_2_5_A += MukouSyukeiSub(D, "５ 芸能等の出演等",rowHOUSYU, false);
+						GHOTEI_T_4_1_6_A += MukouSyukeiSub(D, "６ ホステス等",rowHOUSYU, true);
+						GHOTEI_T_4_2_6_A += MukouSyukeiSub(D, "６ ホステス等",rowHOUSYU, false);
+						GHOTEI_T_4_1_7_A += MukouSyukeiSub(D, "７ 契約金",rowHOUSYU, true);
+						GHOTEI_T_4_2_7_A += MukouSyukeiSub(D, "７ 契約金",rowHOUSYU, false);
+						GHOTEI_T_4_1_8_A += MukouSyukeiSub(D, "８ 賞金",rowHOUSYU, true);
+						GHOTEI_T_4_2_8_A += MukouSyukeiSub(D, "８ 賞金",rowHOUSYU, false);
 					}
 					#endregion
 
@@ -548,13 +548,13 @@ namespace Hand.Fendevio.Hotei30
 					if (Houjin[7]) GHOTEI_T_4_2_8++;
 
 					//(12)確認：{③無効金額の入った行ごとに判定}
-					bool haveKosu1 = camelHOUSYURow.C210!="" && camelHOUSYURow.C214 != 0 && camelHOUSYURow.C207=="無　効";
-					bool haveKosu2 = camelHOUSYURow.C220!="" && camelHOUSYURow.C224 != 0 && camelHOUSYURow.C207=="無　効";
-					bool haveKosu3 = camelHOUSYURow.C230!="" && camelHOUSYURow.C234 != 0 && camelHOUSYURow.C207=="無　効";
-					bool haveKosu4 = camelHOUSYURow.C240!="" && camelHOUSYURow.C244 != 0 && camelHOUSYURow.C207=="無　効";
-					bool haveKosu5 = camelHOUSYURow.C250!="" && camelHOUSYURow.C254 != 0 && camelHOUSYURow.C207=="無　効";
-					bool haveKosu6 = camelHOUSYURow.C260!="" && camelHOUSYURow.C264 != 0 && camelHOUSYURow.C207=="無　効";
-					if (camelHOUSYURow.C272 == "個人") {
+					bool haveKosu1 = rowHOUSYU.C210!="" && rowHOUSYU.C214 != 0 && rowHOUSYU.C207=="無　効";
+					bool haveKosu2 = rowHOUSYU.C220!="" && rowHOUSYU.C224 != 0 && rowHOUSYU.C207=="無　効";
+					bool haveKosu3 = rowHOUSYU.C230!="" && rowHOUSYU.C234 != 0 && rowHOUSYU.C207=="無　効";
+					bool haveKosu4 = rowHOUSYU.C240!="" && rowHOUSYU.C244 != 0 && rowHOUSYU.C207=="無　効";
+					bool haveKosu5 = rowHOUSYU.C250!="" && rowHOUSYU.C254 != 0 && rowHOUSYU.C207=="無　効";
+					bool haveKosu6 = rowHOUSYU.C260!="" && rowHOUSYU.C264 != 0 && rowHOUSYU.C207=="無　効";
+					if (rowHOUSYU.C272 == "個人") {
 						// The loop stops at the first flag, so a row adds at most one to the
 						// individual or corporate void count, however many categories it covers.
 						for (int k = 0; k < Jushun.Length; k++) {
@@ -563,7 +563,7 @@ namespace Hand.Fendevio.Hotei30
 								break;
 							}
 						}
-					} else if (camelHOUSYURow.C272 == "法人") {
+					} else if (rowHOUSYU.C272 == "法人") {
 						for (int k = 0; k < Jushun.Length; k++) {
 							if (Jushun[k]) {
 								GHOTEI_T_4_2_10++;
@@ -571,18 +571,18 @@ namespace Hand.Fendevio.Hotei30
 							}
 						}
 					}
-					GHOTEI_T_4_3_10 += (haveKosu1 ? (camelHOUSYURow.C214) : 0) + 
-						(haveKosu2 ? (camelHOUSYURow.C224) : 0) +
-						(haveKosu3 ? (camelHOUSYURow.C234) : 0) +
-						(haveKosu4 ? (camelHOUSYURow.C244) : 0) +
-						(haveKosu5 ? (camelHOUSYURow.C254) : 0) +
-						(haveKosu6 ? (camelHOUSYURow.C264) : 0) ;
-					GHOTEI_T_4_4_10 += (haveKosu1 ? (camelHOUSYURow.C216) : 0) +
-						(haveKosu2 ? (camelHOUSYURow.C226) : 0) +
-						(haveKosu3 ? (camelHOUSYURow.C236) : 0) +
-						(haveKosu4 ? (camelHOUSYURow.C246) : 0) +
-						(haveKosu5 ? (camelHOUSYURow.C256) : 0) +
-						(haveKosu6 ? (camelHOUSYURow.C266) : 0);
+					GHOTEI_T_4_3_10 += (haveKosu1 ? (rowHOUSYU.C214) : 0) + 
+						(haveKosu2 ? (rowHOUSYU.C224) : 0) +
+						(haveKosu3 ? (rowHOUSYU.C234) : 0) +
+						(haveKosu4 ? (rowHOUSYU.C244) : 0) +
+						(haveKosu5 ? (rowHOUSYU.C254) : 0) +
+						(haveKosu6 ? (rowHOUSYU.C264) : 0) ;
+					GHOTEI_T_4_4_10 += (haveKosu1 ? (rowHOUSYU.C216) : 0) +
+						(haveKosu2 ? (rowHOUSYU.C226) : 0) +
+						(haveKosu3 ? (rowHOUSYU.C236) : 0) +
+						(haveKosu4 ? (rowHOUSYU.C246) : 0) +
+						(haveKosu5 ? (rowHOUSYU.C256) : 0) +
+						(haveKosu6 ? (rowHOUSYU.C266) : 0);
 				}//ループ
 
 				#region 支払調書全体の集計
@@ -646,27 +646,27 @@ namespace Hand.Fendevio.Hotei30
 				workCount = workRows.Length;
 				for (int i = 0; i < workCount; i++)
 				{
-					camelSIYORYRow = workRows[i] as DB.SIYORY1Row;
-					workSum = camelSIYORYRow.C125 + camelSIYORYRow.C135 + camelSIYORYRow.C145 + camelSIYORYRow.C155 + camelSIYORYRow.C165;
-					workSum2 = camelSIYORYRow.C25 + camelSIYORYRow.C35 + camelSIYORYRow.C45 + camelSIYORYRow.C55 + camelSIYORYRow.C65;
+					rowSIYORY = workRows[i] as DB.SIYORY1Row;
+					workSum = rowSIYORY.C125 + rowSIYORY.C135 + rowSIYORY.C145 + rowSIYORY.C155 + rowSIYORY.C165;
+					workSum2 = rowSIYORY.C25 + rowSIYORY.C35 + rowSIYORY.C45 + rowSIYORY.C55 + rowSIYORY.C65;
 					//申告
-					if (camelSIYORYRow.C119=="無　効") {
+					if (rowSIYORY.C119=="無　効") {
 						GHOTEI_T_5_1_4 += workSum;
 						// Void amounts from this sheet and from YZRIUK1 both go into
 						// GHOTEI_T_7_2_2_B, which is shown in the text of GHOTEI_T_37_2_2 at the
 						// end.
-						GHOTEI_T_7_2_2_B += camelSIYORYRow.C187;
+						GHOTEI_T_7_2_2_B += rowSIYORY.C187;
 					}
-					switch(camelSIYORYRow.C17){
+					switch(rowSIYORY.C17){
 						case 1:
 							GHOTEI_T_5_1_2 += workSum;
 							// C187 also adds to the 7_1_2 totals that are written out in the
 							// death-claim section, so those sections must run after this one.
-							GHOTEI_T_7_1_2 += camelSIYORYRow.C187;
+							GHOTEI_T_7_1_2 += rowSIYORY.C187;
 							break;
 						case 3:
 							GHOTEI_T_5_1_2_A += workSum - workSum2;
-							GHOTEI_T_7_1_2_A += camelSIYORYRow.C187 - camelSIYORYRow.C87;
+							GHOTEI_T_7_1_2_A += rowSIYORY.C187 - rowSIYORY.C87;
 							break;
 						default:
 							break;
@@ -684,18 +684,18 @@ namespace Hand.Fendevio.Hotei30
 				workCount = workRows.Length;
 				for (int i = 0; i < workCount; i++)
 				{
-					camelYZRIUKRow = workRows[i] as DB.YZRIUK1Row;
-					workSum = camelYZRIUKRow.C130 + camelYZRIUKRow.C150 + camelYZRIUKRow.C170;
-					workSum2 = camelYZRIUKRow.C30 + camelYZRIUKRow.C50 + camelYZRIUKRow.C70;
+					rowYZRIUK = workRows[i] as DB.YZRIUK1Row;
+					workSum = rowYZRIUK.C130 + rowYZRIUK.C150 + rowYZRIUK.C170;
+					workSum2 = rowYZRIUK.C30 + rowYZRIUK.C50 + rowYZRIUK.C70;
 					//申告
-					if (camelYZRIUKRow.C119=="無　効") {
+					if (rowYZRIUK.C119=="無　効") {
 						GHOTEI_T_6_1_4 += workSum;
-						GHOTEI_T_7_2_2_B += camelYZRIUKRow.C197;
+						GHOTEI_T_7_2_2_B += rowYZRIUK.C197;
 					}
-					switch(camelYZRIUKRow.C17){
+					switch(rowYZRIUK.C17){
 						case 1:
 							GHOTEI_T_6_1_2 += workSum;
-							GHOTEI_T_7_1_2 += camelYZRIUKRow.C197;
+							GHOTEI_T_7_1_2 += rowYZRIUK.C197;
 							break;
 						case 3:
 							//本来のこのフォームの集計
@@ -703,7 +703,7 @@ namespace Hand.Fendevio.Hotei30
 							GHOTEI_T_6_1_2_A += workSum - workSum2;
 							// Same pattern as SIYORY1: case 3 adds the current value minus the
 							// earlier one. Here the columns are C197 and C97.
-							GHOTEI_T_7_1_2_A += camelYZRIUKRow.C197 - camelYZRIUKRow.C97;
+							GHOTEI_T_7_1_2_A += rowYZRIUK.C197 - rowYZRIUK.C97;
 							break;
 						default:
 							break;
@@ -721,14 +721,14 @@ namespace Hand.Fendevio.Hotei30
 				workCount = workRows.Length;
 				for (int i = 0; i < workCount; i++)
 				{
-					camelASSENNRow = workRows[i] as DB.ASSENN1Row;
-					workSum = camelASSENNRow.C126 + camelASSENNRow.C136;
-					workSum2 = camelASSENNRow.C26 + camelASSENNRow.C36;
+					rowASSENN = workRows[i] as DB.ASSENN1Row;
+					workSum = rowASSENN.C126 + rowASSENN.C136;
+					workSum2 = rowASSENN.C26 + rowASSENN.C36;
 					//申告
-					if (camelASSENNRow.C119=="無　効") {
+					if (rowASSENN.C119=="無　効") {
 						GHOTEI_T_7_1_4 += workSum;
 					}
-					switch(camelASSENNRow.C17){
+					switch(rowASSENN.C17){
 						case 1:
 							// These add to 7_1_2 and 7_1_2_A, which already hold values from
 							// SIYORY1 and YZRIUK1, so GHOTEI_T_37_1_2 combines all three sheets.

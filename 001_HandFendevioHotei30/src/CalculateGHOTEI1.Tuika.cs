@@ -35,41 +35,41 @@ namespace Hand.Fendevio.Hotei30
                 workCount = workRows.Length;
                 for (int RowCounter = 0; RowCounter < workCount; RowCounter++)
                 {
-                    camelKOBETU6Row = workRows[RowCounter] as DB.KOBETU6Row;
-                    camelKOBETU7Row = IsKobetu7Row(D, camelKOBETU6Row.VIEWIDX.ToString());
+                    rowKOBETU6 = workRows[RowCounter] as DB.KOBETU6Row;
+                    rowKOBETU7 = IsKobetu7Row(D, rowKOBETU6.VIEWIDX.ToString());
 
                     // 課税売上割合・棚卸資産の調整額の明細書は]の法令\第189条(消費税法第30条第２項から第４項まで)第６号の適用を受ける場合は明細書を提出する必要はありません。
-                    if ((byte)camelKOBETU6Row.GetParentRow("R_KOBETU2_1")["C401"] != 3)
+                    if ((byte)rowKOBETU6.GetParentRow("R_KOBETU2_1")["C401"] != 3)
                     {
                         // 課税売上割合・棚卸資産の調整額の明細書
                         //    全ての項目を入力済みか
-                        if (camelKOBETU7Row.C1206 == 0) { GHOTEI_T_2_1_1++; }
+                        if (rowKOBETU7.C1206 == 0) { GHOTEI_T_2_1_1++; }
                         //    法令\第189条(消費税法第30条第２項)を適用して有るか
-                        if (camelKOBETU6Row.C1070 == 0) { GHOTEI_T_2_1_2++; }
+                        if (rowKOBETU6.C1070 == 0) { GHOTEI_T_2_1_2++; }
                         //    　法令\第189条(消費税法第30条第２項)を適用して有るか　かつ　法令\第189条第５項の適用をこの明細書にて計算しているか
-                        if (camelKOBETU6Row.C1070 == 0 && camelKOBETU6Row.C1066 != 0 && camelKOBETU7Row.C1206 != 0 && camelKOBETU7Row.C1210 == 0) { GHOTEI_T_2_1_2_A++; }
+                        if (rowKOBETU6.C1070 == 0 && rowKOBETU6.C1066 != 0 && rowKOBETU7.C1206 != 0 && rowKOBETU7.C1210 == 0) { GHOTEI_T_2_1_2_A++; }
                         //    課税売上割合（丙欄）の計算
-                        GHOTEI_T_2_1_3 += (decimal)camelKOBETU6Row.C1066 - (decimal)camelKOBETU6Row.GetParentRow("R_KOBETU1_1")["C326"];
+                        GHOTEI_T_2_1_3 += (decimal)rowKOBETU6.C1066 - (decimal)rowKOBETU6.GetParentRow("R_KOBETU1_1")["C326"];
                         //    課税売上割合（丁欄）の計算
-                        GHOTEI_T_2_1_4 += (decimal)camelKOBETU6Row.C1070 - (decimal)camelKOBETU6Row.GetParentRow("R_KOBETU1_1")["C327"];
+                        GHOTEI_T_2_1_4 += (decimal)rowKOBETU6.C1070 - (decimal)rowKOBETU6.GetParentRow("R_KOBETU1_1")["C327"];
                     }
                     // 課税売上割合・棚卸資産の調整額の明細書
-                    if ((byte)camelKOBETU6Row.GetParentRow("R_KOBETU2_1")["C401"] == 3)
+                    if ((byte)rowKOBETU6.GetParentRow("R_KOBETU2_1")["C401"] == 3)
                     {
-                        GHOTEI_T_2_1_5 += (decimal)camelKOBETU6Row.C1066 - (decimal)camelKOBETU6Row.GetParentRow("R_KOBETU1_1")["C326"];
-                        GHOTEI_T_2_1_6 += (decimal)camelKOBETU6Row.C1070 - (decimal)camelKOBETU6Row.GetParentRow("R_KOBETU1_1")["C327"];
+                        GHOTEI_T_2_1_5 += (decimal)rowKOBETU6.C1066 - (decimal)rowKOBETU6.GetParentRow("R_KOBETU1_1")["C326"];
+                        GHOTEI_T_2_1_6 += (decimal)rowKOBETU6.C1070 - (decimal)rowKOBETU6.GetParentRow("R_KOBETU1_1")["C327"];
                     }
                     // 課税売上割合の計算
-                    if (camelKOBETU6Row.C1062 == 0 && camelKOBETU6Row.C1066 != 0) { GHOTEI_T_2_1_7++; }
+                    if (rowKOBETU6.C1062 == 0 && rowKOBETU6.C1066 != 0) { GHOTEI_T_2_1_7++; }
                     // 課税売上割合の計算：課税売上割合が０の人がいてよいか
-                    if (camelKOBETU6Row.C1062 == 0) { GHOTEI_T_2_1_8 += camelKOBETU6Row.C1066; }
+                    if (rowKOBETU6.C1062 == 0) { GHOTEI_T_2_1_8 += rowKOBETU6.C1066; }
                     // 課税売上割合が０の人の非課税売上高を算出し、丁欄の計算を行わないようにする
-                    if (camelKOBETU6Row.C1062 == 0) { GHOTEI_T_2_1_9 += camelKOBETU6Row.C1070; }
+                    if (rowKOBETU6.C1062 == 0) { GHOTEI_T_2_1_9 += rowKOBETU6.C1070; }
                     //    課税売上割合（丙欄、丁欄）の計算
-                    GHOTEI_T_2_1_5_A += (camelKOBETU7Row.C1302== "丙欄" ? (camelKOBETU7Row.C1206 - camelKOBETU7Row.C1299) : 0);
-                    GHOTEI_T_2_1_6_A += (camelKOBETU7Row.C1302== "丙欄" ? (camelKOBETU7Row.C1210 - camelKOBETU7Row.C1301) : 0);
-                    GHOTEI_T_2_1_3_A += (camelKOBETU7Row.C1302!= "丙欄" ? (camelKOBETU7Row.C1206 - camelKOBETU7Row.C1299) : 0);
-                    GHOTEI_T_2_1_4_A += (camelKOBETU7Row.C1302!= "丙欄" ? (camelKOBETU7Row.C1210 - camelKOBETU7Row.C1301) : 0);
+                    GHOTEI_T_2_1_5_A += (rowKOBETU7.C1302== "丙欄" ? (rowKOBETU7.C1206 - rowKOBETU7.C1299) : 0);
+                    GHOTEI_T_2_1_6_A += (rowKOBETU7.C1302== "丙欄" ? (rowKOBETU7.C1210 - rowKOBETU7.C1301) : 0);
+                    GHOTEI_T_2_1_3_A += (rowKOBETU7.C1302!= "丙欄" ? (rowKOBETU7.C1206 - rowKOBETU7.C1299) : 0);
+                    GHOTEI_T_2_1_4_A += (rowKOBETU7.C1302!= "丙欄" ? (rowKOBETU7.C1210 - rowKOBETU7.C1301) : 0);
 
                 }
                 //  マイナス値を０に置き換える
@@ -98,13 +98,13 @@ namespace Hand.Fendevio.Hotei30
                 workCount = workRows.Length;
                 for (int RowCounter = 0; RowCounter < workCount; RowCounter++)
                 {
-                    camelTAISYKRow = workRows[RowCounter] as DB.TAISYK1Row;
+                    rowTAISYK = workRows[RowCounter] as DB.TAISYK1Row;
                     // The first pair of sums and the second pair of sums are taken from matching
                     // column groups, C3x/C4x/C5x and C13x/C14x/C15x.
-                    workSum = camelTAISYKRow.C31 + camelTAISYKRow.C41 + camelTAISYKRow.C51;
-                    workSum2 = camelTAISYKRow.C32 + camelTAISYKRow.C42 + camelTAISYKRow.C52;
-                    workSum3 = camelTAISYKRow.C131 + camelTAISYKRow.C141 + camelTAISYKRow.C151;
-                    workSum4 = camelTAISYKRow.C132 + camelTAISYKRow.C142 + camelTAISYKRow.C152;
+                    workSum = rowTAISYK.C31 + rowTAISYK.C41 + rowTAISYK.C51;
+                    workSum2 = rowTAISYK.C32 + rowTAISYK.C42 + rowTAISYK.C52;
+                    workSum3 = rowTAISYK.C131 + rowTAISYK.C141 + rowTAISYK.C151;
+                    workSum4 = rowTAISYK.C132 + rowTAISYK.C142 + rowTAISYK.C152;
 
                     // A row counts when the sum of C131, C141 and C151 is zero. Lines 100 and 101
                     // add the difference between the first-group sums and the second-group sums.
@@ -113,9 +113,9 @@ namespace Hand.Fendevio.Hotei30
                     GHOTEI_T_3_1_3 += (workSum2 - workSum4);
                     // Rows with C20 = 0 are counted only when their first sum is non-zero, but
                     // lines 103 and 104 add their sums either way.
-                    GHOTEI_T_3_1_4 += (camelTAISYKRow.C20 == 0 && workSum != 0 ? 1 : 0);
-                    GHOTEI_T_3_1_5 += (camelTAISYKRow.C20 == 0 ? workSum : 0);
-                    GHOTEI_T_3_1_6 += (camelTAISYKRow.C20 == 0 ? workSum2 : 0);
+                    GHOTEI_T_3_1_4 += (rowTAISYK.C20 == 0 && workSum != 0 ? 1 : 0);
+                    GHOTEI_T_3_1_5 += (rowTAISYK.C20 == 0 ? workSum : 0);
+                    GHOTEI_T_3_1_6 += (rowTAISYK.C20 == 0 ? workSum2 : 0);
                 }
                 // 計算結果をDataManagerにセットする
                 D["GHOTEI_T_" + DataCounterFlg_ + "3_1_1"].C = GHOTEI_T_3_1_1;
@@ -134,129 +134,129 @@ namespace Hand.Fendevio.Hotei30
                     // in the order of the eight categories, and a slot is set only when that
                     // category's amount in some slot is non-zero.
                     bool[] By = new bool[8];
-                    camelHOUSYURow = workRows[RowCounter] as DB.HOUSYU1Row;
+                    rowHOUSYU = workRows[RowCounter] as DB.HOUSYU1Row;
                     // 支払金額の算出
                     for (int i = 1; i <= 6; i++)
                     {
                         // Column names are built from the slot number i, from 1 to 6. For i = 3
                         // the code reads category C131, amount C135 and withheld tax C137. A label
                         // that matches none of the eight cases adds nothing.
-                        switch (camelHOUSYURow["C1" + i.ToString() + "1"].ToString())
+                        switch (rowHOUSYU["C1" + i.ToString() + "1"].ToString())
                         {
                             case "１ 原稿料・作曲料等":
-                                if ((decimal)camelHOUSYURow["C1" + i.ToString() + "5"] != 0) { By[0] = true; }
-                                GHOTEI_T_4_3_1 += (decimal)camelHOUSYURow["C1" + i.ToString() + "5"];
-                                GHOTEI_T_4_4_1 += (decimal)camelHOUSYURow["C1" + i.ToString() + "7"];
+                                if ((decimal)rowHOUSYU["C1" + i.ToString() + "5"] != 0) { By[0] = true; }
+                                GHOTEI_T_4_3_1 += (decimal)rowHOUSYU["C1" + i.ToString() + "5"];
+                                GHOTEI_T_4_4_1 += (decimal)rowHOUSYU["C1" + i.ToString() + "7"];
                                 break;
                             case "２ 弁護士・税理士等":
-                                if ((decimal)camelHOUSYURow["C1" + i.ToString() + "5"] != 0) { By[1] = true; }
-                                GHOTEI_T_4_3_2 += (decimal)camelHOUSYURow["C1" + i.ToString() + "5"];
-                                GHOTEI_T_4_4_2 += (decimal)camelHOUSYURow["C1" + i.ToString() + "7"];
+                                if ((decimal)rowHOUSYU["C1" + i.ToString() + "5"] != 0) { By[1] = true; }
+                                GHOTEI_T_4_3_2 += (decimal)rowHOUSYU["C1" + i.ToString() + "5"];
+                                GHOTEI_T_4_4_2 += (decimal)rowHOUSYU["C1" + i.ToString() + "7"];
                                 break;
                             case "３ 社会保険診療報酬":
-                                if ((decimal)camelHOUSYURow["C1" + i.ToString() + "5"] != 0) { By[2] = true; }
-                                GHOTEI_T_4_3_3 += (decimal)camelHOUSYURow["C1" + i.ToString() + "5"];
-                                GHOTEI_T_4_4_3 += (decimal)camelHOUSYURow["C1" + i.ToString() + "7"];
+                                if ((decimal)rowHOUSYU["C1" + i.ToString() + "5"] != 0) { By[2] = true; }
+                                GHOTEI_T_4_3_3 += (decimal)rowHOUSYU["C1" + i.ToString() + "5"];
+                                GHOTEI_T_4_4_3 += (decimal)rowHOUSYU["C1" + i.ToString() + "7"];
                                 break;
                             case "４ 野球選手・外交員等":
-                                if ((decimal)camelHOUSYURow["C1" + i.ToString() + "5"] != 0) { By[3] = true; }
-                                GHOTEI_T_4_3_4 += (decimal)camelHOUSYURow["C1" + i.ToString() + "5"];
-                                GHOTEI_T_4_4_4 += (decimal)camelHOUSYURow["C1" + i.ToString() + "7"];
+                                if ((decimal)rowHOUSYU["C1" + i.ToString() + "5"] != 0) { By[3] = true; }
+                                GHOTEI_T_4_3_4 += (decimal)rowHOUSYU["C1" + i.ToString() + "5"];
+                                GHOTEI_T_4_4_4 += (decimal)rowHOUSYU["C1" + i.ToString() + "7"];
                                 break;
                             case "５ 芸能等の出演等":
-                                if ((decimal)camelHOUSYURow["C1" + i.ToString() + "5"] != 0) { By[4] = true; }
-                                GHOTEI_T_4_3_5 += (decimal)camelHOUSYURow["C1" + i.ToString() + "5"];
-                                GHOTEI_T_4_4_5 += (decimal)camelHOUSYURow["C1" + i.ToString() + "7"];
+                                if ((decimal)rowHOUSYU["C1" + i.ToString() + "5"] != 0) { By[4] = true; }
+                                GHOTEI_T_4_3_5 += (decimal)rowHOUSYU["C1" + i.ToString() + "5"];
+                                GHOTEI_T_4_4_5 += (decimal)rowHOUSYU["C1" + i.ToString() + "7"];
                                 break;
                             case "６ ホステス等":
-                                if ((decimal)camelHOUSYURow["C1" + i.ToString() + "5"] != 0) { By[5] = true; }
-                                GHOTEI_T_4_3_6 += (decimal)camelHOUSYURow["C1" + i.ToString() + "5"];
-                                GHOTEI_T_4_4_6 += (decimal)camelHOUSYURow["C1" + i.ToString() + "7"];
+                                if ((decimal)rowHOUSYU["C1" + i.ToString() + "5"] != 0) { By[5] = true; }
+                                GHOTEI_T_4_3_6 += (decimal)rowHOUSYU["C1" + i.ToString() + "5"];
+                                GHOTEI_T_4_4_6 += (decimal)rowHOUSYU["C1" + i.ToString() + "7"];
                                 break;
                             case "７ 契約金":
-                                if ((decimal)camelHOUSYURow["C1" + i.ToString() + "5"] != 0) { By[6] = true; }
-                                GHOTEI_T_4_3_7 += (decimal)camelHOUSYURow["C1" + i.ToString() + "5"];
-                                GHOTEI_T_4_4_7 += (decimal)camelHOUSYURow["C1" + i.ToString() + "7"];
+                                if ((decimal)rowHOUSYU["C1" + i.ToString() + "5"] != 0) { By[6] = true; }
+                                GHOTEI_T_4_3_7 += (decimal)rowHOUSYU["C1" + i.ToString() + "5"];
+                                GHOTEI_T_4_4_7 += (decimal)rowHOUSYU["C1" + i.ToString() + "7"];
                                 break;
                             case "８ 賞金":
-                                if ((decimal)camelHOUSYURow["C1" + i.ToString() + "5"] != 0) { By[7] = true; }
-                                GHOTEI_T_4_3_8 += (decimal)camelHOUSYURow["C1" + i.ToString() + "5"];
-                                GHOTEI_T_4_4_8 += (decimal)camelHOUSYURow["C1" + i.ToString() + "7"];
+                                if ((decimal)rowHOUSYU["C1" + i.ToString() + "5"] != 0) { By[7] = true; }
+                                GHOTEI_T_4_3_8 += (decimal)rowHOUSYU["C1" + i.ToString() + "5"];
+                                GHOTEI_T_4_4_8 += (decimal)rowHOUSYU["C1" + i.ToString() + "7"];
                                 break;
                         }
 
                         // The second block uses C2i0 as its category and subtracts C2i4 and C2i6.
                         // For i = 3 these are C230, C234 and C236. The result for a category can
                         // fall below zero.
-                        switch (camelHOUSYURow["C2" + i.ToString() + "0"].ToString())
+                        switch (rowHOUSYU["C2" + i.ToString() + "0"].ToString())
                         {
                             case "１ 原稿料・作曲料等":
-                                GHOTEI_T_4_3_1 -= (decimal)camelHOUSYURow["C2" + i.ToString() + "4"];
-                                GHOTEI_T_4_4_1 -= (decimal)camelHOUSYURow["C2" + i.ToString() + "6"];
+                                GHOTEI_T_4_3_1 -= (decimal)rowHOUSYU["C2" + i.ToString() + "4"];
+                                GHOTEI_T_4_4_1 -= (decimal)rowHOUSYU["C2" + i.ToString() + "6"];
                                 break;
                             case "２ 弁護士・税理士等":
-                                GHOTEI_T_4_3_2 -= (decimal)camelHOUSYURow["C2" + i.ToString() + "4"];
-                                GHOTEI_T_4_4_2 -= (decimal)camelHOUSYURow["C2" + i.ToString() + "6"];
+                                GHOTEI_T_4_3_2 -= (decimal)rowHOUSYU["C2" + i.ToString() + "4"];
+                                GHOTEI_T_4_4_2 -= (decimal)rowHOUSYU["C2" + i.ToString() + "6"];
                                 break;
                             case "３ 社会保険診療報酬":
-                                GHOTEI_T_4_3_3 -= (decimal)camelHOUSYURow["C2" + i.ToString() + "4"];
-                                GHOTEI_T_4_4_3 -= (decimal)camelHOUSYURow["C2" + i.ToString() + "6"];
+                                GHOTEI_T_4_3_3 -= (decimal)rowHOUSYU["C2" + i.ToString() + "4"];
+                                GHOTEI_T_4_4_3 -= (decimal)rowHOUSYU["C2" + i.ToString() + "6"];
                                 break;
                             case "４ 野球選手・外交員等":
-                                GHOTEI_T_4_3_4 -= (decimal)camelHOUSYURow["C2" + i.ToString() + "4"];
-                                GHOTEI_T_4_4_4 -= (decimal)camelHOUSYURow["C2" + i.ToString() + "6"];
+                                GHOTEI_T_4_3_4 -= (decimal)rowHOUSYU["C2" + i.ToString() + "4"];
+                                GHOTEI_T_4_4_4 -= (decimal)rowHOUSYU["C2" + i.ToString() + "6"];
                                 break;
                             case "５ 芸能等の出演等":
-                                GHOTEI_T_4_3_5 -= (decimal)camelHOUSYURow["C2" + i.ToString() + "4"];
-                                GHOTEI_T_4_4_5 -= (decimal)camelHOUSYURow["C2" + i.ToString() + "6"];
+                                GHOTEI_T_4_3_5 -= (decimal)rowHOUSYU["C2" + i.ToString() + "4"];
+                                GHOTEI_T_4_4_5 -= (decimal)rowHOUSYU["C2" + i.ToString() + "6"];
                                 break;
                             case "６ ホステス等":
-                                GHOTEI_T_4_3_6 -= (decimal)camelHOUSYURow["C2" + i.ToString() + "4"];
-                                GHOTEI_T_4_4_6 -= (decimal)camelHOUSYURow["C2" + i.ToString() + "6"];
+                                GHOTEI_T_4_3_6 -= (decimal)rowHOUSYU["C2" + i.ToString() + "4"];
+                                GHOTEI_T_4_4_6 -= (decimal)rowHOUSYU["C2" + i.ToString() + "6"];
                                 break;
                             case "７ 契約金":
-                                GHOTEI_T_4_3_7 -= (decimal)camelHOUSYURow["C2" + i.ToString() + "4"];
-                                GHOTEI_T_4_4_7 -= (decimal)camelHOUSYURow["C2" + i.ToString() + "6"];
+                                GHOTEI_T_4_3_7 -= (decimal)rowHOUSYU["C2" + i.ToString() + "4"];
+                                GHOTEI_T_4_4_7 -= (decimal)rowHOUSYU["C2" + i.ToString() + "6"];
                                 break;
                             case "８ 賞金":
-                                GHOTEI_T_4_3_8 -= (decimal)camelHOUSYURow["C2" + i.ToString() + "4"];
-                                GHOTEI_T_4_4_8 -= (decimal)camelHOUSYURow["C2" + i.ToString() + "6"];
+                                GHOTEI_T_4_3_8 -= (decimal)rowHOUSYU["C2" + i.ToString() + "4"];
+                                GHOTEI_T_4_4_8 -= (decimal)rowHOUSYU["C2" + i.ToString() + "6"];
                                 break;
                         }
                     }
                     // 支払回数のカウント
-                    GHOTEI_T_4_1_1 += TuikaSyukeiSub(D, "１ 原稿料・作曲料等", camelHOUSYURow, true);
-                    GHOTEI_T_4_2_1 += TuikaSyukeiSub(D, "１ 原稿料・作曲料等", camelHOUSYURow, false);
-                    GHOTEI_T_4_1_2 += TuikaSyukeiSub(D, "２ 弁護士・税理士等", camelHOUSYURow, true);
-                    GHOTEI_T_4_2_2 += TuikaSyukeiSub(D, "２ 弁護士・税理士等", camelHOUSYURow, false);
-                    GHOTEI_T_4_1_3 += TuikaSyukeiSub(D, "３ 社会保険診療報酬", camelHOUSYURow, true);
-                    GHOTEI_T_4_2_3 += TuikaSyukeiSub(D, "３ 社会保険診療報酬", camelHOUSYURow, false);
-                    GHOTEI_T_4_1_4 += TuikaSyukeiSub(D, "４ 野球選手・外交員等", camelHOUSYURow, true);
-                    GHOTEI_T_4_2_4 += TuikaSyukeiSub(D, "４ 野球選手・外交員等", camelHOUSYURow, false);
-                    GHOTEI_T_4_1_5 += TuikaSyukeiSub(D, "５ 芸能等の出演等", camelHOUSYURow, true);
-                    GHOTEI_T_4_2_5 += TuikaSyukeiSub(D, "５ 芸能等の出演等", camelHOUSYURow, false);
-                    GHOTEI_T_4_1_6 += TuikaSyukeiSub(D, "６ ホステス等", camelHOUSYURow, true);
-                    GHOTEI_T_4_2_6 += TuikaSyukeiSub(D, "６ ホステス等", camelHOUSYURow, false);
-                    GHOTEI_T_4_1_7 += TuikaSyukeiSub(D, "７ 契約金", camelHOUSYURow, true);
-                    GHOTEI_T_4_2_7 += TuikaSyukeiSub(D, "７ 契約金", camelHOUSYURow, false);
-                    GHOTEI_T_4_1_8 += TuikaSyukeiSub(D, "８ 賞金", camelHOUSYURow, true);
-                    GHOTEI_T_4_2_8 += TuikaSyukeiSub(D, "８ 賞金", camelHOUSYURow, false);
+                    GHOTEI_T_4_1_1 += TuikaSyukeiSub(D, "１ 原稿料・作曲料等", rowHOUSYU, true);
+                    GHOTEI_T_4_2_1 += TuikaSyukeiSub(D, "１ 原稿料・作曲料等", rowHOUSYU, false);
+                    GHOTEI_T_4_1_2 += TuikaSyukeiSub(D, "２ 弁護士・税理士等", rowHOUSYU, true);
+                    GHOTEI_T_4_2_2 += TuikaSyukeiSub(D, "２ 弁護士・税理士等", rowHOUSYU, false);
+                    GHOTEI_T_4_1_3 += TuikaSyukeiSub(D, "３ 社会保険診療報酬", rowHOUSYU, true);
+                    GHOTEI_T_4_2_3 += TuikaSyukeiSub(D, "３ 社会保険診療報酬", rowHOUSYU, false);
+                    GHOTEI_T_4_1_4 += TuikaSyukeiSub(D, "４ 野球選手・外交員等", rowHOUSYU, true);
+                    GHOTEI_T_4_2_4 += TuikaSyukeiSub(D, "４ 野球選手・外交員等", rowHOUSYU, false);
+                    GHOTEI_T_4_1_5 += TuikaSyukeiSub(D, "５ 芸能等の出演等", rowHOUSYU, true);
+                    GHOTEI_T_4_2_5 += TuikaSyukeiSub(D, "５ 芸能等の出演等", rowHOUSYU, false);
+                    GHOTEI_T_4_1_6 += TuikaSyukeiSub(D, "６ ホステス等", rowHOUSYU, true);
+                    GHOTEI_T_4_2_6 += TuikaSyukeiSub(D, "６ ホステス等", rowHOUSYU, false);
+                    GHOTEI_T_4_1_7 += TuikaSyukeiSub(D, "７ 契約金", rowHOUSYU, true);
+                    GHOTEI_T_4_2_7 += TuikaSyukeiSub(D, "７ 契約金", rowHOUSYU, false);
+                    GHOTEI_T_4_1_8 += TuikaSyukeiSub(D, "８ 賞金", rowHOUSYU, true);
+                    GHOTEI_T_4_2_8 += TuikaSyukeiSub(D, "８ 賞金", rowHOUSYU, false);
 
                     // 個人事業者の報酡・料金等の支払調書の最低報酬額以上かどうか
-                    if (camelHOUSYURow.C103 == 0)
+                    if (rowHOUSYU.C103 == 0)
                     {
                         // A slot is accepted here when its category text is non-empty and its
                         // amount is non-zero. This does not compare against the eight known
                         // labels, so an unrecognised label still counts toward 4_3_10 and 4_4_10.
-                        bool Check1 = camelHOUSYURow.C111 != "" && camelHOUSYURow.C115 != 0;
-                        bool Check2 = camelHOUSYURow.C121 != "" && camelHOUSYURow.C125 != 0;
-                        bool Check3 = camelHOUSYURow.C131 != "" && camelHOUSYURow.C135 != 0;
-                        bool Check4 = camelHOUSYURow.C141 != "" && camelHOUSYURow.C145 != 0;
-                        bool Check5 = camelHOUSYURow.C151 != "" && camelHOUSYURow.C155 != 0;
-                        bool Check6 = camelHOUSYURow.C161 != "" && camelHOUSYURow.C165 != 0;
+                        bool Check1 = rowHOUSYU.C111 != "" && rowHOUSYU.C115 != 0;
+                        bool Check2 = rowHOUSYU.C121 != "" && rowHOUSYU.C125 != 0;
+                        bool Check3 = rowHOUSYU.C131 != "" && rowHOUSYU.C135 != 0;
+                        bool Check4 = rowHOUSYU.C141 != "" && rowHOUSYU.C145 != 0;
+                        bool Check5 = rowHOUSYU.C151 != "" && rowHOUSYU.C155 != 0;
+                        bool Check6 = rowHOUSYU.C161 != "" && rowHOUSYU.C165 != 0;
 
                         // 支払者の人数
-                        if (camelHOUSYURow.C104 == 0)
+                        if (rowHOUSYU.C104 == 0)
                         {
                             for (int i = 0; i < By.Length; i++)
                             {
@@ -274,11 +274,11 @@ namespace Hand.Fendevio.Hotei30
                             }
                         }
                         // 支払いの総額
-                        GHOTEI_T_4_3_10 += (Check1 ? camelHOUSYURow.C115 : 0) + (Check2 ? camelHOUSYURow.C125 : 0) + (Check3 ? camelHOUSYURow.C135 : 0)
-                            + (Check4 ? camelHOUSYURow.C145 : 0) + (Check5 ? camelHOUSYURow.C155 : 0) + (Check6 ? camelHOUSYURow.C165 : 0);
+                        GHOTEI_T_4_3_10 += (Check1 ? rowHOUSYU.C115 : 0) + (Check2 ? rowHOUSYU.C125 : 0) + (Check3 ? rowHOUSYU.C135 : 0)
+                            + (Check4 ? rowHOUSYU.C145 : 0) + (Check5 ? rowHOUSYU.C155 : 0) + (Check6 ? rowHOUSYU.C165 : 0);
                         // 源泉徴収額の総額
-                        GHOTEI_T_4_4_10 += (Check1 ? camelHOUSYURow.C117 : 0) + (Check2 ? camelHOUSYURow.C127 : 0) + (Check3 ? camelHOUSYURow.C137 : 0)
-                            + (Check4 ? camelHOUSYURow.C147 : 0) + (Check5 ? camelHOUSYURow.C157 : 0) + (Check6 ? camelHOUSYURow.C167 : 0);
+                        GHOTEI_T_4_4_10 += (Check1 ? rowHOUSYU.C117 : 0) + (Check2 ? rowHOUSYU.C127 : 0) + (Check3 ? rowHOUSYU.C137 : 0)
+                            + (Check4 ? rowHOUSYU.C147 : 0) + (Check5 ? rowHOUSYU.C157 : 0) + (Check6 ? rowHOUSYU.C167 : 0);
                     }
                 }
 
@@ -341,22 +341,22 @@ namespace Hand.Fendevio.Hotei30
                 workCount = workRows.Length;
                 for (int RowCounter = 0; RowCounter < workCount; RowCounter++)
                 {
-                    camelSIYORYRow = workRows[RowCounter] as DB.SIYORY1Row;
-                    workSum = camelSIYORYRow.C25 + camelSIYORYRow.C35 + camelSIYORYRow.C45 + camelSIYORYRow.C55 + camelSIYORYRow.C65;
-                    workSum2 = camelSIYORYRow.C125 + camelSIYORYRow.C135 + camelSIYORYRow.C145 + camelSIYORYRow.C155 + camelSIYORYRow.C165;
+                    rowSIYORY = workRows[RowCounter] as DB.SIYORY1Row;
+                    workSum = rowSIYORY.C25 + rowSIYORY.C35 + rowSIYORY.C45 + rowSIYORY.C55 + rowSIYORY.C65;
+                    workSum2 = rowSIYORY.C125 + rowSIYORY.C135 + rowSIYORY.C145 + rowSIYORY.C155 + rowSIYORY.C165;
 
                     GHOTEI_T_5_1_2 += (workSum - workSum2);
                     // Only rows with C16 = 0 and a non-zero payment sum add to 5_1_4. The same
                     // rule applies at lines 338 and 359.
-                    if (camelSIYORYRow.C16 == 0 && workSum != 0) { GHOTEI_T_5_1_4 += workSum; }
+                    if (rowSIYORY.C16 == 0 && workSum != 0) { GHOTEI_T_5_1_4 += workSum; }
 
                     // GHOTEI_T_7_1_2 collects values from three loops: this one, the YZRIUK1 loop
                     // and the ASSENN1 loop. It is written only at the 7_1_2 line after the last
                     // loop, so that write must stay after all three loops.
-                    GHOTEI_T_7_1_2 += (camelSIYORYRow.C87 - camelSIYORYRow.C187);
+                    GHOTEI_T_7_1_2 += (rowSIYORY.C87 - rowSIYORY.C187);
                     // GHOTEI_T_7_2_2_B is also filled from two tables. It decides at the end
                     // whether the 7_2_2 text is built, so it must be complete before that check.
-                    if (camelSIYORYRow.C16 == 0) { GHOTEI_T_7_2_2_B += camelSIYORYRow.C87; }
+                    if (rowSIYORY.C16 == 0) { GHOTEI_T_7_2_2_B += rowSIYORY.C87; }
                 }
                 // 計算結果をDataManagerにセットする
                 D["GHOTEI_T_" + DataCounterFlg_ + "5_1_1"].C = GHOTEI_T_15_1_1(D);
@@ -369,15 +369,15 @@ namespace Hand.Fendevio.Hotei30
                 workCount = workRows.Length;
                 for (int RowCounter = 0; RowCounter < workCount; RowCounter++)
                 {
-                    camelYZRIUKRow = workRows[RowCounter] as DB.YZRIUK1Row;
-                    workSum = camelYZRIUKRow.C30 + camelYZRIUKRow.C50 + camelYZRIUKRow.C70;
-                    workSum2 = camelYZRIUKRow.C130 + camelYZRIUKRow.C150 + camelYZRIUKRow.C170;
+                    rowYZRIUK = workRows[RowCounter] as DB.YZRIUK1Row;
+                    workSum = rowYZRIUK.C30 + rowYZRIUK.C50 + rowYZRIUK.C70;
+                    workSum2 = rowYZRIUK.C130 + rowYZRIUK.C150 + rowYZRIUK.C170;
 
                     GHOTEI_T_6_1_2 += (workSum - workSum2);
-                    if (camelYZRIUKRow.C16 == 0 && workSum != 0) { GHOTEI_T_6_1_4 += workSum; }
+                    if (rowYZRIUK.C16 == 0 && workSum != 0) { GHOTEI_T_6_1_4 += workSum; }
 
-                    GHOTEI_T_7_1_2 += (camelYZRIUKRow.C97 - camelYZRIUKRow.C197);
-                    if (camelYZRIUKRow.C16 == 0) { GHOTEI_T_7_2_2_B += camelYZRIUKRow.C97; }
+                    GHOTEI_T_7_1_2 += (rowYZRIUK.C97 - rowYZRIUK.C197);
+                    if (rowYZRIUK.C16 == 0) { GHOTEI_T_7_2_2_B += rowYZRIUK.C97; }
                 }
                 // 計算結果をDataManagerにセットする
                 D["GHOTEI_T_" + DataCounterFlg_ + "6_1_1"].C = GHOTEI_T_16_1_1(D);
@@ -390,13 +390,13 @@ namespace Hand.Fendevio.Hotei30
                 workCount = workRows.Length;
                 for (int RowCounter = 0; RowCounter < workCount; RowCounter++)
                 {
-                    camelASSENNRow = workRows[RowCounter] as DB.ASSENN1Row;
+                    rowASSENN = workRows[RowCounter] as DB.ASSENN1Row;
                     // Only two column pairs make up the sums for this table.
-                    workSum = camelASSENNRow.C26 + camelASSENNRow.C36;
-                    workSum2 = camelASSENNRow.C126 + camelASSENNRow.C136;
+                    workSum = rowASSENN.C26 + rowASSENN.C36;
+                    workSum2 = rowASSENN.C126 + rowASSENN.C136;
 
                     GHOTEI_T_7_1_2 += (workSum - workSum2);
-                    if (camelASSENNRow.C16 == 0 && workSum != 0) { GHOTEI_T_7_1_4 += workSum; }
+                    if (rowASSENN.C16 == 0 && workSum != 0) { GHOTEI_T_7_1_4 += workSum; }
                 }
                 // 計算結果をDataManagerにセットする
                 D["GHOTEI_T_" + DataCounterFlg_ + "7_1_1"].C = GetAssennPersonnel(D, 0);

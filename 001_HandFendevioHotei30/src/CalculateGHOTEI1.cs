@@ -200,15 +200,15 @@ namespace Hand.Fendevio.Hotei30
 		/// Current row of each source table, held as a field so helper steps can read it without
 		/// passing it along.
 		/// </summary>
-		DB.KOBETU1Row camelKOBETU1Row;
-		DB.KOBETU2Row camelKOBETU2Row;
-		DB.KOBETU6Row camelKOBETU6Row;
-		DB.KOBETU7Row camelKOBETU7Row;
-		DB.TAISYK1Row camelTAISYKRow;
-		DB.HOUSYU1Row camelHOUSYURow;
-		DB.SIYORY1Row camelSIYORYRow;
-		DB.YZRIUK1Row camelYZRIUKRow;
-		DB.ASSENN1Row camelASSENNRow;
+		DB.KOBETU1Row rowKOBETU1;
+		DB.KOBETU2Row rowKOBETU2;
+		DB.KOBETU6Row rowKOBETU6;
+		DB.KOBETU7Row rowKOBETU7;
+		DB.TAISYK1Row rowTAISYK;
+		DB.HOUSYU1Row rowHOUSYU;
+		DB.SIYORY1Row rowSIYORY;
+		DB.YZRIUK1Row rowYZRIUK;
+		DB.ASSENN1Row rowASSENN;
 
 		// フォーム名
         public string FormName { get { return "GHOTEI1"; } }
