@@ -34,8 +34,8 @@ namespace Hand.Fendevio.Hotei30
 
 
         #region 使用クラス
-        DB.HIKYJU1Row camelRow;
-        System.Data.DataRow[] camelRows;
+        DB.HIKYJU1Row rowHIKYJU;
+        System.Data.DataRow[] rowsHIKYJU;
         #endregion
 
         #region 集計用変数
@@ -171,7 +171,7 @@ namespace Hand.Fendevio.Hotei30
             {
                 // Select with an empty filter takes every row, sorted by VIEWIDX. The totals do
                 // not depend on order, but later loops in this class read rows in the same order.
-                camelRows = D.T.Tables["HIKYJU1"].Select(string.Empty, "VIEWIDX");
+                rowsHIKYJU = D.T.Tables["HIKYJU1"].Select(string.Empty, "VIEWIDX");
 
                 // These fields are zeroed here because Syukei only adds to them. Without this, a
                 // second Calculate would double the figures.
@@ -214,21 +214,21 @@ namespace Hand.Fendevio.Hotei30
                 int i;
                 bool[,] isDiscovery = new bool[4, 3];
 
-                for(i = 0; i < camelRows.Length; i++)
+                for(i = 0; i < rowsHIKYJU.Length; i++)
                 {
                     // A new flag array for each row makes the counts per row. Reusing the previous
                     // one would stop counting a type once any earlier row had it.
                     isDiscovery = new bool[4, 3];
 
-                    camelRow = camelRows[i] as DB.HIKYJU1Row;
-                    camelRow.BeginEdit();
+                    rowHIKYJU = rowsHIKYJU[i] as DB.HIKYJU1Row;
+                    rowHIKYJU.BeginEdit();
                     // Each row has four payment slots: kind in C21/C31/C41/C51, payment in
                     // C25..C55, tax in C26..C56. C17 gives the treatment for the whole row.
-                    isDiscovery = Syukei(D, camelRow.C21, camelRow.C17, camelRow.C25, camelRow.C26, isDiscovery);
-                    isDiscovery = Syukei(D, camelRow.C31, camelRow.C17, camelRow.C35, camelRow.C36, isDiscovery);
-                    isDiscovery = Syukei(D, camelRow.C41, camelRow.C17, camelRow.C45, camelRow.C46, isDiscovery);
-                    isDiscovery = Syukei(D, camelRow.C51, camelRow.C17, camelRow.C55, camelRow.C56, isDiscovery);
-                    camelRow.EndEdit();
+                    isDiscovery = Syukei(D, rowHIKYJU.C21, rowHIKYJU.C17, rowHIKYJU.C25, rowHIKYJU.C26, isDiscovery);
+                    isDiscovery = Syukei(D, rowHIKYJU.C31, rowHIKYJU.C17, rowHIKYJU.C35, rowHIKYJU.C36, isDiscovery);
+                    isDiscovery = Syukei(D, rowHIKYJU.C41, rowHIKYJU.C17, rowHIKYJU.C45, rowHIKYJU.C46, isDiscovery);
+                    isDiscovery = Syukei(D, rowHIKYJU.C51, rowHIKYJU.C17, rowHIKYJU.C55, rowHIKYJU.C56, isDiscovery);
+                    rowHIKYJU.EndEdit();
                 }
                 // Each type total sums the four income-type columns. Odd suffixes (1, 3, 5, 7)
                 // give the reduced columns into _9, and even ones (2, 4, 6, 8) give the taxable
@@ -263,16 +263,16 @@ namespace Hand.Fendevio.Hotei30
                 D["GHKYJU_T_1_1_11"].I = Utility.GengoNo(D["GHKYJU_T_1_1_12"].S);
                 D["GHKYJU_T_1_1_13"].I = Utility.GengoNo(D["GHKYJU_T_1_1_14"].S);
 
-                for(i = 0; i < camelRows.Length; i++)
+                for(i = 0; i < rowsHIKYJU.Length; i++)
                 {
-                    camelRow = camelRows[i] as DB.HIKYJU1Row;
-                    camelRow.BeginEdit();
+                    rowHIKYJU = rowsHIKYJU[i] as DB.HIKYJU1Row;
+                    rowHIKYJU.BeginEdit();
                     // A slot counts only when its kind is filled in and its payment is nonzero. A
                     // slot with tax but no payment adds nothing to the summary.
-                    bool hasPay2 = camelRow.C21 != "" && camelRow.C25 != 0;
-                    bool hasPay3 = camelRow.C31 != "" && camelRow.C35 != 0;
-                    bool hasPay4 = camelRow.C41 != "" && camelRow.C45 != 0;
-                    bool hasPay5 = camelRow.C51 != "" && camelRow.C55 != 0;
+                    bool hasPay2 = rowHIKYJU.C21 != "" && rowHIKYJU.C25 != 0;
+                    bool hasPay3 = rowHIKYJU.C31 != "" && rowHIKYJU.C35 != 0;
+                    bool hasPay4 = rowHIKYJU.C41 != "" && rowHIKYJU.C45 != 0;
+                    bool hasPay5 = rowHIKYJU.C51 != "" && rowHIKYJU.C55 != 0;
                     if(hasPay2 || hasPay3 || hasPay4 || hasPay5)
                     {
                         // One flag per income type in the order salary, retirement, services,
@@ -282,7 +282,7 @@ namespace Hand.Fendevio.Hotei30
 
                         if(hasPay2)
                         {
-                            switch(camelRow.C21)
+                            switch(rowHIKYJU.C21)
                             {
                                 case "給料賞与等":
                                     rokiStatus[0] = true;
@@ -305,7 +305,7 @@ namespace Hand.Fendevio.Hotei30
                         }
                         if(hasPay3)
                         {
-                            switch(camelRow.C31)
+                            switch(rowHIKYJU.C31)
                             {
                                 case "給料賞与等":
                                     rokiStatus[0] = true;
@@ -325,7 +325,7 @@ namespace Hand.Fendevio.Hotei30
                         }
                         if(hasPay4)
                         {
-                            switch(camelRow.C41)
+                            switch(rowHIKYJU.C41)
                             {
                                 case "給料賞与等":
                                     rokiStatus[0] = true;
@@ -345,7 +345,7 @@ namespace Hand.Fendevio.Hotei30
                         }
                         if(hasPay5)
                         {
-                            switch(camelRow.C51)
+                            switch(rowHIKYJU.C51)
                             {
                                 case "給料賞与等":
                                     rokiStatus[0] = true;
@@ -374,36 +374,36 @@ namespace Hand.Fendevio.Hotei30
 
                         // Only rows with C16 equal to zero reach the summary. Other rows still
                         // counted in the per-type totals above.
-                        if(camelRow.C16 == 0)
+                        if(rowHIKYJU.C16 == 0)
                         {
                             // Treatment 1 goes into the reduced line and, through the next test,
                             // into the taxable line as well. So reduced figures are always
                             // included in the taxable ones.
-                            if(camelRow.C17 == 1)
+                            if(rowHIKYJU.C17 == 1)
                             {
                                 D["GHKYJU_T_2_6_1"].C += kubunCount;
-                                D["GHKYJU_T_2_7_1"].C += (hasPay2 ? camelRow.C25 : 0) + (hasPay3 ? camelRow.C35 : 0) + (hasPay4 ? camelRow.C45 : 0) + (hasPay5 ? camelRow.C55 : 0);
-                                D["GHKYJU_T_2_8_1"].C += (hasPay2 ? camelRow.C26 : 0) + (hasPay3 ? camelRow.C36 : 0) + (hasPay4 ? camelRow.C46 : 0) + (hasPay5 ? camelRow.C56 : 0);
+                                D["GHKYJU_T_2_7_1"].C += (hasPay2 ? rowHIKYJU.C25 : 0) + (hasPay3 ? rowHIKYJU.C35 : 0) + (hasPay4 ? rowHIKYJU.C45 : 0) + (hasPay5 ? rowHIKYJU.C55 : 0);
+                                D["GHKYJU_T_2_8_1"].C += (hasPay2 ? rowHIKYJU.C26 : 0) + (hasPay3 ? rowHIKYJU.C36 : 0) + (hasPay4 ? rowHIKYJU.C46 : 0) + (hasPay5 ? rowHIKYJU.C56 : 0);
                             }
-                            if(camelRow.C17 == 0 || camelRow.C17 == 1)
+                            if(rowHIKYJU.C17 == 0 || rowHIKYJU.C17 == 1)
                             {
                                 D["GHKYJU_T_2_6_2"].C += kubunCount;
-                                D["GHKYJU_T_2_7_2"].C += (hasPay2 ? camelRow.C25 : 0) + (hasPay3 ? camelRow.C35 : 0) + (hasPay4 ? camelRow.C45 : 0) + (hasPay5 ? camelRow.C55 : 0);
-                                D["GHKYJU_T_2_8_2"].C += (hasPay2 ? camelRow.C26 : 0) + (hasPay3 ? camelRow.C36 : 0) + (hasPay4 ? camelRow.C46 : 0) + (hasPay5 ? camelRow.C56 : 0);
+                                D["GHKYJU_T_2_7_2"].C += (hasPay2 ? rowHIKYJU.C25 : 0) + (hasPay3 ? rowHIKYJU.C35 : 0) + (hasPay4 ? rowHIKYJU.C45 : 0) + (hasPay5 ? rowHIKYJU.C55 : 0);
+                                D["GHKYJU_T_2_8_2"].C += (hasPay2 ? rowHIKYJU.C26 : 0) + (hasPay3 ? rowHIKYJU.C36 : 0) + (hasPay4 ? rowHIKYJU.C46 : 0) + (hasPay5 ? rowHIKYJU.C56 : 0);
                             }
                             // Exempt rows record only a count and a payment total. There is no tax
                             // line for them.
-                            if(camelRow.C17 == 2)
+                            if(rowHIKYJU.C17 == 2)
                             {
                                 D["GHKYJU_T_2_9_1"].C += kubunCount;
-                                D["GHKYJU_T_2_10_1"].C += (hasPay2 ? camelRow.C25 : 0) + (hasPay3 ? camelRow.C35 : 0) + (hasPay4 ? camelRow.C45 : 0) + (hasPay5 ? camelRow.C55 : 0);
+                                D["GHKYJU_T_2_10_1"].C += (hasPay2 ? rowHIKYJU.C25 : 0) + (hasPay3 ? rowHIKYJU.C35 : 0) + (hasPay4 ? rowHIKYJU.C45 : 0) + (hasPay5 ? rowHIKYJU.C55 : 0);
                             }
                             // 2_11_1 counts rows, not slots: one per row with C16 = 0 and at least
                             // one slot that counts.
                             D["GHKYJU_T_2_11_1"].C++;
                         }
                     }
-                    camelRow.EndEdit();
+                    rowHIKYJU.EndEdit();
                 }
             }catch(Exception e) {
                 throw e;
@@ -460,39 +460,39 @@ namespace Hand.Fendevio.Hotei30
                 // The filter is built by pasting in JokenName_ between single quotes. A value
                 // holding a quote would change the DataTable expression, so only the fixed labels
                 // from Calculate are passed in.
-                camelRows = D.T.Tables["HIKYJU1"].Select("C20 = '" + JokenName_ + "'", "VIEWIDX");
+                rowsHIKYJU = D.T.Tables["HIKYJU1"].Select("C20 = '" + JokenName_ + "'", "VIEWIDX");
 
                 int i;
                 bool[,] isDiscovery = new bool[4, 3];
 
-                for(i = 0; i < camelRows.Length; i++)
+                for(i = 0; i < rowsHIKYJU.Length; i++)
                 {
                     isDiscovery = new bool[4, 3];
 
-                    camelRow = camelRows[i] as DB.HIKYJU1Row;
-                    camelRow.BeginEdit();
+                    rowHIKYJU = rowsHIKYJU[i] as DB.HIKYJU1Row;
+                    rowHIKYJU.BeginEdit();
                     // This overload gets DataCounterFlg_. For “1” it adds only the amounts and
                     // leaves the counts to SyukeiSub below, because added records are counted net
                     // of the values in the C1x1 slots.
-                    isDiscovery = Syukei(D, camelRow.C21, camelRow.C17, camelRow.C25, camelRow.C26, isDiscovery, DataCounterFlg_);
-                    isDiscovery = Syukei(D, camelRow.C31, camelRow.C17, camelRow.C35, camelRow.C36, isDiscovery, DataCounterFlg_);
-                    isDiscovery = Syukei(D, camelRow.C41, camelRow.C17, camelRow.C45, camelRow.C46, isDiscovery, DataCounterFlg_);
-                    isDiscovery = Syukei(D, camelRow.C51, camelRow.C17, camelRow.C55, camelRow.C56, isDiscovery, DataCounterFlg_);
-                    camelRow.EndEdit();
+                    isDiscovery = Syukei(D, rowHIKYJU.C21, rowHIKYJU.C17, rowHIKYJU.C25, rowHIKYJU.C26, isDiscovery, DataCounterFlg_);
+                    isDiscovery = Syukei(D, rowHIKYJU.C31, rowHIKYJU.C17, rowHIKYJU.C35, rowHIKYJU.C36, isDiscovery, DataCounterFlg_);
+                    isDiscovery = Syukei(D, rowHIKYJU.C41, rowHIKYJU.C17, rowHIKYJU.C45, rowHIKYJU.C46, isDiscovery, DataCounterFlg_);
+                    isDiscovery = Syukei(D, rowHIKYJU.C51, rowHIKYJU.C17, rowHIKYJU.C55, rowHIKYJU.C56, isDiscovery, DataCounterFlg_);
+                    rowHIKYJU.EndEdit();
                 }
                 // Counting for added records looks at each income type once per row, in the fixed
                 // order of the four type names. The sign rules are in SyukeiSub.
                 if(DataCounterFlg_ == "1")
                 {
-                    for(i = 0; i < camelRows.Length; i++)
+                    for(i = 0; i < rowsHIKYJU.Length; i++)
                     {
-                        camelRow = camelRows[i] as DB.HIKYJU1Row;
-                        camelRow.BeginEdit();
-                        SyukeiSub(D, "給料賞与等", camelRow);
-                        SyukeiSub(D, "退職手当等", camelRow);
-                        SyukeiSub(D, "役務の報酬", camelRow);
-                        SyukeiSub(D, "賞　　　金", camelRow);
-                        camelRow.EndEdit();
+                        rowHIKYJU = rowsHIKYJU[i] as DB.HIKYJU1Row;
+                        rowHIKYJU.BeginEdit();
+                        SyukeiSub(D, "給料賞与等", rowHIKYJU);
+                        SyukeiSub(D, "退職手当等", rowHIKYJU);
+                        SyukeiSub(D, "役務の報酬", rowHIKYJU);
+                        SyukeiSub(D, "賞　　　金", rowHIKYJU);
+                        rowHIKYJU.EndEdit();
                     }
                 }
                 // These totals are taken before SetTuikaSum, which changes only amount fields
@@ -516,21 +516,21 @@ namespace Hand.Fendevio.Hotei30
                 D[string.Format("GHKYJU_T_{0}1_1_11", DataCounterFlg_)].I = Utility.GengoNo(D[string.Format("GHKYJU_T_{0}1_1_12", DataCounterFlg_)].S);
                 D[string.Format("GHKYJU_T_{0}1_1_13", DataCounterFlg_)].I = Utility.GengoNo(D[string.Format("GHKYJU_T_{0}1_1_14", DataCounterFlg_)].S);
 
-                for(i = 0; i < camelRows.Length; i++)
+                for(i = 0; i < rowsHIKYJU.Length; i++)
                 {
-                    camelRow = camelRows[i] as DB.HIKYJU1Row;
-                    camelRow.BeginEdit();
-                    bool hasPay2 = camelRow.C21 != "" && camelRow.C25 != 0;
-                    bool hasPay3 = camelRow.C31 != "" && camelRow.C35 != 0;
-                    bool hasPay4 = camelRow.C41 != "" && camelRow.C45 != 0;
-                    bool hasPay5 = camelRow.C51 != "" && camelRow.C55 != 0;
+                    rowHIKYJU = rowsHIKYJU[i] as DB.HIKYJU1Row;
+                    rowHIKYJU.BeginEdit();
+                    bool hasPay2 = rowHIKYJU.C21 != "" && rowHIKYJU.C25 != 0;
+                    bool hasPay3 = rowHIKYJU.C31 != "" && rowHIKYJU.C35 != 0;
+                    bool hasPay4 = rowHIKYJU.C41 != "" && rowHIKYJU.C45 != 0;
+                    bool hasPay5 = rowHIKYJU.C51 != "" && rowHIKYJU.C55 != 0;
                     if(hasPay2 || hasPay3 || hasPay4 || hasPay5)
                     {
                         bool[] rokiStatus = new bool[4];
 
                         if(hasPay2)
                         {
-                            switch(camelRow.C21)
+                            switch(rowHIKYJU.C21)
                             {
                                 case "給料賞与等":
                                     rokiStatus[0] = true;
@@ -550,7 +550,7 @@ namespace Hand.Fendevio.Hotei30
                         }
                         if(hasPay3)
                         {
-                            switch(camelRow.C31)
+                            switch(rowHIKYJU.C31)
                             {
                                 case "給料賞与等":
                                     rokiStatus[0] = true;
@@ -570,7 +570,7 @@ namespace Hand.Fendevio.Hotei30
                         }
                         if(hasPay4)
                         {
-                            switch(camelRow.C41)
+                            switch(rowHIKYJU.C41)
                             {
                                 case "給料賞与等":
                                     rokiStatus[0] = true;
@@ -590,7 +590,7 @@ namespace Hand.Fendevio.Hotei30
                         }
                         if(hasPay5)
                         {
-                            switch(camelRow.C51)
+                            switch(rowHIKYJU.C51)
                             {
                                 case "給料賞与等":
                                     rokiStatus[0] = true;
@@ -617,29 +617,29 @@ namespace Hand.Fendevio.Hotei30
                             }
                         }
 
-                        if(camelRow.C16 == 0)
+                        if(rowHIKYJU.C16 == 0)
                         {
-                            if(camelRow.C17 == 1)
+                            if(rowHIKYJU.C17 == 1)
                             {
                                 D[string.Format("GHKYJU_T_{0}2_6_1", DataCounterFlg_)].C += kubunCount;
-                                D[string.Format("GHKYJU_T_{0}2_7_1", DataCounterFlg_)].C += (hasPay2 ? camelRow.C25 : 0) + (hasPay3 ? camelRow.C35 : 0) + (hasPay4 ? camelRow.C45 : 0) + (hasPay5 ? camelRow.C55 : 0);
-                                D[string.Format("GHKYJU_T_{0}2_8_1", DataCounterFlg_)].C += (hasPay2 ? camelRow.C26 : 0) + (hasPay3 ? camelRow.C36 : 0) + (hasPay4 ? camelRow.C46 : 0) + (hasPay5 ? camelRow.C56 : 0);
+                                D[string.Format("GHKYJU_T_{0}2_7_1", DataCounterFlg_)].C += (hasPay2 ? rowHIKYJU.C25 : 0) + (hasPay3 ? rowHIKYJU.C35 : 0) + (hasPay4 ? rowHIKYJU.C45 : 0) + (hasPay5 ? rowHIKYJU.C55 : 0);
+                                D[string.Format("GHKYJU_T_{0}2_8_1", DataCounterFlg_)].C += (hasPay2 ? rowHIKYJU.C26 : 0) + (hasPay3 ? rowHIKYJU.C36 : 0) + (hasPay4 ? rowHIKYJU.C46 : 0) + (hasPay5 ? rowHIKYJU.C56 : 0);
                             }
-                            if(camelRow.C17 == 0 || camelRow.C17 == 1)
+                            if(rowHIKYJU.C17 == 0 || rowHIKYJU.C17 == 1)
                             {
                                 D[string.Format("GHKYJU_T_{0}2_6_2", DataCounterFlg_)].C += kubunCount;
-                                D[string.Format("GHKYJU_T_{0}2_7_2", DataCounterFlg_)].C += (hasPay2 ? camelRow.C25 : 0) + (hasPay3 ? camelRow.C35 : 0) + (hasPay4 ? camelRow.C45 : 0) + (hasPay5 ? camelRow.C55 : 0);
-                                D[string.Format("GHKYJU_T_{0}2_8_2", DataCounterFlg_)].C += (hasPay2 ? camelRow.C26 : 0) + (hasPay3 ? camelRow.C36 : 0) + (hasPay4 ? camelRow.C46 : 0) + (hasPay5 ? camelRow.C56 : 0);
+                                D[string.Format("GHKYJU_T_{0}2_7_2", DataCounterFlg_)].C += (hasPay2 ? rowHIKYJU.C25 : 0) + (hasPay3 ? rowHIKYJU.C35 : 0) + (hasPay4 ? rowHIKYJU.C45 : 0) + (hasPay5 ? rowHIKYJU.C55 : 0);
+                                D[string.Format("GHKYJU_T_{0}2_8_2", DataCounterFlg_)].C += (hasPay2 ? rowHIKYJU.C26 : 0) + (hasPay3 ? rowHIKYJU.C36 : 0) + (hasPay4 ? rowHIKYJU.C46 : 0) + (hasPay5 ? rowHIKYJU.C56 : 0);
                             }
-                            if(camelRow.C17 == 2)
+                            if(rowHIKYJU.C17 == 2)
                             {
                                 D[string.Format("GHKYJU_T_{0}2_9_1", DataCounterFlg_)].C += kubunCount;
-                                D[string.Format("GHKYJU_T_{0}2_10_1", DataCounterFlg_)].C += (hasPay2 ? camelRow.C25 : 0) + (hasPay3 ? camelRow.C35 : 0) + (hasPay4 ? camelRow.C45 : 0) + (hasPay5 ? camelRow.C55 : 0);
+                                D[string.Format("GHKYJU_T_{0}2_10_1", DataCounterFlg_)].C += (hasPay2 ? rowHIKYJU.C25 : 0) + (hasPay3 ? rowHIKYJU.C35 : 0) + (hasPay4 ? rowHIKYJU.C45 : 0) + (hasPay5 ? rowHIKYJU.C55 : 0);
                             }
                             D[string.Format("GHKYJU_T_{0}2_11_1", DataCounterFlg_)].C++;
                         }
                     }
-                    camelRow.EndEdit();
+                    rowHIKYJU.EndEdit();
                 }
                 // For added records, the C1x5/C1x6 amounts collected by Mainasu_Calculate are
                 // subtracted, so the figures are net. This must come before the amount totals
@@ -830,27 +830,27 @@ namespace Hand.Fendevio.Hotei30
 
             try
             {
-                camelRows = D.T.Tables["HIKYJU1"].Select(string.Empty, "VIEWIDX");
+                rowsHIKYJU = D.T.Tables["HIKYJU1"].Select(string.Empty, "VIEWIDX");
                 int i, j;
 
-                for(i = 0; i < camelRows.Length; i++)
+                for(i = 0; i < rowsHIKYJU.Length; i++)
                 {
-                    camelRow = camelRows[i] as DB.HIKYJU1Row;
-                    camelRow.BeginEdit();
-                    if(camelRow.C18 == 3)
+                    rowHIKYJU = rowsHIKYJU[i] as DB.HIKYJU1Row;
+                    rowHIKYJU.BeginEdit();
+                    if(rowHIKYJU.C18 == 3)
                     {
-                        D["GHKYJU_T_32_1_1"].C += MukouSyukeiSub(D, "給料賞与等", camelRow, KazeiKubun.軽減分);
-                        D["GHKYJU_T_32_1_3"].C += MukouSyukeiSub(D, "退職手当等", camelRow, KazeiKubun.軽減分);
-                        D["GHKYJU_T_32_1_5"].C += MukouSyukeiSub(D, "役務の報酬", camelRow, KazeiKubun.軽減分);
-                        D["GHKYJU_T_32_1_7"].C += MukouSyukeiSub(D, "賞　　　金", camelRow, KazeiKubun.軽減分);
+                        D["GHKYJU_T_32_1_1"].C += MukouSyukeiSub(D, "給料賞与等", rowHIKYJU, KazeiKubun.軽減分);
+                        D["GHKYJU_T_32_1_3"].C += MukouSyukeiSub(D, "退職手当等", rowHIKYJU, KazeiKubun.軽減分);
+                        D["GHKYJU_T_32_1_5"].C += MukouSyukeiSub(D, "役務の報酬", rowHIKYJU, KazeiKubun.軽減分);
+                        D["GHKYJU_T_32_1_7"].C += MukouSyukeiSub(D, "賞　　　金", rowHIKYJU, KazeiKubun.軽減分);
                     }
-                    camelRow.EndEdit();
+                    rowHIKYJU.EndEdit();
                 }
 
                 // The filter value uses the same text as CKeigen. Both have to change together.
-                camelRows = D.T.Tables["HIKYJU1"].Select("C184 = '軽減分'", "VIEWIDX");
+                rowsHIKYJU = D.T.Tables["HIKYJU1"].Select("C184 = '軽減分'", "VIEWIDX");
 
-                for(i = 0; i < camelRows.Length; i++)
+                for(i = 0; i < rowsHIKYJU.Length; i++)
                 {
                     // The flags are reset for each row, so each income type is counted at most
                     // once per row. A row with two types can still add 2.
@@ -864,26 +864,26 @@ namespace Hand.Fendevio.Hotei30
                     isMukoHakken[2] = false;
                     isMukoHakken[3] = false;
 
-                    camelRow = camelRows[i] as DB.HIKYJU1Row;
-                    camelRow.BeginEdit();
+                    rowHIKYJU = rowsHIKYJU[i] as DB.HIKYJU1Row;
+                    rowHIKYJU.BeginEdit();
                     for(j = 2; j <= 5; j++)
                     {
                         // The casts expect C1x1 to be a string, C18 a byte and C1x5/C1x6 decimals.
                         // A DBNull or a different type throws, and the catch passes it on to
                         // Calculate.
-                        switch((string)camelRow[string.Format("C1{0}1", j)])
+                        switch((string)rowHIKYJU[string.Format("C1{0}1", j)])
                         {
                             case "給料賞与等":
-                                switch((byte)camelRow["C18"])
+                                switch((byte)rowHIKYJU["C18"])
                                 {
                                     // C18 = 1 rows go into the _1 totals and are counted. C18 = 3
                                     // rows go only into the _2 totals, because their counts
                                     // already came from the net first pass. Other C18 values add
                                     // nothing to these totals.
                                     case 1:
-                                        _32_2_1_1 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _32_3_1_1 += (decimal)camelRow[string.Format("C1{0}6", j)];
-                                        if(!isFugaiHakken[0] && (decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                        _32_2_1_1 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _32_3_1_1 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
+                                        if(!isFugaiHakken[0] && (decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                         {
                                             D["GHKYJU_T_32_1_1"].C++;
                                             isFugaiHakken[0] = true;
@@ -891,16 +891,16 @@ namespace Hand.Fendevio.Hotei30
 
                                         break;
                                     case 3:
-                                        _32_2_1_2 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _32_3_1_2 += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        _32_2_1_2 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _32_3_1_2 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         break;
                                 }
-                                if((string)camelRow["C120"] == "無　効")
+                                if((string)rowHIKYJU["C120"] == "無　効")
                                 {
-                                    if((decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                    if((decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                     {
-                                        D["GHKYJU_T_32_7_1"].C += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        D["GHKYJU_T_32_8_1"].C += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        D["GHKYJU_T_32_7_1"].C += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        D["GHKYJU_T_32_8_1"].C += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         if(!isMukoHakken[0])
                                         {
                                             D["GHKYJU_T_32_6_1"].C++;
@@ -910,28 +910,28 @@ namespace Hand.Fendevio.Hotei30
                                 }
                                 break;
                             case "退職手当等":
-                                switch((byte)camelRow["C18"])
+                                switch((byte)rowHIKYJU["C18"])
                                 {
                                     case 1:
-                                        _32_2_3_1 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _32_3_3_1 += (decimal)camelRow[string.Format("C1{0}6", j)];
-                                        if(!isFugaiHakken[1] && (decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                        _32_2_3_1 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _32_3_3_1 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
+                                        if(!isFugaiHakken[1] && (decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                         {
                                             D["GHKYJU_T_32_1_3"].C++;
                                             isFugaiHakken[1] = true;
                                         }
                                         break;
                                     case 3:
-                                        _32_2_3_2 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _32_3_3_2 += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        _32_2_3_2 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _32_3_3_2 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         break;
                                 }
-                                if((string)camelRow["C120"] == "無　効")
+                                if((string)rowHIKYJU["C120"] == "無　効")
                                 {
-                                    if((decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                    if((decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                     {
-                                        D["GHKYJU_T_32_7_1"].C += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        D["GHKYJU_T_32_8_1"].C += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        D["GHKYJU_T_32_7_1"].C += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        D["GHKYJU_T_32_8_1"].C += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         if(!isMukoHakken[1])
                                         {
                                             D["GHKYJU_T_32_6_1"].C++;
@@ -941,28 +941,28 @@ namespace Hand.Fendevio.Hotei30
                                 }
                                 break;
                             case "役務の報酬":
-                                switch((byte)camelRow["C18"])
+                                switch((byte)rowHIKYJU["C18"])
                                 {
                                     case 1:
-                                        _32_2_5_1 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _32_3_5_1 += (decimal)camelRow[string.Format("C1{0}6", j)];
-                                        if(!isFugaiHakken[2] && (decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                        _32_2_5_1 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _32_3_5_1 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
+                                        if(!isFugaiHakken[2] && (decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                         {
                                             D["GHKYJU_T_32_1_5"].C++;
                                             isFugaiHakken[2] = true;
                                         }
                                         break;
                                     case 3:
-                                        _32_2_5_2 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _32_3_5_2 += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        _32_2_5_2 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _32_3_5_2 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         break;
                                 }
-                                if((string)camelRow["C120"] == "無　効")
+                                if((string)rowHIKYJU["C120"] == "無　効")
                                 {
-                                    if((decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                    if((decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                     {
-                                        D["GHKYJU_T_32_7_1"].C += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        D["GHKYJU_T_32_8_1"].C += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        D["GHKYJU_T_32_7_1"].C += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        D["GHKYJU_T_32_8_1"].C += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         if(!isMukoHakken[2])
                                         {
                                             D["GHKYJU_T_32_6_1"].C++;
@@ -972,28 +972,28 @@ namespace Hand.Fendevio.Hotei30
                                 }
                                 break;
                             case "賞　　　金":
-                                switch((byte)camelRow["C18"])
+                                switch((byte)rowHIKYJU["C18"])
                                 {
                                     case 1:
-                                        _32_2_7_1 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _32_3_7_1 += (decimal)camelRow[string.Format("C1{0}6", j)];
-                                        if(!isFugaiHakken[3] && !isFugaiHakken[3] && (decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                        _32_2_7_1 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _32_3_7_1 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
+                                        if(!isFugaiHakken[3] && !isFugaiHakken[3] && (decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                         {
                                             D["GHKYJU_T_32_1_7"].C++;
                                             isFugaiHakken[3] = true;
                                         }
                                         break;
                                     case 3:
-                                        _32_2_7_2 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _32_3_7_2 += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        _32_2_7_2 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _32_3_7_2 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         break;
                                 }
-                                if((string)camelRow["C120"] == "無　効")
+                                if((string)rowHIKYJU["C120"] == "無　効")
                                 {
-                                    if((decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                    if((decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                     {
-                                        D["GHKYJU_T_32_7_1"].C += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        D["GHKYJU_T_32_8_1"].C += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        D["GHKYJU_T_32_7_1"].C += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        D["GHKYJU_T_32_8_1"].C += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         if(!isMukoHakken[3])
                                         {
                                             D["GHKYJU_T_32_6_1"].C++;
@@ -1004,7 +1004,7 @@ namespace Hand.Fendevio.Hotei30
                                 break;
                         }
                     }
-                    camelRow.EndEdit();
+                    rowHIKYJU.EndEdit();
                 }
             }catch(Exception e) {
                 throw e;
@@ -1024,25 +1024,25 @@ namespace Hand.Fendevio.Hotei30
             int i, j;
             try
             {
-                camelRows = D.T.Tables["HIKYJU1"].Select(string.Empty, "VIEWIDX");
+                rowsHIKYJU = D.T.Tables["HIKYJU1"].Select(string.Empty, "VIEWIDX");
 
-                for(i = 0; i < camelRows.Length; i++)
+                for(i = 0; i < rowsHIKYJU.Length; i++)
                 {
-                    camelRow = camelRows[i] as DB.HIKYJU1Row;
-                    camelRow.BeginEdit();
-                    if(camelRow.C18 == 3)
+                    rowHIKYJU = rowsHIKYJU[i] as DB.HIKYJU1Row;
+                    rowHIKYJU.BeginEdit();
+                    if(rowHIKYJU.C18 == 3)
                     {
-                        D["GHKYJU_T_32_1_2"].C += MukouSyukeiSub(D, "給料賞与等", camelRow, KazeiKubun.課税分);
-                        D["GHKYJU_T_32_1_4"].C += MukouSyukeiSub(D, "退職手当等", camelRow, KazeiKubun.課税分);
-                        D["GHKYJU_T_32_1_6"].C += MukouSyukeiSub(D, "役務の報酬", camelRow, KazeiKubun.課税分);
-                        D["GHKYJU_T_32_1_8"].C += MukouSyukeiSub(D, "賞　　　金", camelRow, KazeiKubun.課税分);
+                        D["GHKYJU_T_32_1_2"].C += MukouSyukeiSub(D, "給料賞与等", rowHIKYJU, KazeiKubun.課税分);
+                        D["GHKYJU_T_32_1_4"].C += MukouSyukeiSub(D, "退職手当等", rowHIKYJU, KazeiKubun.課税分);
+                        D["GHKYJU_T_32_1_6"].C += MukouSyukeiSub(D, "役務の報酬", rowHIKYJU, KazeiKubun.課税分);
+                        D["GHKYJU_T_32_1_8"].C += MukouSyukeiSub(D, "賞　　　金", rowHIKYJU, KazeiKubun.課税分);
                     }
-                    camelRow.EndEdit();
+                    rowHIKYJU.EndEdit();
                 }
 
-                camelRows = D.T.Tables["HIKYJU1"].Select("(C184 = '軽減分' OR C184 = '課税分')", "VIEWIDX");
+                rowsHIKYJU = D.T.Tables["HIKYJU1"].Select("(C184 = '軽減分' OR C184 = '課税分')", "VIEWIDX");
 
-                for(i = 0; i < camelRows.Length; i++)
+                for(i = 0; i < rowsHIKYJU.Length; i++)
                 {
                     isFugaiHakken[0] = false;
                     isFugaiHakken[1] = false;
@@ -1054,35 +1054,35 @@ namespace Hand.Fendevio.Hotei30
                     isMukoHakken[2] = false;
                     isMukoHakken[3] = false;
 
-                    camelRow = camelRows[i] as DB.HIKYJU1Row;
-                    camelRow.BeginEdit();
+                    rowHIKYJU = rowsHIKYJU[i] as DB.HIKYJU1Row;
+                    rowHIKYJU.BeginEdit();
                     for(j = 2; j <= 5; j++)
                     {
-                        switch((string)camelRow[string.Format("C1{0}1", j)])
+                        switch((string)rowHIKYJU[string.Format("C1{0}1", j)])
                         {
                             case "給料賞与等":
-                                switch((byte)camelRow["C18"])
+                                switch((byte)rowHIKYJU["C18"])
                                 {
                                     case 1:
-                                        _32_2_2_1 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _32_3_2_1 += (decimal)camelRow[string.Format("C1{0}6", j)];
-                                        if(!isFugaiHakken[0] && (decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                        _32_2_2_1 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _32_3_2_1 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
+                                        if(!isFugaiHakken[0] && (decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                         {
                                             D["GHKYJU_T_32_1_2"].C++;
                                             isFugaiHakken[0] = true;
                                         }
                                         break;
                                     case 3:
-                                        _32_2_2_2 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _32_3_2_2 += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        _32_2_2_2 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _32_3_2_2 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         break;
                                 }
-                                if((string)camelRow["C120"] == "無　効")
+                                if((string)rowHIKYJU["C120"] == "無　効")
                                 {
-                                    if((decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                    if((decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                     {
-                                        D["GHKYJU_T_32_7_2"].C += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        D["GHKYJU_T_32_8_2"].C += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        D["GHKYJU_T_32_7_2"].C += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        D["GHKYJU_T_32_8_2"].C += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         if(!isMukoHakken[0])
                                         {
                                             D["GHKYJU_T_32_6_2"].C++;
@@ -1092,28 +1092,28 @@ namespace Hand.Fendevio.Hotei30
                                 }
                                 break;
                             case "退職手当等":
-                                switch((byte)camelRow["C18"])
+                                switch((byte)rowHIKYJU["C18"])
                                 {
                                     case 1:
-                                        _32_2_4_1 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _32_3_4_1 += (decimal)camelRow[string.Format("C1{0}6", j)];
-                                        if(!isFugaiHakken[1] && (decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                        _32_2_4_1 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _32_3_4_1 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
+                                        if(!isFugaiHakken[1] && (decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                         {
                                             D["GHKYJU_T_32_1_4"].C++;
                                             isFugaiHakken[1] = true;
                                         }
                                         break;
                                     case 3:
-                                        _32_2_4_2 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _32_3_4_2 += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        _32_2_4_2 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _32_3_4_2 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         break;
                                 }
-                                if((string)camelRow["C120"] == "無　効")
+                                if((string)rowHIKYJU["C120"] == "無　効")
                                 {
-                                    if((decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                    if((decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                     {
-                                        D["GHKYJU_T_32_7_2"].C += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        D["GHKYJU_T_32_8_2"].C += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        D["GHKYJU_T_32_7_2"].C += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        D["GHKYJU_T_32_8_2"].C += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         if(!isMukoHakken[1])
                                         {
                                             D["GHKYJU_T_32_6_2"].C++;
@@ -1123,28 +1123,28 @@ namespace Hand.Fendevio.Hotei30
                                 }
                                 break;
                             case "役務の報酬":
-                                switch((byte)camelRow["C18"])
+                                switch((byte)rowHIKYJU["C18"])
                                 {
                                     case 1:
-                                        _32_2_6_1 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _32_3_6_1 += (decimal)camelRow[string.Format("C1{0}6", j)];
-                                        if(!isFugaiHakken[2] && (decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                        _32_2_6_1 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _32_3_6_1 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
+                                        if(!isFugaiHakken[2] && (decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                         {
                                             D["GHKYJU_T_32_1_6"].C++;
                                             isFugaiHakken[2] = true;
                                         }
                                         break;
                                     case 3:
-                                        _32_2_6_2 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _32_3_6_2 += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        _32_2_6_2 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _32_3_6_2 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         break;
                                 }
-                                if((string)camelRow["C120"] == "無　効")
+                                if((string)rowHIKYJU["C120"] == "無　効")
                                 {
-                                    if((decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                    if((decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                     {
-                                        D["GHKYJU_T_32_7_2"].C += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        D["GHKYJU_T_32_8_2"].C += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        D["GHKYJU_T_32_7_2"].C += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        D["GHKYJU_T_32_8_2"].C += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         if(!isMukoHakken[2])
                                         {
                                             D["GHKYJU_T_32_6_2"].C++;
@@ -1154,28 +1154,28 @@ namespace Hand.Fendevio.Hotei30
                                 }
                                 break;
                             case "賞　　　金":
-                                switch((byte)camelRow["C18"])
+                                switch((byte)rowHIKYJU["C18"])
                                 {
                                     case 1:
-                                        _32_2_8_1 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _32_3_8_1 += (decimal)camelRow[string.Format("C1{0}6", j)];
-                                        if(!isFugaiHakken[3] && !isFugaiHakken[3] && (decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                        _32_2_8_1 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _32_3_8_1 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
+                                        if(!isFugaiHakken[3] && !isFugaiHakken[3] && (decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                         {
                                             D["GHKYJU_T_32_1_8"].C++;
                                             isFugaiHakken[3] = true;
                                         }
                                         break;
                                     case 3:
-                                        _32_2_8_2 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _32_3_8_2 += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        _32_2_8_2 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _32_3_8_2 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         break;
                                 }
-                                if((string)camelRow["C120"] == "無　効")
+                                if((string)rowHIKYJU["C120"] == "無　効")
                                 {
-                                    if((decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                    if((decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                     {
-                                        D["GHKYJU_T_32_7_2"].C += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        D["GHKYJU_T_32_8_2"].C += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        D["GHKYJU_T_32_7_2"].C += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        D["GHKYJU_T_32_8_2"].C += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         if(!isMukoHakken[3])
                                         {
                                             D["GHKYJU_T_32_6_2"].C++;
@@ -1186,7 +1186,7 @@ namespace Hand.Fendevio.Hotei30
                                 break;
                         }
                     }
-                    camelRow.EndEdit();
+                    rowHIKYJU.EndEdit();
                 }
             }catch(Exception e) {
                 throw e;
@@ -1206,25 +1206,25 @@ namespace Hand.Fendevio.Hotei30
             int i, j;
             try
             {
-                camelRows = D.T.Tables["HIKYJU1"].Select(string.Empty, "VIEWIDX");
+                rowsHIKYJU = D.T.Tables["HIKYJU1"].Select(string.Empty, "VIEWIDX");
 
-                for(i = 0; i < camelRows.Length; i++)
+                for(i = 0; i < rowsHIKYJU.Length; i++)
                 {
-                    camelRow = camelRows[i] as DB.HIKYJU1Row;
-                    camelRow.BeginEdit();
-                    if(camelRow.C18 == 3)
+                    rowHIKYJU = rowsHIKYJU[i] as DB.HIKYJU1Row;
+                    rowHIKYJU.BeginEdit();
+                    if(rowHIKYJU.C18 == 3)
                     {
-                        D["GHKYJU_T_32_4_1"].C += MukouSyukeiSub(D, "給料賞与等", camelRow, KazeiKubun.免税分);
-                        D["GHKYJU_T_32_4_2"].C += MukouSyukeiSub(D, "退職手当等", camelRow, KazeiKubun.免税分);
-                        D["GHKYJU_T_32_4_3"].C += MukouSyukeiSub(D, "役務の報酬", camelRow, KazeiKubun.免税分);
-                        D["GHKYJU_T_32_4_4"].C += MukouSyukeiSub(D, "賞　　　金", camelRow, KazeiKubun.免税分);
+                        D["GHKYJU_T_32_4_1"].C += MukouSyukeiSub(D, "給料賞与等", rowHIKYJU, KazeiKubun.免税分);
+                        D["GHKYJU_T_32_4_2"].C += MukouSyukeiSub(D, "退職手当等", rowHIKYJU, KazeiKubun.免税分);
+                        D["GHKYJU_T_32_4_3"].C += MukouSyukeiSub(D, "役務の報酬", rowHIKYJU, KazeiKubun.免税分);
+                        D["GHKYJU_T_32_4_4"].C += MukouSyukeiSub(D, "賞　　　金", rowHIKYJU, KazeiKubun.免税分);
                     }
-                    camelRow.EndEdit();
+                    rowHIKYJU.EndEdit();
                 }
 
-                camelRows = D.T.Tables["HIKYJU1"].Select("C184 = '免税分'", "VIEWIDX");
+                rowsHIKYJU = D.T.Tables["HIKYJU1"].Select("C184 = '免税分'", "VIEWIDX");
 
-                for(i = 0; i < camelRows.Length; i++)
+                for(i = 0; i < rowsHIKYJU.Length; i++)
                 {
                     isFugaiHakken[0] = false;
                     isFugaiHakken[1] = false;
@@ -1236,32 +1236,32 @@ namespace Hand.Fendevio.Hotei30
                     isMukoHakken[2] = false;
                     isMukoHakken[3] = false;
 
-                    camelRow = camelRows[i] as DB.HIKYJU1Row;
-                    camelRow.BeginEdit();
+                    rowHIKYJU = rowsHIKYJU[i] as DB.HIKYJU1Row;
+                    rowHIKYJU.BeginEdit();
                     for(j = 2; j <= 5; j++)
                     {
-                        switch((string)camelRow[string.Format("C1{0}1", j)])
+                        switch((string)rowHIKYJU[string.Format("C1{0}1", j)])
                         {
                             case "給料賞与等":
-                                switch((byte)camelRow["C18"])
+                                switch((byte)rowHIKYJU["C18"])
                                 {
                                     case 1:
-                                        _32_5_1_1 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        if(!isFugaiHakken[0] && (decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                        _32_5_1_1 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        if(!isFugaiHakken[0] && (decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                         {
                                             D["GHKYJU_T_32_4_1"].C++;
                                             isFugaiHakken[0] = true;
                                         }
                                         break;
                                     case 3:
-                                        _32_5_1_2 += (decimal)camelRow[string.Format("C1{0}5", j)];
+                                        _32_5_1_2 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
                                         break;
                                 }
-                                if((string)camelRow["C120"] == "無　効")
+                                if((string)rowHIKYJU["C120"] == "無　効")
                                 {
-                                    if((decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                    if((decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                     {
-                                        D["GHKYJU_T_32_10_1"].C += (decimal)camelRow[string.Format("C1{0}5", j)];
+                                        D["GHKYJU_T_32_10_1"].C += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
                                         if(!isMukoHakken[0])
                                         {
                                             D["GHKYJU_T_32_9_1"].C++;
@@ -1271,25 +1271,25 @@ namespace Hand.Fendevio.Hotei30
                                 }
                                 break;
                             case "退職手当等":
-                                switch((byte)camelRow["C18"])
+                                switch((byte)rowHIKYJU["C18"])
                                 {
                                     case 1:
-                                        _32_5_2_1 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        if(!isFugaiHakken[1] && (decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                        _32_5_2_1 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        if(!isFugaiHakken[1] && (decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                         {
                                             D["GHKYJU_T_32_4_2"].C++;
                                             isFugaiHakken[1] = true;
                                         }
                                         break;
                                     case 3:
-                                        _32_5_2_2 += (decimal)camelRow[string.Format("C1{0}5", j)];
+                                        _32_5_2_2 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
                                         break;
                                 }
-                                if((string)camelRow["C120"] == "無　効")
+                                if((string)rowHIKYJU["C120"] == "無　効")
                                 {
-                                    if((decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                    if((decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                     {
-                                        D["GHKYJU_T_32_10_1"].C += (decimal)camelRow[string.Format("C1{0}5", j)];
+                                        D["GHKYJU_T_32_10_1"].C += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
                                         if(!isMukoHakken[1])
                                         {
                                             D["GHKYJU_T_32_9_1"].C++;
@@ -1299,25 +1299,25 @@ namespace Hand.Fendevio.Hotei30
                                 }
                                 break;
                             case "役務の報酬":
-                                switch((byte)camelRow["C18"])
+                                switch((byte)rowHIKYJU["C18"])
                                 {
                                     case 1:
-                                        _32_5_3_1 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        if(!isFugaiHakken[2] && (decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                        _32_5_3_1 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        if(!isFugaiHakken[2] && (decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                         {
                                             D["GHKYJU_T_32_4_3"].C++;
                                             isFugaiHakken[2] = true;
                                         }
                                         break;
                                     case 3:
-                                        _32_5_3_2 += (decimal)camelRow[string.Format("C1{0}5", j)];
+                                        _32_5_3_2 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
                                         break;
                                 }
-                                if((string)camelRow["C120"] == "無　効")
+                                if((string)rowHIKYJU["C120"] == "無　効")
                                 {
-                                    if((decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                    if((decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                     {
-                                        D["GHKYJU_T_32_10_1"].C += (decimal)camelRow[string.Format("C1{0}5", j)];
+                                        D["GHKYJU_T_32_10_1"].C += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
                                         if(!isMukoHakken[2])
                                         {
                                             D["GHKYJU_T_32_9_1"].C++;
@@ -1327,25 +1327,25 @@ namespace Hand.Fendevio.Hotei30
                                 }
                                 break;
                             case "賞　　　金":
-                                switch((byte)camelRow["C18"])
+                                switch((byte)rowHIKYJU["C18"])
                                 {
                                     case 1:
-                                        _32_5_4_1 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        if(!isFugaiHakken[3] && (decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                        _32_5_4_1 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        if(!isFugaiHakken[3] && (decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                         {
                                             D["GHKYJU_T_32_4_4"].C++;
                                             isFugaiHakken[3] = true;
                                         }
                                         break;
                                     case 3:
-                                        _32_5_4_2 += (decimal)camelRow[string.Format("C1{0}5", j)];
+                                        _32_5_4_2 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
                                         break;
                                 }
-                                if((string)camelRow["C120"] == "無　効")
+                                if((string)rowHIKYJU["C120"] == "無　効")
                                 {
-                                    if((decimal)camelRow[string.Format("C1{0}5", j)] != 0)
+                                    if((decimal)rowHIKYJU[string.Format("C1{0}5", j)] != 0)
                                     {
-                                        D["GHKYJU_T_32_10_1"].C += (decimal)camelRow[string.Format("C1{0}5", j)];
+                                        D["GHKYJU_T_32_10_1"].C += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
                                         if(!isMukoHakken[3])
                                         {
                                             D["GHKYJU_T_32_9_1"].C++;
@@ -1356,7 +1356,7 @@ namespace Hand.Fendevio.Hotei30
                                 break;
                         }
                     }
-                    camelRow.EndEdit();
+                    rowHIKYJU.EndEdit();
                 }
             }catch(Exception e) {
                 throw e;
@@ -1410,97 +1410,97 @@ namespace Hand.Fendevio.Hotei30
 
                 for(int i = 0; i < dataRows.Length; i++)
                 {
-                    camelRow = dataRows[i] as DB.HIKYJU1Row;
+                    rowHIKYJU = dataRows[i] as DB.HIKYJU1Row;
 
                     for(int j = 2; j <= 5; j++)
                     {
                         // Column names are built from j = 2..5. Here “C{0}5” gives C25..C55, while
                         // the second pass uses “C1{0}5” for C125..C155. Changing the pattern moves
                         // the figures to the other set of slots.
-                        switch((string)camelRow[string.Format("C{0}1", j)])
+                        switch((string)rowHIKYJU[string.Format("C{0}1", j)])
                         {
                             case "給料賞与等":
                                 // The cast needs C17 to be stored as a byte value. A value of
                                 // another type or DBNull throws, and that throw is caught at the
                                 // end of this method.
-                                switch((byte)camelRow["C17"])
+                                switch((byte)rowHIKYJU["C17"])
                                 {
                                     case 0:
-                                        M_32_2_2 += (decimal)camelRow[string.Format("C{0}5", j)];
-                                        M_32_3_2 += (decimal)camelRow[string.Format("C{0}6", j)];
+                                        M_32_2_2 += (decimal)rowHIKYJU[string.Format("C{0}5", j)];
+                                        M_32_3_2 += (decimal)rowHIKYJU[string.Format("C{0}6", j)];
                                         break;
                                     // Treatment 1 adds to both the reduced (odd) and the taxable
                                     // (even) fields, so the later subtraction comes off both
                                     // lines. Example: 50000 here raises M_32_2_1 and M_32_2_2 by
                                     // 50000 each.
                                     case 1:
-                                        M_32_2_1 += (decimal)camelRow[string.Format("C{0}5", j)];
-                                        M_32_2_2 += (decimal)camelRow[string.Format("C{0}5", j)];
+                                        M_32_2_1 += (decimal)rowHIKYJU[string.Format("C{0}5", j)];
+                                        M_32_2_2 += (decimal)rowHIKYJU[string.Format("C{0}5", j)];
 
-                                        M_32_3_1 += (decimal)camelRow[string.Format("C{0}6", j)];
-                                        M_32_3_2 += (decimal)camelRow[string.Format("C{0}6", j)];
+                                        M_32_3_1 += (decimal)rowHIKYJU[string.Format("C{0}6", j)];
+                                        M_32_3_2 += (decimal)rowHIKYJU[string.Format("C{0}6", j)];
                                         break;
                                     // Exempt rows add only payment, because the exempt section has
                                     // no tax line.
                                     case 2:
-                                        M_32_5_1 += (decimal)camelRow[string.Format("C{0}5", j)];
+                                        M_32_5_1 += (decimal)rowHIKYJU[string.Format("C{0}5", j)];
                                         break;
                                 }
                                 break;
                             case "退職手当等":
-                                switch((byte)camelRow["C17"])
+                                switch((byte)rowHIKYJU["C17"])
                                 {
                                     case 0:
-                                        M_32_2_4 += (decimal)camelRow[string.Format("C{0}5", j)];
-                                        M_32_3_4 += (decimal)camelRow[string.Format("C{0}6", j)];
+                                        M_32_2_4 += (decimal)rowHIKYJU[string.Format("C{0}5", j)];
+                                        M_32_3_4 += (decimal)rowHIKYJU[string.Format("C{0}6", j)];
                                         break;
                                     case 1:
-                                        M_32_2_3 += (decimal)camelRow[string.Format("C{0}5", j)];
-                                        M_32_2_4 += (decimal)camelRow[string.Format("C{0}5", j)];
+                                        M_32_2_3 += (decimal)rowHIKYJU[string.Format("C{0}5", j)];
+                                        M_32_2_4 += (decimal)rowHIKYJU[string.Format("C{0}5", j)];
 
-                                        M_32_3_3 += (decimal)camelRow[string.Format("C{0}6", j)];
-                                        M_32_3_4 += (decimal)camelRow[string.Format("C{0}6", j)];
+                                        M_32_3_3 += (decimal)rowHIKYJU[string.Format("C{0}6", j)];
+                                        M_32_3_4 += (decimal)rowHIKYJU[string.Format("C{0}6", j)];
                                         break;
                                     case 2:
-                                        M_32_5_2 += (decimal)camelRow[string.Format("C{0}5", j)];
+                                        M_32_5_2 += (decimal)rowHIKYJU[string.Format("C{0}5", j)];
                                         break;
                                 }
                                 break;
                             case "役務の報酬":
-                                switch((byte)camelRow["C17"])
+                                switch((byte)rowHIKYJU["C17"])
                                 {
                                     case 0:
-                                        M_32_2_6 += (decimal)camelRow[string.Format("C{0}5", j)];
-                                        M_32_3_6 += (decimal)camelRow[string.Format("C{0}6", j)];
+                                        M_32_2_6 += (decimal)rowHIKYJU[string.Format("C{0}5", j)];
+                                        M_32_3_6 += (decimal)rowHIKYJU[string.Format("C{0}6", j)];
                                         break;
                                     case 1:
-                                        M_32_2_5 += (decimal)camelRow[string.Format("C{0}5", j)];
-                                        M_32_2_6 += (decimal)camelRow[string.Format("C{0}5", j)];
+                                        M_32_2_5 += (decimal)rowHIKYJU[string.Format("C{0}5", j)];
+                                        M_32_2_6 += (decimal)rowHIKYJU[string.Format("C{0}5", j)];
 
-                                        M_32_3_5 += (decimal)camelRow[string.Format("C{0}6", j)];
-                                        M_32_3_6 += (decimal)camelRow[string.Format("C{0}6", j)];
+                                        M_32_3_5 += (decimal)rowHIKYJU[string.Format("C{0}6", j)];
+                                        M_32_3_6 += (decimal)rowHIKYJU[string.Format("C{0}6", j)];
                                         break;
                                     case 2:
-                                        M_32_5_3 += (decimal)camelRow[string.Format("C{0}5", j)];
+                                        M_32_5_3 += (decimal)rowHIKYJU[string.Format("C{0}5", j)];
                                         break;
                                 }
                                 break;
                             case "賞　　　金":
-                                switch((byte)camelRow["C17"])
+                                switch((byte)rowHIKYJU["C17"])
                                 {
                                     case 0:
-                                        M_32_2_8 += (decimal)camelRow[string.Format("C{0}5", j)];
-                                        M_32_3_8 += (decimal)camelRow[string.Format("C{0}6", j)];
+                                        M_32_2_8 += (decimal)rowHIKYJU[string.Format("C{0}5", j)];
+                                        M_32_3_8 += (decimal)rowHIKYJU[string.Format("C{0}6", j)];
                                         break;
                                     case 1:
-                                        M_32_2_7 += (decimal)camelRow[string.Format("C{0}5", j)];
-                                        M_32_2_8 += (decimal)camelRow[string.Format("C{0}5", j)];
+                                        M_32_2_7 += (decimal)rowHIKYJU[string.Format("C{0}5", j)];
+                                        M_32_2_8 += (decimal)rowHIKYJU[string.Format("C{0}5", j)];
 
-                                        M_32_3_7 += (decimal)camelRow[string.Format("C{0}6", j)];
-                                        M_32_3_8 += (decimal)camelRow[string.Format("C{0}6", j)];
+                                        M_32_3_7 += (decimal)rowHIKYJU[string.Format("C{0}6", j)];
+                                        M_32_3_8 += (decimal)rowHIKYJU[string.Format("C{0}6", j)];
                                         break;
                                     case 2:
-                                        M_32_5_4 += (decimal)camelRow[string.Format("C{0}5", j)];
+                                        M_32_5_4 += (decimal)rowHIKYJU[string.Format("C{0}5", j)];
                                         break;
                                 }
                                 break;
@@ -1514,85 +1514,85 @@ namespace Hand.Fendevio.Hotei30
 
                 for(int k = 0; k < dataRows.Length; k++)
                 {
-                    camelRow = dataRows[k] as DB.HIKYJU1Row;
+                    rowHIKYJU = dataRows[k] as DB.HIKYJU1Row;
 
                     for(int j = 2; j <= 5; j++)
                     {
-                        switch((string)camelRow[string.Format("C1{0}1", j)])
+                        switch((string)rowHIKYJU[string.Format("C1{0}1", j)])
                         {
                             case "給料賞与等":
-                                switch((string)camelRow["C184"])
+                                switch((string)rowHIKYJU["C184"])
                                 {
                                     case CKeigen:
-                                        _M_12_2_1 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _M_12_2_2 += (decimal)camelRow[string.Format("C1{0}5", j)];
+                                        _M_12_2_1 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _M_12_2_2 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
 
-                                        _M_12_3_1 += (decimal)camelRow[string.Format("C1{0}6", j)];
-                                        _M_12_3_2 += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        _M_12_3_1 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
+                                        _M_12_3_2 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         break;
                                     case CKazei:
-                                        _M_12_2_2 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _M_12_3_2 += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        _M_12_2_2 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _M_12_3_2 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         break;
                                     case "免税分":
-                                        _M_12_5_1 += (decimal)camelRow[string.Format("C1{0}5", j)];
+                                        _M_12_5_1 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
                                         break;
                                 }
                                 break;
                             case "退職手当等":
-                                switch((string)camelRow["C184"])
+                                switch((string)rowHIKYJU["C184"])
                                 {
                                     case CKeigen:
-                                        _M_12_2_3 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _M_12_2_4 += (decimal)camelRow[string.Format("C1{0}5", j)];
+                                        _M_12_2_3 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _M_12_2_4 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
 
-                                        _M_12_3_3 += (decimal)camelRow[string.Format("C1{0}6", j)];
-                                        _M_12_3_4 += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        _M_12_3_3 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
+                                        _M_12_3_4 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         break;
                                     case CKazei:
-                                        _M_12_2_4 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _M_12_3_4 += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        _M_12_2_4 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _M_12_3_4 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         break;
                                     case "免税分":
-                                        _M_12_5_2 += (decimal)camelRow[string.Format("C1{0}5", j)];
+                                        _M_12_5_2 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
                                         break;
                                 }
                                 break;
                             case "役務の報酬":
-                                switch((string)camelRow["C184"])
+                                switch((string)rowHIKYJU["C184"])
                                 {
                                     case CKeigen:
-                                        _M_12_2_5 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _M_12_2_6 += (decimal)camelRow[string.Format("C1{0}5", j)];
+                                        _M_12_2_5 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _M_12_2_6 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
 
-                                        _M_12_3_5 += (decimal)camelRow[string.Format("C1{0}6", j)];
-                                        _M_12_3_6 += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        _M_12_3_5 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
+                                        _M_12_3_6 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         break;
                                     case CKazei:
-                                        _M_12_2_6 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _M_12_3_6 += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        _M_12_2_6 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _M_12_3_6 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         break;
                                     case "免税分":
-                                        _M_12_5_3 += (decimal)camelRow[string.Format("C1{0}5", j)];
+                                        _M_12_5_3 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
                                         break;
                                 }
                                 break;
                             case "賞　　　金":
-                                switch((string)camelRow["C184"])
+                                switch((string)rowHIKYJU["C184"])
                                 {
                                     case CKeigen:
-                                        _M_12_2_7 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _M_12_2_8 += (decimal)camelRow[string.Format("C1{0}5", j)];
+                                        _M_12_2_7 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _M_12_2_8 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
 
-                                        _M_12_3_7 += (decimal)camelRow[string.Format("C1{0}6", j)];
-                                        _M_12_3_8 += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        _M_12_3_7 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
+                                        _M_12_3_8 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         break;
                                     case CKazei:
-                                        _M_12_2_8 += (decimal)camelRow[string.Format("C1{0}5", j)];
-                                        _M_12_3_8 += (decimal)camelRow[string.Format("C1{0}6", j)];
+                                        _M_12_2_8 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
+                                        _M_12_3_8 += (decimal)rowHIKYJU[string.Format("C1{0}6", j)];
                                         break;
                                     case "免税分":
-                                        _M_12_5_4 += (decimal)camelRow[string.Format("C1{0}5", j)];
+                                        _M_12_5_4 += (decimal)rowHIKYJU[string.Format("C1{0}5", j)];
                                         break;
                                 }
                                 break;
