@@ -36,7 +36,7 @@ namespace Hand.Fendevio.Hotei30
         {
             // Only single-record printing passes the preview flag; the batch paths use the
             // constructor without it.
-            DrawASSENN wAss1 = new DrawASSENN(base.ID, "HoteiPrn30.dll", base.DataManager, this.camelPreviewFlg);
+            DrawASSENN wAss1 = new DrawASSENN(base.ID, "HoteiPrn30.dll", base.DataManager, this.previewFlg);
             wAss1.ViewIndex = item_;
             this.drawClasses.Add(wAss1);
         }

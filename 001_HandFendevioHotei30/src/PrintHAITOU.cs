@@ -31,7 +31,7 @@ namespace Hand.Fendevio.Hotei30
             //共通処理を前、後に作らないなら、オーバーライドさせる必要なし
             string ID = base.ID;
             //HoteiPrn30.dllで制御
-            DrawHAITOU p = new DrawHAITOU(ID, "HoteiPrn30.dll", base.DataManager,camelPreviewFlg);
+            DrawHAITOU p = new DrawHAITOU(ID, "HoteiPrn30.dll", base.DataManager,previewFlg);
             // Setting ViewIndex loads the rows for that VIEWIDX before the class is queued.
             p.ViewIndex = item_;
             drawClasses.Add(p);

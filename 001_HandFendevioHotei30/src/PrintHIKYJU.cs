@@ -35,9 +35,9 @@ namespace Hand.Fendevio.Hotei30
         public override void SetSelectedItems(int item_)
         {
 
-            // Single-record print. This is the only overload that passes camelPreviewFlg on to the
+            // Single-record print. This is the only overload that passes previewFlg on to the
             // draw class.
-            DrawHIKYJU drawHIKYJU = new DrawHIKYJU(this.ID, "HoteiPrn30.dll", this.DataManager, camelPreviewFlg);
+            DrawHIKYJU drawHIKYJU = new DrawHIKYJU(this.ID, "HoteiPrn30.dll", this.DataManager, previewFlg);
             drawHIKYJU.ViewIndex = item_;
             this.drawClasses.Add(drawHIKYJU);
         }

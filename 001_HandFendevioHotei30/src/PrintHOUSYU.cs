@@ -26,7 +26,7 @@ namespace Hand.Fendevio.Hotei30
         public override void SetSelectedItems(int item_)
         {
             //共通処理を前、後に作らないなら、オーバーライドさせる必要なし
-            DrawHOUSYU p = new DrawHOUSYU(base.ID, "HoteiPrn30.dll", base.DataManager,camelPreviewFlg);
+            DrawHOUSYU p = new DrawHOUSYU(base.ID, "HoteiPrn30.dll", base.DataManager,previewFlg);
             // Setting ViewIndex loads the rows for that index before the class is queued.
             p.ViewIndex = item_;
             drawClasses.Add(p);

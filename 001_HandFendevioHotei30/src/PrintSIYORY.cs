@@ -38,7 +38,7 @@ namespace Hand.Fendevio.Hotei30 {
 		/// 印刷すべきビューインデックス値
 		/// </param>
 		public override void SetSelectedItems(int item_) {
-			DrawSIYORY Draw = new DrawSIYORY(this.ID,"HoteiPrn30.dll",this.DataManager,camelPreviewFlg);
+			DrawSIYORY Draw = new DrawSIYORY(this.ID,"HoteiPrn30.dll",this.DataManager,previewFlg);
 
 			Draw.ViewIndex = item_;
 

@@ -36,7 +36,7 @@ namespace Hand.Fendevio.Hotei30 {
 		/// 印刷すべきビューインデックス値
 		/// </param>
 		public override void SetSelectedItems(int item_) {
-			DrawTAISYK Draw = new DrawTAISYK(this.ID,"HoteiPrn30.dll",this.DataManager,camelPreviewFlg);
+			DrawTAISYK Draw = new DrawTAISYK(this.ID,"HoteiPrn30.dll",this.DataManager,previewFlg);
 
 			Draw.ViewIndex = item_;
 
@@ -313,7 +313,7 @@ namespace Hand.Fendevio.Hotei30 {
 						string[] jyokens = outrec_.Jyoken.個別判定要素.Split(';');
 						string jyoken = jyokens.Length > 0 ? jyokens[0] : "";
 
-						if (camelPreviewFlg) {
+						if (previewFlg) {
 							//プレビュー
 							switch (this.ID) {
 								case "TAISYK_2":

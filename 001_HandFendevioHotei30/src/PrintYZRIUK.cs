@@ -34,9 +34,9 @@ namespace Hand.Fendevio.Hotei30
         public override void SetSelectedItems(int item_)
         {
 
-            // Single-record print. This is the only overload that passes camelPreviewFlg on to the
+            // Single-record print. This is the only overload that passes previewFlg on to the
             // draw class.
-            DrawYZRIUK drawYZRIUK = new DrawYZRIUK(this.ID, "HoteiPrn30.dll", this.DataManager, camelPreviewFlg);
+            DrawYZRIUK drawYZRIUK = new DrawYZRIUK(this.ID, "HoteiPrn30.dll", this.DataManager, previewFlg);
             drawYZRIUK.ViewIndex = item_;
             this.drawClasses.Add(drawYZRIUK);
 

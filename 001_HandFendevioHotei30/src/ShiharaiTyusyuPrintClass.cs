@@ -12,7 +12,7 @@ namespace Hand.Fendevio.Hotei30 {
 		/// <summary>
 		/// Stays false when the two-argument constructor is used.
 		/// </summary>
-		protected bool camelPreviewFlg;		//プレヴューのみ・印刷の制御フラグ
+		protected bool previewFlg;		//プレヴューのみ・印刷の制御フラグ
 
 		#region public ShiharaiTyusyuPrintClass(string id_,DataManager dm_)
 		public ShiharaiTyusyuPrintClass(string id_, DataManager dm_)
@@ -30,7 +30,7 @@ namespace Hand.Fendevio.Hotei30 {
 		public ShiharaiTyusyuPrintClass(string id_, DataManager dm_, bool Preview_)
 			: base(id_, dm_) {
 			// True means preview only, per the parameter note; the flag is set only here.
-			camelPreviewFlg = Preview_;
+			previewFlg = Preview_;
 		}
 		#endregion
 

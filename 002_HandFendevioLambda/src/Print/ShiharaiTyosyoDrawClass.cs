@@ -11,7 +11,7 @@ namespace Hand.Fendevio.Lambda.Print
 	{
 		#region フィールド
 		/// <summary>プレビューから作られた</summary>
-		protected bool camelPreviewFlg;
+		protected bool previewFlg;
 
 		private bool _isPreview2;
 		private bool _isPreview3;
@@ -34,7 +34,7 @@ namespace Hand.Fendevio.Lambda.Print
 		public ShiharaiTyosyoDrawClass(string id_, string printdll_, DataManager dm_, bool PreviewFlg_)
 			: this(id_, printdll_, dm_)
 		{
-			this.camelPreviewFlg = PreviewFlg_;
+			this.previewFlg = PreviewFlg_;
 		}
 		#endregion
 
