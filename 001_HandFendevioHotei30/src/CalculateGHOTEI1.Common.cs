@@ -52,7 +52,7 @@ namespace Hand.Fendevio.Hotei30
                         GHOTEI_T_2_1_4 += rowKOBETU6.C1070 - (decimal)rowKOBETU6.GetParentRow("R_KOBETU1_1")["C327"];
                     }
 
-                    if ((byte)rowKOBETU6.GetParentRow("R_KOBETU2_1")["C401"] == (byte)3)
+                    if ((byte)rowKOBETU6.GetParentRow("R_KOBETU2_1")["C401"] == 3)
                     {
                         GHOTEI_T_2_1_5 += rowKOBETU6.C1066 - (decimal)rowKOBETU6.GetParentRow("R_KOBETU1_1")["C326"];
                         GHOTEI_T_2_1_6 += rowKOBETU6.C1070 - (decimal)rowKOBETU6.GetParentRow("R_KOBETU1_1")["C327"];

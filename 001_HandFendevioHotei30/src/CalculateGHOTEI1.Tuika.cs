@@ -49,15 +49,15 @@ namespace Hand.Fendevio.Hotei30
                         //    　法令\第189条(消費税法第30条第２項)を適用して有るか　かつ　法令\第189条第５項の適用をこの明細書にて計算しているか
                         if (rowKOBETU6.C1070 == 0 && rowKOBETU6.C1066 != 0 && rowKOBETU7.C1206 != 0 && rowKOBETU7.C1210 == 0) { GHOTEI_T_2_1_2_A++; }
                         //    課税売上割合（丙欄）の計算
-                        GHOTEI_T_2_1_3 += (decimal)rowKOBETU6.C1066 - (decimal)rowKOBETU6.GetParentRow("R_KOBETU1_1")["C326"];
+                        GHOTEI_T_2_1_3 += rowKOBETU6.C1066 - (decimal)rowKOBETU6.GetParentRow("R_KOBETU1_1")["C326"];
                         //    課税売上割合（丁欄）の計算
-                        GHOTEI_T_2_1_4 += (decimal)rowKOBETU6.C1070 - (decimal)rowKOBETU6.GetParentRow("R_KOBETU1_1")["C327"];
+                        GHOTEI_T_2_1_4 += rowKOBETU6.C1070 - (decimal)rowKOBETU6.GetParentRow("R_KOBETU1_1")["C327"];
                     }
                     // 課税売上割合・棚卸資産の調整額の明細書
                     if ((byte)rowKOBETU6.GetParentRow("R_KOBETU2_1")["C401"] == 3)
                     {
-                        GHOTEI_T_2_1_5 += (decimal)rowKOBETU6.C1066 - (decimal)rowKOBETU6.GetParentRow("R_KOBETU1_1")["C326"];
-                        GHOTEI_T_2_1_6 += (decimal)rowKOBETU6.C1070 - (decimal)rowKOBETU6.GetParentRow("R_KOBETU1_1")["C327"];
+                        GHOTEI_T_2_1_5 += rowKOBETU6.C1066 - (decimal)rowKOBETU6.GetParentRow("R_KOBETU1_1")["C326"];
+                        GHOTEI_T_2_1_6 += rowKOBETU6.C1070 - (decimal)rowKOBETU6.GetParentRow("R_KOBETU1_1")["C327"];
                     }
                     // 課税売上割合の計算
                     if (rowKOBETU6.C1062 == 0 && rowKOBETU6.C1066 != 0) { GHOTEI_T_2_1_7++; }
