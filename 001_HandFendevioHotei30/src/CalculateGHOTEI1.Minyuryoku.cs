@@ -337,7 +337,7 @@ namespace Hand.Fendevio.Hotei30
 		/// Returns the first KOBETU7 row with this view index, or null when none matches or the
 		/// filter throws, for example when VIEWIDX_ is empty. Callers must handle null.
 		/// </summary>
-		private DB.KOBETU7Row IsKobetu7Row(DataManager D, string VIEWIDX_)
+		private DB.KOBETU7Row FindKobetu7Row(DataManager D, string VIEWIDX_)
 		{
 			DB.KOBETU7Row row = null;
 			try
@@ -356,9 +356,9 @@ namespace Hand.Fendevio.Hotei30
 		}
 
 		/// <summary>
-		/// Same lookup as IsKobetu7Row, against KOBETU2.
+		/// Same lookup as FindKobetu7Row, against KOBETU2.
 		/// </summary>
-		private DB.KOBETU2Row IsKobetu2Row(DataManager D, string VIEWIDX_)
+		private DB.KOBETU2Row FindKobetu2Row(DataManager D, string VIEWIDX_)
 		{
 			DB.KOBETU2Row row = null;
 			try
@@ -376,9 +376,9 @@ namespace Hand.Fendevio.Hotei30
 		}
 
 		/// <summary>
-		/// Same lookup as IsKobetu7Row, against KOBETU1.
+		/// Same lookup as FindKobetu7Row, against KOBETU1.
 		/// </summary>
-		private DB.KOBETU1Row IsKobetu1Row(DataManager D, string VIEWIDX_)
+		private DB.KOBETU1Row FindKobetu1Row(DataManager D, string VIEWIDX_)
 		{
 			DB.KOBETU1Row row = null;
 			try

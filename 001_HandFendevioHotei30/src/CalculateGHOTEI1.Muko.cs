@@ -38,9 +38,9 @@ namespace Hand.Fendevio.Hotei30
 					// The matched rows are dereferenced without a null check, so a KOBETU6 row
 					// without a partner row in any of these tables fails here and the exception is
 					// rethrown by the catch at the bottom.
-					rowKOBETU7 = IsKobetu7Row(D, rowKOBETU6.VIEWIDX.ToString());
-					rowKOBETU2 = IsKobetu2Row(D, rowKOBETU6.VIEWIDX.ToString());
-					rowKOBETU1 = IsKobetu1Row(D, rowKOBETU6.VIEWIDX.ToString());
+					rowKOBETU7 = FindKobetu7Row(D, rowKOBETU6.VIEWIDX.ToString());
+					rowKOBETU2 = FindKobetu2Row(D, rowKOBETU6.VIEWIDX.ToString());
+					rowKOBETU1 = FindKobetu1Row(D, rowKOBETU6.VIEWIDX.ToString());
 
 					//総括表1(２) 無効　[無効]　２つ以上該当する場合がある が、１として集計する。
 					if (rowKOBETU7.C1200=="無　効") {

@@ -36,7 +36,7 @@ namespace Hand.Fendevio.Hotei30
                 for (int RowCounter = 0; RowCounter < workCount; RowCounter++)
                 {
                     rowKOBETU6 = workRows[RowCounter] as DB.KOBETU6Row;
-                    rowKOBETU7 = IsKobetu7Row(D, rowKOBETU6.VIEWIDX.ToString());
+                    rowKOBETU7 = FindKobetu7Row(D, rowKOBETU6.VIEWIDX.ToString());
 
                     // 課税売上割合・棚卸資産の調整額の明細書は]の法令\第189条(消費税法第30条第２項から第４項まで)第６号の適用を受ける場合は明細書を提出する必要はありません。
                     if ((byte)rowKOBETU6.GetParentRow("R_KOBETU2_1")["C401"] != 3)
