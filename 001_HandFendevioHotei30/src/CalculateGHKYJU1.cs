@@ -278,23 +278,23 @@ namespace Hand.Fendevio.Hotei30
                         // One flag per income type in the order salary, retirement, services,
                         // prize money. kubunCount is the number of distinct types in the row.
                         // Example: salary in two slots plus services in one gives 2, not 3.
-                        bool[] rokiStatus = new bool[4];
+                        bool[] kubunFlags = new bool[4];
 
                         if(hasPay2)
                         {
                             switch(rowHIKYJU.C21)
                             {
                                 case "給料賞与等":
-                                    rokiStatus[0] = true;
+                                    kubunFlags[0] = true;
                                     break;
                                 case "退職手当等":
-                                    rokiStatus[1] = true;
+                                    kubunFlags[1] = true;
                                     break;
                                 case "役務の報酬":
-                                    rokiStatus[2] = true;
+                                    kubunFlags[2] = true;
                                     break;
                                 case "賞　　　金":
-                                    rokiStatus[3] = true;
+                                    kubunFlags[3] = true;
                                     break;
                                 // A kind outside the four names still passes hasPay and so adds
                                 // its payment and tax to the amounts below, but it sets no flag
@@ -308,16 +308,16 @@ namespace Hand.Fendevio.Hotei30
                             switch(rowHIKYJU.C31)
                             {
                                 case "給料賞与等":
-                                    rokiStatus[0] = true;
+                                    kubunFlags[0] = true;
                                     break;
                                 case "退職手当等":
-                                    rokiStatus[1] = true;
+                                    kubunFlags[1] = true;
                                     break;
                                 case "役務の報酬":
-                                    rokiStatus[2] = true;
+                                    kubunFlags[2] = true;
                                     break;
                                 case "賞　　　金":
-                                    rokiStatus[3] = true;
+                                    kubunFlags[3] = true;
                                     break;
                                 default:
                                     break;
@@ -328,16 +328,16 @@ namespace Hand.Fendevio.Hotei30
                             switch(rowHIKYJU.C41)
                             {
                                 case "給料賞与等":
-                                    rokiStatus[0] = true;
+                                    kubunFlags[0] = true;
                                     break;
                                 case "退職手当等":
-                                    rokiStatus[1] = true;
+                                    kubunFlags[1] = true;
                                     break;
                                 case "役務の報酬":
-                                    rokiStatus[2] = true;
+                                    kubunFlags[2] = true;
                                     break;
                                 case "賞　　　金":
-                                    rokiStatus[3] = true;
+                                    kubunFlags[3] = true;
                                     break;
                                 default:
                                     break;
@@ -348,25 +348,25 @@ namespace Hand.Fendevio.Hotei30
                             switch(rowHIKYJU.C51)
                             {
                                 case "給料賞与等":
-                                    rokiStatus[0] = true;
+                                    kubunFlags[0] = true;
                                     break;
                                 case "退職手当等":
-                                    rokiStatus[1] = true;
+                                    kubunFlags[1] = true;
                                     break;
                                 case "役務の報酬":
-                                    rokiStatus[2] = true;
+                                    kubunFlags[2] = true;
                                     break;
                                 case "賞　　　金":
-                                    rokiStatus[3] = true;
+                                    kubunFlags[3] = true;
                                     break;
                                 default:
                                     break;
                             }
                         }
                         int kubunCount = 0;
-                        for(int idx = 0; idx < rokiStatus.Length; idx++)
+                        for(int idx = 0; idx < kubunFlags.Length; idx++)
                         {
-                            if(rokiStatus[idx])
+                            if(kubunFlags[idx])
                             {
                                 kubunCount++;
                             }
@@ -526,23 +526,23 @@ namespace Hand.Fendevio.Hotei30
                     bool hasPay5 = rowHIKYJU.C51 != "" && rowHIKYJU.C55 != 0;
                     if(hasPay2 || hasPay3 || hasPay4 || hasPay5)
                     {
-                        bool[] rokiStatus = new bool[4];
+                        bool[] kubunFlags = new bool[4];
 
                         if(hasPay2)
                         {
                             switch(rowHIKYJU.C21)
                             {
                                 case "給料賞与等":
-                                    rokiStatus[0] = true;
+                                    kubunFlags[0] = true;
                                     break;
                                 case "退職手当等":
-                                    rokiStatus[1] = true;
+                                    kubunFlags[1] = true;
                                     break;
                                 case "役務の報酬":
-                                    rokiStatus[2] = true;
+                                    kubunFlags[2] = true;
                                     break;
                                 case "賞　　　金":
-                                    rokiStatus[3] = true;
+                                    kubunFlags[3] = true;
                                     break;
                                 default:
                                     break;
@@ -553,16 +553,16 @@ namespace Hand.Fendevio.Hotei30
                             switch(rowHIKYJU.C31)
                             {
                                 case "給料賞与等":
-                                    rokiStatus[0] = true;
+                                    kubunFlags[0] = true;
                                     break;
                                 case "退職手当等":
-                                    rokiStatus[1] = true;
+                                    kubunFlags[1] = true;
                                     break;
                                 case "役務の報酬":
-                                    rokiStatus[2] = true;
+                                    kubunFlags[2] = true;
                                     break;
                                 case "賞　　　金":
-                                    rokiStatus[3] = true;
+                                    kubunFlags[3] = true;
                                     break;
                                 default:
                                     break;
@@ -573,16 +573,16 @@ namespace Hand.Fendevio.Hotei30
                             switch(rowHIKYJU.C41)
                             {
                                 case "給料賞与等":
-                                    rokiStatus[0] = true;
+                                    kubunFlags[0] = true;
                                     break;
                                 case "退職手当等":
-                                    rokiStatus[1] = true;
+                                    kubunFlags[1] = true;
                                     break;
                                 case "役務の報酬":
-                                    rokiStatus[2] = true;
+                                    kubunFlags[2] = true;
                                     break;
                                 case "賞　　　金":
-                                    rokiStatus[3] = true;
+                                    kubunFlags[3] = true;
                                     break;
                                 default:
                                     break;
@@ -593,25 +593,25 @@ namespace Hand.Fendevio.Hotei30
                             switch(rowHIKYJU.C51)
                             {
                                 case "給料賞与等":
-                                    rokiStatus[0] = true;
+                                    kubunFlags[0] = true;
                                     break;
                                 case "退職手当等":
-                                    rokiStatus[1] = true;
+                                    kubunFlags[1] = true;
                                     break;
                                 case "役務の報酬":
-                                    rokiStatus[2] = true;
+                                    kubunFlags[2] = true;
                                     break;
                                 case "賞　　　金":
-                                    rokiStatus[3] = true;
+                                    kubunFlags[3] = true;
                                     break;
                                 default:
                                     break;
                             }
                         }
                         int kubunCount = 0;
-                        for(int idx = 0; idx < rokiStatus.Length; idx++)
+                        for(int idx = 0; idx < kubunFlags.Length; idx++)
                         {
-                            if(rokiStatus[idx])
+                            if(kubunFlags[idx])
                             {
                                 kubunCount++;
                             }
