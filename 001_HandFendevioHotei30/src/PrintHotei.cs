@@ -604,7 +604,7 @@ namespace Hand.Fendevio.Hotei30
 				using (PrintPreviewDialog ppd = new PrintPreviewDialog())
 				{
 					ppd.ID = id_;
-					ppd.IsRowIndex = rowIndex_;
+					ppd.RowIndex = rowIndex_;
 					ppd.Document = printDocument;
 					ppd.DataManager = DataManager;
 					ppd.MessageMan = MessageManager;

@@ -19,7 +19,7 @@ namespace Hand.Fendevio.Hotei30
         #region fields...
 
         DataManager dataManager;
-        int camelRowIndex = 0;
+        int rowIndex = 0;
 
         Dictionary<string, bool> fuyoKojoInjiMnDic;
         int[] injiSetteiArray;
@@ -92,15 +92,15 @@ namespace Hand.Fendevio.Hotei30
         /// Row index passed to the print dialog, the caution message and SetSelectedItems. Defaults
         /// to 0.
         /// </summary>
-        public int IsRowIndex
+        public int RowIndex
         {
             get
             {
-                return camelRowIndex;
+                return rowIndex;
             }
             set
             {
-                camelRowIndex = value;
+                rowIndex = value;
             }
         }
         #endregion
@@ -165,7 +165,7 @@ namespace Hand.Fendevio.Hotei30
                     }	
 	
                     //個人番号有り印刷選択不可チェック
-                    if (!this.formMainBase.MessageShowCautionPrintPreview(this.ID, ((PrintDocument)this.Document).DocumentName, this.IsRowIndex, false
+                    if (!this.formMainBase.MessageShowCautionPrintPreview(this.ID, ((PrintDocument)this.Document).DocumentName, this.RowIndex, false
                         , this.CheckModifiedMynumberInjiSettei(this.ID, ref injiSetteiArray)))
                     {
                         this.Close();
@@ -265,7 +265,7 @@ namespace Hand.Fendevio.Hotei30
                     frm.DataManager = this.DataManager;
                     frm.MessageMan = this.MessageMan;
                     frm.CurrentPageNo = base.CurrentPageNo;
-                    frm.RowIndex = this.IsRowIndex;
+                    frm.RowIndex = this.RowIndex;
 
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
@@ -301,18 +301,18 @@ namespace Hand.Fendevio.Hotei30
             this.Document.DrawClassList.Clear();
             PrintClass pc = PrintHotei.Load(this.ID, DataManager,true);
 
-            // Rebuilding drops the row selection, so it is reapplied from IsRowIndex for these
+            // Rebuilding drops the row selection, so it is reapplied from RowIndex for these
             // forms.
             if (this.ID == "SHUYOU_1" || this.ID == "SHUYOU_2")
             {
                 //OpenPageDialogで選択された行を、印刷対象として取っておく
-                pc.SetSelectedItems(this.IsRowIndex);
+                pc.SetSelectedItems(this.RowIndex);
             }
 
             if (this.ID == "SOKATU_2" || this.ID == "SOKATU_3")
             {
                 //OpenPageDialogで選択された行を、印刷対象として取っておく
-                pc.SetSelectedItems(this.IsRowIndex);
+                pc.SetSelectedItems(this.RowIndex);
             }
             this.Document.DrawClassList.AddRange(pc.DrawClasses);
         }
