@@ -20,7 +20,7 @@ namespace Hand.Fendevio.Hotei30
 		/// When set, the next onCheck call returns at once and clears the flag. It is raised just
 		/// before IsCheck(false), so that one call is skipped.
 		/// </summary>
-		private bool camelIsCheck;
+		private bool skipNextCheck;
 		private System.ComponentModel.IContainer components;
 		private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl1;
 		private Infragistics.Win.Misc.UltraLabel labelTitle;
@@ -712,7 +712,7 @@ namespace Hand.Fendevio.Hotei30
                     if (ID_ == "GENHYO_7")
                     {
                         tei3 = SetHalfSpace(HoteiUtility.SyainName(this.DataManager, (int)drr[viewIdx]), 20);
-                        tei6 = IsGenhyo_1(this.DataManager, drr[viewIdx].ToString());
+                        tei6 = GetKobetu7C1200(this.DataManager, drr[viewIdx].ToString());
                     }
                     else
                     {
@@ -1496,9 +1496,9 @@ namespace Hand.Fendevio.Hotei30
         public override void onCheck(bool Check_)
         {
             // すべてのチェックを外した後に再度チェックされてしまうのを防ぐ
-            if (camelIsCheck)
+            if (skipNextCheck)
             {
-                camelIsCheck = false;
+                skipNextCheck = false;
                 return;
             }
 
@@ -1518,7 +1518,7 @@ namespace Hand.Fendevio.Hotei30
                     if(IsNoVisibleCheck()) 
                     {
                         DataManager.MessageManKobetu.MessageShow("HOTEI031");
-                        camelIsCheck = true;
+                        skipNextCheck = true;
                         IsCheck(false);
                         return;
                     }
@@ -1954,7 +1954,7 @@ namespace Hand.Fendevio.Hotei30
         /// <param name="dm_"></param>
         /// <param name="VIEWIDX_"></param>
         /// <returns></returns>
-        private string IsGenhyo_1(DataManager dm_, string VIEWIDX_)
+        private string GetKobetu7C1200(DataManager dm_, string VIEWIDX_)
         {
             try
             {
@@ -2025,7 +2025,7 @@ namespace Hand.Fendevio.Hotei30
         /// <param name="dm_"></param>
         /// <param name="C1_"></param>
         /// <returns></returns>
-        private string IsC1050(DataManager dm_, string C1_)
+        private string GetKobetu6C1050(DataManager dm_, string C1_)
         {
             try
             {
