@@ -53,10 +53,10 @@ namespace Hand.Fendevio.Hotei30
                 int i = 0;
                 for (i = 0; i < dt.Rows.Count; i++)
                 {
-                    DrawASSENN wOwl1 = new DrawASSENN(base.ID, "HoteiPrn30.dll", base.DataManager);
+                    DrawASSENN wAss1 = new DrawASSENN(base.ID, "HoteiPrn30.dll", base.DataManager);
                     // i is passed by ref, so how far the loop moves each time depends on how
                     // SetDrawClass changes it.
-                    this.drawClasses.Add(ShiharaiTyosyoDrawClass.SetDrawClass(wOwl1, dt, ref i));
+                    this.drawClasses.Add(ShiharaiTyosyoDrawClass.SetDrawClass(wAss1, dt, ref i));
                 }
             }
             else
