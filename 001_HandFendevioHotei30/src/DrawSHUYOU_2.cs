@@ -425,13 +425,13 @@ namespace Hand.Fendevio.Hotei30
                     ishaigusyaNenrei = HoteiUtility.GetNenrei(DataRows[1][0]["C423"].ToString(), (int)DataRows[1][0]["C424"], (int)DataRows[1][0]["C425"], (int)DataRows[1][0]["C426"], isNenbun);
                     // GetNenrei returning -1 means no spouse age, which hides the spouse name.
                     isHaigusyaName = ishaigusyaNenrei != -1 && DataRows[1][0]["C421"].ToString() != "";
-                    DataRow[] hogeRow = DataManager.T.Tables["KOBETU5"].Select("VIEWIDX = " + DataRows[1][0]["VIEWIDX"]);
+                    DataRow[] kobetu5Rows = DataManager.T.Tables["KOBETU5"].Select("VIEWIDX = " + DataRows[1][0]["VIEWIDX"]);
                     // When no KOBETU5 row matches, both decimals keep their earlier values, 0 on
                     // first use.
-                    if(hogeRow.Length > 0)
+                    if(kobetu5Rows.Length > 0)
                     {
-                        _KOBETU_D_5_C1005 = (decimal)hogeRow[0]["C1005"];
-                        _KOBETU_D_5_C1007 = (decimal)hogeRow[0]["C1007"];
+                        _KOBETU_D_5_C1005 = (decimal)kobetu5Rows[0]["C1005"];
+                        _KOBETU_D_5_C1007 = (decimal)kobetu5Rows[0]["C1007"];
                     }
                     outrec_.IsPrint = false;
                     return;
