@@ -94,15 +94,15 @@ namespace Hand.Fendevio.Hotei30
 							case "TAISYK_D_1_C33":
 							case "TAISYK_D_1_C34":
 
-								string exex = "SUM(C31) + Sum(C41) + Sum(C51)";
+								string sumExpr = "SUM(C31) + Sum(C41) + Sum(C51)";
 
-								object objobj = dm_.T.Tables["TAISYK1"].Compute(exex, outrec_.Jyoken.個別判定要素 == "頁計"
+								object sumValue = dm_.T.Tables["TAISYK1"].Compute(sumExpr, outrec_.Jyoken.個別判定要素 == "頁計"
 									? string.Format("VIEWIDX > {0} AND VIEWIDX <= {1}", (base.CurPageNo * _row1) - _row1, base.CurPageNo * _row1)
 									: "");
 
-								decimal dd = objobj != DBNull.Value ? (decimal)objobj : 0;
+								decimal total = sumValue != DBNull.Value ? (decimal)sumValue : 0;
 
-								outrec_.IsPrint = dd != 0 ? true : false;
+								outrec_.IsPrint = total != 0 ? true : false;
 								break;
 						}
 					}
@@ -150,15 +150,15 @@ namespace Hand.Fendevio.Hotei30
 
 					if (d == 0 && outrec_.FieldName.ToString() == "TAISYK_D_1_C32")
 					{
-						string exex = "SUM(C31) + Sum(C41) + Sum(C51)";
+						string sumExpr = "SUM(C31) + Sum(C41) + Sum(C51)";
 
-						object objobj = dm_.T.Tables["TAISYK1"].Compute(exex, outrec_.Jyoken.個別判定要素 == "頁計2"
+						object sumValue = dm_.T.Tables["TAISYK1"].Compute(sumExpr, outrec_.Jyoken.個別判定要素 == "頁計2"
 							? string.Format("VIEWIDX > {0} AND VIEWIDX <= {1} AND C20 = 0", (base.CurPageNo * _row1) - _row1, base.CurPageNo * _row1)
 							: "C20 = 0");
 
-						decimal dd = objobj != DBNull.Value ? (decimal)objobj : 0;
+						decimal total = sumValue != DBNull.Value ? (decimal)sumValue : 0;
 
-						outrec_.IsPrint = dd != 0 ? true : false;
+						outrec_.IsPrint = total != 0 ? true : false;
 
 					}
 
