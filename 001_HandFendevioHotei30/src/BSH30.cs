@@ -30,16 +30,16 @@ namespace Hand.Fendevio.Hotei30
 		{
 			try
 			{
-				var taisyk1Table = D.T.Tables["YZRIUK1"];
+				var yzriuk1Table = D.T.Tables["YZRIUK1"];
 				// Computed once for the whole table: 1 when DKIHON_T_1_1_2 is 0, otherwise 2.
 				// Every row gets the same value in the A_ flag assignments below.
 				var checkEqual = D["DKIHON_T_1_1_2"].I == 0 ? (byte)1 : (byte)2;
 
-				var taisyk1Rows = taisyk1Table.Rows.Count;	//行の数
-				for(var curNo = 0; curNo < taisyk1Rows; curNo++)
+				var rowCount = yzriuk1Table.Rows.Count;	//行の数
+				for(var curNo = 0; curNo < rowCount; curNo++)
 				{
 					//行を取得
-					var g = taisyk1Table.Rows[curNo] as DB.YZRIUK1Row;
+					var g = yzriuk1Table.Rows[curNo] as DB.YZRIUK1Row;
 
 					g.BeginEdit();
 					//***** 自動設定項目の処理 *****
