@@ -96,7 +96,7 @@ namespace Hand.Fendevio.Hotei30
         /// </summary>
         /// <param name="name_">子フォーム名（帳票ID_区分）</param>
         /// <returns>帳票ID（子フォーム名の先頭）</returns>
-        private string IsPrintSettingID(string name_)
+        private string GetPrintSettingID(string name_)
         {
             return name_.Split('_')[0];
         }

@@ -509,7 +509,7 @@ namespace Hand.Fendevio.Hotei30
                         break;
 
                     case "印字設定":
-                        using (FormPrintSetting printSettingForm = new FormPrintSetting(_dataManager, IsPrintSettingID(ActiveMdiChild.Name)))
+                        using (FormPrintSetting printSettingForm = new FormPrintSetting(_dataManager, GetPrintSettingID(ActiveMdiChild.Name)))
                         {
                             printSettingForm.ShowDialog();
                         }
