@@ -111,7 +111,7 @@ namespace Hand.Fendevio.Hotei30
 
         private void PrintRangeDialog_Shown(object sender, System.EventArgs e)
         {
-            this.ShowScrollBarExec();
+            this.HideHorizontalScrollBar();
         }
 
         protected override void BeforeLoadFormSetting()
@@ -192,12 +192,12 @@ namespace Hand.Fendevio.Hotei30
         //----------------------------------------------------
         private void listViewPrintArea_Layout(object sender, LayoutEventArgs e)
         {
-            this.ShowScrollBarExec();
+            this.HideHorizontalScrollBar();
         }
 
         private void PrintRangeDialog_Resize(object sender, System.EventArgs e)
         {
-            this.ShowScrollBarExec();
+            this.HideHorizontalScrollBar();
         }
 
         /// <summary>
@@ -205,7 +205,7 @@ namespace Hand.Fendevio.Hotei30
         /// bring up. It runs again on Shown, Layout and Resize so the bar stays hidden after each
         /// relayout. A failed call is ignored and the refresh still runs.
         /// </summary>
-        private void ShowScrollBarExec()
+        private void HideHorizontalScrollBar()
         {
             try
             {
