@@ -8,7 +8,6 @@ using Hand.Fendevio.Lambda;
 using System.Data;
 using System.Data.OleDb;
 using System.Collections.Generic;
-using Print = Hand.Fendevio.Hotei30; // Print.DB: the print copies are rows of the typed DataSet DB
 
 namespace Hand.Fendevio.Hotei30
 {
@@ -1046,12 +1045,12 @@ namespace Hand.Fendevio.Hotei30
         /// </summary>
         public static DataRow[] SET_KOBETU6(DB.KOBETU7Row row7_, int ViewIDX_)
         {
-            Print.DB.KOBETU6DataTable dt_ = new Print.DB.KOBETU6DataTable();
+            DB.KOBETU6DataTable dt_ = new DB.KOBETU6DataTable();
             try
             {
                 // The new row is not part of the table until AddKOBETU6Row runs below. Select
                 // therefore sees only this one row.
-                Print.DB.KOBETU6Row row_ = dt_.NewKOBETU6Row();
+                DB.KOBETU6Row row_ = dt_.NewKOBETU6Row();
                 row_.BeginEdit();
                 row_.VIEWIDX = ViewIDX_;
                 row_.C1050 = row7_.C1200;
@@ -1279,10 +1278,10 @@ namespace Hand.Fendevio.Hotei30
         /// </summary>
         public static DataRow[] SET_HIKYJU1(DB.HIKYJU1Row TargetRow_, int ViewIDX_)
         {
-            Print.DB.HIKYJU1DataTable dt_ = new Print.DB.HIKYJU1DataTable();
+            DB.HIKYJU1DataTable dt_ = new DB.HIKYJU1DataTable();
             try
             {
-                Print.DB.HIKYJU1Row row_ = dt_.NewHIKYJU1Row();
+                DB.HIKYJU1Row row_ = dt_.NewHIKYJU1Row();
                 row_.BeginEdit();
                 row_.VIEWIDX = ViewIDX_;
                 row_.C12 = TargetRow_.C112;
@@ -1361,10 +1360,10 @@ namespace Hand.Fendevio.Hotei30
         /// </summary>
         public static DataRow[] SET_YZRIUK1(DB.YZRIUK1Row TargetRow_, int ViewIDX_)
         {
-            Print.DB.YZRIUK1DataTable dt_ = new Print.DB.YZRIUK1DataTable();
+            DB.YZRIUK1DataTable dt_ = new DB.YZRIUK1DataTable();
             try
             {
-                Print.DB.YZRIUK1Row row_ = dt_.NewYZRIUK1Row();
+                DB.YZRIUK1Row row_ = dt_.NewYZRIUK1Row();
                 row_.BeginEdit();
                 row_.VIEWIDX = ViewIDX_;
                 row_.C12 = TargetRow_.C112;
@@ -1450,10 +1449,10 @@ namespace Hand.Fendevio.Hotei30
         /// </summary>
         public static DataRow[] SET_HOUSYU1(DB.HOUSYU1Row TargetRow_, int ViewIDX_)
         {
-            Print.DB.HOUSYU1DataTable dt_ = new Print.DB.HOUSYU1DataTable();
+            DB.HOUSYU1DataTable dt_ = new DB.HOUSYU1DataTable();
             try
             {
-                Print.DB.HOUSYU1Row row_ = dt_.NewHOUSYU1Row();
+                DB.HOUSYU1Row row_ = dt_.NewHOUSYU1Row();
                 row_.BeginEdit();
                 row_.VIEWIDX = ViewIDX_;
 
@@ -1549,10 +1548,10 @@ namespace Hand.Fendevio.Hotei30
         /// </summary>
         public static DataRow[] SET_HAITOU1(DB.HAITOU1Row TargetRow_, int ViewIDX_)
         {
-            Print.DB.HAITOU1DataTable dt_ = new Print.DB.HAITOU1DataTable();
+            DB.HAITOU1DataTable dt_ = new DB.HAITOU1DataTable();
             try
             {
-                Print.DB.HAITOU1Row row_ = dt_.NewHAITOU1Row();
+                DB.HAITOU1Row row_ = dt_.NewHAITOU1Row();
                 row_.BeginEdit();
                 row_.VIEWIDX = ViewIDX_;
                 row_.C12 = TargetRow_.C112;
@@ -1616,10 +1615,10 @@ namespace Hand.Fendevio.Hotei30
         /// </summary>
         public static DataRow[] SET_ASSENN1(DB.ASSENN1Row TargetRow_, int ViewIDX_)
         {
-            Print.DB.ASSENN1DataTable dt_ = new Print.DB.ASSENN1DataTable();
+            DB.ASSENN1DataTable dt_ = new DB.ASSENN1DataTable();
             try
             {
-                Print.DB.ASSENN1Row row_ = dt_.NewASSENN1Row();
+                DB.ASSENN1Row row_ = dt_.NewASSENN1Row();
                 row_.BeginEdit();
                 row_.VIEWIDX = ViewIDX_;
                 row_.C12 = TargetRow_.C112;
@@ -1683,10 +1682,10 @@ namespace Hand.Fendevio.Hotei30
         /// </summary>
         public static DataRow[] SET_SIYORY1(DB.SIYORY1Row TargetRow_, int ViewIDX_)
         {
-            Print.DB.SIYORY1DataTable dt_ = new Print.DB.SIYORY1DataTable();
+            DB.SIYORY1DataTable dt_ = new DB.SIYORY1DataTable();
             try
             {
-                Print.DB.SIYORY1Row row_ = dt_.NewSIYORY1Row();
+                DB.SIYORY1Row row_ = dt_.NewSIYORY1Row();
                 row_.BeginEdit();
                 row_.VIEWIDX = ViewIDX_;
                 row_.C12 = TargetRow_.C112;
@@ -1758,10 +1757,10 @@ namespace Hand.Fendevio.Hotei30
         /// </summary>
         public static DataRow[] SET_TAISYK1(DB.TAISYK1Row TargetRow_, int ViewIDX_)
         {
-            Print.DB.TAISYK1DataTable dt_ = new Print.DB.TAISYK1DataTable();
+            DB.TAISYK1DataTable dt_ = new DB.TAISYK1DataTable();
             try
             {
-                Print.DB.TAISYK1Row row_ = dt_.NewTAISYK1Row();
+                DB.TAISYK1Row row_ = dt_.NewTAISYK1Row();
                 row_.BeginEdit();
                 row_.VIEWIDX = ViewIDX_;
                 row_.C14 = TargetRow_.C114;
