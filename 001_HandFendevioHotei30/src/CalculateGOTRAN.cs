@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Hand.Fendevio.Lambda;
-using DB = Hand.Fendevio.Hotei30.DB;
 
 namespace Hand.Fendevio.Hotei30
 {

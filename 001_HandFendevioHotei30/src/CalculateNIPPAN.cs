@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Hotei30;
-using DB = Hand.Fendevio.Hotei30.DB;
 
 namespace Hand.Fendevio.Hotei30
 {

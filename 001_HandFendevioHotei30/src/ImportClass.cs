@@ -10,7 +10,6 @@ using System.Data;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using DB = Hand.Fendevio.Hotei30.DB;
 using ValueType = Hand.Fendevio.Lambda.Controls.ValueType;
 
 namespace Hand.Fendevio.Hotei30

@@ -8,7 +8,6 @@ using System.Text.RegularExpressions;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.Lambda.Controls;
-using DB = Hand.Fendevio.Hotei30.DB;
 
 namespace Hand.Fendevio.Hotei30
 {
