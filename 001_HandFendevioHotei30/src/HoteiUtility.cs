@@ -8,7 +8,6 @@ using Microsoft.Win32;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
-using Lambda = Hand.Fendevio.Lambda;
 
 namespace Hand.Fendevio.Hotei30
 {
