@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTree;
-using RIA = Infragistics.Win.UltraWinDock;
-using RIN = Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTabbedMdi;
 using Hand.Fendevio.FendevioCommon2;
 using Hand.Fendevio.Lambda;
