@@ -309,7 +309,7 @@ namespace Hand.Fendevio.Hotei30 {
 			protected override void InjiHantei_Muko(ref OutRecClass outrec_, DataManager dm_) {
 				try {
 					// When the slip is a plain SAKUSEI slip, the status mark is never printed.
-					if (dm_["KKIHON_T_1_1_7"].I != (int)HoteiControlClass.SAKUSEI) {
+					if (dm_["KKIHON_T_1_1_7"].I != HoteiControlClass.SAKUSEI) {
 						string[] jyokens = outrec_.Jyoken.個別判定要素.Split(';');
 						string jyoken = jyokens.Length > 0 ? jyokens[0] : "";
 
