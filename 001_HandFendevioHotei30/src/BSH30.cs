@@ -33,7 +33,7 @@ namespace Hand.Fendevio.Hotei30
 				var yzriuk1Table = D.T.Tables["YZRIUK1"];
 				// Computed once for the whole table: 1 when DKIHON_T_1_1_2 is 0, otherwise 2.
 				// Every row gets the same value in the A_ flag assignments below.
-				var checkEqual = D["DKIHON_T_1_1_2"].I == 0 ? (byte)1 : (byte)2;
+				var checkEqual = D["DKIHON_T_1_1_2"].I == 0 ? (byte)DKControl.KeiSanFlg.KeisanSinai : (byte)DKControl.KeiSanFlg.Keisanzumi;
 
 				var rowCount = yzriuk1Table.Rows.Count;	//行の数
 				for(var curNo = 0; curNo < rowCount; curNo++)
@@ -216,7 +216,7 @@ namespace Hand.Fendevio.Hotei30
 				var s_TorihikiKofu_ = D.T.Tables["TAISYK1"];
 				var s_TorihikiKofuRows_ = s_TorihikiKofu_.Rows.Count;	//行の数
 
-				var s_CheckEqual = D["DKIHON_T_1_1_2"].I == 0 ? (byte)1 : (byte)2;
+				var s_CheckEqual = D["DKIHON_T_1_1_2"].I == 0 ? (byte)DKControl.KeiSanFlg.KeisanSinai : (byte)DKControl.KeiSanFlg.Keisanzumi;
 
 				for( int curNo_ = 0; curNo_ < s_TorihikiKofuRows_; curNo_++ )
 				{

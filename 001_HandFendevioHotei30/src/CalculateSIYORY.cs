@@ -31,7 +31,7 @@ namespace Hand.Fendevio.Hotei30
 				var siyory1Table = D.T.Tables["SIYORY1"];
 				// One flag for the whole table, as in YZRIUK and ASSENN: 1 when DKIHON_T_1_1_2 is
 				// 0, otherwise 2.
-				var cellAttribute = D["DKIHON_T_1_1_2"].I == 0 ? (byte)1 : (byte)2;
+				var cellAttribute = D["DKIHON_T_1_1_2"].I == 0 ? (byte)DKControl.KeiSanFlg.KeisanSinai : (byte)DKControl.KeiSanFlg.Keisanzumi;
 
 				var rowCount = siyory1Table.Rows.Count;	//行の数
 				for(var curNo = 0; curNo < rowCount; curNo++)
