@@ -36,7 +36,7 @@ namespace Hand.Fendevio.Hotei30
             {
                 // With KKIHON_T_1_1_7 at 0 there is no correction submission, so the three pages
                 // are emptied, as CalculateGHKYJU1 does for its pages.
-                bool teisei = D["KKIHON_T_1_1_7"].I != 0;
+                bool teisei = D["KKIHON_T_1_1_7"].I != HoteiControlClass.SAKUSEI;
                 DataTable table = D.T.Tables["HAITOU1"];
 
                 MainCalculate(D, "1", "追　加", teisei ? table.Select("C19 = 2", "VIEWIDX") : new DataRow[0], false);
