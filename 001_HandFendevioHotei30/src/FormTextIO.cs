@@ -797,7 +797,7 @@ namespace Hand.Fendevio.Hotei30
                                 // Shift_JIS. InputExecute and the writer in OutPutExecute make the
                                 // same choice, so a file is read back with the encoding it was
                                 // written in.
-                                TextFieldParser parser = new TextFieldParser(fullfilePath, ConfigManager.GetInstance().Setting.TextEncoding == 1 ? Encoding.UTF8 : Encoding.GetEncoding("Shift_JIS"));
+                                TextFieldParser parser = new TextFieldParser(fullfilePath, ConfigManager.GetInstance().Setting.TextEncoding == (int)TextEncodings.UTF8 ? Encoding.UTF8 : Encoding.GetEncoding("Shift_JIS"));
                                 parser.TextFieldType = FieldType.Delimited;
                                 // Leading spaces are kept, and only trailing ones are trimmed
                                 // below. Quoted fields may contain the delimiter and line breaks.
@@ -1750,7 +1750,7 @@ namespace Hand.Fendevio.Hotei30
                                         _dialog.SetFileName(t_.FileName + GetExtension());
                                         _dialog.SetPosition((int)(_step / _tblcnt * 90d));
 
-                                        TextFieldParser parser = new TextFieldParser(fullfilePath, ConfigManager.GetInstance().Setting.TextEncoding == 1 ? Encoding.UTF8 : Encoding.GetEncoding("Shift_JIS"));
+                                        TextFieldParser parser = new TextFieldParser(fullfilePath, ConfigManager.GetInstance().Setting.TextEncoding == (int)TextEncodings.UTF8 ? Encoding.UTF8 : Encoding.GetEncoding("Shift_JIS"));
                                         parser.TextFieldType = FieldType.Delimited;
                                         parser.TrimWhiteSpace = false;
                                         if (GetFileType() == FileType.CSV)
@@ -3266,7 +3266,7 @@ namespace Hand.Fendevio.Hotei30
                                              // Encoding.UTF8 writes a byte order mark. Shift_JIS
                                              // is used for any other setting value, the same rule
                                              // as the readers follow.
-                                             using (StreamWriter writer = new StreamWriter(filePath, false, ConfigManager.GetInstance().Setting.TextEncoding == 1 ? System.Text.Encoding.UTF8 : System.Text.Encoding.GetEncoding("Shift_JIS")))
+                                             using (StreamWriter writer = new StreamWriter(filePath, false, ConfigManager.GetInstance().Setting.TextEncoding == (int)TextEncodings.UTF8 ? System.Text.Encoding.UTF8 : System.Text.Encoding.GetEncoding("Shift_JIS")))
                                              {
                                                  writer.Write((object)txtStr);
                                                  if (!string.IsNullOrEmpty(endFiles.ToString()))

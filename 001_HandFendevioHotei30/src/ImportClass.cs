@@ -3574,7 +3574,7 @@ namespace Hand.Fendevio.Hotei30
             {
                 //行数の取得用
                 string[] inputFileStrings = File.ReadAllLines(fileName_,
-                ConfigManager.GetInstance().Setting.TextEncoding == 1 ? Encoding.UTF8 : Encoding.GetEncoding("Shift_JIS"));
+                ConfigManager.GetInstance().Setting.TextEncoding == (int)TextEncodings.UTF8 ? Encoding.UTF8 : Encoding.GetEncoding("Shift_JIS"));
 
                 bool _isEnd = false;
                 FileStream _inputFileStream = new FileStream(fileName_, FileMode.Open, FileAccess.Read);
@@ -3594,7 +3594,7 @@ namespace Hand.Fendevio.Hotei30
                             {
                                 TextFieldParser Parser = new TextFieldParser(
                                     _inputFileStream,
-                                    ConfigManager.GetInstance().Setting.TextEncoding == 1 ? Encoding.UTF8 : Encoding.GetEncoding("Shift_JIS"));
+                                    ConfigManager.GetInstance().Setting.TextEncoding == (int)TextEncodings.UTF8 ? Encoding.UTF8 : Encoding.GetEncoding("Shift_JIS"));
 
                                 Parser.TextFieldType = FieldType.Delimited;
                                 // Field whitespace is kept here. Only trailing spaces are trimmed
