@@ -300,7 +300,7 @@ namespace Hand.Fendevio.Lambda.Print
 
 			foreach (LayoutItem item in _layout.Items)
 			{
-				if (item.Target != 0 && _targetFlags != PrintControl.None && (item.Target & _targetFlags) == 0)
+				if (item.Target != PrintControl.None && _targetFlags != PrintControl.None && (item.Target & _targetFlags) == 0)
 				{
 					continue;
 				}
