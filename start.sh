@@ -2,8 +2,8 @@
 # Starts Hotei30 under Mono: builds first if needed, and runs under Xvfb where there is no display.
 set -euo pipefail
 cd "$(dirname "$0")"
-exe=001_HandFendevioHotei30/bin/Debug/net48/Hotei30.exe
-if [ ! -f "$exe" ] || [ -n "$(find 001_HandFendevioHotei30 002_HandFendevioLambda stubs -newer "$exe" \( -name '*.cs' -o -name '*.csproj' -o -name '*.xsd' -o -name '*.xml' -o -name '*.resx' \) -print -quit)" ]; then
+exe=Hand.Fendevio.Hotei30/bin/Debug/net48/Hotei30.exe
+if [ ! -f "$exe" ] || [ -n "$(find Hand.Fendevio.Hotei30 Hand.Fendevio.Lambda stubs -newer "$exe" \( -name '*.cs' -o -name '*.csproj' -o -name '*.xsd' -o -name '*.xml' -o -name '*.resx' \) -print -quit)" ]; then
   dotnet build Hotei30.sln
 fi
 export MONO_IOMAP=all FONTCONFIG_FILE="$PWD/fonts.conf"
