@@ -33,155 +33,155 @@ namespace Hand.Fendevio.Hotei30
 				var yzriuk1Table = D.T.Tables["YZRIUK1"];
 				// Computed once for the whole table: 1 when DKIHON_T_1_1_2 is 0, otherwise 2.
 				// Every row gets the same value in the A_ flag assignments below.
-				var checkEqual = D["DKIHON_T_1_1_2"].I == 0 ? (byte)DKControl.KeiSanFlg.KeisanSinai : (byte)DKControl.KeiSanFlg.Keisanzumi;
+				var cellAttribute = D["DKIHON_T_1_1_2"].I == 0 ? (byte)DKControl.KeiSanFlg.KeisanSinai : (byte)DKControl.KeiSanFlg.Keisanzumi;
 
 				var rowCount = yzriuk1Table.Rows.Count;	//行の数
 				for(var curNo = 0; curNo < rowCount; curNo++)
 				{
 					//行を取得
-					var g = yzriuk1Table.Rows[curNo] as DB.YZRIUK1Row;
+					var row = yzriuk1Table.Rows[curNo] as DB.YZRIUK1Row;
 
-					g.BeginEdit();
+					row.BeginEdit();
 					//***** 自動設定項目の処理 *****
 
-					var masters = D.T.Tables["KFUDOU1"].Select("C1 = " + g.C1, "VIEWIDX");
+					var masters = D.T.Tables["KFUDOU1"].Select("C1 = " + row.C1, "VIEWIDX");
 					if (masters.Length > 0)
 					{
-						g.C11 = (decimal)masters[0]["C11"];
-						g.C12 = (string)masters[0]["C12"];
-						g.C13 = (string)masters[0]["C13"];
-						g.C14 = (string)masters[0]["C14"];
-						g.C99 = (string)masters[0]["C17"];
-						g.C100 = (string)masters[0]["C18"];
+						row.C11 = (decimal)masters[0]["C11"];
+						row.C12 = (string)masters[0]["C12"];
+						row.C13 = (string)masters[0]["C13"];
+						row.C14 = (string)masters[0]["C14"];
+						row.C99 = (string)masters[0]["C17"];
+						row.C100 = (string)masters[0]["C18"];
 					}
 					else
 					{
 						// With no master row found, the copied fields are reset to zero or empty
 						// instead of keeping stale values from an earlier match.
-						g.C11 = 0;
-						g.C12 = string.Empty;
-						g.C13 = string.Empty;
-						g.C14 = string.Empty;
-						g.C99 = string.Empty;
-						g.C100 = string.Empty;
+						row.C11 = 0;
+						row.C12 = string.Empty;
+						row.C13 = string.Empty;
+						row.C14 = string.Empty;
+						row.C99 = string.Empty;
+						row.C100 = string.Empty;
 					}
 
 					// The same master table is looked up four times with C1, C3, C2 and C4 as
 					// keys. Each lookup fills its own set of target columns.
-					masters = D.T.Tables["KFUDOU1"].Select("C1 = " + g.C3, "VIEWIDX");
+					masters = D.T.Tables["KFUDOU1"].Select("C1 = " + row.C3, "VIEWIDX");
 					if (masters.Length > 0)
 					{
-						g.C198 = (string)masters[0]["C19"];
-						g.C199 = (string)masters[0]["C20"];
+						row.C198 = (string)masters[0]["C19"];
+						row.C199 = (string)masters[0]["C20"];
 					}
 					else
 					{
-						g.C198 = string.Empty;
-						g.C199 = string.Empty;
+						row.C198 = string.Empty;
+						row.C199 = string.Empty;
 					}
 
-					masters = D.T.Tables["KFUDOU1"].Select("C1 = " + g.C2, "VIEWIDX");
+					masters = D.T.Tables["KFUDOU1"].Select("C1 = " + row.C2, "VIEWIDX");
 					if (masters.Length > 0)
 					{
-						g.C91 = (string)masters[0]["C14"];
-						g.C101 = (string)masters[0]["C17"];
-						g.C102 = (string)masters[0]["C18"];
+						row.C91 = (string)masters[0]["C14"];
+						row.C101 = (string)masters[0]["C17"];
+						row.C102 = (string)masters[0]["C18"];
 					}
 					else
 					{
-						g.C91 = string.Empty;
-						g.C101 = string.Empty;
-						g.C102 = string.Empty;
+						row.C91 = string.Empty;
+						row.C101 = string.Empty;
+						row.C102 = string.Empty;
 					}
 
-					masters = D.T.Tables["KFUDOU1"].Select("C1 = " + g.C4, "VIEWIDX");
+					masters = D.T.Tables["KFUDOU1"].Select("C1 = " + row.C4, "VIEWIDX");
 					if (masters.Length > 0)
 					{
-						g.C200 = (string)masters[0]["C19"];
-						g.C201 = (string)masters[0]["C20"];
+						row.C200 = (string)masters[0]["C19"];
+						row.C201 = (string)masters[0]["C20"];
 					}
 					else
 					{
-						g.C200 = string.Empty;
-						g.C201 = string.Empty;
+						row.C200 = string.Empty;
+						row.C201 = string.Empty;
 					}
 
-					g.C103 = D["KKIHON_T_3_1_1"].S;
-					g.C104 = D["KKIHON_T_3_1_2"].S;
-					g.C202 = D["KKIHON_T_3_1_3"].S;
-					g.C203 = D["KKIHON_T_3_1_4"].S;
+					row.C103 = D["KKIHON_T_3_1_1"].S;
+					row.C104 = D["KKIHON_T_3_1_2"].S;
+					row.C202 = D["KKIHON_T_3_1_3"].S;
+					row.C203 = D["KKIHON_T_3_1_4"].S;
 
-					g.A_C112 = checkEqual;
-					g.A_C113 = checkEqual;
-					g.A_C114 = checkEqual;
-					g.A_C121 = checkEqual;
-					g.A_C122 = checkEqual;
-					g.A_C123 = checkEqual;
-					g.A_C124 = checkEqual;
-					g.A_C125 = checkEqual;
-					g.A_C127 = checkEqual;
-					g.A_C128 = checkEqual;
-					g.A_C129 = checkEqual;
-					g.A_C130 = checkEqual;
-					g.A_C131 = checkEqual;
-					g.A_C141 = checkEqual;
-					g.A_C142 = checkEqual;
-					g.A_C143 = checkEqual;
-					g.A_C144 = checkEqual;
-					g.A_C145 = checkEqual;
-					g.A_C147 = checkEqual;
-					g.A_C148 = checkEqual;
-					g.A_C149 = checkEqual;
-					g.A_C150 = checkEqual;
-					g.A_C151 = checkEqual;
-					g.A_C161 = checkEqual;
-					g.A_C162 = checkEqual;
-					g.A_C163 = checkEqual;
-					g.A_C164 = checkEqual;
-					g.A_C165 = checkEqual;
-					g.A_C167 = checkEqual;
-					g.A_C168 = checkEqual;
-					g.A_C169 = checkEqual;
-					g.A_C170 = checkEqual;
-					g.A_C171 = checkEqual;
-					g.A_C180 = checkEqual;
-					g.A_C191 = checkEqual;
-					g.A_C194 = checkEqual;
-					g.A_C195 = checkEqual;
-					g.A_C196 = checkEqual;
-					g.A_C197 = checkEqual;
-					g.A_C205 = checkEqual;
+					row.A_C112 = cellAttribute;
+					row.A_C113 = cellAttribute;
+					row.A_C114 = cellAttribute;
+					row.A_C121 = cellAttribute;
+					row.A_C122 = cellAttribute;
+					row.A_C123 = cellAttribute;
+					row.A_C124 = cellAttribute;
+					row.A_C125 = cellAttribute;
+					row.A_C127 = cellAttribute;
+					row.A_C128 = cellAttribute;
+					row.A_C129 = cellAttribute;
+					row.A_C130 = cellAttribute;
+					row.A_C131 = cellAttribute;
+					row.A_C141 = cellAttribute;
+					row.A_C142 = cellAttribute;
+					row.A_C143 = cellAttribute;
+					row.A_C144 = cellAttribute;
+					row.A_C145 = cellAttribute;
+					row.A_C147 = cellAttribute;
+					row.A_C148 = cellAttribute;
+					row.A_C149 = cellAttribute;
+					row.A_C150 = cellAttribute;
+					row.A_C151 = cellAttribute;
+					row.A_C161 = cellAttribute;
+					row.A_C162 = cellAttribute;
+					row.A_C163 = cellAttribute;
+					row.A_C164 = cellAttribute;
+					row.A_C165 = cellAttribute;
+					row.A_C167 = cellAttribute;
+					row.A_C168 = cellAttribute;
+					row.A_C169 = cellAttribute;
+					row.A_C170 = cellAttribute;
+					row.A_C171 = cellAttribute;
+					row.A_C180 = cellAttribute;
+					row.A_C191 = cellAttribute;
+					row.A_C194 = cellAttribute;
+					row.A_C195 = cellAttribute;
+					row.A_C196 = cellAttribute;
+					row.A_C197 = cellAttribute;
+					row.A_C205 = cellAttribute;
 
-					// These two columns are always marked as not calculated, whatever checkEqual
+					// These two columns are always marked as not calculated, whatever cellAttribute
 					// is.
-					g.A_C115 = (byte)DKControl.KeiSanFlg.KeisanSinai;
-					g.A_C192 = (byte)DKControl.KeiSanFlg.KeisanSinai;
+					row.A_C115 = (byte)DKControl.KeiSanFlg.KeisanSinai;
+					row.A_C192 = (byte)DKControl.KeiSanFlg.KeisanSinai;
 					//***** END *****
 
 					//***** 計算処理 *****
-					g.C98 = g.C30 + g.C50 + g.C70;
+					row.C98 = row.C30 + row.C50 + row.C70;
 					//***** END *****
 
 					//***** 編集項目の処理 *****
 
                     //作成区分表示用
-                    g.C18 = HoteiUtility.GetTeiseiKubunText(g.C17, true);
-					g.C19 = HoteiUtility.GetTeiseikubunName(g.C17, 1);
-					g.C118 = HoteiUtility.GetTeiseiKubunText(g.C17, false);
-					g.C119 = HoteiUtility.GetTeiseikubunName(g.C17, 2);
+                    row.C18 = HoteiUtility.GetTeiseiKubunText(row.C17, true);
+					row.C19 = HoteiUtility.GetTeiseikubunName(row.C17, 1);
+					row.C118 = HoteiUtility.GetTeiseiKubunText(row.C17, false);
+					row.C119 = HoteiUtility.GetTeiseikubunName(row.C17, 2);
 
 					//和暦番号
-					g.C26 = Utility.GengoNo(g.C31);
-					g.C46 = Utility.GengoNo(g.C51);
-					g.C66 = Utility.GengoNo(g.C71);
-					g.C93 = Utility.GengoNo(g.C105);
-					g.C126 = Utility.GengoNo(g.C131);
-					g.C146 = Utility.GengoNo(g.C151);
-					g.C166 = Utility.GengoNo(g.C171);
-					g.C193 = Utility.GengoNo(g.C205);
+					row.C26 = Utility.GengoNo(row.C31);
+					row.C46 = Utility.GengoNo(row.C51);
+					row.C66 = Utility.GengoNo(row.C71);
+					row.C93 = Utility.GengoNo(row.C105);
+					row.C126 = Utility.GengoNo(row.C131);
+					row.C146 = Utility.GengoNo(row.C151);
+					row.C166 = Utility.GengoNo(row.C171);
+					row.C193 = Utility.GengoNo(row.C205);
                     //***** END *****
 
-                    g.EndEdit();
+                    row.EndEdit();
 				}
 			}
 			catch(Exception e_)
@@ -213,15 +213,15 @@ namespace Hand.Fendevio.Hotei30
 		{
 			try
 			{
-				var s_TorihikiKofu_ = D.T.Tables["TAISYK1"];
-				var s_TorihikiKofuRows_ = s_TorihikiKofu_.Rows.Count;	//行の数
+				var taisyk1Table = D.T.Tables["TAISYK1"];
+				var rowCount = taisyk1Table.Rows.Count;	//行の数
 
-				var s_CheckEqual = D["DKIHON_T_1_1_2"].I == 0 ? (byte)DKControl.KeiSanFlg.KeisanSinai : (byte)DKControl.KeiSanFlg.Keisanzumi;
+				var cellAttribute = D["DKIHON_T_1_1_2"].I == 0 ? (byte)DKControl.KeiSanFlg.KeisanSinai : (byte)DKControl.KeiSanFlg.Keisanzumi;
 
-				for( int curNo_ = 0; curNo_ < s_TorihikiKofuRows_; curNo_++ )
+				for( int curNo_ = 0; curNo_ < rowCount; curNo_++ )
 				{
 					//行を取得
-					var row_ = s_TorihikiKofu_.Rows[curNo_] as DB.TAISYK1Row;
+					var row_ = taisyk1Table.Rows[curNo_] as DB.TAISYK1Row;
 
 					row_.BeginEdit();
 					
@@ -329,40 +329,40 @@ namespace Hand.Fendevio.Hotei30
 
                     //***** 自動設定項目の処理 *****
 
-                    row_.A_C114 = s_CheckEqual;
+                    row_.A_C114 = cellAttribute;
 
-					row_.A_C115 = s_CheckEqual;
-					row_.A_C116 = s_CheckEqual;
-					row_.A_C117 = s_CheckEqual;
-					row_.A_C118 = s_CheckEqual;
-					row_.A_C126 = s_CheckEqual;
-					row_.A_C130 = s_CheckEqual;
-					row_.A_C131 = s_CheckEqual;
-					row_.A_C132 = s_CheckEqual;
-					row_.A_C133 = s_CheckEqual;
-					row_.A_C134 = s_CheckEqual;
-					row_.A_C140 = s_CheckEqual;
-					row_.A_C141 = s_CheckEqual;
-					row_.A_C142 = s_CheckEqual;
-					row_.A_C143 = s_CheckEqual;
-					row_.A_C144 = s_CheckEqual;
-					row_.A_C150 = s_CheckEqual;
-					row_.A_C151 = s_CheckEqual;
-					row_.A_C152 = s_CheckEqual;
-					row_.A_C153 = s_CheckEqual;
-					row_.A_C154 = s_CheckEqual;
-					row_.A_C160 = s_CheckEqual;
-					row_.A_C161 = s_CheckEqual;
-					row_.A_C163 = s_CheckEqual;
-					row_.A_C164 = s_CheckEqual;
-					row_.A_C165 = s_CheckEqual;
-					row_.A_C166 = s_CheckEqual;
-					row_.A_C167 = s_CheckEqual;
-					row_.A_C168 = s_CheckEqual;
-					row_.A_C169 = s_CheckEqual;
-					row_.A_C170 = s_CheckEqual;
-					row_.A_C171 = s_CheckEqual;
-					row_.A_C180 = s_CheckEqual;
+					row_.A_C115 = cellAttribute;
+					row_.A_C116 = cellAttribute;
+					row_.A_C117 = cellAttribute;
+					row_.A_C118 = cellAttribute;
+					row_.A_C126 = cellAttribute;
+					row_.A_C130 = cellAttribute;
+					row_.A_C131 = cellAttribute;
+					row_.A_C132 = cellAttribute;
+					row_.A_C133 = cellAttribute;
+					row_.A_C134 = cellAttribute;
+					row_.A_C140 = cellAttribute;
+					row_.A_C141 = cellAttribute;
+					row_.A_C142 = cellAttribute;
+					row_.A_C143 = cellAttribute;
+					row_.A_C144 = cellAttribute;
+					row_.A_C150 = cellAttribute;
+					row_.A_C151 = cellAttribute;
+					row_.A_C152 = cellAttribute;
+					row_.A_C153 = cellAttribute;
+					row_.A_C154 = cellAttribute;
+					row_.A_C160 = cellAttribute;
+					row_.A_C161 = cellAttribute;
+					row_.A_C163 = cellAttribute;
+					row_.A_C164 = cellAttribute;
+					row_.A_C165 = cellAttribute;
+					row_.A_C166 = cellAttribute;
+					row_.A_C167 = cellAttribute;
+					row_.A_C168 = cellAttribute;
+					row_.A_C169 = cellAttribute;
+					row_.A_C170 = cellAttribute;
+					row_.A_C171 = cellAttribute;
+					row_.A_C180 = cellAttribute;
 
 					row_.A_C119 = (byte)DKControl.KeiSanFlg.KeisanSinai;
 					//***** END *****
