@@ -29,7 +29,7 @@ namespace Hand.Fendevio.Hotei30
 			try
 			{
 				// [区分, 月(12 = 合計), 項目(0:人員 1:支払額 2:税額)]
-				decimal[,,] kubunKei = new decimal[12, 13, 3];
+				decimal[,,] kubunKei = new decimal[KUBUN.Length, 13, 3];
 				// [月(12 = 合計), 項目(0:本税 1:延滞税 2:合計額)]
 				decimal[,] nofuKei = new decimal[13, 3];
 
@@ -68,7 +68,7 @@ namespace Hand.Fendevio.Hotei30
 					nofuKei[12, 2] += row.C153;
 				}
 
-				for (int k = 0; k < 12; k++)
+				for (int k = 0; k < KUBUN.Length; k++)
 				{
 					for (int m = 0; m < 13; m++)
 					{

@@ -26,7 +26,7 @@ namespace Hand.Fendevio.Hotei30
 			try
 			{
 				// 受給者総人員は全社員（他の市町村の社員も含む）
-				int jukyusya = D.T.Tables["KSYAIN1"].Select("").Length;
+				int jukyusya = D.T.Tables["KSYAIN1"].Rows.Count;
 
 				System.Data.DataRow[] ksiRows = D.T.Tables["KSITYO1"].Select("");
 				for (int k = 0; k < ksiRows.Length; k++)
