@@ -30,11 +30,11 @@ namespace Hand.Fendevio.Hotei30
             /// </summary>
             bool isSyogaiPrint = false;
 
-            int ishaigusyaNenrei = 0;
-            int isNenbun = 0;
+            int haigusyaNenrei = 0;
+            int nenbun = 0;
             bool isHaigusyaName = false;
-            int isNensyoSum = 0;
-            int isKojyoSum = 0;
+            int nensyoCount = 0;
+            int kojyoCount = 0;
             /// <summary>
             /// Maps a compacted slot number to a source dependent index (0-9). Example: source 0
             /// age 10, source 1 age 20 and source 2 age 5 give under-16 {0→0, 1→2} and other {0→1}.
@@ -71,10 +71,10 @@ namespace Hand.Fendevio.Hotei30
                 //マイナンバー文字列を取得するメソッド登録
                 onGetMynumber += this.GetMynumber;
 
-                // Read here for isNenbun and read again in the initial-setup step of JyokenPrint.
+                // Read here for nenbun and read again in the initial-setup step of JyokenPrint.
                 isPlusItinen = ConfigManager.GetInstance().Setting.HoteiSetting.PrintOption.Nenbun == 0;
                 // Year passed to GetNenrei for the spouse age.
-                isNenbun = isPlusItinen ? dm_["X_NENBUN"].I + 1 : dm_["X_NENBUN"].I;
+                nenbun = isPlusItinen ? dm_["X_NENBUN"].I + 1 : dm_["X_NENBUN"].I;
             }
 
             #endregion
@@ -139,8 +139,8 @@ namespace Hand.Fendevio.Hotei30
 
                 //Max Page No
                 MaxPageNo = Math.Max(
-                    isKojyoSum != 0 ? (isKojyoSum + 3) / 4 : 1, // 4 = list count in a page (扶養控除)
-                    isNensyoSum != 0 ? (isNensyoSum + 2) / 3 : 1  // 3 = list count in a page (16歳未満)
+                    kojyoCount != 0 ? (kojyoCount + 3) / 4 : 1, // 4 = list count in a page (扶養控除)
+                    nensyoCount != 0 ? (nensyoCount + 2) / 3 : 1  // 3 = list count in a page (16歳未満)
                     );
             }
 
@@ -193,11 +193,11 @@ namespace Hand.Fendevio.Hotei30
                         {
                             // Keys run 0, 1, 2... in source order, so slots are compacted with no
                             // gaps. Dependents with no usable age join neither group.
-                            nensyoTargetIndex.Add(isNensyoSum++, i); //インデックスを保存
+                            nensyoTargetIndex.Add(nensyoCount++, i); //インデックスを保存
                         }
                         else if (nensyo == 2) //その他
                         {
-                            nonNensyoTargetIndex.Add(isKojyoSum++, i); //インデックスを保存
+                            nonNensyoTargetIndex.Add(kojyoCount++, i); //インデックスを保存
                         }
                     }
                 }
@@ -422,9 +422,9 @@ namespace Hand.Fendevio.Hotei30
                     // Must be reached before the fields that read the spouse flags or the
                     // _KOBETU_D_5 values. The setup field itself never prints.
                     isPlusItinen = ConfigManager.GetInstance().Setting.HoteiSetting.PrintOption.Nenbun == 0;
-                    ishaigusyaNenrei = HoteiUtility.GetNenrei(DataRows[1][0]["C423"].ToString(), (int)DataRows[1][0]["C424"], (int)DataRows[1][0]["C425"], (int)DataRows[1][0]["C426"], isNenbun);
+                    haigusyaNenrei = HoteiUtility.GetNenrei(DataRows[1][0]["C423"].ToString(), (int)DataRows[1][0]["C424"], (int)DataRows[1][0]["C425"], (int)DataRows[1][0]["C426"], nenbun);
                     // GetNenrei returning -1 means no spouse age, which hides the spouse name.
-                    isHaigusyaName = ishaigusyaNenrei != -1 && DataRows[1][0]["C421"].ToString() != "";
+                    isHaigusyaName = haigusyaNenrei != -1 && DataRows[1][0]["C421"].ToString() != "";
                     DataRow[] kobetu5Rows = DataManager.T.Tables["KOBETU5"].Select("VIEWIDX = " + DataRows[1][0]["VIEWIDX"]);
                     // When no KOBETU5 row matches, both decimals keep their earlier values, 0 on
                     // first use.
