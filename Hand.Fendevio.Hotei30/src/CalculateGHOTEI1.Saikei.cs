@@ -306,8 +306,8 @@ namespace Hand.Fendevio.Hotei30
         /// <param name="ViewIdx_">表示順</param>
         /// <param name="D">データマネージャ</param>
         /// <returns>区分（該当データがない場合は０）</returns>
-        #region IsNencyoKubun
-        private byte IsNencyoKubun(int ViewIdx_, DataManager D)
+        #region GetNencyoKubun
+        private byte GetNencyoKubun(int ViewIdx_, DataManager D)
         {
             // Only the first matching row is read when VIEWIDX is duplicated. The cast to byte
             // requires C401 to hold a Byte, and any other stored type fails the unboxing.
