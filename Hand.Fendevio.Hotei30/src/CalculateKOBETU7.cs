@@ -37,29 +37,29 @@ namespace Hand.Fendevio.Hotei30
 				// Rows are read in VIEWIDX order from three tables and paired by index, so
 				// KOBETU7, KOBETU6 and KOBETU2 must hold rows in the same order and at least as
 				// many as KOBETU6, or the casts index past the end.
-				System.Data.DataRow[] bks = D.T.Tables[ "KOBETU7" ].Select( "", "VIEWIDX" );
-				System.Data.DataRow[] kbs = D.T.Tables[ "KOBETU6" ].Select( "", "VIEWIDX" );
-				System.Data.DataRow[] bas = D.T.Tables[ "KOBETU2" ].Select( "", "VIEWIDX" );
-				DB.KOBETU7Row kbi;
-				DB.KOBETU6Row hi;
-				DB.KOBETU2Row bai;
-				DB.KSYAIN1Row si;
+				System.Data.DataRow[] kobetu7Rows = D.T.Tables[ "KOBETU7" ].Select( "", "VIEWIDX" );
+				System.Data.DataRow[] kobetu6Rows = D.T.Tables[ "KOBETU6" ].Select( "", "VIEWIDX" );
+				System.Data.DataRow[] kobetu2Rows = D.T.Tables[ "KOBETU2" ].Select( "", "VIEWIDX" );
+				DB.KOBETU7Row kobetu7Row;
+				DB.KOBETU6Row kobetu6Row;
+				DB.KOBETU2Row kobetu2Row;
+				DB.KSYAIN1Row ksyain1Row;
 				// The loop count comes from KOBETU6 only; an empty KOBETU6 leaves every field
 				// untouched.
-				int cnt = kbs.Length;
+				int cnt = kobetu6Rows.Length;
 				// 1 marks a field as needing input and 2 as not, decided once from DKIHON_T_1_1_2
 				// for all rows.
 				byte editable = D["DKIHON_T_1_1_2"].I == 0 ? (byte)1 : (byte)2;
 				for (int i = 0; i < cnt; i++)
 				{
-					kbi = (DB.KOBETU7Row)bks[i];
-					hi = (DB.KOBETU6Row)kbs[i];
-					kbi.BeginEdit();
-					hi.BeginEdit();
-					bai = (DB.KOBETU2Row)bas[i];
+					kobetu7Row = (DB.KOBETU7Row)kobetu7Rows[i];
+					kobetu6Row = (DB.KOBETU6Row)kobetu6Rows[i];
+					kobetu7Row.BeginEdit();
+					kobetu6Row.BeginEdit();
+					kobetu2Row = (DB.KOBETU2Row)kobetu2Rows[i];
 					// Takes the first child staff row; a KOBETU6 row with no R_KOBETU6 child
 					// throws here.
-					si = hi.GetChildRows( "R_KOBETU6" )[0] as DB.KSYAIN1Row;
+					ksyain1Row = kobetu6Row.GetChildRows( "R_KOBETU6" )[0] as DB.KSYAIN1Row;
 
 					// 記入要否
 					for( int k = 1203; k <= 1377; k ++ )
@@ -135,44 +135,44 @@ namespace Hand.Fendevio.Hotei30
 							case  1376:
 							break;
 							default:
-								kbi[ "A_C" + k.ToString() ] = editable;
+								kobetu7Row[ "A_C" + k.ToString() ] = editable;
 							break;
 						}
 					}
-					kbi["A_C1414"] = editable;
-					kbi["A_C1454"] = editable;
-					kbi["A_C1455"] = editable;
-					kbi["A_C1456"] = editable;
-					kbi["A_C1458"] = editable;
+					kobetu7Row["A_C1414"] = editable;
+					kobetu7Row["A_C1454"] = editable;
+					kobetu7Row["A_C1455"] = editable;
+					kobetu7Row["A_C1456"] = editable;
+					kobetu7Row["A_C1458"] = editable;
 
 					// 記入不要とする
-					kbi["A_C1325"] = (byte)1;
-					kbi["A_C1326"] = (byte)1;
-					kbi["A_C1415"] = (byte)1;
-					kbi["A_C1416"] = (byte)1;
-					kbi["A_C1344"] = (byte)1;
-					kbi["A_C1348"] = (byte)1;
-					kbi["A_C1352"] = (byte)1;
-					kbi["A_C1356"] = (byte)1;
-					kbi["A_C1360"] = (byte)1;
-					kbi["A_C1364"] = (byte)1;
-					kbi["A_C1368"] = (byte)1;
-					kbi["A_C1372"] = (byte)1;
-					kbi["A_C1376"] = (byte)1;
-					kbi["A_C1297"] = (byte)1;
+					kobetu7Row["A_C1325"] = (byte)1;
+					kobetu7Row["A_C1326"] = (byte)1;
+					kobetu7Row["A_C1415"] = (byte)1;
+					kobetu7Row["A_C1416"] = (byte)1;
+					kobetu7Row["A_C1344"] = (byte)1;
+					kobetu7Row["A_C1348"] = (byte)1;
+					kobetu7Row["A_C1352"] = (byte)1;
+					kobetu7Row["A_C1356"] = (byte)1;
+					kobetu7Row["A_C1360"] = (byte)1;
+					kobetu7Row["A_C1364"] = (byte)1;
+					kobetu7Row["A_C1368"] = (byte)1;
+					kobetu7Row["A_C1372"] = (byte)1;
+					kobetu7Row["A_C1376"] = (byte)1;
+					kobetu7Row["A_C1297"] = (byte)1;
 
 					// 元号計算
-					kbi.C1201 = HoteiUtility.GetGensenTeiseiKubunText( hi.C1051, true );
-					kbi.C1200 = HoteiUtility.GetTeiseikubunName( hi.C1051, 2 );
-					kbi.C1248 = Hand.Fendevio.Lambda.Utility.GengoNo( kbi.C1456 );
-					kbi.C1281 = Hand.Fendevio.Lambda.Utility.GengoNo( kbi.C1252 );
-					kbi.C1329 = Hand.Fendevio.Lambda.Utility.GengoNo( kbi.C1454 );
+					kobetu7Row.C1201 = HoteiUtility.GetGensenTeiseiKubunText( kobetu6Row.C1051, true );
+					kobetu7Row.C1200 = HoteiUtility.GetTeiseikubunName( kobetu6Row.C1051, 2 );
+					kobetu7Row.C1248 = Hand.Fendevio.Lambda.Utility.GengoNo( kobetu7Row.C1456 );
+					kobetu7Row.C1281 = Hand.Fendevio.Lambda.Utility.GengoNo( kobetu7Row.C1252 );
+					kobetu7Row.C1329 = Hand.Fendevio.Lambda.Utility.GengoNo( kobetu7Row.C1454 );
 
 					// 取得日_建替等
 					string kubun = "";
 					// Unknown or empty text maps to "", so C1334 is cleared rather than left with
 					// a stale code.
-					switch( kbi.C1333 )
+					switch( kobetu7Row.C1333 )
 					{
 						case "住": kubun = "01"; break;
 						case "認": kubun = "02"; break;
@@ -182,12 +182,12 @@ namespace Hand.Fendevio.Hotei30
 						case "認(特)": kubun = "12"; break;
 						case "増(特)": kubun = "13"; break;
 					}
-					kbi.C1334 = kubun;
-					kbi.C1336 = Hand.Fendevio.Lambda.Utility.GengoNo( kbi.C1455 );
+					kobetu7Row.C1334 = kubun;
+					kobetu7Row.C1336 = Hand.Fendevio.Lambda.Utility.GengoNo( kobetu7Row.C1455 );
 
 					// 取得日_特定道路
 					kubun = "";
-					switch( kbi.C1340 )
+					switch( kobetu7Row.C1340 )
 					{
 						case "住": kubun = "01"; break;
 						case "認": kubun = "02"; break;
@@ -197,70 +197,70 @@ namespace Hand.Fendevio.Hotei30
 						case "認(特)": kubun = "12"; break;
 						case "増(特)": kubun = "13"; break;
 					}
-					kbi.C1341 = kubun;
+					kobetu7Row.C1341 = kubun;
 
 					// 取得方法、取得日_追加容積率（八用途地域）(1405～1413)
 					for( int k = 0; k <= (int)(1413-1405); k ++ )
 					{
 						// Maps C1345, C1349 … C1377 (step 4) to C1405 … C1413; e.g. k = 2 reads
 						// C1353 into C1407, "00" when empty and "01" otherwise.
-						kbi[ string.Format( "C{0}", 1405 + k ) ] = ( string )kbi[ string.Format( "C{0}", 1345 + 4 * k ) ] == "" ? "00" : "01";
+						kobetu7Row[ string.Format( "C{0}", 1405 + k ) ] = ( string )kobetu7Row[ string.Format( "C{0}", 1345 + 4 * k ) ] == "" ? "00" : "01";
 					}
-					kbi.C1457 = Hand.Fendevio.Lambda.Utility.GengoNo( kbi.C1458 );
+					kobetu7Row.C1457 = Hand.Fendevio.Lambda.Utility.GengoNo( kobetu7Row.C1458 );
 
 					// 記入欄2
-					kbi.C1311 = kbi.C1258 + Environment.NewLine +
-								kbi.C1259 + Environment.NewLine +
-								kbi.C1260 + Environment.NewLine +
-								kbi.C1261 + Environment.NewLine +
-								kbi.C1325 + Environment.NewLine +
-								kbi.C1326;
+					kobetu7Row.C1311 = kobetu7Row.C1258 + Environment.NewLine +
+								kobetu7Row.C1259 + Environment.NewLine +
+								kobetu7Row.C1260 + Environment.NewLine +
+								kobetu7Row.C1261 + Environment.NewLine +
+								kobetu7Row.C1325 + Environment.NewLine +
+								kobetu7Row.C1326;
 
 					// 記入欄3
-					kbi.C1312 = kbi.C1264 + Environment.NewLine +
-								kbi.C1415 + Environment.NewLine +
-								kbi.C1416;
+					kobetu7Row.C1312 = kobetu7Row.C1264 + Environment.NewLine +
+								kobetu7Row.C1415 + Environment.NewLine +
+								kobetu7Row.C1416;
 
 					// 途中に空白行ができてしまう場合は、詰める。
-					string[] z2arr = kbi.C1312.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+					string[] z2arr = kobetu7Row.C1312.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
 					for( int k = 0; k < z2arr.Length; k ++ )
 					{
 						if( k == 0 )
 						{
-							kbi.C1312 = z2arr[ k ];
+							kobetu7Row.C1312 = z2arr[ k ];
 						}
 						else if( z2arr[ k ] != "" )
 						{
 							// A separator is only added once text exists, so a blank first line
 							// does not leave a leading break.
-							kbi.C1312 = kbi.C1312 + ( kbi.C1312 == "" ? "" : Environment.NewLine ) + z2arr[ k ];
+							kobetu7Row.C1312 = kobetu7Row.C1312 + ( kobetu7Row.C1312 == "" ? "" : Environment.NewLine ) + z2arr[ k ];
 						}
 					}
 
 					// 特認記入欄
-					if( bTokunin && kbi.C1217 == string.Empty )
+					if( bTokunin && kobetu7Row.C1217 == string.Empty )
 					{
-						kbi.C1217 = "0";
-						kbi.C1218 = "0";
-						kbi.C1219 = "0";
-						kbi.C1220 = "0";
-						kbi.C1221 = "0";
-						kbi.C1222 = "0";
-						kbi.C1223 = "0";
-						kbi.C1224 = "0";
-						kbi.C1225 = "0";
-						kbi.C1226 = "0";
+						kobetu7Row.C1217 = "0";
+						kobetu7Row.C1218 = "0";
+						kobetu7Row.C1219 = "0";
+						kobetu7Row.C1220 = "0";
+						kobetu7Row.C1221 = "0";
+						kobetu7Row.C1222 = "0";
+						kobetu7Row.C1223 = "0";
+						kobetu7Row.C1224 = "0";
+						kobetu7Row.C1225 = "0";
+						kobetu7Row.C1226 = "0";
 					}
 
 					// 担当者
-					kbi.C1417 = si.C36;
-					kbi.C1418 = si.C37;
+					kobetu7Row.C1417 = ksyain1Row.C36;
+					kobetu7Row.C1418 = ksyain1Row.C37;
 
 					// 根拠条文の置き換え
-					if( bai.C1502 != "" && kbi.C1346 == bai.C1502 )
+					if( kobetu2Row.C1502 != "" && kobetu7Row.C1346 == kobetu2Row.C1502 )
 					{
-                        kbi.C1346 = bai.C1506;
-				        kbi.C1419 = bai.C1507;
+                        kobetu7Row.C1346 = kobetu2Row.C1506;
+				        kobetu7Row.C1419 = kobetu2Row.C1507;
 					}
 
 					// 八用途地域のチェック
@@ -268,7 +268,7 @@ namespace Hand.Fendevio.Hotei30
 					{
 						// KOBETU2 holds ten code groups 20 columns apart: code at 1522+20k,
 						// replacement at 1525+20k, extra text at 1526+20k.
-						string vCode = ( string )bas[ i ][ string.Format( "C{0}", 1522 + 20 * k ) ];
+						string vCode = ( string )kobetu2Rows[ i ][ string.Format( "C{0}", 1522 + 20 * k ) ];
 						if( vCode != "" )
 						{
 							bool bFind = false;
@@ -277,10 +277,10 @@ namespace Hand.Fendevio.Hotei30
 							{
 								// Checks eight slots C1350, C1354 … C1378, writing the extra text
 								// to C1420+j; only the first match is replaced.
-								if( ( string )bks[ i ][ string.Format( "C{0}", 1350 + j * 4 ) ] == vCode )
+								if( ( string )kobetu7Rows[ i ][ string.Format( "C{0}", 1350 + j * 4 ) ] == vCode )
 								{
-									bks[ i ][ string.Format( "C{0}", 1350 + j * 4 ) ] = bas[ i ][ string.Format( "C{0}", 1525 + 20 * k ) ];
-									bks[ i ][ string.Format( "C{0}", 1420 + j ) ] = bas[ i ][ string.Format( "C{0}", 1526 + 20 * k ) ];
+									kobetu7Rows[ i ][ string.Format( "C{0}", 1350 + j * 4 ) ] = kobetu2Rows[ i ][ string.Format( "C{0}", 1525 + 20 * k ) ];
+									kobetu7Rows[ i ][ string.Format( "C{0}", 1420 + j ) ] = kobetu2Rows[ i ][ string.Format( "C{0}", 1526 + 20 * k ) ];
 									bFind = true;
 									break;
 								}
@@ -293,10 +293,10 @@ namespace Hand.Fendevio.Hotei30
 								// in C1428+j.
 								for( int j = 0; j < 12; j ++ )
 								{
-									if( ( string )bks[ i ][ string.Format( "C{0}", 1380 + j * 2 ) ] == vCode )
+									if( ( string )kobetu7Rows[ i ][ string.Format( "C{0}", 1380 + j * 2 ) ] == vCode )
 									{
-										bks[ i ][ string.Format( "C{0}", 1380 + j * 2 ) ] = bas[ i ][ string.Format( "C{0}", 1525 + 20 * k ) ];
-										bks[ i ][ string.Format( "C{0}", 1428 + j ) ] = bas[ i ][ string.Format( "C{0}", 1526 + 20 * k ) ];
+										kobetu7Rows[ i ][ string.Format( "C{0}", 1380 + j * 2 ) ] = kobetu2Rows[ i ][ string.Format( "C{0}", 1525 + 20 * k ) ];
+										kobetu7Rows[ i ][ string.Format( "C{0}", 1428 + j ) ] = kobetu2Rows[ i ][ string.Format( "C{0}", 1526 + 20 * k ) ];
 										break;
 									}
 								}
@@ -305,15 +305,15 @@ namespace Hand.Fendevio.Hotei30
 					}
 
 					// 申請建築物の概要_延べ面積（１号建築物以外）
-					kbi.C1440 = D[ "KKIHON_T_3_1_3" ].S;
+					kobetu7Row.C1440 = D[ "KKIHON_T_3_1_3" ].S;
 
 					// 申請建築物の概要_高さ
-					kbi.C1441 = D[ "KKIHON_T_3_1_4" ].S;
+					kobetu7Row.C1441 = D[ "KKIHON_T_3_1_4" ].S;
 
 					// Both rows were opened with BeginEdit, so both must be closed even though
-					// only kbi is changed.
-					kbi.EndEdit();
-					hi.EndEdit();
+					// only kobetu7Row is changed.
+					kobetu7Row.EndEdit();
+					kobetu6Row.EndEdit();
 				}
 			}
 			catch(Exception e)
