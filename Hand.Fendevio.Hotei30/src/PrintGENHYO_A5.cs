@@ -34,10 +34,10 @@ namespace Hand.Fendevio.Hotei30
         {
             // 印刷物作製選択ラジオボタンの
             // 0:源泉徴収票_給与支払報告書、1:給与所得の源泉徴収票_給与支払報告書
-            bool printGE = checkItems_[0];
+            bool perSyubetu = checkItems_[0];
 
             // Checked時、市町村ごとに印刷する
-            bool printMe = checkItems_[1];
+            bool perSityo = checkItems_[1];
 
             // 改修1-C:市町村ごとに次葉を出力するかしないか　はじめはnullで引き渡してくる
             int[] KSITYOARRY = null;
@@ -47,7 +47,7 @@ namespace Hand.Fendevio.Hotei30
             {
                 // In per-municipality mode the array holds KSITYO1 C1 values in VIEWIDX order.
                 // Otherwise it stays null and each pass runs once without a filter.
-                if (printMe)
+                if (perSityo)
                 {
                     // 改修1-D:市町村ごとの印刷物を作製
                     DataRow[] drKSITYO = this.DataManager.T.Tables["KSITYO1"].Select("", "VIEWIDX");
@@ -69,7 +69,7 @@ namespace Hand.Fendevio.Hotei30
                 // These run as three separate passes, so all GENHYO_10/13 sheets come first, then
                 // all GENHYO_11/14, then all GENHYO_12. The other branch interleaves them per
                 // employee.
-                if (printGE)
+                if (perSyubetu)
                 {
                     // 表、裏面の印刷物作製
                     this.SetSelecteditems_SITYO(rangeData_, KSITYOARRY); // 給与支払報告書作製選択
