@@ -149,15 +149,15 @@ namespace Hand.Fendevio.Hotei30
                         byte maegaki = 1;   // 改修1-b
 
                         // 改修1-b
-                        DataRow[] ksityo1s = this.DataManager.T.Tables["KSYAIN1"].Select("C1 = " + rangeData_.VIEWIDX[i]);
+                        DataRow[] ksyain1Rows = this.DataManager.T.Tables["KSYAIN1"].Select("C1 = " + rangeData_.VIEWIDX[i]);
 
                         // The continuation-sheet flag defaults to 1 (print it) when there is no
                         // KSYAIN1 row or C2 is 0 or below. Otherwise C66 of the parent KSITYO1 row
                         // decides, so a C2 above zero needs a KSITYO1 row with that C1, and C66
                         // must be stored as a byte for the unboxing cast.
-                        if (ksityo1s.Length > 0 && (int)ksityo1s[0]["C2"] > 0)
+                        if (ksyain1Rows.Length > 0 && (int)ksyain1Rows[0]["C2"] > 0)
                         {
-                            maegaki = (byte)(ksityo1s[0].GetParentRow("R_KSITYO1")["C66"]);
+                            maegaki = (byte)(ksyain1Rows[0].GetParentRow("R_KSITYO1")["C66"]);
 
                         }
 
@@ -299,11 +299,11 @@ namespace Hand.Fendevio.Hotei30
                         byte maegaki = 1;   // 改修1-b
 
                         // 改修1-b
-                        DataRow[] ksityo1s = this.DataManager.T.Tables["KSYAIN1"].Select("C1 = " + rangeData_.VIEWIDX[i]);
+                        DataRow[] ksyain1Rows = this.DataManager.T.Tables["KSYAIN1"].Select("C1 = " + rangeData_.VIEWIDX[i]);
 
-                        if (ksityo1s.Length > 0 && (int)ksityo1s[0]["C2"] > 0)
+                        if (ksyain1Rows.Length > 0 && (int)ksyain1Rows[0]["C2"] > 0)
                         {
-                            maegaki = (byte)(ksityo1s[0].GetParentRow("R_KSITYO1")["C66"]);
+                            maegaki = (byte)(ksyain1Rows[0].GetParentRow("R_KSITYO1")["C66"]);
 
                         }
 
