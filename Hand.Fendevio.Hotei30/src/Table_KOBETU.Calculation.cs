@@ -198,23 +198,23 @@ namespace Hand.Fendevio.Hotei30 {
                 case "KOBETU_D_2_C413":
                 case "KOBETU_D_2_C414":
                     if (e.Value == "1") {
-                        DataRow ksyainRow2;
+                        DataRow kobetu2Row;
 
                         D.InvokeEvent = false;
                         try {
-                            ksyainRow2 = GetActiveRow();
+                            kobetu2Row = GetActiveRow();
 
                             if (e.FNo == "KOBETU_D_2_C412") {
-                                ksyainRow2["C413"] = 0;
-                                ksyainRow2["C414"] = 0;
+                                kobetu2Row["C413"] = 0;
+                                kobetu2Row["C414"] = 0;
                             }
                             else if (e.FNo == "KOBETU_D_2_C413") {
-                                ksyainRow2["C412"] = 0;
-                                ksyainRow2["C414"] = 0;
+                                kobetu2Row["C412"] = 0;
+                                kobetu2Row["C414"] = 0;
                             }
                             else {
-                                ksyainRow2["C412"] = 0;
-                                ksyainRow2["C413"] = 0;
+                                kobetu2Row["C412"] = 0;
+                                kobetu2Row["C413"] = 0;
                             }
 
                         }
@@ -230,17 +230,17 @@ namespace Hand.Fendevio.Hotei30 {
                 case "KOBETU_D_2_C409":
                 case "KOBETU_D_2_C410":
                     if (e.Value == "1") {
-                        DataRow ksyainRow2;
+                        DataRow kobetu2Row;
 
                         D.InvokeEvent = false;
                         try {
-                            ksyainRow2 = GetActiveRow();
+                            kobetu2Row = GetActiveRow();
 
                             if (e.FNo == "KOBETU_D_2_C409") {
-                                ksyainRow2["C410"] = 0;
+                                kobetu2Row["C410"] = 0;
                             }
                             else {
-                                ksyainRow2["C409"] = 0;
+                                kobetu2Row["C409"] = 0;
                             }
                         }
                         catch { }
@@ -430,7 +430,7 @@ namespace Hand.Fendevio.Hotei30 {
         /// a field is being typed. Events are off for each block of writes and on again afterwards.
         /// </summary>
         private void InputCalc(string value_, string fieldNo_) {
-            DataRow ksyainRow2;
+            DataRow kobetu2Row;
             string z_WweStr;
             int z_Year;
             int z_Month;
@@ -448,50 +448,50 @@ namespace Hand.Fendevio.Hotei30 {
                 case "KOBETU_D_2_C427":
                     // TextChanged fires before the new value reaches the row. The edited field is
                     // taken from value_, and the others are re-read from the row.
-                    ksyainRow2 = GetActiveRow();
+                    kobetu2Row = GetActiveRow();
                     D.InvokeEvent = false;
                     try {
-                        ksyainRow2.BeginEdit();
+                        kobetu2Row.BeginEdit();
 
                         //引数情報は再取得
-                        z_WweStr = fieldNo_ == "KOBETU_D_2_C423" ? value_ : ksyainRow2["C423"].ToString();
-                        z_Year = fieldNo_ == "KOBETU_D_2_C424" ? GetStringToInt(value_) : (int)ksyainRow2["C424"];
-                        z_Month = fieldNo_ == "KOBETU_D_2_C425" ? GetStringToInt(value_) : (int)ksyainRow2["C425"];
-                        z_Day = fieldNo_ == "KOBETU_D_2_C426" ? GetStringToInt(value_) : (int)ksyainRow2["C426"];
-                        z_Shotoku = fieldNo_ == "KOBETU_D_2_C427" ? GetStringToDecimal(value_) : (decimal)ksyainRow2["C427"];
+                        z_WweStr = fieldNo_ == "KOBETU_D_2_C423" ? value_ : kobetu2Row["C423"].ToString();
+                        z_Year = fieldNo_ == "KOBETU_D_2_C424" ? GetStringToInt(value_) : (int)kobetu2Row["C424"];
+                        z_Month = fieldNo_ == "KOBETU_D_2_C425" ? GetStringToInt(value_) : (int)kobetu2Row["C425"];
+                        z_Day = fieldNo_ == "KOBETU_D_2_C426" ? GetStringToInt(value_) : (int)kobetu2Row["C426"];
+                        z_Shotoku = fieldNo_ == "KOBETU_D_2_C427" ? GetStringToDecimal(value_) : (decimal)kobetu2Row["C427"];
 
                         //年齢算出
                         z_Nenrei = HoteiUtility.GetNenrei(z_WweStr, z_Year, z_Month, z_Day, D["X_NENBUN"].I);
-                        ksyainRow2["C420"] = z_Nenrei;
+                        kobetu2Row["C420"] = z_Nenrei;
 
                         //所得金額は38万以下
                         if (z_Shotoku > 380000) {
-                            ksyainRow2["C429"] = "";
-                            ksyainRow2["C430"] = "";
-                            ksyainRow2["A_C429"] = (byte)1;
-                            ksyainRow2["A_C430"] = (byte)1;
+                            kobetu2Row["C429"] = "";
+                            kobetu2Row["C430"] = "";
+                            kobetu2Row["A_C429"] = (byte)1;
+                            kobetu2Row["A_C430"] = (byte)1;
                         }
                         else {
-                            ksyainRow2["A_C429"] = (byte)1;
-                            if ((byte)ksyainRow2["A_C430"] == 1) {
-                                ksyainRow2["C430"] = "";
+                            kobetu2Row["A_C429"] = (byte)1;
+                            if ((byte)kobetu2Row["A_C430"] == 1) {
+                                kobetu2Row["C430"] = "";
                             }
                             // A negative age from GetNenrei is treated as not derivable, here and
                             // in every ">= 0" check below.
                             if (z_Nenrei == -1) {
-                                ksyainRow2["C430"] = "";
+                                kobetu2Row["C430"] = "";
                             }
 
-                            ksyainRow2["A_C430"] = (byte)2;
+                            kobetu2Row["A_C430"] = (byte)2;
                         }
 
                         // Editing date or era fields with a derivable age defaults C428 to "同居".
                         // Editing the income alone leaves C428 as it was.
                         if (fieldNo_ != "KOBETU_D_2_C427" && z_Nenrei >= 0) {
-                            ksyainRow2["C428"] = "同居";
+                            kobetu2Row["C428"] = "同居";
                         }   
 
-                        ksyainRow2.EndEdit();
+                        kobetu2Row.EndEdit();
                     }
                     catch (Exception) {
                     }
@@ -550,7 +550,7 @@ namespace Hand.Fendevio.Hotei30 {
                 case "KOBETU_D_2_C627":
                     // The ten dependent blocks are 20 columns apart, C44x through C62x, and share
                     // one layout per block.
-                    ksyainRow2 = GetActiveRow();
+                    kobetu2Row = GetActiveRow();
                     D.InvokeEvent = false;
                     try {
                         string tsuzuki;
@@ -590,30 +590,30 @@ namespace Hand.Fendevio.Hotei30 {
                         string strKoujo = string.Format("C{0}", nen);
 
                         //引数情報は再取得
-                        z_WweStr1 = fieldNo_ == "KOBETU_D_2_" + strSzk ? value_ : ksyainRow2[strSzk].ToString();
-                        z_Year1 = fieldNo_ == "KOBETU_D_2_" + strYr ? GetStringToInt(value_) : (int)ksyainRow2[strYr];
-                        z_Month1 = fieldNo_ == "KOBETU_D_2_" + strMh ? GetStringToInt(value_) : (int)ksyainRow2[strMh];
-                        z_Day1 = fieldNo_ == "KOBETU_D_2_" + strDy ? GetStringToInt(value_) : (int)ksyainRow2[strDy];
-                        z_Shotoku1 = fieldNo_ == "KOBETU_D_2_" + strKij ? GetStringToDecimal(value_) : (decimal)ksyainRow2[strKij]; //所得
+                        z_WweStr1 = fieldNo_ == "KOBETU_D_2_" + strSzk ? value_ : kobetu2Row[strSzk].ToString();
+                        z_Year1 = fieldNo_ == "KOBETU_D_2_" + strYr ? GetStringToInt(value_) : (int)kobetu2Row[strYr];
+                        z_Month1 = fieldNo_ == "KOBETU_D_2_" + strMh ? GetStringToInt(value_) : (int)kobetu2Row[strMh];
+                        z_Day1 = fieldNo_ == "KOBETU_D_2_" + strDy ? GetStringToInt(value_) : (int)kobetu2Row[strDy];
+                        z_Shotoku1 = fieldNo_ == "KOBETU_D_2_" + strKij ? GetStringToDecimal(value_) : (decimal)kobetu2Row[strKij]; //所得
 
                         //年齢算出
                         z_Nenrei1 = HoteiUtility.GetNenrei(z_WweStr1, z_Year1, z_Month1, z_Day1, D["X_NENBUN"].I);
 
-                        ksyainRow2.BeginEdit();
-                        ksyainRow2[strNmr] = z_Nenrei1;
+                        kobetu2Row.BeginEdit();
+                        kobetu2Row[strNmr] = z_Nenrei1;
 
                         //所得金額は38万以下
                         if (z_Shotoku1 > 380000) {
-                            ksyainRow2[strNsti] = "";
-                            ksyainRow2[strMrai] = "";
-                            ksyainRow2[strKoujo] = "";
-                            ksyainRow2["A_" + strNsti] = (byte)1;
-                            ksyainRow2["A_" + strMrai] = (byte)1;
-                            ksyainRow2["A_" + strKoujo] = (byte)1;
+                            kobetu2Row[strNsti] = "";
+                            kobetu2Row[strMrai] = "";
+                            kobetu2Row[strKoujo] = "";
+                            kobetu2Row["A_" + strNsti] = (byte)1;
+                            kobetu2Row["A_" + strMrai] = (byte)1;
+                            kobetu2Row["A_" + strKoujo] = (byte)1;
                         }
                         else {
                             if (tsuzuki != strKij && z_Shotoku1 <= 380000 && z_Nenrei1 >= 0) {
-                                ksyainRow2[strNsti] = "同居";
+                                kobetu2Row[strNsti] = "同居";
                             }
 
                             if (z_Shotoku1 <= 380000 && z_Nenrei1 >= 0) {
@@ -621,56 +621,56 @@ namespace Hand.Fendevio.Hotei30 {
                                 // and over, a living-together row becomes 老親等 unless it already
                                 // holds 老人. Otherwise it is 老人.
                                 if (z_Nenrei1 < 16) {
-                                    ksyainRow2[strMrai] = "年少";
+                                    kobetu2Row[strMrai] = "年少";
                                 }
                                 else if (z_Nenrei1 < 19) {
-                                    ksyainRow2[strMrai] = "一般";
+                                    kobetu2Row[strMrai] = "一般";
                                 }
                                 else if (z_Nenrei1 < 23) {
-                                    ksyainRow2[strMrai] = "特定";
+                                    kobetu2Row[strMrai] = "特定";
                                 }
                                 else if (z_Nenrei1 < 70) {
-                                    ksyainRow2[strMrai] = "一般";
+                                    kobetu2Row[strMrai] = "一般";
                                 }
-                                else if (ksyainRow2[strNsti].ToString() == "同居") {
-                                    if (ksyainRow2[strMrai].ToString() != "老人") {
-                                        ksyainRow2[strMrai] = "老親等";
+                                else if (kobetu2Row[strNsti].ToString() == "同居") {
+                                    if (kobetu2Row[strMrai].ToString() != "老人") {
+                                        kobetu2Row[strMrai] = "老親等";
                                     }
                                 }
                                 else {
-                                    ksyainRow2[strMrai] = "老人";
+                                    kobetu2Row[strMrai] = "老人";
                                 }
                             }
                             else {
-                                ksyainRow2[strMrai] = "";
+                                kobetu2Row[strMrai] = "";
                             }
 
-                            ksyainRow2["A_" + strNsti] = (byte)2;
+                            kobetu2Row["A_" + strNsti] = (byte)2;
 
                             //老人同居老親等
                             if (z_Nenrei1 >= 70) {
-                                if (ksyainRow2[strNsti].ToString() == "同居") {
-                                    ksyainRow2["A_" + strMrai] = (byte)2;
+                                if (kobetu2Row[strNsti].ToString() == "同居") {
+                                    kobetu2Row["A_" + strMrai] = (byte)2;
                                 }
                                 else {
-                                    ksyainRow2["A_" + strMrai] = (byte)1;
+                                    kobetu2Row["A_" + strMrai] = (byte)1;
                                 }
                             }
                             else {
-                                ksyainRow2["A_" + strMrai] = (byte)1;
+                                kobetu2Row["A_" + strMrai] = (byte)1;
                             }
 
 
                             // A deduction left over while its flag was 1 is cleared before the
                             // flag becomes 2.
-                            if ((byte)ksyainRow2["A_" + strKoujo] == 1) {
-                                ksyainRow2[strKoujo] = "";
+                            if ((byte)kobetu2Row["A_" + strKoujo] == 1) {
+                                kobetu2Row[strKoujo] = "";
                             }
 
-                            ksyainRow2["A_" + strKoujo] = (byte)2;
+                            kobetu2Row["A_" + strKoujo] = (byte)2;
                         }
 
-                        ksyainRow2.EndEdit();
+                        kobetu2Row.EndEdit();
                     }
                     catch (Exception) {
                     }
@@ -687,7 +687,7 @@ namespace Hand.Fendevio.Hotei30 {
                 case "KOBETU_D_2_C588":
                 case "KOBETU_D_2_C608":
                 case "KOBETU_D_2_C628":
-                    ksyainRow2 = GetActiveRow();
+                    kobetu2Row = GetActiveRow();
                     D.InvokeEvent = false;
                     try {
                         string tsuzuki;
@@ -705,31 +705,31 @@ namespace Hand.Fendevio.Hotei30 {
 
                         // Age and income come from the row, so they must have been derived already
                         // by the block above.
-                        z_Nenrei2 = (int)ksyainRow2[strSzk]; //年齢
-                        z_Shotoku2 = (decimal)ksyainRow2[strKjn]; //所得
+                        z_Nenrei2 = (int)kobetu2Row[strSzk]; //年齢
+                        z_Shotoku2 = (decimal)kobetu2Row[strKjn]; //所得
 
-                        ksyainRow2.BeginEdit();
+                        kobetu2Row.BeginEdit();
                         if (z_Shotoku2 <= 380000 && z_Nenrei2 >= 70) {
                             // For a dependent of 70 or over with income of 380,000 or less, a
                             // blank value gives 老人 and any other value gives 老親等.
-                            ksyainRow2[strKyashitsu2] = value_ == "" ? "老人" : "老親等";
+                            kobetu2Row[strKyashitsu2] = value_ == "" ? "老人" : "老親等";
                         }
 
                         //老人同居老親等
                         if (z_Nenrei2 >= 70) {
                             if (value_ == "同居") {
-                                ksyainRow2["A_" + strKyashitsu2] = (byte)2;
+                                kobetu2Row["A_" + strKyashitsu2] = (byte)2;
                             }
                             else {
-                                ksyainRow2["A_" + strKyashitsu2] = (byte)1;
+                                kobetu2Row["A_" + strKyashitsu2] = (byte)1;
                             }
                         }
                         else {
-                            ksyainRow2["A_" + strKyashitsu2] = (byte)1;
+                            kobetu2Row["A_" + strKyashitsu2] = (byte)1;
                         }
 
 
-                        ksyainRow2.EndEdit();
+                        kobetu2Row.EndEdit();
                     }
                     catch (Exception) {
                     }
@@ -750,24 +750,24 @@ namespace Hand.Fendevio.Hotei30 {
                 case "KOBETU_D_2_C425":
                 case "KOBETU_D_2_C426":
                 case "KOBETU_D_2_C427":
-                    ksyainRow2 = GetActiveRow();
+                    kobetu2Row = GetActiveRow();
                     D.InvokeEvent = false;
                     try {
                         DB.KOBETU5Row row5 = null;
                         DataRow[] r;
-                        r = D.T.Tables["KOBETU5"].Select("VIEWIDX = '" + ksyainRow2["VIEWIDX"] + "'", "");
+                        r = D.T.Tables["KOBETU5"].Select("VIEWIDX = '" + kobetu2Row["VIEWIDX"] + "'", "");
                         // With no KOBETU5 row, row5 stays null and reading C1005 throws. The catch
                         // then leaves C429 unchanged, and events are still restored below.
                         if (r.Length > 0)
                             row5 = (DB.KOBETU5Row)r[0];
 
-                        ksyainRow2.BeginEdit();
+                        kobetu2Row.BeginEdit();
                         //引数情報は再取得
-                        z_WweStr = fieldNo_ == "KOBETU_D_2_C423" ? value_ : ksyainRow2["C423"].ToString();  //和暦
-                        z_Year = fieldNo_ == "KOBETU_D_2_C424" ? GetStringToInt(value_) : (int)ksyainRow2["C424"];  //配偶者被扶養関係情報年
-                        z_Month = fieldNo_ == "KOBETU_D_2_C425" ? GetStringToInt(value_) : (int)ksyainRow2["C425"];  //配偶者被扶養関係情報月
-                        z_Day = fieldNo_ == "KOBETU_D_2_C426" ? GetStringToInt(value_) : (int)ksyainRow2["C426"];  //配偶者被扶養関係情報日
-                        z_Shotoku = fieldNo_ == "KOBETU_D_2_C427" ? GetStringToDecimal(value_) : (decimal)ksyainRow2["C427"];
+                        z_WweStr = fieldNo_ == "KOBETU_D_2_C423" ? value_ : kobetu2Row["C423"].ToString();  //和暦
+                        z_Year = fieldNo_ == "KOBETU_D_2_C424" ? GetStringToInt(value_) : (int)kobetu2Row["C424"];  //配偶者被扶養関係情報年
+                        z_Month = fieldNo_ == "KOBETU_D_2_C425" ? GetStringToInt(value_) : (int)kobetu2Row["C425"];  //配偶者被扶養関係情報月
+                        z_Day = fieldNo_ == "KOBETU_D_2_C426" ? GetStringToInt(value_) : (int)kobetu2Row["C426"];  //配偶者被扶養関係情報日
+                        z_Shotoku = fieldNo_ == "KOBETU_D_2_C427" ? GetStringToDecimal(value_) : (decimal)kobetu2Row["C427"];
 
                         //年齢
                         z_Nenrei = HoteiUtility.GetNenrei(z_WweStr, z_Year, z_Month, z_Day, D["X_NENBUN"].I);
@@ -777,7 +777,7 @@ namespace Hand.Fendevio.Hotei30 {
                         // is at most 10,000,000. Then income up to 380,000 gives 老人 from age 70,
                         // otherwise 一般, and income from 380,001 to 1,230,000 gives 配偶者特別. In every
                         // other case C429 is cleared.
-                        if ((byte)ksyainRow2["C401"] == 0 && row5.C1005 <= 20000000 && (decimal)ksyainRow2["C1711"] <= 10000000) {
+                        if ((byte)kobetu2Row["C401"] == 0 && row5.C1005 <= 20000000 && (decimal)kobetu2Row["C1711"] <= 10000000) {
                             if (z_Shotoku <= 380000 && z_Nenrei >= 0) {
                                 z_Kyashitsu = z_Nenrei >= 70 ? "老人" : "一般";
                             }
@@ -786,9 +786,9 @@ namespace Hand.Fendevio.Hotei30 {
                             }
                         }
 
-                        ksyainRow2["C429"] = z_Kyashitsu;
+                        kobetu2Row["C429"] = z_Kyashitsu;
 
-                        ksyainRow2.EndEdit();
+                        kobetu2Row.EndEdit();
                     }
                     catch (Exception) {
                     }
