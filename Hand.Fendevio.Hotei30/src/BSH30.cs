@@ -546,30 +546,30 @@ namespace Hand.Fendevio.Hotei30
 					// This mirrors C101 but is based on C51. It is 0 unless C24 is 0 and C82 is 1.
 					decimal source10_ = row_.C24 == 0 ? (row_.C82 == 1 ? row_.C51 - row_.C83 - row_.C99 : 0) : 0;
 
-					decimal souce11_ = 0;
+					decimal source11_ = 0;
 					// This mirrors the source6_ conditions, with C51 in place of C31.
 					if(C24 && C82 && row_.C51 > row_.C83 && row_.C61 >= row_.C90 && row_.C83 != 0 && row_.C90 != 0)
 					{
 						decimal item1_ = Utility.NegativeToZero(source10_ / 2.0m);
 						decimal item2_ = Utility.NegativeToZero(row_.C83 - row_.C100);
 
-						souce11_ = Utility.RoundDown(source10_ >= 0 ? item1_ + item2_ : Utility.NegativeToZero(row_.C83 - row_.C100 + source10_), 3);
+						source11_ = Utility.RoundDown(source10_ >= 0 ? item1_ + item2_ : Utility.NegativeToZero(row_.C83 - row_.C100 + source10_), 3);
 					}
 					else
 					{
-						souce11_ = Utility.NegativeToZero(Utility.RoundDown((row_.C51 - row_.C60 * 10000.0m) / source5_, 3));
+						source11_ = Utility.NegativeToZero(Utility.RoundDown((row_.C51 - row_.C60 * 10000.0m) / source5_, 3));
 					}
 
 
 					if(Utility.DataFieldInputCheck(row_.A_C53))
 					{
-						row_.C53 = Utility.RoundDown(souce11_ * 0.06m, 2);
+						row_.C53 = Utility.RoundDown(source11_ * 0.06m, 2);
 					}
 
 					
 					if(Utility.DataFieldInputCheck(row_.A_C54))
 					{
-						row_.C54 = Utility.RoundDown(souce11_ * 0.04m, 2);
+						row_.C54 = Utility.RoundDown(source11_ * 0.04m, 2);
 					}
 
 
