@@ -258,13 +258,13 @@ namespace Hand.Fendevio.Hotei30 {
 						break;
 					case "HIKYJU_D_1_C16":			// 提出書類
 						if (keisan != "") {
-							int yes = 0;
+							int numOfPeople = 0;
 							if (keisan.IndexOf( "頁計" ) != -1) {
 								// In the 個別判定要素 string, characters 4 to 5 give the payment type
 								// and 6 to 7 the tax class; the string must be at least 8
 								// characters long or Substring throws.
 								DataRow[] rows = this._table.Select( string.Format( "VIEWIDX > {0} AND VIEWIDX <= {1}", (base.CurPageNo * _row1) - _row1, base.CurPageNo * _row1 ) );
-								yes = this.GetNumberOfPeople( rows, (keisan.IndexOf( "提出" ) != -1), keisan.Substring( 4, 2 ), keisan.Substring( 6, 2 ) );
+								numOfPeople = this.GetNumberOfPeople( rows, (keisan.IndexOf( "提出" ) != -1), keisan.Substring( 4, 2 ), keisan.Substring( 6, 2 ) );
 							} else {
 								// The grand total is filled only on the last page and counts
 								// source HIKYJU1 rows that have the type in any of the four slots.
@@ -274,13 +274,13 @@ namespace Hand.Fendevio.Hotei30 {
 									// counted.
 									jouken = (keisan.IndexOf( "提出" ) != -1) ? jouken + " AND C16 = '0'" : jouken;
 									DataRow[] rows = dm_.T.Tables["HIKYJU1"].Select( jouken );
-									yes = rows.Length;
+									numOfPeople = rows.Length;
 								}
 							}
-							outrec_.Text[0] = yes.ToString("N0");
-							outrec_.IsMinus = yes < 0;
+							outrec_.Text[0] = numOfPeople.ToString("N0");
+							outrec_.IsMinus = numOfPeople < 0;
 							// A zero count prints nothing.
-							outrec_.IsPrint = (yes == 0) ? false : true;
+							outrec_.IsPrint = (numOfPeople == 0) ? false : true;
 						} else {
 							// C16 = 0 marks the row as submitted and shows a circle.
 							outrec_.Text[0] = ((byte)(this.DataRows[0][recno_]["C16"]) == 0) ? "○" : "";
