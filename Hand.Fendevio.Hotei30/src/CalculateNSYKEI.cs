@@ -24,7 +24,7 @@ namespace Hand.Fendevio.Hotei30
 				DataTable table = D.T.Tables["KOBETU1"];
 				DB.KOBETU1Row row;
 
-				int rows = table.Rows.Count;
+				int rowCount = table.Rows.Count;
 				// ra01 columns per month: 0/7 = smallest pair, 1/8 = largest pair, 2 = payee
 				// count, 3 = salary, 4 = haitsu, 5 = positive insure, 6 = negative insure.
 				decimal[,] ra01 = new decimal[12, 9];
@@ -39,7 +39,7 @@ namespace Hand.Fendevio.Hotei30
 				// when the category appears that month, 1 is the distinct payee count, 2 is the
 				// amount paid, and 3 is the tax.
 				decimal[,,] ra06_17 = new decimal[12, 12, 4];
-				for (int q = 0; q < rows; q++)
+				for (int q = 0; q < rowCount; q++)
 				{
 					row = table.Rows[q] as DB.KOBETU1Row;
 					row.BeginEdit();
@@ -516,8 +516,8 @@ namespace Hand.Fendevio.Hotei30
 				// 表３作成
 				//
 				table = D.T.Tables["TAISYK1"];
-				rows = table.Rows.Count;
-				for (int n = 0; n < rows; n++)
+				rowCount = table.Rows.Count;
+				for (int n = 0; n < rowCount; n++)
 				{
 					DB.TAISYK1Row row2 = table.Rows[n] as DB.TAISYK1Row;
 					row2.BeginEdit();
@@ -545,10 +545,10 @@ namespace Hand.Fendevio.Hotei30
 				// 表４作成
 				//
 				table = D.T.Tables["GOTRAN1"];
-				rows = table.Rows.Count;
+				rowCount = table.Rows.Count;
 				List<string> list_p1 = new List<string>();
 				List<string> list_p2 = new List<string>();
-				for (int s = 0; s < rows; s++)
+				for (int s = 0; s < rowCount; s++)
 				{
 					DB.GOTRAN1Row row3 = table.Rows[s] as DB.GOTRAN1Row;
 					row3.BeginEdit();

@@ -150,13 +150,13 @@ namespace Hand.Fendevio.Hotei30 {
 				}
 
 
-				int rows = PrintUtility.RecordCount (GOTRANDt, "C1 = " + value_.ToString ());
-				if (this.DataManager != null && rows > 0) {
+				int rowCount = PrintUtility.RecordCount (GOTRANDt, "C1 = " + value_.ToString ());
+				if (this.DataManager != null && rowCount > 0) {
 
 					// Ceiling division by 27 rows per page, e.g. 27 rows gives 1 page and 28 rows
 					// gives (28+26)/27 = 2. With 0 rows MaxPageNo is left as the base class set
 					// it.
-					this.MaxPageNo = (rows + (_row1 - 1)) / _row1;
+					this.MaxPageNo = (rowCount + (_row1 - 1)) / _row1;
 				}
 
 				// recno_ in the handlers indexes DataRows[1], the trimmed detail rows.

@@ -111,8 +111,8 @@ namespace Hand.Fendevio.Hotei30
 			public void SetViewIndex (int value_)
 			{
 				//ページカウント
-				int rows = this.DataManager.T.Tables [DataManager_Ex.DN.NHOSYU1].Rows.Count;
-				if (this.DataManager != null && rows > 0)
+				int rowCount = this.DataManager.T.Tables [DataManager_Ex.DN.NHOSYU1].Rows.Count;
+				if (this.DataManager != null && rowCount > 0)
 				{
 					// Each draw object prints one sheet, and which detail rows it shows comes from
 					// Page.
