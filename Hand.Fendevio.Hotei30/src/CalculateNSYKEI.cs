@@ -26,7 +26,7 @@ namespace Hand.Fendevio.Hotei30
 
 				int rowCount = table.Rows.Count;
 				// ra01 columns per month: 0/7 = smallest pair, 1/8 = largest pair, 2 = payee
-				// count, 3 = salary, 4 = haitsu, 5 = positive insure, 6 = negative insure.
+				// count, 3 = salary, 4 = gensen, 5 = positive insure, 6 = negative insure.
 				decimal[,] ra01 = new decimal[12, 9];
 				decimal[,] ra02 = new decimal[12, 7];
 				// Rows whose parent has C401 == 3 are totalled only here. They never add to ra01
@@ -51,7 +51,7 @@ namespace Hand.Fendevio.Hotei30
 						for (int m = 0; m < 12; m++)
 						{
 							decimal salary = 0;
-							decimal haitsu = 0;
+							decimal gensen = 0;
 							decimal insure = 0;
 							// Maps the month index to its column. Index 0 is the first month
 							// column, not January by calendar.
@@ -59,69 +59,69 @@ namespace Hand.Fendevio.Hotei30
 							{
 								case "0":
 									salary = row.C141;
-									haitsu = row.C231;
+									gensen = row.C231;
 									insure = row.C271;
 									break;
 								case "1":
 									salary = row.C142;
-									haitsu = row.C232;
+									gensen = row.C232;
 									insure = row.C272;
 									break;
 								case "2":
 									salary = row.C143;
-									haitsu = row.C233;
+									gensen = row.C233;
 									insure = row.C273;
 									break;
 								case "3":
 									salary = row.C144;
-									haitsu = row.C234;
+									gensen = row.C234;
 									insure = row.C274;
 									break;
 								case "4":
 									salary = row.C145;
-									haitsu = row.C235;
+									gensen = row.C235;
 									insure = row.C275;
 									break;
 								case "5":
 									salary = row.C146;
-									haitsu = row.C236;
+									gensen = row.C236;
 									insure = row.C276;
 									break;
 								case "6":
 									salary = row.C147;
-									haitsu = row.C237;
+									gensen = row.C237;
 									insure = row.C277;
 									break;
 								case "7":
 									salary = row.C148;
-									haitsu = row.C238;
+									gensen = row.C238;
 									insure = row.C278;
 									break;
 								case "8":
 									salary = row.C149;
-									haitsu = row.C239;
+									gensen = row.C239;
 									insure = row.C279;
 									break;
 								case "9":
 									salary = row.C150;
-									haitsu = row.C240;
+									gensen = row.C240;
 									insure = row.C280;
 									break;
 								case "10":
 									salary = row.C151;
-									haitsu = row.C241;
+									gensen = row.C241;
 									insure = row.C281;
 									break;
 								case "11":
 									salary = row.C152;
-									haitsu = row.C242;
+									gensen = row.C242;
 									insure = row.C282;
 									break;
 							}
 							if (m != 11)
 							{
 								ra20[m, 0] += salary;
-								ra20[m, 1] += haitsu;
+								ra20[m, 1] += gensen;
 								// A positive insure is summed in one column and a negative one in
 								// another, so refunds never offset charges in the totals.
 								ra20[m, 2] += (insure > 0) ? insure : 0;
@@ -130,7 +130,7 @@ namespace Hand.Fendevio.Hotei30
 							else
 							{
 								ra20[m, 0] += salary;
-								ra20[m, 1] += haitsu;
+								ra20[m, 1] += gensen;
 								ra20[m, 2] += (insure > 0) ? insure : 0;
 								ra20[m, 3] += (insure < 0) ? insure : 0;
 								//
@@ -154,7 +154,7 @@ namespace Hand.Fendevio.Hotei30
 							int kishi_min, shuryo_max, sum;
 							//
 							decimal salary = 0;
-							decimal haitsu = 0;
+							decimal gensen = 0;
 							decimal insure = 0;
 
 							switch (cnt.ToString())
@@ -164,7 +164,7 @@ namespace Hand.Fendevio.Hotei30
 									shuryo = row.C119;
 									//
 									salary = row.C141;
-									haitsu = row.C231;
+									gensen = row.C231;
 									insure = row.C271;
 									break;
 								case "1":
@@ -172,7 +172,7 @@ namespace Hand.Fendevio.Hotei30
 									shuryo = row.C120;
 									//
 									salary = row.C142;
-									haitsu = row.C232;
+									gensen = row.C232;
 									insure = row.C272;
 									break;
 								case "2":
@@ -180,7 +180,7 @@ namespace Hand.Fendevio.Hotei30
 									shuryo = row.C121;
 									//
 									salary = row.C143;
-									haitsu = row.C233;
+									gensen = row.C233;
 									insure = row.C273;
 									break;
 								case "3":
@@ -188,7 +188,7 @@ namespace Hand.Fendevio.Hotei30
 									shuryo = row.C122;
 									//
 									salary = row.C144;
-									haitsu = row.C234;
+									gensen = row.C234;
 									insure = row.C274;
 									break;
 								case "4":
@@ -196,7 +196,7 @@ namespace Hand.Fendevio.Hotei30
 									shuryo = row.C123;
 									//
 									salary = row.C145;
-									haitsu = row.C235;
+									gensen = row.C235;
 									insure = row.C275;
 									break;
 								case "5":
@@ -204,7 +204,7 @@ namespace Hand.Fendevio.Hotei30
 									shuryo = row.C124;
 									//
 									salary = row.C146;
-									haitsu = row.C236;
+									gensen = row.C236;
 									insure = row.C276;
 									break;
 								case "6":
@@ -212,7 +212,7 @@ namespace Hand.Fendevio.Hotei30
 									shuryo = row.C125;
 									//
 									salary = row.C147;
-									haitsu = row.C237;
+									gensen = row.C237;
 									insure = row.C277;
 									break;
 								case "7":
@@ -220,7 +220,7 @@ namespace Hand.Fendevio.Hotei30
 									shuryo = row.C126;
 									//
 									salary = row.C148;
-									haitsu = row.C238;
+									gensen = row.C238;
 									insure = row.C278;
 									break;
 								case "8":
@@ -228,7 +228,7 @@ namespace Hand.Fendevio.Hotei30
 									shuryo = row.C127;
 									//
 									salary = row.C149;
-									haitsu = row.C239;
+									gensen = row.C239;
 									insure = row.C279;
 									break;
 								case "9":
@@ -236,7 +236,7 @@ namespace Hand.Fendevio.Hotei30
 									shuryo = row.C128;
 									//
 									salary = row.C150;
-									haitsu = row.C240;
+									gensen = row.C240;
 									insure = row.C280;
 									break;
 								case "10":
@@ -244,7 +244,7 @@ namespace Hand.Fendevio.Hotei30
 									shuryo = row.C129;
 									//
 									salary = row.C151;
-									haitsu = row.C241;
+									gensen = row.C241;
 									insure = row.C281;
 									break;
 								case "11":
@@ -252,7 +252,7 @@ namespace Hand.Fendevio.Hotei30
 									shuryo = row.C130;
 									//
 									salary = row.C152;
-									haitsu = row.C242;
+									gensen = row.C242;
 									insure = row.C282;
 									break;
 							}
@@ -295,10 +295,10 @@ namespace Hand.Fendevio.Hotei30
 									}
 									ra01[cnt, 2]++;
 								}
-								// Amounts are added even when salary is 0, so haitsu and insure
+								// Amounts are added even when salary is 0, so gensen and insure
 								// from non-paying rows still reach the totals.
 								ra01[cnt, 3] += salary;
-								ra01[cnt, 4] += haitsu;
+								ra01[cnt, 4] += gensen;
 								ra01[cnt, 5] += (insure > 0) ? insure : 0;
 								ra01[cnt, 6] += (insure < 0) ? insure : 0;
 							}
@@ -395,7 +395,7 @@ namespace Hand.Fendevio.Hotei30
 									ra01[cnt, 2]++;
 								}
 								ra01[cnt, 3] += salary;
-								ra01[cnt, 4] += haitsu;
+								ra01[cnt, 4] += gensen;
 								ra01[cnt, 5] += (insure > 0) ? insure : 0;
 								ra01[cnt, 6] += (insure < 0) ? insure : 0;
 
@@ -416,7 +416,7 @@ namespace Hand.Fendevio.Hotei30
 							int month = 0;
 							int nofm = 0;
 							decimal salary = 0;
-							decimal haitsu = 0;
+							decimal gensen = 0;
 							decimal insure = 0;
 							bool z32 = false;
 
@@ -427,7 +427,7 @@ namespace Hand.Fendevio.Hotei30
 									nofm = row.C132;
 									//
 									salary = row.C155;
-									haitsu = row.C245;
+									gensen = row.C245;
 									insure = row.C285;
 									z32 = (row.C311 == 1);
 									break;
@@ -436,7 +436,7 @@ namespace Hand.Fendevio.Hotei30
 									nofm = row.C133;
 									//
 									salary = row.C156;
-									haitsu = row.C246;
+									gensen = row.C246;
 									insure = row.C286;
 									z32 = (row.C312 == 1);
 									break;
@@ -445,7 +445,7 @@ namespace Hand.Fendevio.Hotei30
 									nofm = row.C134;
 									//
 									salary = row.C157;
-									haitsu = row.C247;
+									gensen = row.C247;
 									insure = row.C287;
 									z32 = (row.C313 == 1);
 									break;
@@ -454,7 +454,7 @@ namespace Hand.Fendevio.Hotei30
 									nofm = row.C135;
 									//
 									salary = row.C158;
-									haitsu = row.C248;
+									gensen = row.C248;
 									insure = row.C288;
 									z32 = (row.C314 == 1);
 									break;
@@ -463,7 +463,7 @@ namespace Hand.Fendevio.Hotei30
 									nofm = row.C136;
 									//
 									salary = row.C159;
-									haitsu = row.C249;
+									gensen = row.C249;
 									insure = row.C289;
 									z32 = (row.C315 == 1);
 									break;
@@ -486,7 +486,7 @@ namespace Hand.Fendevio.Hotei30
 										ra05[month - 1, 2]++;
 									}
 									ra05[month - 1, 3] += salary;
-									ra05[month - 1, 4] += haitsu;
+									ra05[month - 1, 4] += gensen;
 									ra05[month - 1, 5] += (insure > 0) ? insure : 0;
 									ra05[month - 1, 6] += (insure < 0) ? insure : 0;
 								}
@@ -500,7 +500,7 @@ namespace Hand.Fendevio.Hotei30
 										ra02[month - 1, 2]++;
 									}
 									ra02[month - 1, 3] += salary;
-									ra02[month - 1, 4] += haitsu;
+									ra02[month - 1, 4] += gensen;
 									ra02[month - 1, 5] += (insure > 0) ? insure : 0;
 									ra02[month - 1, 6] += (insure < 0) ? insure : 0;
 								}
