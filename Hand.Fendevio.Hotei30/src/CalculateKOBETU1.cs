@@ -32,7 +32,7 @@ namespace Hand.Fendevio.Hotei30
 					//配偶者源泉徴収票作成対象かどうか
 					bool isHaigushakojoSinkokusyoSakuseiTaisyo = Table_KKIHON.IsHaigushakojoSinkokusyo(D);
 					//給与・賞与の按分方法取得
-					Table_KKIHON.KihonNentyoHoho hokoho = Table_KKIHON.GetNentyoHoho(D);
+					Table_KKIHON.KihonNentyoHoho nentyoHoho = Table_KKIHON.GetNentyoHoho(D);
 
 					DataRow[] rowsK1 = D.T.Tables["KOBETU1"].Select("", "VIEWIDX");
 					DataRow[] rowsK2 = D.T.Tables["KOBETU2"].Select("", "VIEWIDX");
@@ -113,34 +113,34 @@ namespace Hand.Fendevio.Hotei30
                         if (Utility.DataFieldInputCheck(data1K.A_C131)) data1K.C131 = (data1K.C153 == 0 ? 0 : D["KKIHON_T_2_2_13"].I);
 
 						//A114　←データチェック
-						if (Utility.DataFieldInputCheck(data1K.A_C114)) data1K.C114 = (hokoho != Table_KKIHON.KihonNentyoHoho.賞与１回目で調整 && data1K.C155 == 0 ? 0 : D["KKIHON_T_2_3_1"].I);
+						if (Utility.DataFieldInputCheck(data1K.A_C114)) data1K.C114 = (nentyoHoho != Table_KKIHON.KihonNentyoHoho.賞与１回目で調整 && data1K.C155 == 0 ? 0 : D["KKIHON_T_2_3_1"].I);
 
 						//A132　←データチェック
-						if (Utility.DataFieldInputCheck(data1K.A_C132)) data1K.C132 = (hokoho != Table_KKIHON.KihonNentyoHoho.賞与１回目で調整 && data1K.C155 == 0 ? 0 : D["KKIHON_T_2_4_1"].I);
+						if (Utility.DataFieldInputCheck(data1K.A_C132)) data1K.C132 = (nentyoHoho != Table_KKIHON.KihonNentyoHoho.賞与１回目で調整 && data1K.C155 == 0 ? 0 : D["KKIHON_T_2_4_1"].I);
 
 						//A115　←データチェック
-						if (Utility.DataFieldInputCheck(data1K.A_C115)) data1K.C115 = (hokoho != Table_KKIHON.KihonNentyoHoho.賞与２回目で調整 && data1K.C156 == 0 ? 0 : D["KKIHON_T_2_3_2"].I);
+						if (Utility.DataFieldInputCheck(data1K.A_C115)) data1K.C115 = (nentyoHoho != Table_KKIHON.KihonNentyoHoho.賞与２回目で調整 && data1K.C156 == 0 ? 0 : D["KKIHON_T_2_3_2"].I);
 
 						//A133　←データチェック
-						if (Utility.DataFieldInputCheck(data1K.A_C133)) data1K.C133 = (hokoho != Table_KKIHON.KihonNentyoHoho.賞与２回目で調整 && data1K.C156 == 0 ? 0 : D["KKIHON_T_2_4_2"].I);
+						if (Utility.DataFieldInputCheck(data1K.A_C133)) data1K.C133 = (nentyoHoho != Table_KKIHON.KihonNentyoHoho.賞与２回目で調整 && data1K.C156 == 0 ? 0 : D["KKIHON_T_2_4_2"].I);
 
 						//A116　←データチェック
-						if (Utility.DataFieldInputCheck(data1K.A_C116)) data1K.C116 = (hokoho != Table_KKIHON.KihonNentyoHoho.賞与３回目で調整 && data1K.C157 == 0 ? 0 : D["KKIHON_T_2_3_3"].I);
+						if (Utility.DataFieldInputCheck(data1K.A_C116)) data1K.C116 = (nentyoHoho != Table_KKIHON.KihonNentyoHoho.賞与３回目で調整 && data1K.C157 == 0 ? 0 : D["KKIHON_T_2_3_3"].I);
 
 						//A134　←データチェック
-						if (Utility.DataFieldInputCheck(data1K.A_C134)) data1K.C134 = (hokoho != Table_KKIHON.KihonNentyoHoho.賞与３回目で調整 && data1K.C157 == 0 ? 0 : D["KKIHON_T_2_4_3"].I);
+						if (Utility.DataFieldInputCheck(data1K.A_C134)) data1K.C134 = (nentyoHoho != Table_KKIHON.KihonNentyoHoho.賞与３回目で調整 && data1K.C157 == 0 ? 0 : D["KKIHON_T_2_4_3"].I);
 
 						//A117　←データチェック
-						if (Utility.DataFieldInputCheck(data1K.A_C117)) data1K.C117 = (hokoho != Table_KKIHON.KihonNentyoHoho.賞与４回目で調整 && data1K.C158 == 0 ? 0 : D["KKIHON_T_2_3_4"].I);
+						if (Utility.DataFieldInputCheck(data1K.A_C117)) data1K.C117 = (nentyoHoho != Table_KKIHON.KihonNentyoHoho.賞与４回目で調整 && data1K.C158 == 0 ? 0 : D["KKIHON_T_2_3_4"].I);
 
 						//A135　←データチェック
-						if (Utility.DataFieldInputCheck(data1K.A_C135)) data1K.C135 = (hokoho != Table_KKIHON.KihonNentyoHoho.賞与４回目で調整 && data1K.C158 == 0 ? 0 : D["KKIHON_T_2_4_4"].I);
+						if (Utility.DataFieldInputCheck(data1K.A_C135)) data1K.C135 = (nentyoHoho != Table_KKIHON.KihonNentyoHoho.賞与４回目で調整 && data1K.C158 == 0 ? 0 : D["KKIHON_T_2_4_4"].I);
 
 						//A118　←データチェック
-						if (Utility.DataFieldInputCheck(data1K.A_C118)) data1K.C118 = (hokoho != Table_KKIHON.KihonNentyoHoho.賞与５回目で調整 && data1K.C159 == 0 ? 0 : D["KKIHON_T_2_3_5"].I);
+						if (Utility.DataFieldInputCheck(data1K.A_C118)) data1K.C118 = (nentyoHoho != Table_KKIHON.KihonNentyoHoho.賞与５回目で調整 && data1K.C159 == 0 ? 0 : D["KKIHON_T_2_3_5"].I);
 
 						//A136　←データチェック
-						if (Utility.DataFieldInputCheck(data1K.A_C136)) data1K.C136 = (hokoho != Table_KKIHON.KihonNentyoHoho.賞与５回目で調整 && data1K.C159 == 0 ? 0 : D["KKIHON_T_2_4_5"].I);
+						if (Utility.DataFieldInputCheck(data1K.A_C136)) data1K.C136 = (nentyoHoho != Table_KKIHON.KihonNentyoHoho.賞与５回目で調整 && data1K.C159 == 0 ? 0 : D["KKIHON_T_2_4_5"].I);
 
 						//A154 T 2）支給①　12月合計
 						data1K.C154 = data1K.C141 + data1K.C142 + data1K.C143 + data1K.C144 + data1K.C145 + data1K.C146 +
@@ -2012,7 +2012,7 @@ namespace Hand.Fendevio.Hotei30
 								kingaku = 0;
 								if (data5K.C1006 >= data5K.C1023)
 								{
-									switch (hokoho)
+									switch (nentyoHoho)
 									{
 										case Table_KKIHON.KihonNentyoHoho.給与12月で調整:	//制度取得
 
@@ -2084,7 +2084,7 @@ namespace Hand.Fendevio.Hotei30
 							decimal SYOR1 = 0; decimal SYOR2 = 0; decimal SYOR3 = 0; decimal SYOR4 = 0; decimal SYOR5 = 0; decimal SYOR6 = 0; decimal SYOR7 = 0;
 							if (data5K.C1006 >= data5K.C1023)
 							{
-								switch (hokoho)
+								switch (nentyoHoho)
 								{
 									case Table_KKIHON.KihonNentyoHoho.給与12月で調整:
 									case Table_KKIHON.KihonNentyoHoho.現金支給で調整:
@@ -2112,7 +2112,7 @@ namespace Hand.Fendevio.Hotei30
 							}
 							else
 							{
-								switch (hokoho)
+								switch (nentyoHoho)
 								{
 									case Table_KKIHON.KihonNentyoHoho.給与12月で調整:
 
