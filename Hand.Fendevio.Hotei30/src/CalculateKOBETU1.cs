@@ -2720,13 +2720,13 @@ namespace Hand.Fendevio.Hotei30
 		/// 一般の障害をSetする
 		/// </summary>
 		/// <returns></returns>
-		private void SetIppanSyougai(int Nenbun_, byte HonnninSyogai_,  string[] syougaisyaKubun_, DB.KOBETU2Row row_)
+		private void SetIppanSyougai(int Nenbun_, byte HonninSyogai_,  string[] syougaisyaKubun_, DB.KOBETU2Row row_)
 		{
 			string val = string.Empty;
 			bool exists = false;
 
 			//本人障害がONなら
-			if (HonnninSyogai_ == 1)
+			if (HonninSyogai_ == 1)
 			{
 				exists = true;
 			}
@@ -2751,13 +2751,13 @@ namespace Hand.Fendevio.Hotei30
 		/// 特別の障害をセットする
 		/// </summary>
 		/// <returns></returns>
-		private void SetTokubetuSyougai(int Nenbun_, byte HonnninTokubetuSyogai_, string[] syougaisyaKubun_, string[] doukyoKubun_, DB.KOBETU2Row row_)
+		private void SetTokubetuSyougai(int Nenbun_, byte HonninTokubetuSyogai_, string[] syougaisyaKubun_, string[] doukyoKubun_, DB.KOBETU2Row row_)
 		{
 			string val = string.Empty;
 			bool exists = false;
 
 			//本人障害がONなら
-			if (HonnninTokubetuSyogai_ == 1)
+			if (HonninTokubetuSyogai_ == 1)
 			{
 				exists = true;
 			}
