@@ -221,7 +221,7 @@ namespace Hand.Fendevio.Hotei30
 			{
 				decimal d = 0;
 				// This is the 20,000,000 limit used by the amount conditions below.
-				const decimal _200 = 20000000;
+				const decimal gaku2000Man = 20000000;
 				//一段書き
 				if(outrec_.Jyoken.個別判定要素 == "一段書き")
 				{
@@ -265,7 +265,7 @@ namespace Hand.Fendevio.Hotei30
 					// Unlike the Zero checks, this has no lower bound on C1005, so zero or
 					// negative amounts also pass.
 					if(DataRows[1][recno_]["C401"].ToString()=="0" && 
-						(decimal)DataRows[4][recno_]["C1005"] <= _200 &&
+						(decimal)DataRows[4][recno_]["C1005"] <= gaku2000Man &&
 						(decimal)DataRows[4][recno_]["C1006"] > (decimal)DataRows[4][recno_]["C1023"])
 					{
 						outrec_.IsPrint = true;
@@ -279,7 +279,7 @@ namespace Hand.Fendevio.Hotei30
 				if(outrec_.Jyoken.個別判定要素 == "不足額")
 				{
 					if(DataRows[1][recno_]["C401"].ToString()=="0" && 
-						(decimal)DataRows[4][recno_]["C1005"] <= _200 &&
+						(decimal)DataRows[4][recno_]["C1005"] <= gaku2000Man &&
 						(decimal)DataRows[4][recno_]["C1006"] < (decimal)DataRows[4][recno_]["C1023"])
 					{
 						outrec_.IsPrint = true;
@@ -369,7 +369,7 @@ namespace Hand.Fendevio.Hotei30
 
 					case "PRINT_KINGAKU1":
 						if(DataRows[1][recno_]["C401"].ToString()=="0" && 
-							(decimal)DataRows[4][recno_]["C1005"] <= _200)
+							(decimal)DataRows[4][recno_]["C1005"] <= gaku2000Man)
 						{
 							d = (decimal)DataRows[1][recno_]["C427"];
 							// The sign is carried by IsMinus and the text holds the absolute
@@ -390,7 +390,7 @@ namespace Hand.Fendevio.Hotei30
 
 					case "PRINT_KINGAKU2":
 						if(DataRows[1][recno_]["C401"].ToString()=="0" && 
-							(decimal)DataRows[4][recno_]["C1005"] <= _200)
+							(decimal)DataRows[4][recno_]["C1005"] <= gaku2000Man)
 						{
 							// Setting 0 reads from KOBETU4, setting 1 from KOBETU3. Any other
 							// value gives 0, which hides the field.
@@ -412,7 +412,7 @@ namespace Hand.Fendevio.Hotei30
 
 					case "PRINT_KINGAKU3":
 						if(DataRows[1][recno_]["C401"].ToString()=="0" && 
-							(decimal)DataRows[4][recno_]["C1005"] <= _200)
+							(decimal)DataRows[4][recno_]["C1005"] <= gaku2000Man)
 						{
 							// Unlike PRINT_KINGAKU2, every non-zero setting reads from KOBETU3.
 							if(dm_["KKIHON_T_1_1_4"].I == 0)
@@ -431,7 +431,7 @@ namespace Hand.Fendevio.Hotei30
 
 					case "PRINT_KINGAKU4":
 						if(DataRows[1][recno_]["C401"].ToString()=="0" && 
-							(decimal)DataRows[4][recno_]["C1005"] <= _200)
+							(decimal)DataRows[4][recno_]["C1005"] <= gaku2000Man)
 						{
 							d = (decimal)DataRows[4][recno_]["C1009"];
 							outrec_.IsMinus = d < 0;
@@ -446,7 +446,7 @@ namespace Hand.Fendevio.Hotei30
 
 					case "PRINT_KINGAKU5":
 						if(DataRows[1][recno_]["C401"].ToString()=="0" && 
-							(decimal)DataRows[4][recno_]["C1005"] <= _200)
+							(decimal)DataRows[4][recno_]["C1005"] <= gaku2000Man)
 						{
 							if(dm_["KKIHON_T_1_1_4"].I == 0)
 							{
