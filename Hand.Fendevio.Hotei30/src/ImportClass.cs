@@ -1579,8 +1579,8 @@ namespace Hand.Fendevio.Hotei30
 
 
                         KSITYO_DataRows rowk = (KSITYO_DataRows)row;
-                        DB.KSITYO1Row rowk1 = rowk.KSITYO1Row;
-                        rowk1.BeginEdit();
+                        DB.KSITYO1Row rowKsityo = rowk.KSITYO1Row;
+                        rowKsityo.BeginEdit();
                         for (int i = 0; i < mi.Items.Count; i++)
                         {
                             MappingItem item = (MappingItem)mi.Items[i];
@@ -1588,13 +1588,13 @@ namespace Hand.Fendevio.Hotei30
                             switch (item.Index)
                             {
                                 case 0:
-                                    rowk1.C11 = InputCheck(val, _formMDI.GetCell("KSITYO_D_1_C11"));
+                                    rowKsityo.C11 = InputCheck(val, _formMDI.GetCell("KSITYO_D_1_C11"));
                                     break;
                                 case 1:
-                                    rowk1.C12 = InputCheck(val, _formMDI.GetCell("KSITYO_D_1_C12"));
+                                    rowKsityo.C12 = InputCheck(val, _formMDI.GetCell("KSITYO_D_1_C12"));
                                     break;
                                 case 2:
-                                    rowk1.C13 = InputCheck(val, _formMDI.GetCell("KSITYO_D_1_C13"));
+                                    rowKsityo.C13 = InputCheck(val, _formMDI.GetCell("KSITYO_D_1_C13"));
                                     break;
                                 case 3:
                                     //郵便番号(全部一緒)
@@ -1603,8 +1603,8 @@ namespace Hand.Fendevio.Hotei30
                                         // In joined format the front 3 widths and the next 4 are
                                         // split out by display width. For example, "1234567" gives
                                         // "123" and "4567".
-                                        rowk1.C12 = InputCheck(GetYubinStr(val, true), _formMDI.GetCell("KSITYO_D_1_C12"));
-                                        rowk1.C13 = InputCheck(GetYubinStr(val, false), _formMDI.GetCell("KSITYO_D_1_C13"));
+                                        rowKsityo.C12 = InputCheck(GetYubinStr(val, true), _formMDI.GetCell("KSITYO_D_1_C12"));
+                                        rowKsityo.C13 = InputCheck(GetYubinStr(val, false), _formMDI.GetCell("KSITYO_D_1_C13"));
                                     }
                                     else
                                     {
@@ -1617,11 +1617,11 @@ namespace Hand.Fendevio.Hotei30
                                             {
                                                 string[] yubins = val.Split('-');
 
-                                                rowk1.C12 = InputCheck(yubins[0], _formMDI.GetCell("KSITYO_D_1_C12"));
+                                                rowKsityo.C12 = InputCheck(yubins[0], _formMDI.GetCell("KSITYO_D_1_C12"));
                                                 if (yubins.Length > 1)
-                                                    rowk1.C13 = InputCheck(yubins[1], _formMDI.GetCell("KSITYO_D_1_C13"));
+                                                    rowKsityo.C13 = InputCheck(yubins[1], _formMDI.GetCell("KSITYO_D_1_C13"));
                                                 else
-                                                    rowk1.C13 = "";
+                                                    rowKsityo.C13 = "";
                                             }
                                         }
                                         else
@@ -1630,13 +1630,13 @@ namespace Hand.Fendevio.Hotei30
                                             // the old postal code.
                                             if (val.Trim() == "")
                                             {
-                                                rowk1.C12 = "";
-                                                rowk1.C13 = "";
+                                                rowKsityo.C12 = "";
+                                                rowKsityo.C13 = "";
                                             }
                                             else
                                             {
-                                                rowk1.C12 = InputCheck(GetYubinStr(val, true), _formMDI.GetCell("KSITYO_D_1_C12"));
-                                                rowk1.C13 = InputCheck(GetYubinStr(val, false), _formMDI.GetCell("KSITYO_D_1_C13"));
+                                                rowKsityo.C12 = InputCheck(GetYubinStr(val, true), _formMDI.GetCell("KSITYO_D_1_C12"));
+                                                rowKsityo.C13 = InputCheck(GetYubinStr(val, false), _formMDI.GetCell("KSITYO_D_1_C13"));
                                             }
                                         }
                                     }
@@ -1678,7 +1678,7 @@ namespace Hand.Fendevio.Hotei30
                                     {
                                         svaal = svaal == "" ? str : svaal + " " + str;
                                     }
-                                    rowk1.C15 = InputCheck(svaal, _formMDI.GetCell("KSITYO_D_1_C15"));
+                                    rowKsityo.C15 = InputCheck(svaal, _formMDI.GetCell("KSITYO_D_1_C15"));
                                     break;
                             }
                         }
@@ -1687,16 +1687,16 @@ namespace Hand.Fendevio.Hotei30
                         {
                             // Items 4/5 become the two lines of C14. A line not present in the
                             // file keeps that line of the existing value.
-                            rowk1.C14 = GetMultilineStr_ForSetTextDataProc(flgJuusyo1, flgJuusyo2, juusyo1, juusyo2, rowk1.C14);
+                            rowKsityo.C14 = GetMultilineStr_ForSetTextDataProc(flgJuusyo1, flgJuusyo2, juusyo1, juusyo2, rowKsityo.C14);
                         }
                         if (flgJuusyo3 || flgJuusyo4)
                         {
                             // Items 6/7 become the two lines of C15. This runs after item 8 and so
                             // replaces any value item 8 set.
-                            rowk1.C15 = GetMultilineStr_ForSetTextDataProc(flgJuusyo3, flgJuusyo4, juusyo3, juusyo4, rowk1.C15);
+                            rowKsityo.C15 = GetMultilineStr_ForSetTextDataProc(flgJuusyo3, flgJuusyo4, juusyo3, juusyo4, rowKsityo.C15);
                         }
 
-                        rowk1.EndEdit();
+                        rowKsityo.EndEdit();
                         break;
                     #endregion
 
@@ -1708,14 +1708,14 @@ namespace Hand.Fendevio.Hotei30
                         bool flgJuusyo22 = false;
                         string Ftmp1 = string.Empty;
                         string Ftmp2 = string.Empty;
-                        DB.KSYAIN1Row rowss = ((KSYAIN_DataRows)row).KSYAIN1Row;
-                        DB.KOBETU2Row rowkk = ((KSYAIN_DataRows)row).KOBETU2Row;
+                        DB.KSYAIN1Row rowKsyain = ((KSYAIN_DataRows)row).KSYAIN1Row;
+                        DB.KOBETU2Row rowKobetu2 = ((KSYAIN_DataRows)row).KOBETU2Row;
                         NameValueCollection kyotaKeitaiCod = null;
 
-                        rowss.BeginEdit();
-                        // rowkk is null when no KOBETU2 row matched. This throws, and Load stops
+                        rowKsyain.BeginEdit();
+                        // rowKobetu2 is null when no KOBETU2 row matched. This throws, and Load stops
                         // with an error message.
-                        rowkk.BeginEdit();
+                        rowKobetu2.BeginEdit();
                         for (int i = 0; i < mi.Items.Count; i++)
                         {
                             MappingItem item = (MappingItem)mi.Items[i];
@@ -1726,13 +1726,13 @@ namespace Hand.Fendevio.Hotei30
                                     // Convert.ToDecimal needs numeric text. InputCheck turns empty
                                     // numeric input into "0", but other non-numeric text throws
                                     // here.
-                                    rowss.C11 = Convert.ToDecimal(InputCheck(val, _formMDI.GetCell("KSYAIN_D_1_C11")));
+                                    rowKsyain.C11 = Convert.ToDecimal(InputCheck(val, _formMDI.GetCell("KSYAIN_D_1_C11")));
                                     break;
                                 case 1:
-                                    rowss.C12 = InputCheck(val, _formMDI.GetCell("KSYAIN_D_1_C12"));
+                                    rowKsyain.C12 = InputCheck(val, _formMDI.GetCell("KSYAIN_D_1_C12"));
                                     break;
                                 case 2:
-                                    rowss.C13 = InputCheck(val, _formMDI.GetCell("KSYAIN_D_1_C13"));
+                                    rowKsyain.C13 = InputCheck(val, _formMDI.GetCell("KSYAIN_D_1_C13"));
                                     break;
                                 case 3:
                                 case 4:
@@ -1745,11 +1745,11 @@ namespace Hand.Fendevio.Hotei30
                                     if (ImportManager.GetColumnIndex(4) != 0)
                                         val += row_[ImportManager.GetColumnIndex(4)].ToString();
 
-                                    rowss.C13 = InputCheck(val, _formMDI.GetCell("KSYAIN_D_1_C13"));
+                                    rowKsyain.C13 = InputCheck(val, _formMDI.GetCell("KSYAIN_D_1_C13"));
                                     flgJuusyo11 = true;
                                     break;
                                 case 5:
-                                    rowss.C14 = InputCheck(val, _formMDI.GetCell("KSYAIN_D_1_C14"));
+                                    rowKsyain.C14 = InputCheck(val, _formMDI.GetCell("KSYAIN_D_1_C14"));
                                     break;
                                 case 6:
                                 case 7:
@@ -1760,24 +1760,24 @@ namespace Hand.Fendevio.Hotei30
                                     if (ImportManager.GetColumnIndex(7) != 0)
                                         val += row_[ImportManager.GetColumnIndex(7)].ToString();
 
-                                    rowss.C14 = InputCheck(val, _formMDI.GetCell("KSYAIN_D_1_C14"));
+                                    rowKsyain.C14 = InputCheck(val, _formMDI.GetCell("KSYAIN_D_1_C14"));
                                     flgJuusyo12 = true;
                                     break;
                                 case 8:
-                                    rowss.C15 = InputCheck(val, _formMDI.GetCell("KSYAIN_D_1_C15"));
+                                    rowKsyain.C15 = InputCheck(val, _formMDI.GetCell("KSYAIN_D_1_C15"));
                                     break;
                                 case 9:
-                                    rowss.C16 = InputCheck(val, _formMDI.GetCell("KSYAIN_D_1_C16"));
+                                    rowKsyain.C16 = InputCheck(val, _formMDI.GetCell("KSYAIN_D_1_C16"));
                                     break;
                                 case 10:
-                                    rowss.C17 = InputCheck(val, _formMDI.GetCell("KSYAIN_D_1_C17"));
+                                    rowKsyain.C17 = InputCheck(val, _formMDI.GetCell("KSYAIN_D_1_C17"));
                                     break;
                                 case 11:
                                     //郵便番号(全部一緒)
                                     if (ImportManager.ImportPatern.Yubin.ToString() == "0")
                                     {
-                                        rowss.C16 = InputCheck(GetYubinStr(val, true), _formMDI.GetCell("KSYAIN_D_1_C16"));
-                                        rowss.C17 = InputCheck(GetYubinStr(val, false), _formMDI.GetCell("KSYAIN_D_1_C17"));
+                                        rowKsyain.C16 = InputCheck(GetYubinStr(val, true), _formMDI.GetCell("KSYAIN_D_1_C16"));
+                                        rowKsyain.C17 = InputCheck(GetYubinStr(val, false), _formMDI.GetCell("KSYAIN_D_1_C17"));
                                     }
                                     else
                                     {
@@ -1788,24 +1788,24 @@ namespace Hand.Fendevio.Hotei30
 
                                                 string[] yubins = val.Split('-');
 
-                                                rowss.C16 = InputCheck(yubins[0], _formMDI.GetCell("KSYAIN_D_1_C16"));
+                                                rowKsyain.C16 = InputCheck(yubins[0], _formMDI.GetCell("KSYAIN_D_1_C16"));
                                                 if (yubins.Length > 1)
-                                                    rowss.C17 = InputCheck(yubins[1], _formMDI.GetCell("KSYAIN_D_1_C17"));
+                                                    rowKsyain.C17 = InputCheck(yubins[1], _formMDI.GetCell("KSYAIN_D_1_C17"));
                                                 else
-                                                    rowss.C17 = "";
+                                                    rowKsyain.C17 = "";
                                             }
                                         }
                                         else
                                         {
                                             if (val.Trim() == "")
                                             {
-                                                rowss.C16 = "";
-                                                rowss.C17 = "";
+                                                rowKsyain.C16 = "";
+                                                rowKsyain.C17 = "";
                                             }
                                             else
                                             {
-                                                rowss.C16 = InputCheck(GetYubinStr(val, true), _formMDI.GetCell("KSYAIN_D_1_C16"));
-                                                rowss.C17 = InputCheck(GetYubinStr(val, false), _formMDI.GetCell("KSYAIN_D_1_C17"));
+                                                rowKsyain.C16 = InputCheck(GetYubinStr(val, true), _formMDI.GetCell("KSYAIN_D_1_C16"));
+                                                rowKsyain.C17 = InputCheck(GetYubinStr(val, false), _formMDI.GetCell("KSYAIN_D_1_C17"));
                                             }
                                         }
                                     }
@@ -1832,11 +1832,11 @@ namespace Hand.Fendevio.Hotei30
                                     {
                                         svaal = svaal == "" ? str : svaal + " " + str;
                                     }
-                                    rowss.C18 = InputCheck(svaal, _formMDI.GetCell("KSYAIN_D_1_C18"));
+                                    rowKsyain.C18 = InputCheck(svaal, _formMDI.GetCell("KSYAIN_D_1_C18"));
                                     break;
                                 case 15:
-                                    rowss.C19 = InputCheck(val, _formMDI.GetCell("KSYAIN_D_1_C19"));
-                                    if (rowss.C19 != string.Empty)
+                                    rowKsyain.C19 = InputCheck(val, _formMDI.GetCell("KSYAIN_D_1_C19"));
+                                    if (rowKsyain.C19 != string.Empty)
                                     {
                                         if (kyotaKeitaiCod == null)
                                         {
@@ -1849,23 +1849,23 @@ namespace Hand.Fendevio.Hotei30
                                                 kyotaKeitaiCod.Add(rw1.C11, rw1.C1.ToString());
                                             }
                                         }
-                                        string[] keitaiId = kyotaKeitaiCod.GetValues(rowss.C19);
+                                        string[] keitaiId = kyotaKeitaiCod.GetValues(rowKsyain.C19);
                                         // Links only when the code maps to exactly one
                                         // municipality. A missing or duplicated code clears C19
                                         // and sets C2 to 0.
                                         if (keitaiId != null && keitaiId.Length <= 1)
                                         {
-                                            rowss.C2 = Convert.ToInt32(kyotaKeitaiCod.GetValues(rowss.C19)[0]);
+                                            rowKsyain.C2 = Convert.ToInt32(kyotaKeitaiCod.GetValues(rowKsyain.C19)[0]);
                                         }
                                         else
                                         {
-                                            rowss.C2 = 0;
-                                            rowss.C19 = string.Empty;
+                                            rowKsyain.C2 = 0;
+                                            rowKsyain.C19 = string.Empty;
                                         }
                                     }
                                     else
                                     {
-                                        rowss.C2 = 0;
+                                        rowKsyain.C2 = 0;
                                     }
                                     break;
                                 case 16:
@@ -1873,22 +1873,22 @@ namespace Hand.Fendevio.Hotei30
                                     // while item 19 falls back to 1.
                                     if (val == "0" || val == "1")
                                     {
-                                        rowss.C20 = Convert.ToByte(val);
+                                        rowKsyain.C20 = Convert.ToByte(val);
                                     }
                                     else
                                     {
-                                        rowss.C20 = 0;
+                                        rowKsyain.C20 = 0;
                                     }
 
                                     break;
                                 case 17:
                                     if (val == "0" || val == "1")
                                     {
-                                        rowss.C23 = Convert.ToByte(val);
+                                        rowKsyain.C23 = Convert.ToByte(val);
                                     }
                                     else
                                     {
-                                        rowss.C23 = 0;
+                                        rowKsyain.C23 = 0;
                                     }
                                     break;
                                 case 18:
@@ -1901,34 +1901,34 @@ namespace Hand.Fendevio.Hotei30
                                     if (!(tmp == string.Empty || tmp == "0"))
                                     {
                                         GetDate(val, out f_nengo, out f_nen, out f_tuki, out f_h);
-                                        rowkk.C402 = f_nengo;
-                                        rowkk.C403 = f_nen;
-                                        rowkk.C404 = f_tuki;
-                                        rowkk.C405 = f_h;
+                                        rowKobetu2.C402 = f_nengo;
+                                        rowKobetu2.C403 = f_nen;
+                                        rowKobetu2.C404 = f_tuki;
+                                        rowKobetu2.C405 = f_h;
                                     }
                                     else
                                     {
-                                        rowkk.C402 = "";
-                                        rowkk.C403 = 0;
-                                        rowkk.C404 = 0;
-                                        rowkk.C405 = 0;
+                                        rowKobetu2.C402 = "";
+                                        rowKobetu2.C403 = 0;
+                                        rowKobetu2.C404 = 0;
+                                        rowKobetu2.C405 = 0;
                                     }
                                     break;
                                 case 19:
                                     if (val == "0" || val == "1")
                                     {
-                                        rowkk.C406 = Convert.ToByte(val);
+                                        rowKobetu2.C406 = Convert.ToByte(val);
                                     }
                                     else
                                     {
-                                        rowkk.C406 = 1;
+                                        rowKobetu2.C406 = 1;
                                     }
                                     break;
                                 case 20:
-                                    rowkk.C407 = InputCheck(val, _formMDI2.GetCell("KOBETU_D_2_C407"));
+                                    rowKobetu2.C407 = InputCheck(val, _formMDI2.GetCell("KOBETU_D_2_C407"));
                                     break;
                                 case 21:
-                                    rowkk.C408 = InputCheck(val, _formMDI2.GetCell("KOBETU_D_2_C408"));
+                                    rowKobetu2.C408 = InputCheck(val, _formMDI2.GetCell("KOBETU_D_2_C408"));
                                     break;
                                 case 22:
                                     // A date outside the allowed eras is skipped, so the stored
@@ -1943,17 +1943,17 @@ namespace Hand.Fendevio.Hotei30
                                     {
                                         GetDate(val, out t_nengo, out t_nen, out t_tuki, out t_h);
 
-                                        rowss.C32 = t_nengo;
-                                        rowss.C25 = t_nen;
-                                        rowss.C26 = t_tuki;
-                                        rowss.C27 = t_h;
+                                        rowKsyain.C32 = t_nengo;
+                                        rowKsyain.C25 = t_nen;
+                                        rowKsyain.C26 = t_tuki;
+                                        rowKsyain.C27 = t_h;
                                     }
                                     else
                                     {
-                                        rowss.C32 = "";
-                                        rowss.C25 = 0;
-                                        rowss.C26 = 0;
-                                        rowss.C27 = 0;
+                                        rowKsyain.C32 = "";
+                                        rowKsyain.C25 = 0;
+                                        rowKsyain.C26 = 0;
+                                        rowKsyain.C27 = 0;
                                     }
 
                                     break;
@@ -1967,17 +1967,17 @@ namespace Hand.Fendevio.Hotei30
                                     {
                                         GetDate(val, out t2_nengo, out t2_nen, out t2_tuki, out t2_h);
 
-                                        rowss.C33 = t2_nengo;
-                                        rowss.C28 = t2_nen;
-                                        rowss.C29 = t2_tuki;
-                                        rowss.C30 = t2_h;
+                                        rowKsyain.C33 = t2_nengo;
+                                        rowKsyain.C28 = t2_nen;
+                                        rowKsyain.C29 = t2_tuki;
+                                        rowKsyain.C30 = t2_h;
                                     }
                                     else
                                     {
-                                        rowss.C33 = "";
-                                        rowss.C28 = 0;
-                                        rowss.C29 = 0;
-                                        rowss.C30 = 0;
+                                        rowKsyain.C33 = "";
+                                        rowKsyain.C28 = 0;
+                                        rowKsyain.C29 = 0;
+                                        rowKsyain.C30 = 0;
                                     }
                                     break;
                             }
@@ -1985,11 +1985,11 @@ namespace Hand.Fendevio.Hotei30
 
                         if (flgJuusyo21 || flgJuusyo22)
                         {
-                            rowss.C18 = GetMultilineStr_ForSetTextDataProc(flgJuusyo21, flgJuusyo22, Ftmp1, Ftmp2, rowss.C18);
+                            rowKsyain.C18 = GetMultilineStr_ForSetTextDataProc(flgJuusyo21, flgJuusyo22, Ftmp1, Ftmp2, rowKsyain.C18);
                         }
 
-                        rowss.EndEdit();
-                        rowkk.EndEdit();
+                        rowKsyain.EndEdit();
+                        rowKobetu2.EndEdit();
 
                         break;
                     #endregion
@@ -2001,9 +2001,9 @@ namespace Hand.Fendevio.Hotei30
                         // number. For example, bonus file index 1 writes C2701, C2702 and so on.
                         string num = (ImportManager.ImportType == TextImportManager.InputType.給与データ ? 13 + index_ : 26 + index_).ToString();
                         string col = "C" + num;
-                        DataRow rowsss = ((KMESAI_DataRows)row).KMESAI1Row;
+                        DataRow rowKmesai = ((KMESAI_DataRows)row).KMESAI1Row;
 
-                        rowsss.BeginEdit();
+                        rowKmesai.BeginEdit();
                         for (int i = 0; i < mi.Items.Count; i++)
                         {
                             MappingItem item = (MappingItem)mi.Items[i];
@@ -2014,22 +2014,22 @@ namespace Hand.Fendevio.Hotei30
                                     // The KMESAI C13xx cell definitions are used for every group,
                                     // on the assumption that all column groups share the same
                                     // limits.
-                                    rowsss[col + "01"] = InputCheck(val, _formMDI2.GetCell("KMESAI_D_1_C1301"));
+                                    rowKmesai[col + "01"] = InputCheck(val, _formMDI2.GetCell("KMESAI_D_1_C1301"));
                                     break;
                                 case 3:
-                                    rowsss[col + "02"] = InputCheck(val, _formMDI2.GetCell("KMESAI_D_1_C1302"));
+                                    rowKmesai[col + "02"] = InputCheck(val, _formMDI2.GetCell("KMESAI_D_1_C1302"));
                                     break;
                                 case 5:
-                                    rowsss[col + "04"] = InputCheck(val, _formMDI2.GetCell("KMESAI_D_1_C1304"));
+                                    rowKmesai[col + "04"] = InputCheck(val, _formMDI2.GetCell("KMESAI_D_1_C1304"));
                                     break;
                                 case 6:
-                                    rowsss[col + "05"] = InputCheck(val, _formMDI2.GetCell("KMESAI_D_1_C1305"));
+                                    rowKmesai[col + "05"] = InputCheck(val, _formMDI2.GetCell("KMESAI_D_1_C1305"));
                                     break;
                                 case 7:
-                                    rowsss[col + "06"] = InputCheck(val, _formMDI2.GetCell("KMESAI_D_1_C1306"));
+                                    rowKmesai[col + "06"] = InputCheck(val, _formMDI2.GetCell("KMESAI_D_1_C1306"));
                                     break;
                                 case 8:
-                                    rowsss[col + "07"] = InputCheck(val, _formMDI2.GetCell("KMESAI_D_1_C1307"));
+                                    rowKmesai[col + "07"] = InputCheck(val, _formMDI2.GetCell("KMESAI_D_1_C1307"));
                                     break;
                                 case 11:
                                     if (ImportManager.ImportType == TextImportManager.InputType.賞与データ)
@@ -2038,30 +2038,30 @@ namespace Hand.Fendevio.Hotei30
                                         cell.ValueType = ValueType.数値;
                                         cell.MaxInt = 2;
                                         cell.MaxDec = 3;
-                                        rowsss[col + "10"] = InputCheck(val, cell);
+                                        rowKmesai[col + "10"] = InputCheck(val, cell);
                                     }
                                     else
                                     {
                                         // Salary rows always get 0 in the xx10 column, whatever
                                         // the file contains.
-                                        rowsss[col + "10"] = 0;
+                                        rowKmesai[col + "10"] = 0;
                                     }
                                     break;
                                 case 12:
-                                    rowsss[col + "11"] = InputCheck(val, _formMDI2.GetCell("KMESAI_D_1_C1311"));
+                                    rowKmesai[col + "11"] = InputCheck(val, _formMDI2.GetCell("KMESAI_D_1_C1311"));
                                     break;
                                 case 13:
-                                    rowsss[col + "12"] = InputCheck(val, _formMDI2.GetCell("KMESAI_D_1_C1312"));
+                                    rowKmesai[col + "12"] = InputCheck(val, _formMDI2.GetCell("KMESAI_D_1_C1312"));
                                     break;
                                 case 14:
-                                    rowsss[col + "13"] = InputCheck(val, _formMDI2.GetCell("KMESAI_D_1_C1313"));
+                                    rowKmesai[col + "13"] = InputCheck(val, _formMDI2.GetCell("KMESAI_D_1_C1313"));
                                     break;
                                 case 17:
-                                    rowsss[col + "16"] = InputCheck(val, _formMDI2.GetCell("KMESAI_D_1_C1316"));
+                                    rowKmesai[col + "16"] = InputCheck(val, _formMDI2.GetCell("KMESAI_D_1_C1316"));
                                     break;
                             }
                         }
-                        rowsss.EndEdit();
+                        rowKmesai.EndEdit();
                         break;
                     #endregion
 
