@@ -405,16 +405,16 @@ namespace Hand.Fendevio.Hotei30
                                                     // 48-width limit is checked against the stored form.
                                                     val = val.Replace("\r\n", "\n");
                                                     string[] list = val.Split('\n');
-                                                    string svaal = "";
+                                                    string singleLine = "";
                                                     foreach (string str1 in list)
                                                     {
-                                                        svaal = svaal == "" ? str1 : svaal + " " + str1;
+                                                        singleLine = singleLine == "" ? str1 : singleLine + " " + str1;
                                                     }
 
                                                     cell = new Cell();
                                                     cell.ValueType = ValueType.文字列;
                                                     cell.MaxInt = 48;
-                                                    checkInputVal(svaal, columnName, ImportManager.FileName, i,
+                                                    checkInputVal(singleLine, columnName, ImportManager.FileName, i,
                                                         errMsgAlert, true, cell);
                                                     break;
 
@@ -655,16 +655,16 @@ namespace Hand.Fendevio.Hotei30
                                                 case 8:
                                                     val = val.Replace("\r\n", "\n");
                                                     string[] list = val.Split('\n');
-                                                    string svaal = "";
+                                                    string singleLine = "";
                                                     foreach (string str in list)
                                                     {
-                                                        svaal = svaal == "" ? str : svaal + " " + str;
+                                                        singleLine = singleLine == "" ? str : singleLine + " " + str;
                                                     }
 
                                                     cell = new Cell();
                                                     cell.ValueType = ValueType.文字列;
                                                     cell.MaxInt = 60;
-                                                    checkInputVal(svaal, columnName, ImportManager.FileName, i,
+                                                    checkInputVal(singleLine, columnName, ImportManager.FileName, i,
                                                        errMsgAlert, true, cell);
                                                     break;
 
@@ -1081,16 +1081,16 @@ namespace Hand.Fendevio.Hotei30
                                                 case 4:
                                                     val = val.Replace("\r\n", "\n");
                                                     string[] list = val.Split('\n');
-                                                    string svaal = "";
+                                                    string singleLine = "";
                                                     foreach (string str1 in list)
                                                     {
-                                                        svaal = svaal == "" ? str1 : svaal + " " + str1;
+                                                        singleLine = singleLine == "" ? str1 : singleLine + " " + str1;
                                                     }
 
                                                     cell = new Cell();
                                                     cell.ValueType = ValueType.文字列;
                                                     cell.MaxInt = 48;
-                                                    checkInputVal(svaal, columnName, ImportManager.FileName, i,
+                                                    checkInputVal(singleLine, columnName, ImportManager.FileName, i,
                                                         errMsgAlert, true, cell);
                                                     break;
 
@@ -1673,12 +1673,12 @@ namespace Hand.Fendevio.Hotei30
                                     //改行は空白に置き換えて一行にする
                                     val = val.Replace("\r\n", "\n");
                                     string[] list = val.Split('\n');
-                                    string svaal = "";
+                                    string singleLine = "";
                                     foreach (string str in list)
                                     {
-                                        svaal = svaal == "" ? str : svaal + " " + str;
+                                        singleLine = singleLine == "" ? str : singleLine + " " + str;
                                     }
-                                    rowKsityo.C15 = InputCheck(svaal, _formMDI.GetCell("KSITYO_D_1_C15"));
+                                    rowKsityo.C15 = InputCheck(singleLine, _formMDI.GetCell("KSITYO_D_1_C15"));
                                     break;
                             }
                         }
@@ -1827,12 +1827,12 @@ namespace Hand.Fendevio.Hotei30
                                 case 14:
                                     val = val.Replace("\r\n", "\n");
                                     string[] list = val.Split('\n');
-                                    string svaal = "";
+                                    string singleLine = "";
                                     foreach (string str in list)
                                     {
-                                        svaal = svaal == "" ? str : svaal + " " + str;
+                                        singleLine = singleLine == "" ? str : singleLine + " " + str;
                                     }
-                                    rowKsyain.C18 = InputCheck(svaal, _formMDI.GetCell("KSYAIN_D_1_C18"));
+                                    rowKsyain.C18 = InputCheck(singleLine, _formMDI.GetCell("KSYAIN_D_1_C18"));
                                     break;
                                 case 15:
                                     rowKsyain.C19 = InputCheck(val, _formMDI.GetCell("KSYAIN_D_1_C19"));
@@ -2129,12 +2129,12 @@ namespace Hand.Fendevio.Hotei30
                                 case 4:
                                     val = val.Replace("\r\n", "\n");
                                     string[] list = val.Split('\n');
-                                    string svaal = "";
+                                    string singleLine = "";
                                     foreach (string str in list)
                                     {
-                                        svaal = svaal == "" ? str : svaal + " " + str;
+                                        singleLine = singleLine == "" ? str : singleLine + " " + str;
                                     }
-                                    rowjukyuu.C14 = InputCheck(svaal, _formMDI.GetCell("KJUKYU_D_1_C14"));
+                                    rowjukyuu.C14 = InputCheck(singleLine, _formMDI.GetCell("KJUKYU_D_1_C14"));
                                     break;
                                 case 5:
                                     flgJuukyy1 = true;
@@ -2234,12 +2234,12 @@ namespace Hand.Fendevio.Hotei30
                                 case 4:
                                     val = val.Replace("\r\n", "\n");
                                     string[] list = val.Split('\n');
-                                    string svaal = "";
+                                    string singleLine = "";
                                     foreach (string str in list)
                                     {
-                                        svaal = svaal == "" ? str : svaal + " " + str;
+                                        singleLine = singleLine == "" ? str : singleLine + " " + str;
                                     }
-                                    rowFu.C14 = InputCheck(svaal, _formMDI.GetCell("KFUDOU_D_1_C14"));
+                                    rowFu.C14 = InputCheck(singleLine, _formMDI.GetCell("KFUDOU_D_1_C14"));
                                     break;
                                 case 5:
                                     flgJuukyy11 = true;
