@@ -1389,9 +1389,9 @@ namespace Hand.Fendevio.Hotei30
         private object GetDBRows(DataRow row_)
         {
             string code;
-            string sedbn;
-            string sedbnF;
-            string sedbnL;
+            string shimei;
+            string shimeiMei;
+            string shimeiSei;
             string filter = string.Empty;
             DataRow[] row = null;
             KSITYO_DataRows RowKSITYO;
@@ -1429,8 +1429,8 @@ namespace Hand.Fendevio.Hotei30
                     RowKSYAIN = new KSYAIN_DataRows();
 
                     code = row_[ImportManager.Key1Index].ToString().Trim().Replace(",", "");
-                    sedbnL = row_[ImportManager.Key2Index].ToString();
-                    sedbnF = ImportManager.Key3Index != -1 ? row_[ImportManager.Key3Index].ToString() : "";
+                    shimeiSei = row_[ImportManager.Key2Index].ToString();
+                    shimeiMei = ImportManager.Key3Index != -1 ? row_[ImportManager.Key3Index].ToString() : "";
 
                     if (code == string.Empty)
                     {
@@ -1439,7 +1439,7 @@ namespace Hand.Fendevio.Hotei30
 
                     // The name is matched as Key2+Key3 concatenated, with the code as a number.
                     // This must stay in step with the duplicate key built in CheckSyain.
-                    filter = "C11=" + code + " AND C14='" + sedbnL + sedbnF + "'";
+                    filter = "C11=" + code + " AND C14='" + shimeiSei + shimeiMei + "'";
                     row = D.T.Tables["KSYAIN1"].Select(filter, "VIEWIDX");
 
                     if (row != null && row.Length > 0)
@@ -1467,14 +1467,14 @@ namespace Hand.Fendevio.Hotei30
                     RowKMESAI = new KMESAI_DataRows();
 
                     code = row_[ImportManager.Key1Index].ToString().Trim().Replace(",", "");
-                    sedbn = row_[ImportManager.Key2Index].ToString();
+                    shimei = row_[ImportManager.Key2Index].ToString();
 
                     if (code == string.Empty)
                     {
                         code = "0";
                     }
 
-                    filter = "C11=" + code + " AND C14='" + sedbn + "'";
+                    filter = "C11=" + code + " AND C14='" + shimei + "'";
                     row = D.T.Tables["KSYAIN1"].Select(filter, "VIEWIDX");
                     if (row.Length > 0)
                     {
