@@ -255,8 +255,8 @@ namespace Hand.Fendevio.Hotei30
                         // concatenated with the optional Key3. For example, code "1,234" with name
                         // parts "山田" and "太郎" becomes "1234_山田太郎". GetDBRows builds its lookup
                         // from the same pieces.
-                        string unic2 = "";
-                        string unic3 = "";
+                        string syainKey = "";
+                        string nameKey = "";
                         //20150414 make Key重複チェック時使用の配列を整備
                         Dictionary<string, object> keyValues = new Dictionary<string, object>();
                         // Records which duplicate keys already produced an error, so a key seen
@@ -278,34 +278,34 @@ namespace Hand.Fendevio.Hotei30
                                 if (!(ImportManager.ImportPatern.IsGokeiRow && i == importTable.Rows.Count - 1))
                                 {
                                     //キーが重複していないか
-                                    unic2 = importTable.Rows[i][ImportManager.Key1Index].ToString().Trim().Replace(",", "");
-                                    if (unic2 == string.Empty)
+                                    syainKey = importTable.Rows[i][ImportManager.Key1Index].ToString().Trim().Replace(",", "");
+                                    if (syainKey == string.Empty)
                                     {
                                         // A blank employee code is keyed as "0". Load uses the
                                         // same substitution, so blank-code rows all collide as one
                                         // employee.
-                                        unic2 = "0";
+                                        syainKey = "0";
                                     }
 
-                                    unic3 = importTable.Rows[i][ImportManager.Key2Index].ToString() +
+                                    nameKey = importTable.Rows[i][ImportManager.Key2Index].ToString() +
                                         (ImportManager.Key3Index != -1 ? importTable.Rows[i][ImportManager.Key3Index].ToString() : "");
-                                    unic2 += "_" + unic3;
-                                    if (keyValues.ContainsKey(unic2))
+                                    syainKey += "_" + nameKey;
+                                    if (keyValues.ContainsKey(syainKey))
                                     {
                                         //まだ登録されていなければ、社員番号と氏名を、社員番号が同じだけの重大エラーデータとして登録する。
-                                        if (!keyErrorAlreadyRecorded.ContainsKey(unic2))
+                                        if (!keyErrorAlreadyRecorded.ContainsKey(syainKey))
                                         {
                                             errMsgCritical.AddErrorMessage(
                                                 (int)ErrID_Critical.社員データの重複, ImportManager.FileName, new string[][]{ new string[]{
                                                         importTable.Rows[i][ImportManager.Key1Index].ToString().Trim(),
-                                                        unic3,
+                                                        nameKey,
                                                         }}, true);
-                                            keyErrorAlreadyRecorded.Add(unic2, null);
+                                            keyErrorAlreadyRecorded.Add(syainKey, null);
                                         }
                                     }
                                     else
                                     {
-                                        keyValues.Add(unic2, null);
+                                        keyValues.Add(syainKey, null);
                                     }
 
 
@@ -585,7 +585,7 @@ namespace Hand.Fendevio.Hotei30
                         Cell cell = new Cell();
                         string val = "";
                         string columnName = "";
-                        string unic = "";
+                        string uniqueKey = "";
 
                         Dictionary<string, object> keyValues = new Dictionary<string, object>();
                         Dictionary<string, object> keyErrorAlreadyRecorded = new Dictionary<string, object>();
@@ -604,22 +604,22 @@ namespace Hand.Fendevio.Hotei30
                                 if (!(ImportManager.ImportPatern.IsGokeiRow && i == importTable.Rows.Count - 1))
                                 {
                                     //キーが重複していないか
-                                    unic = importTable.Rows[i][ImportManager.Key1Index].ToString();
-                                    if (keyValues.ContainsKey(unic))
+                                    uniqueKey = importTable.Rows[i][ImportManager.Key1Index].ToString();
+                                    if (keyValues.ContainsKey(uniqueKey))
                                     {
                                         //まだ登録されていなければ、重大エラーデータとして登録する。
-                                        if (!keyErrorAlreadyRecorded.ContainsKey(unic))
+                                        if (!keyErrorAlreadyRecorded.ContainsKey(uniqueKey))
                                         {
                                             errMsgCritical.AddErrorMessage(
                                                 (int)ErrID_Critical.市町村データの重複, ImportManager.FileName, new string[][]{ new string[]{
                                                         importTable.Rows[i][ImportManager.Key1Index].ToString(),
                                                         }}, true);
-                                            keyErrorAlreadyRecorded.Add(unic, null);
+                                            keyErrorAlreadyRecorded.Add(uniqueKey, null);
                                         }
                                     }
                                     else
                                     {
-                                        keyValues.Add(unic, null);
+                                        keyValues.Add(uniqueKey, null);
                                     }
 
                                     //文字数オーバーチェック
@@ -771,7 +771,7 @@ namespace Hand.Fendevio.Hotei30
                         int progressMax = 0;
                         string val = "";
                         string columnName = "";
-                        string unic = "";
+                        string uniqueKey = "";
                         string SCode = "";
                         string SEDBN = "";
 
@@ -807,37 +807,37 @@ namespace Hand.Fendevio.Hotei30
                                     if (!(ImportManager.ImportPatern.IsGokeiRow && i == importTable.Rows.Count - 1))
                                     {
                                         //キーが重複していないか
-                                        unic = importTable.Rows[i][ImportManager.Key1Index].ToString().Trim().Replace(",", "");
-                                        if (unic == string.Empty)
+                                        uniqueKey = importTable.Rows[i][ImportManager.Key1Index].ToString().Trim().Replace(",", "");
+                                        if (uniqueKey == string.Empty)
                                         {
-                                            unic = "0";
+                                            uniqueKey = "0";
                                         }
 
-                                        unic += "_" + importTable.Rows[i][ImportManager.Key2Index].ToString();
+                                        uniqueKey += "_" + importTable.Rows[i][ImportManager.Key2Index].ToString();
 
-                                        if (keyValues.ContainsKey(unic))
+                                        if (keyValues.ContainsKey(uniqueKey))
                                         {
                                             //まだ登録されていなければ、社員番号と氏名を、社員番号が同じだけの重大エラーデータとして登録する。
-                                            if (!keyErrorAlreadyRecorded.ContainsKey(unic))
+                                            if (!keyErrorAlreadyRecorded.ContainsKey(uniqueKey))
                                             {
                                                 errMsgCritical.AddErrorMessage(
                                                     (int)ErrID_Critical.複数の給与データ, fileName, new string[][]{new string[]{
                                                         importTable.Rows[i][ImportManager.Key1Index].ToString().Trim(),
                                                         importTable.Rows[i][ImportManager.Key2Index].ToString(),
                                                         }}, true);
-                                                keyErrorAlreadyRecorded.Add(unic, null);
+                                                keyErrorAlreadyRecorded.Add(uniqueKey, null);
                                             }
                                         }
                                         else
                                         {
-                                            keyValues.Add(unic, null);
+                                            keyValues.Add(uniqueKey, null);
                                         }
 
                                         // Splits at the first "_". Commas were stripped from the
                                         // code, but an underscore inside the code would move the
                                         // split point.
-                                        SCode = unic.Substring(0, unic.IndexOf('_'));
-                                        SEDBN = unic.Substring(unic.IndexOf('_') + 1);
+                                        SCode = uniqueKey.Substring(0, uniqueKey.IndexOf('_'));
+                                        SEDBN = uniqueKey.Substring(uniqueKey.IndexOf('_') + 1);
 
 
                                         int kekka = 0;
@@ -993,7 +993,7 @@ namespace Hand.Fendevio.Hotei30
                         Cell cell = new Cell();
                         string val = "";
                         string columnName = "";
-                        string unic = "";
+                        string uniqueKey = "";
                         bool flgYubin = false;
                         bool araChk = false;
                         string scode = string.Empty;
@@ -1017,22 +1017,22 @@ namespace Hand.Fendevio.Hotei30
                                 if (!(ImportManager.ImportPatern.IsGokeiRow && i == importTable.Rows.Count - 1))
                                 {
                                     //キーが重複していないか
-                                    unic = importTable.Rows[i][ImportManager.Key1Index].ToString();
-                                    if (keyValues.ContainsKey(unic))
+                                    uniqueKey = importTable.Rows[i][ImportManager.Key1Index].ToString();
+                                    if (keyValues.ContainsKey(uniqueKey))
                                     {
                                         //まだ登録されていなければ、重大エラーデータとして登録する。
-                                        if (!keyErrorAlreadyRecorded.ContainsKey(unic))
+                                        if (!keyErrorAlreadyRecorded.ContainsKey(uniqueKey))
                                         {
                                             errMsgCritical.AddErrorMessage(
                                                 (int)ErrID_Critical.受給者データの重複, ImportManager.FileName, new string[][]{ new string[]{
                                                         importTable.Rows[i][ImportManager.Key1Index].ToString(),
                                                         }}, true);
-                                            keyErrorAlreadyRecorded.Add(unic, null);
+                                            keyErrorAlreadyRecorded.Add(uniqueKey, null);
                                         }
                                     }
                                     else
                                     {
-                                        keyValues.Add(unic, null);
+                                        keyValues.Add(uniqueKey, null);
                                     }
 
                                     //基本情報取得
