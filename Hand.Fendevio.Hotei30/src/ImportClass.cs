@@ -2489,8 +2489,8 @@ namespace Hand.Fendevio.Hotei30
                         // would fail.
                         if (next_viewidx2 != 1)
                         {
-                            Table_KJUKYU tak = new Table_KJUKYU(D);
-                            tak.CreateNewData();
+                            Table_KJUKYU form = new Table_KJUKYU(D);
+                            form.CreateNewData();
                         }
                         else
                         {
@@ -2503,8 +2503,8 @@ namespace Hand.Fendevio.Hotei30
                         int next_viewidx3 = D.T.Tables[index].Rows.Count + 1;
                         if (next_viewidx3 != 1)
                         {
-                            Table_KFUDOU tak = new Table_KFUDOU(D);
-                            tak.CreateNewData();
+                            Table_KFUDOU form = new Table_KFUDOU(D);
+                            form.CreateNewData();
                         }
                         else
                         {
