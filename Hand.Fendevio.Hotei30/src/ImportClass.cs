@@ -1706,8 +1706,8 @@ namespace Hand.Fendevio.Hotei30
                         bool flgJuusyo12 = false;
                         bool flgJuusyo21 = false;
                         bool flgJuusyo22 = false;
-                        string Ftmp1 = string.Empty;
-                        string Ftmp2 = string.Empty;
+                        string juusyo21 = string.Empty;
+                        string juusyo22 = string.Empty;
                         DB.KSYAIN1Row rowKsyain = ((KSYAIN_DataRows)row).KSYAIN1Row;
                         DB.KOBETU2Row rowKobetu2 = ((KSYAIN_DataRows)row).KOBETU2Row;
                         NameValueCollection kyotaKeitaiCod = null;
@@ -1815,14 +1815,14 @@ namespace Hand.Fendevio.Hotei30
                                     cell = new Cell();
                                     cell.ValueType = ValueType.文字列;
                                     cell.MaxInt = 24;
-                                    Ftmp1 = InputCheck(val, cell);
+                                    juusyo21 = InputCheck(val, cell);
                                     break;
                                 case 13:
                                     flgJuusyo22 = true;
                                     cell = new Cell();
                                     cell.ValueType = ValueType.文字列;
                                     cell.MaxInt = 24;
-                                    Ftmp2 = InputCheck(val, cell);
+                                    juusyo22 = InputCheck(val, cell);
                                     break;
                                 case 14:
                                     val = val.Replace("\r\n", "\n");
@@ -1985,7 +1985,7 @@ namespace Hand.Fendevio.Hotei30
 
                         if (flgJuusyo21 || flgJuusyo22)
                         {
-                            rowKsyain.C18 = GetMultilineStr_ForSetTextDataProc(flgJuusyo21, flgJuusyo22, Ftmp1, Ftmp2, rowKsyain.C18);
+                            rowKsyain.C18 = GetMultilineStr_ForSetTextDataProc(flgJuusyo21, flgJuusyo22, juusyo21, juusyo22, rowKsyain.C18);
                         }
 
                         rowKsyain.EndEdit();
