@@ -2943,20 +2943,20 @@ namespace Hand.Fendevio.Hotei30
                                                          // value. Example: C154 1000000 and C160 200000 give
                                                          // "1,200,000" written inside quotes.
                                                          case "KOBETU_D_1_C154":
-                                                             DB.KOBETU1Row shouyogondogou = (DB.KOBETU1Row)readdata;
-                                                             value += (shouyogondogou.C154 + shouyogondogou.C160).ToString("N0");
+                                                             DB.KOBETU1Row kyuyoGokeiRow = (DB.KOBETU1Row)readdata;
+                                                             value += (kyuyoGokeiRow.C154 + kyuyoGokeiRow.C160).ToString("N0");
                                                              value = GetOutTextEx(value, null, readdata);
                                                              value = SetDoubleQuotation(value, null);
                                                              break;
                                                          case "KOBETU_D_1_C174":
-                                                             DB.KOBETU1Row syoyogondogou = (DB.KOBETU1Row)readdata;
-                                                             value += (syoyogondogou.C174 + syoyogondogou.C180).ToString("N0");
+                                                             DB.KOBETU1Row syahoGokeiRow = (DB.KOBETU1Row)readdata;
+                                                             value += (syahoGokeiRow.C174 + syahoGokeiRow.C180).ToString("N0");
                                                              value = GetOutTextEx(value, null, readdata);
                                                              value = SetDoubleQuotation(value, null);
                                                              break;
                                                          case "KOBETU_D_1_C244":
-                                                             DB.KOBETU1Row suisisuryou = (DB.KOBETU1Row)readdata;
-                                                             value += (suisisuryou.C244 + suisisuryou.C250).ToString("N0");
+                                                             DB.KOBETU1Row gensenGokeiRow = (DB.KOBETU1Row)readdata;
+                                                             value += (gensenGokeiRow.C244 + gensenGokeiRow.C250).ToString("N0");
                                                              value = GetOutTextEx(value, null, readdata);
                                                              value = SetDoubleQuotation(value, null);
                                                              break;
