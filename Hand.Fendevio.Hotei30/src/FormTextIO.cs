@@ -3034,14 +3034,14 @@ namespace Hand.Fendevio.Hotei30
                                              txtStr.Append(Environment.NewLine);
                                              // Rows follow SortCol: VIEWIDX for most tables and C1
                                              // for salary.
-                                             foreach (DataRow mesaiRow2 in D.T.Tables[iodef.TableName_Main].Select("", iodef.SortCol))
+                                             foreach (DataRow mainRow in D.T.Tables[iodef.TableName_Main].Select("", iodef.SortCol))
                                              {
                                                  if (t_.Id == "KSYAIN")
                                                  {
-                                                     DB.KSYAIN1Row mesaiRow3 = (DB.KSYAIN1Row)mesaiRow2;
+                                                     DB.KSYAIN1Row ksyain1Row = (DB.KSYAIN1Row)mainRow;
                                                      // For 社員, the KOBETU2 row is the one whose VIEWIDX
                                                      // equals the employee's C1.
-                                                     DataRow[] tmps = D.T.Tables[iodef.TableName_Sub].Select("VIEWIDX=" + mesaiRow3.C1, "VIEWIDX");
+                                                     DataRow[] tmps = D.T.Tables[iodef.TableName_Sub].Select("VIEWIDX=" + ksyain1Row.C1, "VIEWIDX");
                                                      if (tmps != null && tmps.Length > 0)
                                                      {
                                                          kobetuRow = tmps[0];
@@ -3060,7 +3060,7 @@ namespace Hand.Fendevio.Hotei30
                                                      if (Utility.GetTableName(mapping) == iodef.TableName_Main)
                                                      {
                                                          formMDI = iodef.FormMDI_Main;
-                                                         readdata = mesaiRow2;
+                                                         readdata = mainRow;
                                                      }
                                                      else
                                                      {
