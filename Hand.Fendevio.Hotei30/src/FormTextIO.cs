@@ -2770,7 +2770,7 @@ namespace Hand.Fendevio.Hotei30
                          {
                              string currentId = "";
                              StringBuilder txtStr = null;
-                             string[] identonize = null;
+                             string[] identifiers = null;
                              //日付が未入力の場合の出力文字列
                              string hokanStr = "\t";
                              // hokanStr is exactly what a date with no era and zero year, month
@@ -2887,7 +2887,7 @@ namespace Hand.Fendevio.Hotei30
                                              // contiguous salary entries share.
                                              currentId = iodef.Id;
                                              this.SetFormMDI(iodef);
-                                             identonize = iodef.IdentifierOut.Split(',');
+                                             identifiers = iodef.IdentifierOut.Split(',');
                                          }
 
                                          DataRow kobetuRow = null;
@@ -2899,7 +2899,7 @@ namespace Hand.Fendevio.Hotei30
                                              // is one title of TUKIRN_TITLE_CSV, followed by one
                                              // value per employee in VIEWIDX order and, for
                                              // KOBETU1 items, a total. With two employees a line
-                                             // reads "１月・給与,v1,v2,sum". identonize[i] is paired
+                                             // reads "１月・給与,v1,v2,sum". identifiers[i] is paired
                                              // with src0[i], so the title and identifier lists
                                              // need the same 60 entries.
                                              string[] src0 = TUKIRN_TITLE_CSV.Split(',');
@@ -2919,7 +2919,7 @@ namespace Hand.Fendevio.Hotei30
                                                              kobetuRow = tmps[0];
                                                          }
                                                      }
-                                                     string mapping = t_.Mappings[identonize[i]];
+                                                     string mapping = t_.Mappings[identifiers[i]];
                                                      FormMDIBase formMDI = null;
                                                      DataRow readdata = null;
                                                      if (Utility.GetTableName(mapping) == iodef.TableName_Main)
@@ -2935,7 +2935,7 @@ namespace Hand.Fendevio.Hotei30
 
                                                      string value = string.Empty;
 
-                                                     switch (t_.Mappings[identonize[i]])
+                                                     switch (t_.Mappings[identifiers[i]])
                                                      {
                                                          // Per-employee totals are formatted with N0 instead
                                                          // of the cell definition, so group separators
@@ -2961,7 +2961,7 @@ namespace Hand.Fendevio.Hotei30
                                                              value = SetDoubleQuotation(value, null);
                                                              break;
                                                          default:
-                                                             Cell c = formMDI.GetCell(t_.TextIODef.Mappings[identonize[i]]);
+                                                             Cell c = formMDI.GetCell(t_.TextIODef.Mappings[identifiers[i]]);
                                                              value += Row.GetDisplayValue(c, readdata[Utility.GetColumnName(mapping)].ToString());
                                                              value = GetOutTextEx(value, c, readdata);
                                                              value = SetDoubleQuotation(value, c);
@@ -2982,11 +2982,11 @@ namespace Hand.Fendevio.Hotei30
                                                  // items get no total cell.
                                                  if (D.T.Tables[iodef.TableName_Main].Select("", iodef.SortCol).Length > 0)
                                                  {
-                                                     if (Utility.GetTableName(t_.Mappings[identonize[i]]) == iodef.TableName_Sub)
+                                                     if (Utility.GetTableName(t_.Mappings[identifiers[i]]) == iodef.TableName_Sub)
                                                      {
                                                          decimal sum = 0;
                                                          string assemble = string.Empty;
-                                                         switch (t_.Mappings[identonize[i]])
+                                                         switch (t_.Mappings[identifiers[i]])
                                                          {
                                                              case "KOBETU_D_1_C154":
                                                                  // The three total items add a second column to their
@@ -3008,9 +3008,9 @@ namespace Hand.Fendevio.Hotei30
                                                                  sum += D.T.Tables[iodef.TableName_Sub].Compute("SUM(C250)", null) == DBNull.Value ? 0 : (decimal)D.T.Tables[iodef.TableName_Sub].Compute("SUM(C250)", null);
                                                                  break;
                                                              default:
-                                                                 sum = D.T.Tables[iodef.TableName_Sub].Compute(string.Format("SUM({0})", Utility.GetColumnName(t_.Mappings[identonize[i]])), null) == DBNull.Value
+                                                                 sum = D.T.Tables[iodef.TableName_Sub].Compute(string.Format("SUM({0})", Utility.GetColumnName(t_.Mappings[identifiers[i]])), null) == DBNull.Value
                                                                          ? 0
-                                                                         : (decimal)D.T.Tables[iodef.TableName_Sub].Compute(string.Format("SUM({0})", Utility.GetColumnName(t_.Mappings[identonize[i]])), null);
+                                                                         : (decimal)D.T.Tables[iodef.TableName_Sub].Compute(string.Format("SUM({0})", Utility.GetColumnName(t_.Mappings[identifiers[i]])), null);
                                                                  break;
                                                          }
                                                          assemble = sum.ToString("N0");
@@ -3018,7 +3018,7 @@ namespace Hand.Fendevio.Hotei30
                                                          assemble = GetFileType() == FileType.CSV ? "," + assemble : "\t" + assemble;
                                                          txtStr.Append(assemble);
                                                      }
-                                                     else if (t_.Mappings[identonize[i]] == "KSYAIN_D_1_C14")
+                                                     else if (t_.Mappings[identifiers[i]] == "KSYAIN_D_1_C14")
                                                      {
                                                          txtStr.Append(GetFileType() == FileType.CSV ? "," + "合計" : "\t" + "合計");
                                                      }
@@ -3048,9 +3048,9 @@ namespace Hand.Fendevio.Hotei30
                                                      }
                                                  }
                                                  bool isFirst = true;
-                                                 foreach (string _identonize in identonize)
+                                                 foreach (string identifier in identifiers)
                                                  {
-                                                     string mapping = t_.Mappings[_identonize];
+                                                     string mapping = t_.Mappings[identifier];
                                                      FormMDIBase formMDI = null;
                                                      DataRow readdata = null;
                                                      // The table part of the field name, not the mapping
@@ -3069,7 +3069,7 @@ namespace Hand.Fendevio.Hotei30
                                                      }
 
                                                      string value = string.Empty;
-                                                     switch (t_.TextIODef.Mappings[_identonize])
+                                                     switch (t_.TextIODef.Mappings[identifier])
                                                      {
                                                          //税率は賞与のみ出力する
                                                          case "KMESAI_D_1_C2":
@@ -3083,7 +3083,7 @@ namespace Hand.Fendevio.Hotei30
                                                                  || t_.CheckBox.Name == "chkKMESAI17"
                                                                  || t_.CheckBox.Name == "chkKMESAI18")
                                                              {
-                                                                 Cell c = formMDI.GetCell(t_.TextIODef.Mappings[_identonize]);
+                                                                 Cell c = formMDI.GetCell(t_.TextIODef.Mappings[identifier]);
                                                                  c.ValueType = ValueType.Int;
                                                                  value += Row.GetDisplayValue(c, readdata[Utility.GetColumnName(mapping)].ToString());
                                                                  break;
@@ -3103,7 +3103,7 @@ namespace Hand.Fendevio.Hotei30
                                                              // written as two quotes. Import removes tabs from
                                                              // every field, so the tab does not come back on
                                                              // reading.
-                                                             Cell c2 = formMDI.GetCell(t_.TextIODef.Mappings[_identonize]);
+                                                             Cell c2 = formMDI.GetCell(t_.TextIODef.Mappings[identifier]);
                                                              value += Row.GetDisplayValue(c2, readdata[Utility.GetColumnName(mapping)].ToString());
                                                              if (value != "")
                                                              {
@@ -3227,7 +3227,7 @@ namespace Hand.Fendevio.Hotei30
                                                                  textLines = readdata[Utility.GetColumnName(mapping)].ToString().Split(new[] { "\n" }, System.StringSplitOptions.None);
                                                              }
 
-                                                             switch (_identonize)
+                                                             switch (identifier)
                                                              {
                                                                  case "A005":
                                                                  case "B008":
@@ -3242,7 +3242,7 @@ namespace Hand.Fendevio.Hotei30
                                                              }
                                                              break;
                                                          default:
-                                                             Cell c3 = formMDI.GetCell(t_.TextIODef.Mappings[_identonize]);
+                                                             Cell c3 = formMDI.GetCell(t_.TextIODef.Mappings[identifier]);
                                                              value += Row.GetDisplayValue(c3, readdata[Utility.GetColumnName(mapping)].ToString());
                                                              value = GetOutTextEx(value, c3, readdata);
                                                              value = SetDoubleQuotation(value, c3);
