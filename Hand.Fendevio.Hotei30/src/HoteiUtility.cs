@@ -948,12 +948,12 @@ namespace Hand.Fendevio.Hotei30
             {
                 // Every recipient's C1 must have a HOUSYU1 row whose VIEWIDX equals it. Missing
                 // rows are created with default values and the base-data values C105 and C106.
-                DataRow[] JrSyainRows = D.T.Tables["KJUKYU1"].Select("", "C1");
+                DataRow[] JyukyusyaRows = D.T.Tables["KJUKYU1"].Select("", "C1");
                 DataRow[] HousyuRows = D.T.Tables["HOUSYU1"].Select("", "VIEWIDX");
 
-                for (int i = 0; i < JrSyainRows.Length; i++)
+                for (int i = 0; i < JyukyusyaRows.Length; i++)
                 {
-                    int Jr = (int)JrSyainRows[i]["C1"];
+                    int Jr = (int)JyukyusyaRows[i]["C1"];
                     bool hit = false;
 
                     foreach (DataRow hrow in HousyuRows)
