@@ -18,7 +18,7 @@ namespace Hand.Fendevio.Hotei30
 	{
 		/// <summary>
 		/// When set, the next onCheck call returns at once and clears the flag. It is raised just
-		/// before IsCheck(false), so that one call is skipped.
+		/// before SetIdouChecked(false), so that one call is skipped.
 		/// </summary>
 		private bool skipNextCheck;
 		private System.ComponentModel.IContainer components;
@@ -773,9 +773,9 @@ namespace Hand.Fendevio.Hotei30
                 }
 
                 rd.IsSelect = list;
-                // IsData receives the display text and TargetTeisei the raw value, which is the
+                // DisplayTexts receives the display text and TargetTeisei the raw value, which is the
                 // order SetSelectedItems passes on.
-                rd.IsData = listTargetTeisei;
+                rd.DisplayTexts = listTargetTeisei;
                 rd.TargetTeisei = listData;
                 rd.ViewIDX = listViewIDX;
                 this.RangeItems.Add(ID_, rd);
@@ -1118,7 +1118,7 @@ namespace Hand.Fendevio.Hotei30
                     bb.CopyTo(array, 0);
                 }
                 array[array.Length - 1] = rd.IsSelect[i];
-                arr.Add(rd.IsData[i]);
+                arr.Add(rd.DisplayTexts[i]);
             }
 
             using (HandPrintRangeDialog prd = new HandPrintRangeDialog())
@@ -1131,7 +1131,7 @@ namespace Hand.Fendevio.Hotei30
                 arr.Clear();
                 if (prd.ShowDialog() == DialogResult.OK)
                 {
-                    // IsSelect is refilled in place from the dialog, while ViewIDX, IsData and
+                    // IsSelect is refilled in place from the dialog, while ViewIDX, DisplayTexts and
                     // TargetTeisei are left as they were, so the dialog must return one flag per
                     // line to keep the lists aligned.
                     rd.IsSelect.Clear();
@@ -1519,7 +1519,7 @@ namespace Hand.Fendevio.Hotei30
                     {
                         DataManager.MessageManKobetu.MessageShow("HOTEI031");
                         skipNextCheck = true;
-                        IsCheck(false);
+                        SetIdouChecked(false);
                         return;
                     }
                 

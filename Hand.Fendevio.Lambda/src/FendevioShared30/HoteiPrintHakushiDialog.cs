@@ -23,7 +23,7 @@ namespace Hand.Fendevio.FendevioShared30
 			/// <summary>印刷するか</summary>
 			public List<bool> IsSelect;
 			/// <summary>表示する文字</summary>
-			public List<string> IsData;
+			public List<string> DisplayTexts;
 			/// <summary>訂正区分の値</summary>
 			public List<string> TargetTeisei;
 			/// <summary>VIEWIDX</summary>
@@ -82,7 +82,7 @@ namespace Hand.Fendevio.FendevioShared30
 		/// <summary>
 		/// 「異動分のみ表示」を設定する（onCheck が呼ばれる）
 		/// </summary>
-		protected void IsCheck(bool check_)
+		protected void SetIdouChecked(bool check_)
 		{
 			this.checkBoxIdou.Checked = check_;
 		}
