@@ -449,11 +449,11 @@ namespace Hand.Fendevio.Hotei30
                 case "ASSENN":          // その他の源泉徴収票
                 case "HIKYJU":          // 退職等
                 case "HAITOU_3":	    // 配当等の支払調書
-                    this.IsRangeFirst_Other(ID_);
+                    this.AddRangeItems_Other(ID_);
                     break;
 
                 default:
-                    this.IsRangeFirst(ID_);
+                    this.AddRangeItems(ID_);
                     break;
             }
 
@@ -464,7 +464,7 @@ namespace Hand.Fendevio.Hotei30
         /// IsRange用処理
         /// </summary>
         /// <param name="ID_"></param>
-        private void IsRangeFirst(string ID_)
+        private void AddRangeItems(string ID_)
         {
             string where = System.String.Empty;
 
@@ -604,7 +604,7 @@ namespace Hand.Fendevio.Hotei30
         /// IsRange用１３から２０計処理
         /// </summary>
         /// <param name="ID_"></param>
-        private void IsRangeFirst_Other(string ID_)
+        private void AddRangeItems_Other(string ID_)
         {
             // 帳票単位の印刷対象判定
             string where = System.String.Empty;
@@ -827,7 +827,7 @@ namespace Hand.Fendevio.Hotei30
 			{
 				prd.Title = title_;
                 // Only IDs outside the RangeData group reach here, so this is the bool[] built by
-                // IsRangeFirst. Its length is the row count used by every case below.
+                // AddRangeItems. Its length is the row count used by every case below.
                 bool[] wk_array = RangeItems[id_] as bool[];
 
 				DataRow[] dr = null;
@@ -2107,7 +2107,7 @@ namespace Hand.Fendevio.Hotei30
                     foreach (DataRow drr in dr)
                     {
                         // Only municipalities with an empty C18 are considered, the same rule
-                        // IsRangeFirst applies to each SOKATU_2 row. A C18 that is not a string
+                        // AddRangeItems applies to each SOKATU_2 row. A C18 that is not a string
                         // makes the cast throw, and the method then returns false.
                         if ((string)drr["C18"] == string.Empty)
                         {
