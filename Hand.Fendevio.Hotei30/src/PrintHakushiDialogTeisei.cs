@@ -621,7 +621,7 @@ namespace Hand.Fendevio.Hotei30
 
             string viewIdx = "VIEWIDX";
 
-            string khin = string.Empty;
+            string shimeiColumn = string.Empty;
             string hantei = string.Empty;
             string teisei = string.Empty;
             string targettei = string.Empty;
@@ -633,13 +633,13 @@ namespace Hand.Fendevio.Hotei30
             {
                 switch (ID_)
                 {
-                    // For each form: khin is the recipient name column, hantei decides the 提出
+                    // For each form: shimeiColumn is the recipient name column, hantei decides the 提出
                     // marker, teisei selects how many lines to add, targettei is the first data
                     // value and taisyk3_teisei2 is the second. GENHYO_7 takes its name and second
                     // value from other tables.
                     case "GENHYO_7":	// ⑬から⑲（計）
                         dr = HoteiUtility.GetSortKOBETU(this.DataManager,"6");
-                        khin = string.Empty;
+                        shimeiColumn = string.Empty;
                         hantei = "C1062";
                         teisei = "C1051";
                         targettei = "C1050";
@@ -647,7 +647,7 @@ namespace Hand.Fendevio.Hotei30
                         break;
                     case "TAISYK_3":		// 特定役員の退職所得に関する受給者別退職所得
                         dr = DataManager.T.Tables[DBTableName[ID_] as string].Select(where, "VIEWIDX");
-                        khin = "C19";
+                        shimeiColumn = "C19";
                         hantei = "C20";
                         teisei = "C21";
                         targettei = "C23";
@@ -655,7 +655,7 @@ namespace Hand.Fendevio.Hotei30
                         break;
                     case "HOUSYU":		    // 報酬、料金、契約金及び賞金
                         dr = HoteiUtility.GetSortHOUSYU(DataManager);
-                        khin = "C15";
+                        shimeiColumn = "C15";
                         hantei = "C103";
                         teisei = "C101";
                         targettei = "C107";
@@ -663,7 +663,7 @@ namespace Hand.Fendevio.Hotei30
                         break;
                     case "SIYORY":          // 使用料等の支払調書
                         dr = DataManager.T.Tables[DBTableName[ID_] as string].Select(where, "VIEWIDX");
-                        khin = "C15";
+                        shimeiColumn = "C15";
                         hantei = "C16";
                         teisei = "C17";
                         targettei = "C19";
@@ -671,7 +671,7 @@ namespace Hand.Fendevio.Hotei30
                         break;
                     case "YZRIUK":          // 謝礼の支払調書
                         dr = DataManager.T.Tables[DBTableName[ID_] as string].Select(where, "VIEWIDX");
-                        khin = "C15";
+                        shimeiColumn = "C15";
                         hantei = "C16";
                         teisei = "C17";
                         targettei = "C19";
@@ -679,7 +679,7 @@ namespace Hand.Fendevio.Hotei30
                         break;
                     case "ASSENN":          // その他の源泉徴収票
                         dr = DataManager.T.Tables[DBTableName[ID_] as string].Select(where, "VIEWIDX");
-                        khin = "C15";
+                        shimeiColumn = "C15";
                         hantei = "C16";
                         teisei = "C17";
                         targettei = "C19";
@@ -687,7 +687,7 @@ namespace Hand.Fendevio.Hotei30
                         break;
                     case "HIKYJU":          // 退職等
                         dr = DataManager.T.Tables[DBTableName[ID_] as string].Select(where, "VIEWIDX");
-                        khin = "C15";
+                        shimeiColumn = "C15";
                         hantei = "C16";
                         teisei = "C18";
                         targettei = "C20";
@@ -695,7 +695,7 @@ namespace Hand.Fendevio.Hotei30
                         break;
                     case "HAITOU_3":	    // 配当等の支払調書
                         dr = DataManager.T.Tables[DBTableName[ID_] as string].Select(where, "VIEWIDX");
-                        khin = "C15";
+                        shimeiColumn = "C15";
                         hantei = "C16";
                         teisei = "C19";
                         targettei = "C46";
@@ -721,11 +721,11 @@ namespace Hand.Fendevio.Hotei30
                         // 44.
                         if (ID_.Substring(0, 6) == "TAISYK")
                         {
-                            tei3 = SetHalfSpace(drr[khin].ToString(), 20);
+                            tei3 = SetHalfSpace(drr[shimeiColumn].ToString(), 20);
                         }
                         else
                         {
-                            tei3 = SetHalfSpace(drr[khin].ToString(), 44);
+                            tei3 = SetHalfSpace(drr[shimeiColumn].ToString(), 44);
                         }
                         tei6 = drr[taisyk3_teisei2].ToString();
                     }
