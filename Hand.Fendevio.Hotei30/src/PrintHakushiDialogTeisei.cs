@@ -1505,7 +1505,7 @@ namespace Hand.Fendevio.Hotei30
             DataGridViewRow drv = null;
             string wk_str = String.Empty;
             string wk_str2 = String.Empty;
-            int tismei = 0;
+            int blockNo = 0;
 
             try
             {
@@ -1645,11 +1645,11 @@ namespace Hand.Fendevio.Hotei30
                             // The last digit of the ID minus one is passed to Gokei_Check.
                             // "GHOTEI_3" gives 3, then 2, then "2".
                             wk_str2 = wk_str.Substring(wk_str.Length - 1, 1);
-                            int.TryParse(wk_str2, out tismei);
-                            tismei--;
+                            int.TryParse(wk_str2, out blockNo);
+                            blockNo--;
                             if (Check_)
                             {
-                                if (!HoteiUtility.Gokei_Check(tismei.ToString(), "GHOTEI", this.DataManager))
+                                if (!HoteiUtility.Gokei_Check(blockNo.ToString(), "GHOTEI", this.DataManager))
                                     drv.Visible = false;
                             }
                             else
@@ -1670,11 +1670,11 @@ namespace Hand.Fendevio.Hotei30
                         case "GHKYJU_3":
                         case "GHKYJU_4":
                             wk_str2 = wk_str.Substring(wk_str.Length - 1, 1);
-                            int.TryParse(wk_str2, out tismei);
-                            tismei--;
+                            int.TryParse(wk_str2, out blockNo);
+                            blockNo--;
                             if (Check_)
                             {
-                                if (!HoteiUtility.Gokei_Check(tismei.ToString(), "GHKYJU", this.DataManager))
+                                if (!HoteiUtility.Gokei_Check(blockNo.ToString(), "GHKYJU", this.DataManager))
                                     drv.Visible = false;
                             }
                             else
@@ -1695,11 +1695,11 @@ namespace Hand.Fendevio.Hotei30
                         case "GHAITO_93":
                         case "GHAITO_94":
                             wk_str2 = wk_str.Substring(wk_str.Length - 1, 1);
-                            int.TryParse(wk_str2, out tismei);
-                            tismei--;
+                            int.TryParse(wk_str2, out blockNo);
+                            blockNo--;
                             if (Check_)
                             {
-                                if (!HoteiUtility.Gokei_Check(tismei.ToString(), "GHAITO", this.DataManager))
+                                if (!HoteiUtility.Gokei_Check(blockNo.ToString(), "GHAITO", this.DataManager))
                                     drv.Visible = false;
                             }
                             else
@@ -1725,7 +1725,7 @@ namespace Hand.Fendevio.Hotei30
             DataGridViewRow drv = null;
             string wk_str = String.Empty;
             string wk_str2 = String.Empty;
-            int tismei = 0;
+            int blockNo = 0;
             int wk_cnt = 0;
 
             // チェックを行う
@@ -1797,9 +1797,9 @@ namespace Hand.Fendevio.Hotei30
                     case "GHOTEI_3":
                     case "GHOTEI_4":
                         wk_str2 = wk_str.Substring(wk_str.Length - 1, 1);
-                        int.TryParse(wk_str2, out tismei);
-                        tismei--;
-                        if (!HoteiUtility.Gokei_Check(tismei.ToString(), "GHOTEI", this.DataManager))
+                        int.TryParse(wk_str2, out blockNo);
+                        blockNo--;
+                        if (!HoteiUtility.Gokei_Check(blockNo.ToString(), "GHOTEI", this.DataManager))
                             wk_cnt++;
                         break;
 
@@ -1812,9 +1812,9 @@ namespace Hand.Fendevio.Hotei30
                     case "GHKYJU_3":
                     case "GHKYJU_4":
                         wk_str2 = wk_str.Substring(wk_str.Length - 1, 1);
-                        int.TryParse(wk_str2, out tismei);
-                        tismei--;
-                        if (!HoteiUtility.Gokei_Check(tismei.ToString(), "GHKYJU", this.DataManager))
+                        int.TryParse(wk_str2, out blockNo);
+                        blockNo--;
+                        if (!HoteiUtility.Gokei_Check(blockNo.ToString(), "GHKYJU", this.DataManager))
                             wk_cnt++;
                         break;
 
@@ -1827,9 +1827,9 @@ namespace Hand.Fendevio.Hotei30
                     case "GHAITO_93":
                     case "GHAITO_94":
                         wk_str2 = wk_str.Substring(wk_str.Length - 1, 1);
-                        int.TryParse(wk_str2, out tismei);
-                        tismei--;
-                        if (!HoteiUtility.Gokei_Check(tismei.ToString(), "GHAITO", this.DataManager))
+                        int.TryParse(wk_str2, out blockNo);
+                        blockNo--;
+                        if (!HoteiUtility.Gokei_Check(blockNo.ToString(), "GHAITO", this.DataManager))
                             wk_cnt++;
                         break;
 
@@ -1855,7 +1855,7 @@ namespace Hand.Fendevio.Hotei30
         protected override bool onSelectAll(DataManager dm_, string CellID_)
         {
             string wk_str = System.String.Empty;
-            int tismei = 0;
+            int blockNo = 0;
             switch (CellID_)
             {
                 // These forms are never picked by select-all and need a manual range choice.
@@ -1917,9 +1917,9 @@ namespace Hand.Fendevio.Hotei30
                 case "GHOTEI_C4":
                     // GHOTEI_C2 to C4 map to the same index as GHOTEI_2 to 4: "GHOTEI_C4" gives 3.
                     wk_str = CellID_.Substring(CellID_.Length - 1, 1);
-                    int.TryParse(wk_str, out tismei);
-                    tismei--;
-                    return HoteiUtility.Gokei_Check(tismei.ToString(), "GHOTEI", DataManager);
+                    int.TryParse(wk_str, out blockNo);
+                    blockNo--;
+                    return HoteiUtility.Gokei_Check(blockNo.ToString(), "GHOTEI", DataManager);
 
                 case "HIKYJU":		// 退職等
                     return (dm_.T.Tables["HIKYJU1"].Select("C18 <> 0").Length != 0);
@@ -1928,9 +1928,9 @@ namespace Hand.Fendevio.Hotei30
                 case "GHKYJU_3":
                 case "GHKYJU_4":
                     wk_str = CellID_.Substring(CellID_.Length - 1, 1);
-                    int.TryParse(wk_str, out tismei);
-                    tismei--;
-                    return HoteiUtility.Gokei_Check(tismei.ToString(), "GHKYJU", DataManager);
+                    int.TryParse(wk_str, out blockNo);
+                    blockNo--;
+                    return HoteiUtility.Gokei_Check(blockNo.ToString(), "GHKYJU", DataManager);
 
                 case "HAITOU_3":	// 配当等の支払調書
                     return (dm_.T.Tables["HAITOU1"].Select("C19 <> 0").Length != 0);
@@ -1939,9 +1939,9 @@ namespace Hand.Fendevio.Hotei30
                 case "GHAITO_93":
                 case "GHAITO_94":
                     wk_str = CellID_.Substring(CellID_.Length - 1, 1);
-                    int.TryParse(wk_str, out tismei);
-                    tismei--;
-                    return HoteiUtility.Gokei_Check(tismei.ToString(), "GHAITO", DataManager);
+                    int.TryParse(wk_str, out blockNo);
+                    blockNo--;
+                    return HoteiUtility.Gokei_Check(blockNo.ToString(), "GHAITO", DataManager);
 
                 default:
                     return Hand.Fendevio.FendevioShared30.FendevioShared.IsSelect(dm_, CellID_);
