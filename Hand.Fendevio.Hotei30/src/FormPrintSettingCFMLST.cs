@@ -422,7 +422,7 @@ namespace Hand.Fendevio.Hotei30
 		private void buttonOK_Click(object sender, System.EventArgs e)
 		{
 			//チェックボックスでどれか1つ以上チェック入っているかチェック
-			if (this.checkBoxIsSelect().Count == 0)
+			if (this.GetCheckedTyohyoList().Count == 0)
 			{
 				//メッセージ内容
 				//どの印刷も選ばれておりません。
@@ -445,7 +445,7 @@ namespace Hand.Fendevio.Hotei30
 			injiItem.IsCheckBoxAll = checkBoxAll.Checked;
 			// Each entry is the box label in single quotes, and Load matches on that exact form.
 			// Renaming a box's Text drops it from saved selections.
-			injiItem.InjiTyohyoList = this.checkBoxIsSelect();
+			injiItem.InjiTyohyoList = this.GetCheckedTyohyoList();
 		}
 		#endregion
 
@@ -537,7 +537,7 @@ namespace Hand.Fendevio.Hotei30
 		/// <summary>
 		/// チェックボックスでチェックの入っている帳票の一覧を取得
 		/// </summary>
-		private List<string> checkBoxIsSelect()
+		private List<string> GetCheckedTyohyoList()
 		{
 			List<string> inputTyohyoList = new List<string>();
 			foreach (Control obj in groupBox2.Controls)
