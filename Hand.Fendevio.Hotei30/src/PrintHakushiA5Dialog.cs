@@ -320,7 +320,7 @@ namespace Hand.Fendevio.Hotei30
                     // These two settings select the rules below. The first branch applies when
                     // KKIHON_T_1_1_7 is 1. Within either branch, IsSichouJyunkan drops SITYO for
                     // anyone with a C22 date.
-                    bool IsTaishokushamofunare = DataManager["KKIHON_T_1_1_7"].I == 1;
+                    bool isTeisei = DataManager["KKIHON_T_1_1_7"].I == 1;
                     bool IsSichouJyunkan = DataManager["KKIHON_T_1_1_8"].I == 0;
 
                     foreach (DataRow row in rows)
@@ -336,7 +336,7 @@ namespace Hand.Fendevio.Hotei30
                         bool isSelectZEIMU;
                         bool isSelectJUKYU;
 
-                        if (IsTaishokushamofunare)
+                        if (isTeisei)
                         {
                             if (IsSichouJyunkan)
                             {
