@@ -1047,8 +1047,8 @@ namespace Hand.Fendevio.Hotei30
             string[] l_SiyoryItems = { "SIYORY1", "YZRIUK1", "ASSENN1" };
             foreach (string l_SiyoryItem in l_SiyoryItems)
             {
-              string l_HousyuField = l_SiyoryItem == "ASSENN1" ? "C2" : "C3";
-              DataRow[] l_SiyoryuRows = _dataManager.T.Tables[l_SiyoryItem].Select(string.Format("{0} = {1} AND C115 <> ''", l_HousyuField, l_Kfudou1Row["C1"]), "VIEWIDX");
+              string l_KeyField = l_SiyoryItem == "ASSENN1" ? "C2" : "C3";
+              DataRow[] l_SiyoryuRows = _dataManager.T.Tables[l_SiyoryItem].Select(string.Format("{0} = {1} AND C115 <> ''", l_KeyField, l_Kfudou1Row["C1"]), "VIEWIDX");
               if (l_SiyoryuRows.Length > 0)
               {
                 l_name = l_SiyoryuRows[0]["C115"].ToString();
@@ -1062,12 +1062,12 @@ namespace Hand.Fendevio.Hotei30
               string[] l_SiyoryItems2 = { "SIYORY1", "YZRIUK1" };
               foreach (string l_SiyoryItem in l_SiyoryItems2)
               {
-                string l_HousyuField = l_SiyoryItem == "SIYORY1" ? "C182" : "C192";
+                string l_NameField = l_SiyoryItem == "SIYORY1" ? "C182" : "C192";
                 DataRow[] l_SiyoryuRows = _dataManager.T.Tables[l_SiyoryItem].Select(string.Format("C4 = {0} AND {1} <> ''",
-                  l_Kfudou1Row["C1"], l_HousyuField), "VIEWIDX");
+                  l_Kfudou1Row["C1"], l_NameField), "VIEWIDX");
                 if (l_SiyoryuRows.Length > 0)
                 {
-                  l_name = l_SiyoryuRows[0][l_HousyuField].ToString();
+                  l_name = l_SiyoryuRows[0][l_NameField].ToString();
                   break;
                 }
               }
