@@ -1044,14 +1044,14 @@ namespace Hand.Fendevio.Hotei30
             string l_name = "";
             // The name is taken from the first of these tables that has a non-empty C115 for this
             // property. ASSENN1 is matched by C2, and the other two tables are matched by C3.
-            string[] l_SiyoryItems = { "SIYORY1", "YZRIUK1", "ASSENN1" };
-            foreach (string l_SiyoryItem in l_SiyoryItems)
+            string[] l_TableNames = { "SIYORY1", "YZRIUK1", "ASSENN1" };
+            foreach (string l_TableName in l_TableNames)
             {
-              string l_KeyField = l_SiyoryItem == "ASSENN1" ? "C2" : "C3";
-              DataRow[] l_SiyoryuRows = _dataManager.T.Tables[l_SiyoryItem].Select(string.Format("{0} = {1} AND C115 <> ''", l_KeyField, l_Kfudou1Row["C1"]), "VIEWIDX");
-              if (l_SiyoryuRows.Length > 0)
+              string l_KeyField = l_TableName == "ASSENN1" ? "C2" : "C3";
+              DataRow[] l_Rows = _dataManager.T.Tables[l_TableName].Select(string.Format("{0} = {1} AND C115 <> ''", l_KeyField, l_Kfudou1Row["C1"]), "VIEWIDX");
+              if (l_Rows.Length > 0)
               {
-                l_name = l_SiyoryuRows[0]["C115"].ToString();
+                l_name = l_Rows[0]["C115"].ToString();
                 break;
               }
             }
@@ -1059,15 +1059,15 @@ namespace Hand.Fendevio.Hotei30
             // C192 in YZRIUK1.
             if (l_name == "")
             {
-              string[] l_SiyoryItems2 = { "SIYORY1", "YZRIUK1" };
-              foreach (string l_SiyoryItem in l_SiyoryItems2)
+              string[] l_TableNames2 = { "SIYORY1", "YZRIUK1" };
+              foreach (string l_TableName in l_TableNames2)
               {
-                string l_NameField = l_SiyoryItem == "SIYORY1" ? "C182" : "C192";
-                DataRow[] l_SiyoryuRows = _dataManager.T.Tables[l_SiyoryItem].Select(string.Format("C4 = {0} AND {1} <> ''",
+                string l_NameField = l_TableName == "SIYORY1" ? "C182" : "C192";
+                DataRow[] l_Rows = _dataManager.T.Tables[l_TableName].Select(string.Format("C4 = {0} AND {1} <> ''",
                   l_Kfudou1Row["C1"], l_NameField), "VIEWIDX");
-                if (l_SiyoryuRows.Length > 0)
+                if (l_Rows.Length > 0)
                 {
-                  l_name = l_SiyoryuRows[0][l_NameField].ToString();
+                  l_name = l_Rows[0][l_NameField].ToString();
                   break;
                 }
               }
