@@ -18,7 +18,7 @@ namespace Hand.Fendevio.Hotei30
 	{
 		/// <summary>
 		/// When set, the next onCheck call returns at once and clears the flag. It is raised just
-		/// before IsCheck(false), so that one call is skipped.
+		/// before SetIdouChecked(false), so that one call is skipped.
 		/// </summary>
 		private bool skipNextCheck;
 		private System.ComponentModel.IContainer components;
@@ -449,11 +449,11 @@ namespace Hand.Fendevio.Hotei30
                 case "ASSENN":          // その他の源泉徴収票
                 case "HIKYJU":          // 退職等
                 case "HAITOU_3":	    // 配当等の支払調書
-                    this.IsRangeFirst_Other(ID_);
+                    this.AddRangeItems_Other(ID_);
                     break;
 
                 default:
-                    this.IsRangeFirst(ID_);
+                    this.AddRangeItems(ID_);
                     break;
             }
 
@@ -464,7 +464,7 @@ namespace Hand.Fendevio.Hotei30
         /// IsRange用処理
         /// </summary>
         /// <param name="ID_"></param>
-        private void IsRangeFirst(string ID_)
+        private void AddRangeItems(string ID_)
         {
             string where = System.String.Empty;
 
@@ -604,7 +604,7 @@ namespace Hand.Fendevio.Hotei30
         /// IsRange用１３から２０計処理
         /// </summary>
         /// <param name="ID_"></param>
-        private void IsRangeFirst_Other(string ID_)
+        private void AddRangeItems_Other(string ID_)
         {
             // 帳票単位の印刷対象判定
             string where = System.String.Empty;
@@ -621,7 +621,7 @@ namespace Hand.Fendevio.Hotei30
 
             string viewIdx = "VIEWIDX";
 
-            string khin = string.Empty;
+            string shimeiColumn = string.Empty;
             string hantei = string.Empty;
             string teisei = string.Empty;
             string targettei = string.Empty;
@@ -633,13 +633,13 @@ namespace Hand.Fendevio.Hotei30
             {
                 switch (ID_)
                 {
-                    // For each form: khin is the recipient name column, hantei decides the 提出
+                    // For each form: shimeiColumn is the recipient name column, hantei decides the 提出
                     // marker, teisei selects how many lines to add, targettei is the first data
                     // value and taisyk3_teisei2 is the second. GENHYO_7 takes its name and second
                     // value from other tables.
                     case "GENHYO_7":	// ⑬から⑲（計）
                         dr = HoteiUtility.GetSortKOBETU(this.DataManager,"6");
-                        khin = string.Empty;
+                        shimeiColumn = string.Empty;
                         hantei = "C1062";
                         teisei = "C1051";
                         targettei = "C1050";
@@ -647,7 +647,7 @@ namespace Hand.Fendevio.Hotei30
                         break;
                     case "TAISYK_3":		// 特定役員の退職所得に関する受給者別退職所得
                         dr = DataManager.T.Tables[DBTableName[ID_] as string].Select(where, "VIEWIDX");
-                        khin = "C19";
+                        shimeiColumn = "C19";
                         hantei = "C20";
                         teisei = "C21";
                         targettei = "C23";
@@ -655,7 +655,7 @@ namespace Hand.Fendevio.Hotei30
                         break;
                     case "HOUSYU":		    // 報酬、料金、契約金及び賞金
                         dr = HoteiUtility.GetSortHOUSYU(DataManager);
-                        khin = "C15";
+                        shimeiColumn = "C15";
                         hantei = "C103";
                         teisei = "C101";
                         targettei = "C107";
@@ -663,7 +663,7 @@ namespace Hand.Fendevio.Hotei30
                         break;
                     case "SIYORY":          // 使用料等の支払調書
                         dr = DataManager.T.Tables[DBTableName[ID_] as string].Select(where, "VIEWIDX");
-                        khin = "C15";
+                        shimeiColumn = "C15";
                         hantei = "C16";
                         teisei = "C17";
                         targettei = "C19";
@@ -671,7 +671,7 @@ namespace Hand.Fendevio.Hotei30
                         break;
                     case "YZRIUK":          // 謝礼の支払調書
                         dr = DataManager.T.Tables[DBTableName[ID_] as string].Select(where, "VIEWIDX");
-                        khin = "C15";
+                        shimeiColumn = "C15";
                         hantei = "C16";
                         teisei = "C17";
                         targettei = "C19";
@@ -679,7 +679,7 @@ namespace Hand.Fendevio.Hotei30
                         break;
                     case "ASSENN":          // その他の源泉徴収票
                         dr = DataManager.T.Tables[DBTableName[ID_] as string].Select(where, "VIEWIDX");
-                        khin = "C15";
+                        shimeiColumn = "C15";
                         hantei = "C16";
                         teisei = "C17";
                         targettei = "C19";
@@ -687,7 +687,7 @@ namespace Hand.Fendevio.Hotei30
                         break;
                     case "HIKYJU":          // 退職等
                         dr = DataManager.T.Tables[DBTableName[ID_] as string].Select(where, "VIEWIDX");
-                        khin = "C15";
+                        shimeiColumn = "C15";
                         hantei = "C16";
                         teisei = "C18";
                         targettei = "C20";
@@ -695,7 +695,7 @@ namespace Hand.Fendevio.Hotei30
                         break;
                     case "HAITOU_3":	    // 配当等の支払調書
                         dr = DataManager.T.Tables[DBTableName[ID_] as string].Select(where, "VIEWIDX");
-                        khin = "C15";
+                        shimeiColumn = "C15";
                         hantei = "C16";
                         teisei = "C19";
                         targettei = "C46";
@@ -721,11 +721,11 @@ namespace Hand.Fendevio.Hotei30
                         // 44.
                         if (ID_.Substring(0, 6) == "TAISYK")
                         {
-                            tei3 = SetHalfSpace(drr[khin].ToString(), 20);
+                            tei3 = SetHalfSpace(drr[shimeiColumn].ToString(), 20);
                         }
                         else
                         {
-                            tei3 = SetHalfSpace(drr[khin].ToString(), 44);
+                            tei3 = SetHalfSpace(drr[shimeiColumn].ToString(), 44);
                         }
                         tei6 = drr[taisyk3_teisei2].ToString();
                     }
@@ -773,9 +773,9 @@ namespace Hand.Fendevio.Hotei30
                 }
 
                 rd.IsSelect = list;
-                // IsData receives the display text and TargetTeisei the raw value, which is the
+                // DisplayTexts receives the display text and TargetTeisei the raw value, which is the
                 // order SetSelectedItems passes on.
-                rd.IsData = listTargetTeisei;
+                rd.DisplayTexts = listTargetTeisei;
                 rd.TargetTeisei = listData;
                 rd.ViewIDX = listViewIDX;
                 this.RangeItems.Add(ID_, rd);
@@ -827,7 +827,7 @@ namespace Hand.Fendevio.Hotei30
 			{
 				prd.Title = title_;
                 // Only IDs outside the RangeData group reach here, so this is the bool[] built by
-                // IsRangeFirst. Its length is the row count used by every case below.
+                // AddRangeItems. Its length is the row count used by every case below.
                 bool[] wk_array = RangeItems[id_] as bool[];
 
 				DataRow[] dr = null;
@@ -1118,7 +1118,7 @@ namespace Hand.Fendevio.Hotei30
                     bb.CopyTo(array, 0);
                 }
                 array[array.Length - 1] = rd.IsSelect[i];
-                arr.Add(rd.IsData[i]);
+                arr.Add(rd.DisplayTexts[i]);
             }
 
             using (HandPrintRangeDialog prd = new HandPrintRangeDialog())
@@ -1131,7 +1131,7 @@ namespace Hand.Fendevio.Hotei30
                 arr.Clear();
                 if (prd.ShowDialog() == DialogResult.OK)
                 {
-                    // IsSelect is refilled in place from the dialog, while ViewIDX, IsData and
+                    // IsSelect is refilled in place from the dialog, while ViewIDX, DisplayTexts and
                     // TargetTeisei are left as they were, so the dialog must return one flag per
                     // line to keep the lists aligned.
                     rd.IsSelect.Clear();
@@ -1505,7 +1505,7 @@ namespace Hand.Fendevio.Hotei30
             DataGridViewRow drv = null;
             string wk_str = String.Empty;
             string wk_str2 = String.Empty;
-            int tismei = 0;
+            int blockNo = 0;
 
             try
             {
@@ -1519,7 +1519,7 @@ namespace Hand.Fendevio.Hotei30
                     {
                         DataManager.MessageManKobetu.MessageShow("HOTEI031");
                         skipNextCheck = true;
-                        IsCheck(false);
+                        SetIdouChecked(false);
                         return;
                     }
                 
@@ -1645,11 +1645,11 @@ namespace Hand.Fendevio.Hotei30
                             // The last digit of the ID minus one is passed to Gokei_Check.
                             // "GHOTEI_3" gives 3, then 2, then "2".
                             wk_str2 = wk_str.Substring(wk_str.Length - 1, 1);
-                            int.TryParse(wk_str2, out tismei);
-                            tismei--;
+                            int.TryParse(wk_str2, out blockNo);
+                            blockNo--;
                             if (Check_)
                             {
-                                if (!HoteiUtility.Gokei_Check(tismei.ToString(), "GHOTEI", this.DataManager))
+                                if (!HoteiUtility.Gokei_Check(blockNo.ToString(), "GHOTEI", this.DataManager))
                                     drv.Visible = false;
                             }
                             else
@@ -1670,11 +1670,11 @@ namespace Hand.Fendevio.Hotei30
                         case "GHKYJU_3":
                         case "GHKYJU_4":
                             wk_str2 = wk_str.Substring(wk_str.Length - 1, 1);
-                            int.TryParse(wk_str2, out tismei);
-                            tismei--;
+                            int.TryParse(wk_str2, out blockNo);
+                            blockNo--;
                             if (Check_)
                             {
-                                if (!HoteiUtility.Gokei_Check(tismei.ToString(), "GHKYJU", this.DataManager))
+                                if (!HoteiUtility.Gokei_Check(blockNo.ToString(), "GHKYJU", this.DataManager))
                                     drv.Visible = false;
                             }
                             else
@@ -1695,11 +1695,11 @@ namespace Hand.Fendevio.Hotei30
                         case "GHAITO_93":
                         case "GHAITO_94":
                             wk_str2 = wk_str.Substring(wk_str.Length - 1, 1);
-                            int.TryParse(wk_str2, out tismei);
-                            tismei--;
+                            int.TryParse(wk_str2, out blockNo);
+                            blockNo--;
                             if (Check_)
                             {
-                                if (!HoteiUtility.Gokei_Check(tismei.ToString(), "GHAITO", this.DataManager))
+                                if (!HoteiUtility.Gokei_Check(blockNo.ToString(), "GHAITO", this.DataManager))
                                     drv.Visible = false;
                             }
                             else
@@ -1725,7 +1725,7 @@ namespace Hand.Fendevio.Hotei30
             DataGridViewRow drv = null;
             string wk_str = String.Empty;
             string wk_str2 = String.Empty;
-            int tismei = 0;
+            int blockNo = 0;
             int wk_cnt = 0;
 
             // チェックを行う
@@ -1797,9 +1797,9 @@ namespace Hand.Fendevio.Hotei30
                     case "GHOTEI_3":
                     case "GHOTEI_4":
                         wk_str2 = wk_str.Substring(wk_str.Length - 1, 1);
-                        int.TryParse(wk_str2, out tismei);
-                        tismei--;
-                        if (!HoteiUtility.Gokei_Check(tismei.ToString(), "GHOTEI", this.DataManager))
+                        int.TryParse(wk_str2, out blockNo);
+                        blockNo--;
+                        if (!HoteiUtility.Gokei_Check(blockNo.ToString(), "GHOTEI", this.DataManager))
                             wk_cnt++;
                         break;
 
@@ -1812,9 +1812,9 @@ namespace Hand.Fendevio.Hotei30
                     case "GHKYJU_3":
                     case "GHKYJU_4":
                         wk_str2 = wk_str.Substring(wk_str.Length - 1, 1);
-                        int.TryParse(wk_str2, out tismei);
-                        tismei--;
-                        if (!HoteiUtility.Gokei_Check(tismei.ToString(), "GHKYJU", this.DataManager))
+                        int.TryParse(wk_str2, out blockNo);
+                        blockNo--;
+                        if (!HoteiUtility.Gokei_Check(blockNo.ToString(), "GHKYJU", this.DataManager))
                             wk_cnt++;
                         break;
 
@@ -1827,9 +1827,9 @@ namespace Hand.Fendevio.Hotei30
                     case "GHAITO_93":
                     case "GHAITO_94":
                         wk_str2 = wk_str.Substring(wk_str.Length - 1, 1);
-                        int.TryParse(wk_str2, out tismei);
-                        tismei--;
-                        if (!HoteiUtility.Gokei_Check(tismei.ToString(), "GHAITO", this.DataManager))
+                        int.TryParse(wk_str2, out blockNo);
+                        blockNo--;
+                        if (!HoteiUtility.Gokei_Check(blockNo.ToString(), "GHAITO", this.DataManager))
                             wk_cnt++;
                         break;
 
@@ -1855,7 +1855,7 @@ namespace Hand.Fendevio.Hotei30
         protected override bool onSelectAll(DataManager dm_, string CellID_)
         {
             string wk_str = System.String.Empty;
-            int tismei = 0;
+            int blockNo = 0;
             switch (CellID_)
             {
                 // These forms are never picked by select-all and need a manual range choice.
@@ -1917,9 +1917,9 @@ namespace Hand.Fendevio.Hotei30
                 case "GHOTEI_C4":
                     // GHOTEI_C2 to C4 map to the same index as GHOTEI_2 to 4: "GHOTEI_C4" gives 3.
                     wk_str = CellID_.Substring(CellID_.Length - 1, 1);
-                    int.TryParse(wk_str, out tismei);
-                    tismei--;
-                    return HoteiUtility.Gokei_Check(tismei.ToString(), "GHOTEI", DataManager);
+                    int.TryParse(wk_str, out blockNo);
+                    blockNo--;
+                    return HoteiUtility.Gokei_Check(blockNo.ToString(), "GHOTEI", DataManager);
 
                 case "HIKYJU":		// 退職等
                     return (dm_.T.Tables["HIKYJU1"].Select("C18 <> 0").Length != 0);
@@ -1928,9 +1928,9 @@ namespace Hand.Fendevio.Hotei30
                 case "GHKYJU_3":
                 case "GHKYJU_4":
                     wk_str = CellID_.Substring(CellID_.Length - 1, 1);
-                    int.TryParse(wk_str, out tismei);
-                    tismei--;
-                    return HoteiUtility.Gokei_Check(tismei.ToString(), "GHKYJU", DataManager);
+                    int.TryParse(wk_str, out blockNo);
+                    blockNo--;
+                    return HoteiUtility.Gokei_Check(blockNo.ToString(), "GHKYJU", DataManager);
 
                 case "HAITOU_3":	// 配当等の支払調書
                     return (dm_.T.Tables["HAITOU1"].Select("C19 <> 0").Length != 0);
@@ -1939,9 +1939,9 @@ namespace Hand.Fendevio.Hotei30
                 case "GHAITO_93":
                 case "GHAITO_94":
                     wk_str = CellID_.Substring(CellID_.Length - 1, 1);
-                    int.TryParse(wk_str, out tismei);
-                    tismei--;
-                    return HoteiUtility.Gokei_Check(tismei.ToString(), "GHAITO", DataManager);
+                    int.TryParse(wk_str, out blockNo);
+                    blockNo--;
+                    return HoteiUtility.Gokei_Check(blockNo.ToString(), "GHAITO", DataManager);
 
                 default:
                     return Hand.Fendevio.FendevioShared30.FendevioShared.IsSelect(dm_, CellID_);
@@ -2107,7 +2107,7 @@ namespace Hand.Fendevio.Hotei30
                     foreach (DataRow drr in dr)
                     {
                         // Only municipalities with an empty C18 are considered, the same rule
-                        // IsRangeFirst applies to each SOKATU_2 row. A C18 that is not a string
+                        // AddRangeItems applies to each SOKATU_2 row. A C18 that is not a string
                         // makes the cast throw, and the method then returns false.
                         if ((string)drr["C18"] == string.Empty)
                         {
