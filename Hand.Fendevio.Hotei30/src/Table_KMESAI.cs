@@ -214,9 +214,7 @@ namespace Hand.Fendevio.Hotei30
 
                             if (j > 12)
                             {
-                                // An empty target counts as 0 and an empty source as not set.
-                                if ((dr["C" + (142 + j).ToString()] == DBNull.Value || (decimal)dr["C" + (142 + j).ToString()] == 0) &&
-                                    rowKMESAI[i]["C" + (13 + j) + "03"] != DBNull.Value &&
+                                if ((decimal)dr["C" + (142 + j).ToString()] == 0 &&
                                     ((decimal)rowKMESAI[i]["C" + (13 + j) + "03"]) != 0
                                     && rowKSYAIN[i]["C20"].ToString() == "1"
                                 )
