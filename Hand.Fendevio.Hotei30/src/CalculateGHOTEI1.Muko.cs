@@ -79,9 +79,9 @@ namespace Hand.Fendevio.Hotei30
 									break;
 							}
 							break;
-						// In this branch the counts depend on C1066 and C1070 of the KOBETU6 row,
+						// In this branch the void count depends on C1066 of the KOBETU6 row,
 						// not on C1206 as in case 1, so a row with zero income can still be
-						// counted.
+						// counted there.
 						case 3: //補完決定　その他の場合
 							switch (rowKOBETU7.C1302) {
 								case "丙欄":
@@ -96,7 +96,7 @@ namespace Hand.Fendevio.Hotei30
 									GHOTEI_T_2_1_1_A += rowKOBETU6.C1066 == 0 ? 1 :0;
 									// ８　(「９ 補完決定等に関する調書」の該当の有無が「有」の場合
 									// 　うち年少者数　補完決定
-									GHOTEI_T_2_1_2_A += rowKOBETU7.C1210 == 0 ? 1 : 0;
+									GHOTEI_T_2_1_2_A += (rowKOBETU7.C1206 != 0 && rowKOBETU7.C1210 == 0) ? 1 : 0;
 									// ９　年少者を除く 補完決定等の税額（6月1日以降決定・更正等に係る年分の合計表）		
 									GHOTEI_T_2_1_2_B += (rowKOBETU7.C1206 != 0 && rowKOBETU6.C1066 != 0 && rowKOBETU6.C1070==0) ? 1 : 0;
 									// These are differences between the current and the deducted

@@ -2259,6 +2259,15 @@ namespace Hand.Fendevio.Hotei30
                                             }
                                         case "KSYAIN_D_1_C23":
                                             {
+                                                // B012, like B011, stores "0" or "1" and 0 for anything else.
+                                                if (row_[i] == "0" || row_[i] == "1")
+                                                {
+                                                    srow.C23 = Convert.ToByte(row_[i]);
+                                                }
+                                                else
+                                                {
+                                                    srow.C23 = 0;
+                                                }
                                                 continue;
                                             }
                                     }

@@ -178,6 +178,15 @@ namespace Hand.Fendevio.Hotei30.Tests
 			db.KOBETU1[0].C141 = 3600000m;	// この変更で KOBETU1 から後を計算
 			Assert.NotEqual(0m, db.KOBETU6[0].C1070);	// 今回の税額あり
 			Assert.Equal(0m, D["GHOTEI_T_12_1_2"].C);	// 税額 0 の人員：税額のある人は引かない（負にならない）
+
+			// 無効の集計（補完決定、丙欄以外）：支払金額も年少者の金額もない人
+			D.InvokeEvent = false;
+			db.KOBETU6[0].C1051 = 3;	// 補完決定
+			db.KOBETU7[0].C1206 = 0m;
+			db.KOBETU7[0].C1302 = "乙欄";
+			D.InvokeEvent = true;
+			D.ForcedInvokeCalculate("KOBETU");
+			Assert.Equal(0m, D["GHOTEI_T_32_1_2"].C);	// 年少者の人員に数えない
 		}
 
 		[Fact]
